@@ -1,0 +1,59 @@
+namespace pl.gov.ZUS.KEDUv5_5 {
+    using System;
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.zus.pl/2022/KEDU_5_5")]
+    public class t_DOZD {
+        
+        private t_IdentyfikatorZgl_7 p1Field;
+        
+        private System.DateTime p2Field;
+        
+        private bool p2FieldSpecified;
+        
+        private string p3Field;
+        
+        public t_IdentyfikatorZgl_7 p1 {
+            get {
+                return this.p1Field;
+            }
+            set {
+                this.p1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime p2 {
+            get {
+                return this.p2Field;
+            }
+            set {
+                this.p2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool p2Specified {
+            get {
+                return this.p2FieldSpecified;
+            }
+            set {
+                this.p2FieldSpecified = value;
+            }
+        }
+        
+        public string p3 {
+            get {
+                return this.p3Field;
+            }
+            set {
+                this.p3Field = value;
+            }
+        }
+    }
+}

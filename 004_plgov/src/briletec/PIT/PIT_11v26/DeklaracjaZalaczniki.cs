@@ -1,0 +1,35 @@
+namespace pl.gov.briletec.PIT.PIT_11v26 {
+using System.Xml.Serialization;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://briletec.gov.pl/wzor/2020/11/13/10091/")]
+public partial class DeklaracjaZalaczniki {
+    
+    private PIT_Rv20_Z_2_0.Zalacznik_PITR zalacznik_PITRField;
+    
+    private pl.gov.briletec.ZAL.ORDZUv3_4_0.Zalacznik_ORDZU zalacznik_ORDZUField;
+
+    [System.Xml.Serialization.XmlElementAttribute("Zalacznik_PIT-R", Namespace="http://briletec.gov.pl/xml/schematy/dziedzinowe/mf/2020/07/06/eD/PITR/")]
+    public PIT_Rv20_Z_2_0.Zalacznik_PITR Zalacznik_PITR {
+        get {
+            return this.zalacznik_PITRField;
+        }
+        set {
+            this.zalacznik_PITRField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute("Zalacznik_ORD-ZU", Namespace="http://briletec.gov.pl/xml/schematy/dziedzinowe/mf/2020/07/06/eD/ORDZU/")]
+    public pl.gov.briletec.ZAL.ORDZUv3_4_0.Zalacznik_ORDZU Zalacznik_ORDZU {
+        get {
+            return this.zalacznik_ORDZUField;
+        }
+        set {
+            this.zalacznik_ORDZUField = value;
+        }
+    }
+}
+}

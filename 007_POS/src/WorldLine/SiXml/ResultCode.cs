@@ -1,0 +1,176 @@
+namespace POS.WorldLine.SiXml
+{
+    /// <summary>
+    /// Result codes reported by the payment terminal interface. The numeric values are fixed and
+    /// grouped by hundreds, so a range check on the value can sort a result into a family: 50s API,
+    /// 100s connection and timeouts, 200s server, 300s device or software, 400s card reader, 500s
+    /// pin pad and cardholder, 600s terminal link, 700s protocol, 800s transaction declines.
+    /// </summary>
+    public enum ResultCode
+    {
+        /// <summary>
+        /// Zero is the only success value; every other member reports a fault, a decline or a
+        /// refusal.
+        /// </summary>
+        Ok = 0,
+        ApiCancelEcr = 50,
+        ApiInvalidAnswer = 51,
+        ApiDisabledFeature = 52,
+        ApiFunctionDisallowed = 53,
+        ApiPersistencyProblem = 54,
+        /// <summary>
+        /// Codes from here to 107 describe a failed or lost connection, so the request may need to
+        /// be retried rather than treated as a card decline.
+        /// </summary>
+        ApiConnectFailServer = 100,
+        ApiConnectFailTerminal = 101,
+        ApiConnectionLostServer = 102,
+        ApiConnectionLostTerminal = 103,
+        EthernetDisconnected = 104,
+        Rs232Disconnected = 105,
+        ApiTimeoutServer = 106,
+        ApiTimeoutTerminal = 107,
+        ServerInvalidAnswer = 200,
+        ServerInvalidRequest = 201,
+        ServerDisabledFeature = 202,
+        ServerPersistencyProblem = 203,
+        ServerConnectFailTerminal = 250,
+        ServerConnectionLostTerminal = 251,
+        ServerTimeoutTerminal = 252,
+        CcrUnavailable = 300,
+        McrUnavailable = 301,
+        NfcUnavailable = 302,
+        DisplayUnavailable = 303,
+        PinPadUnavailable = 304,
+        Rs232Unavailable = 305,
+        Rs232NotConfigured = 306,
+        SwInstallationFailed = 307,
+        SwVersionNotSuitable = 308,
+        SwAuthenticationFailed = 309,
+        CardReaderErrorCcr = 400,
+        CardReaderErrorMcr = 401,
+        CardReaderErrorNfc = 402,
+        CardErrorCcr = 403,
+        CardErrorMcr = 404,
+        CardErrorNfc = 405,
+        CardReadError = 406,
+        CardReadTimeout = 407,
+        CardInsertionTimeout = 408,
+        CardReaderKeysLost = 409,
+        CardReaderSecurityError = 410,
+        CardTimeout = 411,
+        CardNotReadable = 412,
+        CardInvalidData = 413,
+        CardFunctionNotFound = 414,
+        CardFunctionNotAllowed = 415,
+        CardUnexpectedlyPresentInReader = 416,
+        PinPadSecurityError = 500,
+        PinPadTampered = 501,
+        PinPadKeysLost = 502,
+        SerialNumberMismatch = 503,
+        /// <summary>
+        /// Codes 550 to 552 mean the cardholder stopped or left the payment, not that the terminal
+        /// failed.
+        /// </summary>
+        CardholderStop = 550,
+        CardholderTimeout = 551,
+        CardRemoved = 552,
+        TimTimeoutEcr = 600,
+        TimConnectFailPaymentHost = 601,
+        TimConnectionLostPaymentHost = 602,
+        TimTimeoutAnswerRs232 = 603,
+        TimCommunicationFailure = 604,
+        TimConfigFailure = 605,
+        TimInitFailure = 606,
+        ThirdPartyAppNotAvailable = 607,
+        /// <summary>
+        /// A timeout here leaves the host outcome unknown, so the payment must not be assumed
+        /// either declined or approved.
+        /// </summary>
+        HostTimeoutOutcomeUnknown = 608,
+        SixmlGeneralError = 700,
+        SixmlInvalidRequest = 701,
+        SixmlWrongCashier = 702,
+        SixmlWrongEcrId = 703,
+        SixmlUnknownReferenceNumber = 704,
+        SixmlWrongState = 705,
+        BusyOtherController = 706,
+        BusyMaintenance = 707,
+        /// <summary>
+        /// Another request is still running on the terminal, so a new one is refused until it ends.
+        /// </summary>
+        RequestPending = 708,
+        SixmlUnsupportedRequest = 709,
+        TerminalWakeupFailure = 710,
+        UnsupportedReferenceAge = 711,
+        /// <summary>
+        /// From 800 on, the payment itself was refused or rejected after the card was read.
+        /// </summary>
+        TrxNoCommonApplications = 800,
+        TrxLimitExceeded = 801,
+        TrxNoCommonCvm = 802,
+        DeclinedCvmFailed = 803,
+        TrxReferral = 804,
+        TrxInvalidAuthResponse = 805,
+        DeclinedGeneric = 806,
+        DeclinedSaldoTooLow = 807,
+        DeclinedWrongPin = 808,
+        DeclinedCardBlocked = 809,
+        DeclinedSecurityIssue = 810,
+        DeclinedUsageControl = 811,
+        DeclinedDoubleTransaction = 812,
+        DeclinedGenericFirstAc = 813,
+        DeclinedGenericSecondAc = 814,
+        TrxCommitTimeout = 815,
+        TrxRollbackImpossible = 816,
+        CashbackAmountTooLow = 817,
+        CashbackAmountTooHigh = 818,
+        BasketDeclined = 819,
+        NoTrxInGroupExceeded = 820,
+        UnsupportedCharactersInMessage = 821,
+        LoyaltyCheckInPending = 822,
+        DeclinedCardError = 823,
+        DeclinedCardExpired = 824,
+        DeclinedTrxInvalid = 825,
+        DeclinedTryLater = 826,
+        DeclinedTryAnotherInterface = 827,
+        DeclinedInvalidMerchant = 828,
+        DeclinedRestrictionDeclined = 829,
+        DeclinedWrongCurrency = 830,
+        DeclinedAutoreversalPending = 831,
+        DeclinedWrongCardNumber = 832,
+        DeclinedWrongCardExpiryDate = 833,
+        DeclinedRetryTemporaryUnavailable = 834,
+        DeclinedServiceNotAllowed = 835,
+        DeclinedCardholderInformationIssue = 836,
+        DeclinedReferralWrongAuthCode = 837,
+        DeclinedReferralWrongAmount = 838,
+        DeclinedReferralOtherReason = 839,
+        DeclinedCaptureCardGeneric = 840,
+        DeclinedCaptureCardInfoToClient = 841,
+        DeclinedCaptureCardOrderToClient = 842,
+        DeclinedCaptureCardTimeoutRemovingCard = 843,
+        DeclinedNotSupported = 844,
+        ValueOutOfRangeInThisContext = 845,
+        VoucherTypeNotAvailable = 846,
+        TransactionMismatch = 847,
+        VoucherCannotBeReversed = 848,
+        DeclinedAmountInvalid = 849,
+        MocProductsNotAllowed = 850,
+        MocIncorrectMileage = 851,
+        MocIncorrectCarNumber = 852,
+        MocIncorrectDriverCode = 853,
+        MocIncorrectFleetId = 854,
+        MocIncorrectAdditionalInfo = 855,
+        MocIncorrectEmployeeNumber = 856,
+        MocIncorrectCostCentre = 857,
+        MocIncorrectProjectNumber = 858,
+        MocIncorrectLicensePlate = 859,
+        MocIncorrectReference = 860,
+        CardBlacklisted = 861,
+        ProductNotSupported = 862,
+        NoAccountSelectableWithGivenRestrictions = 863,
+        TransactionTypeNotAllowedForSelectedAccount = 864,
+        ActionNotAllowedOnTheTransaction = 865
+    }
+}

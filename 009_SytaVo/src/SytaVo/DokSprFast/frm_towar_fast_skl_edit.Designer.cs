@@ -1,0 +1,277 @@
+namespace SytaVo.DokSprFast
+{
+    partial class frm_towar_fast_skl_edit
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_towar_fast_skl_edit));
+            VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.num_cena = new SytaVo.Controls.NumericUpDownWithoutLimit();
+            this.num_ilosc = new SytaVo.Controls.NumericUpDownWithoutLimit();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txt_nazwa = new SytaVo.Controls.GlassTextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.cmb_towar = new ZenriBex.SoftinCombo();
+            this.label3 = new System.Windows.Forms.Label();
+            this.glassPanel1 = new ZenriBex.SoftinPanel();
+            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
+            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.num_cena)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_ilosc)).BeginInit();
+            this.glassPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox1.Controls.Add(this.num_cena);
+            this.groupBox1.Controls.Add(this.num_ilosc);
+            this.groupBox1.Controls.Add(this.label4);
+            this.groupBox1.Controls.Add(this.label2);
+            this.groupBox1.Controls.Add(this.txt_nazwa);
+            this.groupBox1.Controls.Add(this.label1);
+            this.groupBox1.Controls.Add(this.cmb_towar);
+            this.groupBox1.Controls.Add(this.label3);
+            this.groupBox1.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.groupBox1.Location = new System.Drawing.Point(4, 0);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(286, 149);
+            this.groupBox1.TabIndex = 0;
+            this.groupBox1.TabStop = false;
+            // 
+            // num_cena
+            // 
+            this.num_cena.DecimalPlaces = 2;
+            this.num_cena.Location = new System.Drawing.Point(60, 118);
+            this.num_cena.Maximum = new decimal(new int[] {
+            9999999,
+            0,
+            0,
+            0});
+            this.num_cena.Minimum = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.num_cena.Name = "num_cena";
+            this.num_cena.Size = new System.Drawing.Size(92, 23);
+            this.num_cena.TabIndex = 7;
+            this.num_cena.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.num_cena.Value = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            // 
+            // num_ilosc
+            // 
+            this.num_ilosc.DecimalPlaces = 2;
+            this.num_ilosc.Location = new System.Drawing.Point(60, 86);
+            this.num_ilosc.Maximum = new decimal(new int[] {
+            9999999,
+            0,
+            0,
+            0});
+            this.num_ilosc.Minimum = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.num_ilosc.Name = "num_ilosc";
+            this.num_ilosc.Size = new System.Drawing.Size(92, 23);
+            this.num_ilosc.TabIndex = 6;
+            this.num_ilosc.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.num_ilosc.Value = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(8, 120);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(37, 16);
+            this.label4.TabIndex = 5;
+            this.label4.Text = "Cena";
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(8, 88);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(34, 16);
+            this.label2.TabIndex = 4;
+            this.label2.Text = "Ilość";
+            // 
+            // txt_nazwa
+            // 
+            this.txt_nazwa.Location = new System.Drawing.Point(60, 51);
+            this.txt_nazwa.Name = "txt_nazwa";
+            this.txt_nazwa.Size = new System.Drawing.Size(219, 23);
+            this.txt_nazwa.TabIndex = 3;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(8, 54);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(46, 16);
+            this.label1.TabIndex = 2;
+            this.label1.Text = "Nazwa";
+            // 
+            // cmb_towar
+            // 
+            this.cmb_towar.AktywnyMember = "";
+            this.cmb_towar.CanWrite = false;
+            this.cmb_towar.DisabledColor = System.Drawing.Color.Gray;
+            this.cmb_towar.DisabledFont = System.Drawing.FontStyle.Regular;
+            this.cmb_towar.DropDownHeight = 1;
+            this.cmb_towar.DropDownWidth = 1;
+            this.cmb_towar.FormattingEnabled = true;
+            this.cmb_towar.IntegralHeight = false;
+            this.cmb_towar.Location = new System.Drawing.Point(60, 18);
+            this.cmb_towar.Name = "cmb_towar";
+            this.cmb_towar.Size = new System.Drawing.Size(219, 24);
+            this.cmb_towar.TabIndex = 1;
+            this.cmb_towar.WymaganyValue = null;
+            this.cmb_towar.DropDown += new System.EventHandler(this.cmb_towar_DropDown);
+            this.cmb_towar.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmb_towar_KeyDown);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(8, 21);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(45, 16);
+            this.label3.TabIndex = 0;
+            this.label3.Text = "Towar";
+            // 
+            // glassPanel1
+            // 
+            this.glassPanel1.Controls.Add(this.btn_anuluj);
+            this.glassPanel1.Controls.Add(this.btn_ok);
+            this.glassPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.glassPanel1.Location = new System.Drawing.Point(0, 151);
+            this.glassPanel1.Name = "glassPanel1";
+            this.glassPanel1.Size = new System.Drawing.Size(295, 38);
+            this.glassPanel1.TabIndex = 1;
+            // 
+            // btn_anuluj
+            // 
+            this.btn_anuluj.BackColor = System.Drawing.Color.White;
+            this.btn_anuluj.BackImageColor = System.Drawing.Color.Khaki;
+            this.btn_anuluj.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.btn_anuluj.ForeColor = System.Drawing.Color.Black;
+            this.btn_anuluj.Image = ((System.Drawing.Image)(resources.GetObject("btn_anuluj.Image")));
+            this.btn_anuluj.InnerBorderColor = System.Drawing.Color.Silver;
+            this.btn_anuluj.Location = new System.Drawing.Point(4, 4);
+            this.btn_anuluj.Name = "btn_anuluj";
+            this.btn_anuluj.Size = new System.Drawing.Size(120, 30);
+            this.btn_anuluj.TabIndex = 1;
+            this.btn_anuluj.Text = "Anuluj";
+            this.btn_anuluj.TextDescription = null;
+            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btn_ok.BackColor = System.Drawing.Color.White;
+            this.btn_ok.BackImageColor = System.Drawing.Color.LightGreen;
+            this.btn_ok.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.btn_ok.ForeColor = System.Drawing.Color.Black;
+            this.btn_ok.Image = ((System.Drawing.Image)(resources.GetObject("btn_ok.Image")));
+            this.btn_ok.InnerBorderColor = System.Drawing.Color.Silver;
+            this.btn_ok.Location = new System.Drawing.Point(171, 4);
+            this.btn_ok.Name = "btn_ok";
+            this.btn_ok.Size = new System.Drawing.Size(120, 30);
+            this.btn_ok.TabIndex = 0;
+            this.btn_ok.Text = "OK";
+            this.btn_ok.TextDescription = null;
+            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
+            // 
+            // frm_towar_fast_skl_edit
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            visualColors1.AppColor = System.Drawing.SystemColors.Control;
+            visualColors1.GridFirstRow = System.Drawing.Color.Empty;
+            visualColors1.GridSecondRow = System.Drawing.Color.Beige;
+            visualColors1.Nie_aktywny_kolor = System.Drawing.Color.Black;
+            this.BackColor = visualColors1.AppColor;
+            this.ClientSize = new System.Drawing.Size(295, 189);
+            this.Controls.Add(this.glassPanel1);
+            this.Controls.Add(this.groupBox1);
+            this.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", visualColors1, "AppColor", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+            this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frm_towar_fast_skl_edit";
+            this.Rodzaj = SytaVo.Controls.BaseForm.FormListRodzaj.Edycja;
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Tag = "0";
+            this.Text = "Towar szybkiej sprzedaży";
+            this.TopMost = true;
+            this.Shown += new System.EventHandler(this.frm_towar_fast_Shown);
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.num_cena)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_ilosc)).EndInit();
+            this.glassPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Label label3;
+        private ZenriBex.SoftinPanel glassPanel1;
+        private ZenriBex.SoftinPanelButton btn_anuluj;
+        private ZenriBex.SoftinPanelButton btn_ok;
+        private SytaVo.Controls.NumericUpDownWithoutLimit num_cena;
+        private SytaVo.Controls.NumericUpDownWithoutLimit num_ilosc;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label2;
+        private GlassTextBox txt_nazwa;
+        private System.Windows.Forms.Label label1;
+        private ZenriBex.SoftinCombo cmb_towar;
+    }
+}

@@ -1,0 +1,672 @@
+namespace SytaVo.Ewidencja.DekVAT
+{
+    #region using
+
+    using System;
+    using System.Collections.Generic;
+    using System.Windows.Forms;
+    using System.Data;
+
+    using Ralberia.FormControls;
+    using Ralberia.Utils;
+
+    using SytaVo.Controls;
+    using SytaVo.Common;
+    using SytaVo.CrossApplication;
+
+    using SBSqlSelect;
+    using System.Drawing;
+    #endregion
+
+
+    public partial class frm_dekvat_edit_18 : FormList
+    {
+        /// <summary>
+        /// P040 is the sum of P010, P011, P013, P015, P017, P019, P021, P022, P023, P025, P027,
+        /// P029, P031, P032 and P034. If the helper returns null for any of them, the running total
+        /// stays null. P040 is then set to an empty string, because a null decimal? formats as
+        /// empty.
+        /// </summary>
+        private void Sum_P040_TextChanged(object sender, EventArgs e)
+        {
+            TextBox P040 = this.P040;
+            decimal? nullable1 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P010.Text);
+            decimal? nullable2 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P011.Text);
+            decimal? nullable3;
+            if (nullable1.HasValue && nullable2.HasValue)
+                nullable3 = new decimal?(nullable1.GetValueOrDefault() + nullable2.GetValueOrDefault());
+            else
+                nullable3 = new decimal?();
+            decimal? nullable4 = nullable3;
+            decimal? nullable5 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P013.Text);
+            decimal? nullable6;
+            if (!(nullable4.HasValue & nullable5.HasValue))
+                nullable6 = new decimal?();
+            else
+                nullable6 = new decimal?(nullable4.GetValueOrDefault() + nullable5.GetValueOrDefault());
+            decimal? nullable7 = nullable6;
+            decimal? nullable8 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P015.Text);
+            decimal? nullable9;
+            if (!(nullable7.HasValue & nullable8.HasValue))
+                nullable9 = new decimal?();
+            else
+                nullable9 = new decimal?(nullable7.GetValueOrDefault() + nullable8.GetValueOrDefault());
+            decimal? nullable10 = nullable9;
+            decimal? nullable11 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P017.Text);
+            decimal? nullable12;
+            if (!(nullable10.HasValue & nullable11.HasValue))
+                nullable12 = new decimal?();
+            else
+                nullable12 = new decimal?(nullable10.GetValueOrDefault() + nullable11.GetValueOrDefault());
+            decimal? nullable13 = nullable12;
+            decimal? nullable14 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P019.Text);
+            decimal? nullable15;
+            if (!(nullable13.HasValue & nullable14.HasValue))
+                nullable15 = new decimal?();
+            else
+                nullable15 = new decimal?(nullable13.GetValueOrDefault() + nullable14.GetValueOrDefault());
+            decimal? nullable16 = nullable15;
+            decimal? nullable17 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P021.Text);
+            decimal? nullable18;
+            if (!(nullable16.HasValue & nullable17.HasValue))
+                nullable18 = new decimal?();
+            else
+                nullable18 = new decimal?(nullable16.GetValueOrDefault() + nullable17.GetValueOrDefault());
+            decimal? nullable19 = nullable18;
+            decimal? nullable20 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P022.Text);
+            decimal? nullable21;
+            if (!(nullable19.HasValue & nullable20.HasValue))
+                nullable21 = new decimal?();
+            else
+                nullable21 = new decimal?(nullable19.GetValueOrDefault() + nullable20.GetValueOrDefault());
+            decimal? nullable22 = nullable21;
+            decimal? nullable23 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P023.Text);
+            decimal? nullable24;
+            if (!(nullable22.HasValue & nullable23.HasValue))
+                nullable24 = new decimal?();
+            else
+                nullable24 = new decimal?(nullable22.GetValueOrDefault() + nullable23.GetValueOrDefault());
+            decimal? nullable25 = nullable24;
+            decimal? nullable26 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P025.Text);
+            decimal? nullable27;
+            if (!(nullable25.HasValue & nullable26.HasValue))
+                nullable27 = new decimal?();
+            else
+                nullable27 = new decimal?(nullable25.GetValueOrDefault() + nullable26.GetValueOrDefault());
+            decimal? nullable28 = nullable27;
+            decimal? nullable29 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P027.Text);
+            decimal? nullable30;
+            if (!(nullable28.HasValue & nullable29.HasValue))
+                nullable30 = new decimal?();
+            else
+                nullable30 = new decimal?(nullable28.GetValueOrDefault() + nullable29.GetValueOrDefault());
+            decimal? nullable31 = nullable30;
+            decimal? nullable32 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P029.Text);
+            decimal? nullable33;
+            if (!(nullable31.HasValue & nullable32.HasValue))
+                nullable33 = new decimal?();
+            else
+                nullable33 = new decimal?(nullable31.GetValueOrDefault() + nullable32.GetValueOrDefault());
+            decimal? nullable34 = nullable33;
+            decimal? nullable35 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P031.Text);
+            decimal? nullable36;
+            if (!(nullable34.HasValue & nullable35.HasValue))
+                nullable36 = new decimal?();
+            else
+                nullable36 = new decimal?(nullable34.GetValueOrDefault() + nullable35.GetValueOrDefault());
+            decimal? nullable37 = nullable36;
+            decimal? nullable38 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P032.Text);
+            decimal? nullable39;
+            if (!(nullable37.HasValue & nullable38.HasValue))
+                nullable39 = new decimal?();
+            else
+                nullable39 = new decimal?(nullable37.GetValueOrDefault() + nullable38.GetValueOrDefault());
+            decimal? nullable40 = nullable39;
+            decimal? nullable41 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P034.Text);
+            decimal? nullable42;
+            if (!(nullable40.HasValue & nullable41.HasValue))
+                nullable42 = new decimal?();
+            else
+                nullable42 = new decimal?(nullable40.GetValueOrDefault() + nullable41.GetValueOrDefault());
+            decimal? nullable43 = nullable42;
+            P040.Text = nullable43.ToString();
+        }
+
+        /// <summary>
+        /// P041 = P016 + P018 + P020 + P024 + P026 + P028 + P030 + P033 + P035 + P036 + P037 − P038
+        /// − P039. P056 and P054 are then recomputed from P041 and P051. A null in any input
+        /// empties P041.
+        /// </summary>
+        private void Sum_P041_TextChanged(object sender, EventArgs e)
+        {
+            TextBox P041 = this.P041;
+            decimal? nullable1 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P016.Text);
+            decimal? nullable2 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P018.Text);
+            decimal? nullable3;
+            if (nullable1.HasValue && nullable2.HasValue)
+                nullable3 = new decimal?(nullable1.GetValueOrDefault() + nullable2.GetValueOrDefault());
+            else
+                nullable3 = new decimal?();
+            decimal? nullable4 = nullable3;
+            decimal? nullable5 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P020.Text);
+            decimal? nullable6;
+            if (!(nullable4.HasValue & nullable5.HasValue))
+                nullable6 = new decimal?();
+            else
+                nullable6 = new decimal?(nullable4.GetValueOrDefault() + nullable5.GetValueOrDefault());
+            decimal? nullable7 = nullable6;
+            decimal? nullable8 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P024.Text);
+            decimal? nullable9;
+            if (!(nullable7.HasValue & nullable8.HasValue))
+                nullable9 = new decimal?();
+            else
+                nullable9 = new decimal?(nullable7.GetValueOrDefault() + nullable8.GetValueOrDefault());
+            decimal? nullable10 = nullable9;
+            decimal? nullable11 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P026.Text);
+            decimal? nullable12;
+            if (!(nullable10.HasValue & nullable11.HasValue))
+                nullable12 = new decimal?();
+            else
+                nullable12 = new decimal?(nullable10.GetValueOrDefault() + nullable11.GetValueOrDefault());
+            decimal? nullable13 = nullable12;
+            decimal? nullable14 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P028.Text);
+            decimal? nullable15;
+            if (!(nullable13.HasValue & nullable14.HasValue))
+                nullable15 = new decimal?();
+            else
+                nullable15 = new decimal?(nullable13.GetValueOrDefault() + nullable14.GetValueOrDefault());
+            decimal? nullable16 = nullable15;
+            decimal? nullable17 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P030.Text);
+            decimal? nullable18;
+            if (!(nullable16.HasValue & nullable17.HasValue))
+                nullable18 = new decimal?();
+            else
+                nullable18 = new decimal?(nullable16.GetValueOrDefault() + nullable17.GetValueOrDefault());
+            decimal? nullable19 = nullable18;
+            decimal? nullable20 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P033.Text);
+            decimal? nullable21;
+            if (!(nullable19.HasValue & nullable20.HasValue))
+                nullable21 = new decimal?();
+            else
+                nullable21 = new decimal?(nullable19.GetValueOrDefault() + nullable20.GetValueOrDefault());
+            decimal? nullable22 = nullable21;
+            decimal? nullable23 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P035.Text);
+            decimal? nullable24;
+            if (!(nullable22.HasValue & nullable23.HasValue))
+                nullable24 = new decimal?();
+            else
+                nullable24 = new decimal?(nullable22.GetValueOrDefault() + nullable23.GetValueOrDefault());
+            decimal? nullable25 = nullable24;
+            decimal? nullable26 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P036.Text);
+            decimal? nullable27;
+            if (!(nullable25.HasValue & nullable26.HasValue))
+                nullable27 = new decimal?();
+            else
+                nullable27 = new decimal?(nullable25.GetValueOrDefault() + nullable26.GetValueOrDefault());
+            decimal? nullable28 = nullable27;
+            decimal? nullable29 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P037.Text);
+            decimal? nullable30;
+            if (!(nullable28.HasValue & nullable29.HasValue))
+                nullable30 = new decimal?();
+            else
+                nullable30 = new decimal?(nullable28.GetValueOrDefault() + nullable29.GetValueOrDefault());
+            decimal? nullable31 = nullable30;
+            decimal? nullable32 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P038.Text);
+            decimal? nullable33;
+            // P038 and P039 are subtracted, not added, unlike the boxes before them.
+            if (!(nullable31.HasValue & nullable32.HasValue))
+                nullable33 = new decimal?();
+            else
+                nullable33 = new decimal?(nullable31.GetValueOrDefault() - nullable32.GetValueOrDefault());
+            decimal? nullable34 = nullable33;
+            decimal? nullable35 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P039.Text);
+            decimal? nullable36;
+            if (!(nullable34.HasValue & nullable35.HasValue))
+                nullable36 = new decimal?();
+            else
+                nullable36 = new decimal?(nullable34.GetValueOrDefault() - nullable35.GetValueOrDefault());
+            nullable35 = nullable36;
+            P041.Text = nullable35.ToString();
+            // P041 is read back from its text rather than taken from the sum just computed, so
+            // P054 and P056 are based on the value as displayed.
+            decimal? nullable37 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
+            decimal? nullable38 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
+            decimal? nullable39;
+            if (!(nullable37.HasValue & nullable38.HasValue))
+                nullable39 = new decimal?();
+            else
+                nullable39 = new decimal?(nullable37.GetValueOrDefault() - nullable38.GetValueOrDefault());
+            decimal? nullable40 = nullable39;
+            decimal num1 = nullable40.HasValue ? nullable40.GetValueOrDefault() : 0.0M;
+            decimal? nullable41 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
+            decimal? nullable42 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
+            decimal? nullable43;
+            if (!(nullable41.HasValue & nullable42.HasValue))
+                nullable43 = new decimal?();
+            else
+                nullable43 = new decimal?(nullable41.GetValueOrDefault() - nullable42.GetValueOrDefault());
+            decimal? nullable44 = nullable43;
+            // When P051 is at least P041, the excess plus P055 goes to P056; otherwise P056 is
+            // "0". A null difference counts as zero, so an unparsable P041 or P051 still takes
+            // this branch. The null then carries into P056, which ends up empty. Example: P041 =
+            // 300, P051 = 1000 and P055 = 50 give P056 = 750.
+            if ((nullable44.HasValue ? nullable44.GetValueOrDefault() : 0.0M) >= 0.0M)
+            {
+                TextBox P056 = this.P056;
+                decimal? nullable45 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
+                decimal? nullable46 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
+                decimal? nullable47;
+                if (!(nullable45.HasValue & nullable46.HasValue))
+                    nullable47 = new decimal?();
+                else
+                    nullable47 = new decimal?(nullable45.GetValueOrDefault() - nullable46.GetValueOrDefault());
+                decimal? nullable48 = nullable47;
+                decimal? nullable49 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P055.Text);
+                decimal? nullable50;
+                if (!(nullable48.HasValue & nullable49.HasValue))
+                    nullable50 = new decimal?();
+                else
+                    nullable50 = new decimal?(nullable48.GetValueOrDefault() + nullable49.GetValueOrDefault());
+                decimal? nullable51 = nullable50;
+                nullable49 = nullable51;
+                P056.Text = nullable49.ToString();
+            }
+            else
+                this.P056.Text = "0";
+            // When P041 exceeds P051, P054 = P041 − P051 − P052 − P053; otherwise P054 is "0".
+            // Example: P041 = 1000, P051 = 300, P052 = 100 and P053 = 50 give P054 = 550 and P056
+            // = 0. When P041 equals P051, P054 is 0 and P056 equals P055.
+            if (num1 <= 0.0M)
+            {
+                this.P054.Text = "0";
+            }
+            else
+            {
+                TextBox P054 = this.P054;
+                decimal? nullable45 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
+                decimal? nullable46 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
+                decimal? nullable47;
+                if (!(nullable45.HasValue & nullable46.HasValue))
+                    nullable47 = new decimal?();
+                else
+                    nullable47 = new decimal?(nullable45.GetValueOrDefault() - nullable46.GetValueOrDefault());
+                decimal? nullable48 = nullable47;
+                decimal? nullable49 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text);
+                decimal? nullable50;
+                if (!(nullable48.HasValue & nullable49.HasValue))
+                    nullable50 = new decimal?();
+                else
+                    nullable50 = new decimal?(nullable48.GetValueOrDefault() - nullable49.GetValueOrDefault());
+                decimal? nullable51 = nullable50;
+                decimal? nullable52 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P053.Text);
+                decimal? nullable53;
+                if (!(nullable51.HasValue & nullable52.HasValue))
+                    nullable53 = new decimal?();
+                else
+                    nullable53 = new decimal?(nullable51.GetValueOrDefault() - nullable52.GetValueOrDefault());
+                decimal? nullable54 = nullable53;
+                nullable52 = nullable54;
+                P054.Text = nullable52.ToString();
+            }
+        }
+
+        /// <summary>
+        /// P051 = P042 + P044 + P046 + P047 + P048 + P049 + P050, followed by the same P056 and
+        /// P054 update as in Sum_P041_TextChanged.
+        /// </summary>
+        private void Sum_P051_TextChanged(object sender, EventArgs e)
+        {
+            TextBox P051 = this.P051;
+            decimal? nullable1 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P042.Text);
+            decimal? nullable2 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P044.Text);
+            decimal? nullable3;
+            if (nullable1.HasValue && nullable2.HasValue)
+                nullable3 = new decimal?(nullable1.GetValueOrDefault() + nullable2.GetValueOrDefault());
+            else
+                nullable3 = new decimal?();
+            decimal? nullable4 = nullable3;
+            decimal? nullable5 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P046.Text);
+            decimal? nullable6;
+            if (!(nullable4.HasValue & nullable5.HasValue))
+                nullable6 = new decimal?();
+            else
+                nullable6 = new decimal?(nullable4.GetValueOrDefault() + nullable5.GetValueOrDefault());
+            decimal? nullable7 = nullable6;
+            decimal? nullable8 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P047.Text);
+            decimal? nullable9;
+            if (!(nullable7.HasValue & nullable8.HasValue))
+                nullable9 = new decimal?();
+            else
+                nullable9 = new decimal?(nullable7.GetValueOrDefault() + nullable8.GetValueOrDefault());
+            decimal? nullable10 = nullable9;
+            decimal? nullable11 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P048.Text);
+            decimal? nullable12;
+            if (!(nullable10.HasValue & nullable11.HasValue))
+                nullable12 = new decimal?();
+            else
+                nullable12 = new decimal?(nullable10.GetValueOrDefault() + nullable11.GetValueOrDefault());
+            decimal? nullable13 = nullable12;
+            decimal? nullable14 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P049.Text);
+            decimal? nullable15;
+            if (!(nullable13.HasValue & nullable14.HasValue))
+                nullable15 = new decimal?();
+            else
+                nullable15 = new decimal?(nullable13.GetValueOrDefault() + nullable14.GetValueOrDefault());
+            decimal? nullable16 = nullable15;
+            decimal? nullable17 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P050.Text);
+            decimal? nullable18;
+            if (!(nullable16.HasValue & nullable17.HasValue))
+                nullable18 = new decimal?();
+            else
+                nullable18 = new decimal?(nullable16.GetValueOrDefault() + nullable17.GetValueOrDefault());
+            nullable17 = nullable18;
+            P051.Text = nullable17.ToString();
+            // P051 is read back from its text, as P041 is in Sum_P041_TextChanged, so both
+            // handlers work from the displayed values.
+            decimal? nullable19 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
+            decimal? nullable20 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
+            decimal? nullable21;
+            if (!(nullable19.HasValue & nullable20.HasValue))
+                nullable21 = new decimal?();
+            else
+                nullable21 = new decimal?(nullable19.GetValueOrDefault() - nullable20.GetValueOrDefault());
+            decimal? nullable22 = nullable21;
+            // Same P056 and P054 rules as at the end of Sum_P041_TextChanged. Both copies have to
+            // be changed together, or the result will depend on which box was edited last.
+            if ((nullable22.HasValue ? nullable22.GetValueOrDefault() : 0.0M) >= 0.0M)
+            {
+                TextBox P056 = this.P056;
+                decimal? nullable23 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
+                decimal? nullable24 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
+                decimal? nullable25;
+                if (!(nullable23.HasValue & nullable24.HasValue))
+                    nullable25 = new decimal?();
+                else
+                    nullable25 = new decimal?(nullable23.GetValueOrDefault() - nullable24.GetValueOrDefault());
+                decimal? nullable26 = nullable25;
+                decimal? nullable27 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P055.Text);
+                decimal? nullable28;
+                if (!(nullable26.HasValue & nullable27.HasValue))
+                    nullable28 = new decimal?();
+                else
+                    nullable28 = new decimal?(nullable26.GetValueOrDefault() + nullable27.GetValueOrDefault());
+                decimal? nullable29 = nullable28;
+                nullable27 = nullable29;
+                P056.Text = nullable27.ToString();
+            }
+            else
+                this.P056.Text = "0";
+            decimal? nullable30 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
+            decimal? nullable31 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
+            decimal? nullable32;
+            if (!(nullable30.HasValue & nullable31.HasValue))
+                nullable32 = new decimal?();
+            else
+                nullable32 = new decimal?(nullable30.GetValueOrDefault() - nullable31.GetValueOrDefault());
+            decimal? nullable33 = nullable32;
+            decimal num1 = nullable33.HasValue ? nullable33.GetValueOrDefault() : 0.0M;
+            if (num1 <= 0.0M)
+            {
+                this.P054.Text = "0";
+            }
+            else
+            {
+                TextBox P054 = this.P054;
+                decimal? nullable23 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
+                decimal? nullable24 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
+                decimal? nullable25;
+                if (!(nullable23.HasValue & nullable24.HasValue))
+                    nullable25 = new decimal?();
+                else
+                    nullable25 = new decimal?(nullable23.GetValueOrDefault() - nullable24.GetValueOrDefault());
+                decimal? nullable26 = nullable25;
+                decimal? nullable27 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text);
+                decimal? nullable28;
+                if (!(nullable26.HasValue & nullable27.HasValue))
+                    nullable28 = new decimal?();
+                else
+                    nullable28 = new decimal?(nullable26.GetValueOrDefault() - nullable27.GetValueOrDefault());
+                decimal? nullable29 = nullable28;
+                decimal? nullable34 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P053.Text);
+                decimal? nullable35;
+                if (!(nullable29.HasValue & nullable34.HasValue))
+                    nullable35 = new decimal?();
+                else
+                    nullable35 = new decimal?(nullable29.GetValueOrDefault() - nullable34.GetValueOrDefault());
+                decimal? nullable36 = nullable35;
+                nullable34 = nullable36;
+                P054.Text = nullable34.ToString();
+            }
+        }
+
+        private void Sum_P052_TextChanged(object sender, EventArgs e)
+        {
+            decimal? nullable1 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
+            decimal? nullable2 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
+            decimal? nullable3;
+            if (nullable1.HasValue && nullable2.HasValue)
+                nullable3 = new decimal?(nullable1.GetValueOrDefault() - nullable2.GetValueOrDefault());
+            else
+                nullable3 = new decimal?();
+            decimal? nullable4 = nullable3;
+            decimal num1 = nullable4.HasValue ? nullable4.GetValueOrDefault() : 0.0M;
+            // P052 is capped at P041 − P051. When that difference is zero or negative, or either
+            // side is null, the box is forced to "0".
+            if (num1 <= 0.0M)
+            {
+                this.P052.Text = "0";
+            }
+            else
+            {
+                decimal? nullable5 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text);
+                decimal num2 = num1;
+                // Returns unless P052 parses and is above the cap. A null from the helper is never
+                // treated as over the cap.
+                if ((nullable5.GetValueOrDefault() > num2 ? (nullable5.HasValue ? 1 : 0) : 0) == 0)
+                    return;
+                // The message names positions 49 and 58, while the values compared here are P041
+                // and P051.
+                int num3 = (int)MessageBox.Show((IWin32Window)this, "Kwota nie może być wyższa od różnicy kwot z pozycji 49 i 58.", (string)null, MessageBoxButtons.OK);
+                // Drops the last character, on the assumption that the digit that broke the cap
+                // was just typed at the end. Example: with a cap of 700, "7005" becomes "700".
+                // Assigning Text raises TextChanged again.
+                this.P052.Text = this.P052.Text.Substring(0, this.P052.TextLength - 1);
+                // Assigning Text moves the caret to the start, so it is put back at the end for
+                // further typing.
+                this.P052.SelectionStart = this.P052.TextLength;
+            }
+        }
+
+        private void Sum_P053_TextChanged(object sender, EventArgs e)
+        {
+            decimal? nullable1 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
+            decimal? nullable2 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
+            decimal? nullable3 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text);
+            decimal? nullable4;
+            if (!(nullable2.HasValue & nullable3.HasValue))
+                nullable4 = new decimal?();
+            else
+                nullable4 = new decimal?(nullable2.GetValueOrDefault() + nullable3.GetValueOrDefault());
+            decimal? nullable5 = nullable4;
+            decimal? nullable6;
+            if (!(nullable1.HasValue & nullable5.HasValue))
+                nullable6 = new decimal?();
+            else
+                nullable6 = new decimal?(nullable1.GetValueOrDefault() - nullable5.GetValueOrDefault());
+            decimal? nullable7 = nullable6;
+            decimal num1 = nullable7.HasValue ? nullable7.GetValueOrDefault() : 0.0M;
+            // P053 is capped at P041 − (P051 + P052). Together with the cap on P052, this keeps
+            // P054 from going below zero. A null P051 or P052 makes the cap zero, and the box is
+            // forced to "0". Example: P041 = 1000, P051 = 300 and P052 = 100 give a cap of 600.
+            if (num1 <= 0.0M)
+            {
+                this.P053.Text = "0";
+            }
+            else
+            {
+                decimal? nullable8 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P053.Text);
+                decimal num2 = num1;
+                // Returns unless P053 parses and is above the cap; a null value is never treated
+                // as over it.
+                if ((nullable8.GetValueOrDefault() > num2 ? (nullable8.HasValue ? 1 : 0) : 0) == 0)
+                    return;
+                int num3 = (int)MessageBox.Show((IWin32Window)this, "Kwota nie może być wyższa od różnicy kwot z pozycji 39 i (48 + 49).", (string)null, MessageBoxButtons.OK);
+                // Same trimming as for P052: "6005" against a cap of 600 becomes "600", and the
+                // caret is moved back to the end.
+                this.P053.Text = this.P053.Text.Substring(0, this.P053.TextLength - 1);
+                this.P053.SelectionStart = this.P053.TextLength;
+            }
+        }
+
+        private void P057_TextChanged(object sender, EventArgs e)
+        {
+            // P069_1 is ticked only for a positive amount and P069_2 only for an exact zero. A
+            // negative amount, or a null from the helper, leaves both unticked. Both are set
+            // before the zero is cleared below.
+            this.P069_1.Checked = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P057.Text).GetValueOrDefault() > 0.0M && eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P057.Text).HasValue;
+            this.P069_2.Checked = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P057.Text).GetValueOrDefault() == 0.0M && eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P057.Text).HasValue;
+            // A zero amount is shown as an empty box. Assigning P057.Text here raises P057's
+            // TextChanged event again before this run has finished.
+            if (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P057.Text).GetValueOrDefault() == 0.0M && eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P057.Text).HasValue)
+                this.P057.Text = "";
+            // Trim('0') strips zeros from both ends, so "", "0" and "000" count as blank, while
+            // "500" becomes "5" and stays non-blank. A value written as "0,00" is not blank,
+            // because the separator remains after trimming.
+            if (string.IsNullOrEmpty(this.P059.Text.Trim(new char[1] { '0' })) && string.IsNullOrEmpty(this.P060.Text.Trim(new char[1]
+            {
+        '0'
+            })) && string.IsNullOrEmpty(this.P061.Text.Trim(new char[1]
+            {
+        '0'
+            })))
+            {
+                this.P058.Text = this.P057.Text;
+                this.P059.Text = "";
+                this.P060.Text = "";
+                this.P061.Text = "";
+            }
+            else if (!string.IsNullOrEmpty(this.P059.Text.Trim(new char[1] { '0' })))
+            {
+                this.P058.Text = "";
+                this.P059.Text = this.P057.Text;
+                this.P060.Text = "";
+                this.P061.Text = "";
+            }
+            else if (!string.IsNullOrEmpty(this.P060.Text.Trim(new char[1] { '0' })))
+            {
+                this.P058.Text = "";
+                this.P059.Text = "";
+                this.P060.Text = this.P057.Text;
+                this.P061.Text = "";
+            }
+            else if (!string.IsNullOrEmpty(this.P061.Text.Trim(new char[1] { '0' })))
+            {
+                this.P058.Text = "";
+                this.P059.Text = "";
+                this.P060.Text = "";
+                this.P061.Text = this.P057.Text;
+            }
+            // P062 = P056 − P057, read after the zero-clearing above. Example: P056 = 700 and P057
+            // = 500 give P062 = 200. If either value is null, P062 is set to an empty string.
+            TextBox P062 = this.P062;
+            decimal? nullable1 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P056.Text);
+            decimal? nullable2 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P057.Text);
+            decimal? nullable3;
+            if (!(nullable1.HasValue & nullable2.HasValue))
+                nullable3 = new decimal?();
+            else
+                nullable3 = new decimal?(nullable1.GetValueOrDefault() - nullable2.GetValueOrDefault());
+            P062.Text = nullable3.ToString();
+        }
+
+        /// <summary>
+        /// P068 is ticked only when P058 holds a positive amount; zero, negative or null leave it
+        /// unticked.
+        /// </summary>
+        private void P058_TextChanged(object sender, EventArgs e)
+        {
+            this.P068.Checked = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P058.Text).GetValueOrDefault() > 0.0M && eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P058.Text).HasValue;
+        }
+
+        private void P059_TextChanged(object sender, EventArgs e)
+        {
+            // P070_1 is ticked for a positive amount and P070_2 for an exact zero. A negative
+            // value or a null leaves both unticked.
+            this.P070_1.Checked = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P059.Text).GetValueOrDefault() > 0.0M && eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P059.Text).HasValue;
+            this.P070_2.Checked = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P059.Text).GetValueOrDefault() == 0.0M && eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P059.Text).HasValue;
+        }
+
+        private void dtg_vatwsp_load()
+        {
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                // The rows come from _dane_id. The grid is replaced only when the load succeeds,
+                // and on failure it keeps its previous source.
+                DataTable dataTable = SQL.DekVAT.pDekVat_lst_wsp(App.SQLConnection, this._dane_id);
+                this.dtg_vatwsp.DataSource = (object)dataTable;
+                this.Cursor = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                // The cursor is reset before OnError, so the error is not reported under the wait
+                // cursor.
+                this.Cursor = Cursors.Default;
+                App.OnError((Form)this, "pobierania danych współczynników VAT", ex);
+            }
+        }
+
+        private void dtg_vatwsp_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+            // A negative index is not a data row and has no flag cell to read.
+            if (e.RowIndex < 0)
+                return;
+            // The czy_bold cell must hold a bool on every row, because the cast does not accept
+            // DBNull. The else branch puts the grid font back, since a row style keeps a bold font
+            // once it has been set.
+            if ((bool)(sender as DataGridView)[this.dtg_vatwsp_czy_bold.Index, e.RowIndex].Value)
+                (sender as DataGridView).Rows[e.RowIndex].DefaultCellStyle.Font = new Font(this.dtg_vatwsp.Font, FontStyle.Bold);
+            else
+                (sender as DataGridView).Rows[e.RowIndex].DefaultCellStyle.Font = this.dtg_vatwsp.Font;
+        }
+
+        private void TC1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.OnTopMenuItemsChanged();
+        }
+
+        private void P069_CheckedChanged(object sender, EventArgs e)
+        {
+            // Makes the two boxes exclusive. Unticking one leaves the other unchanged, so both may
+            // end up unticked.
+            if (sender == this.P069_1)
+            {
+                if (this.P069_1.Checked)
+                    this.P069_2.Checked = false;
+            }
+            else if (sender == this.P069_2 && this.P069_2.Checked)
+                this.P069_1.Checked = false;
+            // The attachment object is created on the first tick only and kept when the box is
+            // cleared, so ticking again reuses the same object. VATZZ_typ must create a
+            // VAT_ZZ_v5_2_1, or the cast throws.
+            if (this.P069_1.Checked)
+            {
+                if (this._zalacznik_VATZZ == null)
+                    this._zalacznik_VATZZ = (pl.gov.briletec.ZAL.VAT_ZZ_v5_2_1)pl.gov.briletec.DeklaracjaBase.Create(this.VATZZ_typ);
+                // The Contains check keeps the tab from being added a second time when the box is
+                // ticked again.
+                if (!this.TC1.TabPages.Contains((TabPage)this.tabp_VAT_ZZ))
+                    this.TC1.TabPages.Add((TabPage)this.tabp_VAT_ZZ);
+                this.ReloadVATZZ();
+            }
+            else
+            {
+                // The tab may already be absent, for example when P069_2 is unticked, so removal
+                // is skipped then.
+                if (!this.TC1.TabPages.Contains((TabPage)this.tabp_VAT_ZZ))
+                    return;
+                this.TC1.TabPages.Remove((TabPage)this.tabp_VAT_ZZ);
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SytaVo.Intrastat
+{
+	/// <summary>
+	/// Has no members; nothing here gives it any behaviour.
+	/// </summary>
+	public class NewDataSet
+	{
+	}
+}

@@ -1,0 +1,125 @@
+namespace SytaVo.JPK
+{
+    partial class frm_jpk_dane_edit
+    {
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            // components exists only when the designer added container-owned components.
+            // base.Dispose still runs to free the window handle and child controls.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_jpk_dane_edit));
+            VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
+            this.glassPanel1 = new ZenriBex.SoftinPanel();
+            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
+            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.wrapPanel2 = new System.Windows.Forms.FlowLayoutPanel();
+            this.glassPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // glassPanel1
+            // 
+            this.glassPanel1.Controls.Add(this.btn_anuluj);
+            this.glassPanel1.Controls.Add(this.btn_ok);
+            this.glassPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.glassPanel1.Location = new System.Drawing.Point(0, 6);
+            this.glassPanel1.Name = "glassPanel1";
+            this.glassPanel1.Size = new System.Drawing.Size(416, 38);
+            this.glassPanel1.TabIndex = 0;
+            // 
+            // btn_anuluj
+            // 
+            this.btn_anuluj.BackColor = System.Drawing.Color.White;
+            this.btn_anuluj.BackImageColor = System.Drawing.Color.Khaki;
+            this.btn_anuluj.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.btn_anuluj.ForeColor = System.Drawing.Color.Black;
+            this.btn_anuluj.Image = ((System.Drawing.Image)(resources.GetObject("btn_anuluj.Image")));
+            this.btn_anuluj.InnerBorderColor = System.Drawing.Color.Silver;
+            this.btn_anuluj.Location = new System.Drawing.Point(4, 4);
+            this.btn_anuluj.Name = "btn_anuluj";
+            this.btn_anuluj.Size = new System.Drawing.Size(120, 30);
+            this.btn_anuluj.TabIndex = 1;
+            this.btn_anuluj.Text = "Anuluj";
+            this.btn_anuluj.TextDescription = null;
+            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btn_ok.BackColor = System.Drawing.Color.White;
+            this.btn_ok.BackImageColor = System.Drawing.Color.LightGreen;
+            this.btn_ok.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.btn_ok.ForeColor = System.Drawing.Color.Black;
+            this.btn_ok.Image = ((System.Drawing.Image)(resources.GetObject("btn_ok.Image")));
+            this.btn_ok.InnerBorderColor = System.Drawing.Color.Silver;
+            this.btn_ok.Location = new System.Drawing.Point(292, 4);
+            this.btn_ok.Name = "btn_ok";
+            this.btn_ok.Size = new System.Drawing.Size(120, 30);
+            this.btn_ok.TabIndex = 0;
+            this.btn_ok.Text = "OK";
+            this.btn_ok.TextDescription = null;
+            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
+            // 
+            // wrapPanel2
+            // 
+            this.wrapPanel2.AutoScroll = true;
+            this.wrapPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.wrapPanel2.Location = new System.Drawing.Point(0, 0);
+            this.wrapPanel2.Name = "wrapPanel2";
+            this.wrapPanel2.Size = new System.Drawing.Size(416, 6);
+            this.wrapPanel2.TabIndex = 1;
+            // 
+            // frm_jpk_dane_edit
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            visualColors1.AppColor = System.Drawing.SystemColors.Control;
+            visualColors1.GridFirstRow = System.Drawing.Color.Empty;
+            visualColors1.GridSecondRow = System.Drawing.Color.Beige;
+            visualColors1.Nie_aktywny_kolor = System.Drawing.Color.Black;
+            this.BackColor = visualColors1.AppColor;
+            this.ClientSize = new System.Drawing.Size(416, 44);
+            this.Controls.Add(this.wrapPanel2);
+            this.Controls.Add(this.glassPanel1);
+            this.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", visualColors1, "AppColor", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+            this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frm_jpk_dane_edit";
+            this.Rodzaj = SytaVo.Controls.BaseForm.FormListRodzaj.Edycja;
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Tag = "0";
+            this.Text = "Rodzaj dokumentu sprzedaży";
+            this.TopMost = true;
+            this.glassPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,7 @@
+namespace SytaVo.Classes
+{
+    /// <summary>
+    /// Handler for background SQL task events.
+    /// </summary>
+    public delegate void BackgroundSQLTaskEventHandler(object sender, BackgroundSQLTaskEventArgs e);
+}

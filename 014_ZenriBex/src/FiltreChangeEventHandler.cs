@@ -1,0 +1,7 @@
+namespace ZenriBex
+{
+    /// <summary>
+    /// Handler receiving the new filter text in FilterChangeEventArgs.
+    /// </summary>
+    public delegate void FiltreChangeEventHandler(object sender, FilterChangeEventArgs e);
+}
