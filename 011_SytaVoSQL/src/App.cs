@@ -17,7 +17,7 @@ namespace SytaVo.SQL
 		/// The startup procedure may run a long time, so the timeout is raised to 300 seconds;
 		/// czy_frmInfo goes in and comes back changed.
 		/// </summary>
-		public static DataTable pAppStart(SoftinSQLConnection connection, long usr_id, ref bool czy_frmInfo)
+		public static DataTable pAppStart(RalberiaSQLConnection connection, long usr_id, ref bool czy_frmInfo)
 		{
 			DataTable table = new DataTable();
 			using (SqlCommand select = connection.CreateCommand())
@@ -38,7 +38,7 @@ namespace SytaVo.SQL
 			return table;
 		}
 
-		public static DataTable pAppCombo(SoftinSQLConnection connection, SqlTransaction transakcja, string forms, string combo, Int64 usr_id)
+		public static DataTable pAppCombo(RalberiaSQLConnection connection, SqlTransaction transakcja, string forms, string combo, Int64 usr_id)
 		{
 			DataTable table = new DataTable();
 			using (SqlCommand select = connection.CreateCommand())
@@ -56,7 +56,7 @@ namespace SytaVo.SQL
 			}
 			return table;
 		}
-		public static DataTable pAppWersja(SoftinSQLConnection connection, SqlTransaction transakcja)
+		public static DataTable pAppWersja(RalberiaSQLConnection connection, SqlTransaction transakcja)
 		{
 			DataTable table = new DataTable();
 			using (SqlCommand select = connection.CreateCommand())
@@ -72,7 +72,7 @@ namespace SytaVo.SQL
 			return table;
 		}
 
-        public static DataTable pAppInfo(SoftinSQLConnection connection, SqlTransaction transakcja)
+        public static DataTable pAppInfo(RalberiaSQLConnection connection, SqlTransaction transakcja)
         {
             DataTable table = new DataTable();
             using (SqlCommand select = connection.CreateCommand())
@@ -90,7 +90,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Returns null when no row matches and DBNull when the dokument column is NULL.
         /// </summary>
-        public static object AppWersjaGetDokument(SoftinSQLConnection connection, SqlTransaction transakcja, long wersja_id)
+        public static object AppWersjaGetDokument(RalberiaSQLConnection connection, SqlTransaction transakcja, long wersja_id)
         {
             using (SqlCommand select = connection.CreateCommand())
             {
@@ -105,7 +105,7 @@ namespace SytaVo.SQL
         /// Returns the workstation names that have sBiznes open, excluding logins that start with
         /// sBiznes000u.
         /// </summary>
-        public static String[] AppGetClientsCount(SoftinSQLConnection connection, SqlTransaction transakcja)
+        public static String[] AppGetClientsCount(RalberiaSQLConnection connection, SqlTransaction transakcja)
         {
             DataTable table = new DataTable();
             using (SqlCommand select = connection.CreateCommand())
@@ -166,7 +166,7 @@ DROP TABLE #sp_who2
         /// Returns the first column of the first row, or null if there are no rows; blad and info
         /// are read after the call.
         /// </summary>
-        public static object pAppClose(SoftinSQLConnection connection, SqlTransaction transakcja, Int64 usr_id, string usr_ins, Int16 tryb, ref Int16 blad, ref string info)
+        public static object pAppClose(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 usr_id, string usr_ins, Int16 tryb, ref Int16 blad, ref string info)
         {
             using (SqlCommand select = connection.CreateCommand())
             {
@@ -188,7 +188,7 @@ DROP TABLE #sp_who2
             }
         }
         //Zakladanie-zdejmowanie blokady dla obiektów
-        public static void pAppBlock(SoftinSQLConnection connection, SqlTransaction transakcja, long usr_id, string usr_ins, bool czy_block, Int64 obiekt_id, Int64 dane_id, ref Int16 blad, ref string info)
+        public static void pAppBlock(RalberiaSQLConnection connection, SqlTransaction transakcja, long usr_id, string usr_ins, bool czy_block, Int64 obiekt_id, Int64 dane_id, ref Int16 blad, ref string info)
         {
             using (SqlCommand select = connection.CreateCommand())
             {
@@ -210,7 +210,7 @@ DROP TABLE #sp_who2
             }
         }
         //Backup bazy
-        public static DataTable sBackup(SoftinSQLConnection connection, decimal usr_id, ref Int16 blad, ref string info)
+        public static DataTable sBackup(RalberiaSQLConnection connection, decimal usr_id, ref Int16 blad, ref string info)
         {
             DataTable table = new DataTable();
             using (SqlCommand select = connection.CreateCommand())
@@ -233,7 +233,7 @@ DROP TABLE #sp_who2
             return table;
         }
 
-        public static DataTable sBackupAll(SoftinSQLConnection connection, decimal usr_id, ref Int16 blad, ref string info)
+        public static DataTable sBackupAll(RalberiaSQLConnection connection, decimal usr_id, ref Int16 blad, ref string info)
         {
             DataTable table = new DataTable();
             using (SqlCommand select = connection.CreateCommand())
@@ -259,7 +259,7 @@ DROP TABLE #sp_who2
         /// <summary>
         /// Fills a DataSet, so each result set of rDruk becomes its own table.
         /// </summary>
-        public static DataSet rDruk(SoftinSQLConnection connection, bool czy_wplata, long dane_id, long okres_id, decimal kwota, bool czy_zus, long ksi_zus_id, bool czy_ryczalt)
+        public static DataSet rDruk(RalberiaSQLConnection connection, bool czy_wplata, long dane_id, long okres_id, decimal kwota, bool czy_zus, long ksi_zus_id, bool czy_ryczalt)
         {
             DataSet table = new DataSet();
             using (SqlCommand select = connection.CreateCommand())
@@ -285,7 +285,7 @@ DROP TABLE #sp_who2
         /// <summary>
         /// Returns a message if the login already exists, or null once the login has been created.
         /// </summary>
-        public static string CreateUser(SoftinSQLConnection connection, string nazwa, string haslo)
+        public static string CreateUser(RalberiaSQLConnection connection, string nazwa, string haslo)
         {
             //sprawdzić czy uzytkownik istnieje
             using (SqlCommand select = connection.CreateCommand())

@@ -61,7 +61,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Returns the column settings of one grid on one form for the given user.
         /// </summary>
-        public static DataTable pAppGrid_lst(SoftinSQLConnection connection, SqlTransaction transakcja, Int64 usr_id, string forms, string grid)
+        public static DataTable pAppGrid_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 usr_id, string forms, string grid)
         {
             DataTable result = new DataTable();
             using (SqlCommand command = connection.CreateCommand())
@@ -84,7 +84,7 @@ namespace SytaVo.SQL
         /// Saves one column's settings for the user. Only grid_id identifies the column; forms,
         /// grid and pole are not sent.
         /// </summary>
-        public static void pAppGrid(SoftinSQLConnection connection, SqlTransaction transakcja, Int64 usr_id, Int64 grid_id, String nazwa, Int16 width, Boolean czy_resize, Int16 resize, Boolean visible, Int16 sort, ref Int16 blad, ref String info)
+        public static void pAppGrid(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 usr_id, Int64 grid_id, String nazwa, Int16 width, Boolean czy_resize, Int16 resize, Boolean visible, Int16 sort, ref Int16 blad, ref String info)
         {
             using (SqlCommand command = connection.CreateCommand())
             {
@@ -123,7 +123,7 @@ namespace SytaVo.SQL
         /// Procedure call for the user's settings of a grid on a form, reporting back through blad
         /// and info.
         /// </summary>
-        public static void pAppGridReset(SoftinSQLConnection connection, SqlTransaction transakcja, Int64 usr_id, string forms, string grid, ref Int16 blad, ref String info)
+        public static void pAppGridReset(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 usr_id, string forms, string grid, ref Int16 blad, ref String info)
         {
             using (SqlCommand command = connection.CreateCommand())
             {

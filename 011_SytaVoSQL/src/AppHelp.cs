@@ -62,7 +62,7 @@ namespace SytaVo.SQL
         /// <param name="transakcja">aktualna transakca; może być null</param>      
         /// <param name="forms">gdzie się znajduje pomoc</param>
         /// <returns>DataTable z rekordami</returns>
-        public static DataTable pAppHelp(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pAppHelp(RalberiaSQLConnection connection, SqlTransaction transakcja,
             String forms)
         {
             DataTable result = new DataTable();
@@ -88,7 +88,7 @@ namespace SytaVo.SQL
         /// <param name="forms">gdzie się znajduje pomoc</param>
         /// <param name="pole">do jakiego pola jest to pomoc</param>
         /// <returns>tekst help lub pusty</returns>
-        public static String Get(SoftinSQLConnection connection, String forms, String pole)
+        public static String Get(RalberiaSQLConnection connection, String forms, String pole)
         {
             DataTable result = new DataTable();
             using (SqlCommand command = connection.CreateCommand())
@@ -118,7 +118,7 @@ WHERE forms=@forms
         /// <param name="forms">gdzie się znajduje pomoc</param>
         /// <param name="pole">do jakiego pola jest to pomoc</param>
         /// <param name="tekst">tekst help</param>
-        public static void Set(SoftinSQLConnection connection, String forms, String pole, String tekst)
+        public static void Set(RalberiaSQLConnection connection, String forms, String pole, String tekst)
         {
             DataTable result = new DataTable();
             using (SqlCommand command = connection.CreateCommand())

@@ -15,7 +15,7 @@ namespace SytaVo.SQL
         /// Saves one status through pDekVatStatus. The procedure returns its result code in blad
         /// and its message in info.
         /// </summary>
-        public static void pDekVatStatus(SoftinSQLConnection connection, SqlTransaction transakcja, long status_id, string symbol, string kolor, ref short blad, ref string info)
+        public static void pDekVatStatus(RalberiaSQLConnection connection, SqlTransaction transakcja, long status_id, string symbol, string kolor, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -47,7 +47,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static DataTable pDekVatStatus_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long status_id)
+        public static DataTable pDekVatStatus_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long status_id)
         {
             DataTable result = new DataTable();
 

@@ -173,7 +173,7 @@ namespace SytaVo.SQL
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
         /// <param name="transakcja">Aktywna transakcja realizowana w połączeniu</param>
-        public static void pDokBan(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dokban_id, 
+        public static void pDokBan(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokban_id, 
             long dokban_id_ins, long raport_id, long rodzaj_id, DateTime  data, long kasa_id, 
             long pracownik_id, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, 
             decimal kwota, long waluta_id, bool czy_kurs_hist, decimal kurs, long kurs_id, decimal kwota_pln, 
@@ -252,7 +252,7 @@ namespace SytaVo.SQL
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
         /// <param name="transakcja">Aktywna transakcja realizowana w połączeniu</param>
-        public static void pDokBanDok(SoftinSQLConnection connection, SqlTransaction transakcja, long dokban_id,
+        public static void pDokBanDok(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokban_id,
             long konto_id, long usr_id, string usr_ins, DDokBanDok dDokBanDok, ref short blad, ref string info)
         {
             using (SqlCommand sc = connection.CreateCommand())
@@ -291,7 +291,7 @@ namespace SytaVo.SQL
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
         /// <param name="transakcja">Aktywna transakcja realizowana w połączeniu</param>
-        public static void pDokBan_del(SoftinSQLConnection connection, SqlTransaction transakcja, long dokban_id, short tryb, 
+        public static void pDokBan_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokban_id, short tryb, 
             long usr_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand sc = connection.CreateCommand())
@@ -322,7 +322,7 @@ namespace SytaVo.SQL
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
         /// <param name="transakcja">Aktywna transakcja realizowana w połączeniu</param>
-        public static void pDokBanRap(SoftinSQLConnection connection, SqlTransaction transakcja, ref long raport_id, long bank_id, int numer,
+        public static void pDokBanRap(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long raport_id, long bank_id, int numer,
             DateTime data_od, DateTime data_do, decimal stan_pocz, decimal stan_kon, string usr_ins,  ref short blad, ref string info)
         {
             using (SqlCommand sc = connection.CreateCommand())
@@ -358,7 +358,7 @@ namespace SytaVo.SQL
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
         /// <param name="transakcja">Aktywna transakcja realizowana w połączeniu</param>
-        public static void pDokBanRap_del(SoftinSQLConnection connection, SqlTransaction transakcja, long raport_id, short tryb, 
+        public static void pDokBanRap_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long raport_id, short tryb, 
             long usr_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand sc = connection.CreateCommand())
@@ -389,7 +389,7 @@ namespace SytaVo.SQL
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
         /// <param name="transakcja">Aktywna transakcja realizowana w połączeniu</param>
-        public static void pDokBanRap_add_info(SoftinSQLConnection connection, SqlTransaction transakcja, long bank_id,
+        public static void pDokBanRap_add_info(RalberiaSQLConnection connection, SqlTransaction transakcja, long bank_id,
             ref int numer, ref DateTime? data_od, ref decimal stan_pocz)
         {
             using (SqlCommand sc = connection.CreateCommand())
@@ -430,7 +430,7 @@ namespace SytaVo.SQL
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
         /// <param name="transakcja">Aktywna transakcja realizowana w połączeniu</param>
-        public static void pDokBanRap_close(SoftinSQLConnection connection, SqlTransaction transakcja, long raport_id, long bank_id,
+        public static void pDokBanRap_close(RalberiaSQLConnection connection, SqlTransaction transakcja, long raport_id, long bank_id,
             string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand sc = connection.CreateCommand())
@@ -460,7 +460,7 @@ namespace SytaVo.SQL
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
         /// <param name="transakcja">Aktywna transakcja realizowana w połączeniu</param>
-        public static void pDokBanRap_close_undo(SoftinSQLConnection connection, SqlTransaction transakcja, long raport_id, 
+        public static void pDokBanRap_close_undo(RalberiaSQLConnection connection, SqlTransaction transakcja, long raport_id, 
             long bank_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand sc = connection.CreateCommand())
@@ -490,7 +490,7 @@ namespace SytaVo.SQL
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
         /// <param name="transakcja">Aktywna transakcja realizowana w połączeniu</param>
-        public static void pDokBanUpdatePoz(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dDokument, bool czy_dokban,
+        public static void pDokBanUpdatePoz(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dDokument, bool czy_dokban,
             long rodzaj_id, long? kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, long? konto_id, string opis,
             string usr_ins,  ref short blad, ref string info)
         {
@@ -558,7 +558,7 @@ namespace SytaVo.SQL
         /// Funkcja zwraca listę raportów dokumentów bankowych
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
-        public static DataTable pDokBanRap_lst(SoftinSQLConnection connection, long raport_id, long bank_id, long usr_id, long okres_id, 
+        public static DataTable pDokBanRap_lst(RalberiaSQLConnection connection, long raport_id, long bank_id, long usr_id, long okres_id, 
             long kontrahent_id, string kontrahent, decimal? kwota_od, decimal? kwota_do)
         {
             DataTable dataTable = new DataTable();
@@ -607,7 +607,7 @@ namespace SytaVo.SQL
         /// Funkcja zwraca pozycje dla wskazanego dokumentu bankowego
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
-        public static DataTable pDokBanRap_lst_poz(SoftinSQLConnection connection, long dokban_id, long raport_id, long bank_id, 
+        public static DataTable pDokBanRap_lst_poz(RalberiaSQLConnection connection, long dokban_id, long raport_id, long bank_id, 
             long kontrahent_id, string kontrahent, decimal? kwota_od, decimal? kwota_do, bool? czy_kwota_blk)
         {
             // Same pattern as the report list: nullable filters go as SQL NULL, and the query runs
@@ -659,7 +659,7 @@ namespace SytaVo.SQL
         /// Funkcja zwraca pozycje dokumentu bankowego
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
-        public static DataTable pDokBanDok_lst(SoftinSQLConnection connection, long dokban_id)
+        public static DataTable pDokBanDok_lst(RalberiaSQLConnection connection, long dokban_id)
         {
             DataTable dataTable = new DataTable();
             // Returns an empty table when the procedure yields no rows. A table is always
@@ -682,7 +682,7 @@ namespace SytaVo.SQL
         /// Funkcja zwraca pozycje dokumentów dostępnych do zaliczenia na konto bankowe
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
-        public static DataTable pDokBanDok_lst_add(SoftinSQLConnection connection, long kontrahent_id, long okres_id, long kasa_id, 
+        public static DataTable pDokBanDok_lst_add(RalberiaSQLConnection connection, long kontrahent_id, long okres_id, long kasa_id, 
             bool czy_dokspr, bool czy_dokzak, bool czy_dokzao, bool czy_dokzad, bool czy_dokkas, bool czy_dok_all)
         {
             DataTable dataTable = new DataTable();
@@ -713,7 +713,7 @@ namespace SytaVo.SQL
         /// Funkcja wczytuje dane raportu bankowego do wydruku
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
-        public static void rDokBankRaport(SoftinSQLConnection connection, long raport_id, long usr_id, DataSet ds)
+        public static void rDokBankRaport(RalberiaSQLConnection connection, long raport_id, long usr_id, DataSet ds)
         {
             using (SqlCommand sc = connection.CreateCommand())
             {

@@ -13,7 +13,7 @@ namespace SytaVo.SQL
         /// Inserts or updates a document type through pDokMagRodz; rodzaj_id goes in and comes back
         /// as the stored procedure left it, so a new row's id reaches the caller here.
         /// </summary>
-        public static void pDokMagRodz(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pDokMagRodz(RalberiaSQLConnection connection, SqlTransaction transakcja,
             ref long rodzaj_id, bool aktywny, string symbol, string nazwa, bool czy_bo, bool czy_korekta, bool czy_inwent, bool czy_komplet, bool czy_przychod, bool czy_zewnetrzny, bool czy_przesuniecie, long rodzaj_id_pod, string maska, string maska_kor, short numer_dl, string numer_zn, string konto, long wdrdok_id, long jpkmag_id, long sort,
             ref short blad, ref String info)
         {
@@ -78,7 +78,7 @@ namespace SytaVo.SQL
         /// Deletes one document type; nazwa and usr_nazwa are passed only as text for the
         /// procedure's use, and the outcome is reported through blad and info.
         /// </summary>
-        public static void pDokMagRodz_del(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pDokMagRodz_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long rodzaj_id, String nazwa, String usr_nazwa,
             ref short blad, ref String info)
         {
@@ -114,7 +114,7 @@ namespace SytaVo.SQL
         /// Returns every result row of pDokMagRodz_lst in a new table; an empty result gives a
         /// table with columns but no rows.
         /// </summary>
-        public static DataTable pDokMagRodz_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pDokMagRodz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long rodzaj_id)
         {
 

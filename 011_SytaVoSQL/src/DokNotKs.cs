@@ -31,7 +31,7 @@ namespace SytaVo.SQL {
 		///<param name="dPozycje">Pozycje</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pDokNotKs(SoftinSQLConnection connection, SqlTransaction transakcja, ref long nota_id, DateTime data_wys, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, long platnosc_typ_id, DateTime data_pla, string usr_wys, string usr_ins, DDaneDod dPozycje, ref short blad, ref string info) {
+        public static void pDokNotKs(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long nota_id, DateTime data_wys, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, long platnosc_typ_id, DateTime data_pla, string usr_wys, string usr_ins, DDaneDod dPozycje, ref short blad, ref string info) {
             // Adds or saves a note. nota_id goes both ways: the value passed in is sent to the
             // procedure, and the id the procedure writes back replaces it. The caller commits or
             // rolls back the transaction.
@@ -94,7 +94,7 @@ namespace SytaVo.SQL {
 		///<param name="usr_ins">Operator</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pDokNotKs_close(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info) {
+        public static void pDokNotKs_close(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info) {
             // Settles the notes listed in DokNag. tryb is passed through unchanged, and its
             // meaning is decided by the procedure.
             using (var command = connection.CreateCommand()) {
@@ -136,7 +136,7 @@ namespace SytaVo.SQL {
 		///<param name="usr_ins">Operator</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pDokNotKs_close_undo(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info) {
+        public static void pDokNotKs_close_undo(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info) {
             // Reverses pDokNotKs_close. It takes the same parameters and follows the same rule for
             // an empty DokNag.
             using (var command = connection.CreateCommand()) {
@@ -172,7 +172,7 @@ namespace SytaVo.SQL {
 		///<param name="usr_del">Użytkownik, który skasował</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pDokNotKs_del(SoftinSQLConnection connection, SqlTransaction transakcja, long nota_id, string usr_del, ref short blad, ref string info) {
+        public static void pDokNotKs_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long nota_id, string usr_del, ref short blad, ref string info) {
             // Deletes one note. The outcome is reported only through blad and info.
             using (var command = connection.CreateCommand()) {
                 command.CommandType = CommandType.StoredProcedure;
@@ -200,7 +200,7 @@ namespace SytaVo.SQL {
 		/// <param name="connection">Połączenie z bazą</param>
 		/// <param name="transakcja">Aktywna transakcja</param>
 		///<param name="nota_id">Id noty</param>
-        public static DataTable pDokNotKs_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long nota_id) {
+        public static DataTable pDokNotKs_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long nota_id) {
             // Uses no output parameters, so the adapter is enough. Fill opens and closes the
             // connection itself if it is closed.
             DataTable dt = new DataTable();
@@ -220,7 +220,7 @@ namespace SytaVo.SQL {
 		/// <param name="connection">Połączenie z bazą</param>
 		/// <param name="transakcja">Aktywna transakcja</param>
 		///<param name="nota_id">Id noty</param>
-        public static DataTable pDokNotKs_lst_poz(SoftinSQLConnection connection, SqlTransaction transakcja, long nota_id) {
+        public static DataTable pDokNotKs_lst_poz(RalberiaSQLConnection connection, SqlTransaction transakcja, long nota_id) {
             // Same pattern as pDokNotKs_lst, but returns the items of the note.
             DataTable dt = new DataTable();
             using(SqlCommand com = connection.CreateCommand()) {
@@ -239,7 +239,7 @@ namespace SytaVo.SQL {
 		/// <param name="connection">Połączenie z bazą</param>
 		/// <param name="transakcja">Aktywna transakcja</param>
 		///<param name="nota_id">Id noty</param>
-        public static DataSet rDokNotKs(SoftinSQLConnection connection, SqlTransaction transakcja, long nota_id) {
+        public static DataSet rDokNotKs(RalberiaSQLConnection connection, SqlTransaction transakcja, long nota_id) {
             // Fill makes one table per result set, named Table, Table1 and so on, in the order the
             // procedure returns them. Header is at index 0 and items at index 1.
             DataSet ds = new DataSet();

@@ -19,7 +19,7 @@ namespace SytaVo.SQL
         /// nota_id is sent as given and replaced by the procedure's value. dDokNotaDok is optional.
         /// Null string arguments count as not supplied rather than NULL.
         /// </summary>
-        public static void pDokNota(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pDokNota(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    ref Int64 nota_id,
                    DateTime data_wys,
                    Int64 kontrahent_id,
@@ -79,7 +79,7 @@ cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250); cmd.Parameters[
 
 
         #region pDokNota_del
-        public static void pDokNota_del(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pDokNota_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    Int64 nota_id,
                    String usr_del,
                    ref Int16 blad, ref String info)
@@ -111,7 +111,7 @@ cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250); cmd.Parameters[
         /// Closes the notes given in DokNag in one call. tryb is passed on unchanged. A null or
         /// empty DokNag is left out, as in pDokNota.
         /// </summary>
-        public static void pDokNota_close(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pDokNota_close(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    Int16 tryb,
                    DDane DokNag,
                    Int64 usr_id,
@@ -158,7 +158,7 @@ cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250); cmd.Parameters[
         /// and the same 300-second timeout, so a change to one parameter list usually belongs in
         /// both.
         /// </summary>
-        public static void pDokNota_close_undo(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pDokNota_close_undo(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    Int16 tryb,
                    DDane DokNag,
                    Int64 usr_id,
@@ -199,7 +199,7 @@ cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250); cmd.Parameters[
         /// <summary>
         /// Notes filtered by note, order document and contractor id. All three are always sent.
         /// </summary>
-        public static DataTable pDokNota_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pDokNota_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    Int64 nota_id,
                    Int64 dokzak_id,
                    Int64 kontrahent_id)
@@ -227,7 +227,7 @@ cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250); cmd.Parameters[
         /// <summary>
         /// Documents linked to one note, as a DataTable that keeps its columns even when empty.
         /// </summary>
-        public static DataTable pDokNota_lst_dok(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pDokNota_lst_dok(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    Int64 nota_id)
         {
             DataTable dataTable = new DataTable();
@@ -252,7 +252,7 @@ cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250); cmd.Parameters[
         /// Fills one DataTable per result set of rDokNota, named Table, Table1 and so on in order.
         /// Callers must pick tables by position.
         /// </summary>
-        public static DataSet rDokNota(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataSet rDokNota(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    Int64 nota_id)
         {
             DataSet dataset = new DataSet();

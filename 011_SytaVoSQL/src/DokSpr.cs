@@ -482,7 +482,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSpr_add_zal
         /// </summary>
-        public static System.Data.DataTable pDokSpr_add_zal(SoftinSQLConnection connection, SqlTransaction transakcja, ref decimal brutto, string usr_ins, long usr_id, DDane DokZal, ref short blad, ref string info)
+        public static System.Data.DataTable pDokSpr_add_zal(RalberiaSQLConnection connection, SqlTransaction transakcja, ref decimal brutto, string usr_ins, long usr_id, DDane DokZal, ref short blad, ref string info)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -531,7 +531,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSpr_add_zal_poz
         /// </summary>
-        public static DataTable pDokSpr_add_zal_poz(SoftinSQLConnection connection, SqlTransaction transakcja, DDane DokZal, long dokzao_id)
+        public static DataTable pDokSpr_add_zal_poz(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane DokZal, long dokzao_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -558,7 +558,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSprDokMagWzRodz - jakie rodzaje wz sa dostepne
         /// </summary>
-        public static System.Data.DataTable pDokSprDokMagWzRodz(SoftinSQLConnection connection, SqlTransaction transakcja, long usr_id)
+        public static System.Data.DataTable pDokSprDokMagWzRodz(RalberiaSQLConnection connection, SqlTransaction transakcja, long usr_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -579,7 +579,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSprDokMagWz
         /// </summary>
-        public static void pDokSprDokMagWz(SoftinSQLConnection connection, SqlTransaction transakcja, DDane DokNag, long dokmag_rodz_id, string usr_ins, long usr_id, ref short blad, ref string info)
+        public static void pDokSprDokMagWz(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane DokNag, long dokmag_rodz_id, string usr_ins, long usr_id, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -617,7 +617,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSprDokMagMatMag - materialy o rodzajach zalazniajacych magazyny i nie podpiete do zadnego magazynu
         /// </summary>
-        public static System.Data.DataTable pDokSprDokMagMatMag(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dDokspr, long usr_id)
+        public static System.Data.DataTable pDokSprDokMagMatMag(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dDokspr, long usr_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -643,7 +643,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSprDokMagMat - przypisanie materialow do magazynow
         /// </summary>
-        public static System.Data.DataTable pDokSprDokMagMat(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dDokspr, long magazyn_id, ref short blad, ref string info)
+        public static System.Data.DataTable pDokSprDokMagMat(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dDokspr, long magazyn_id, ref short blad, ref string info)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -676,7 +676,7 @@ namespace SytaVo.SQL
         /// Procedura pDokSpr_add
         /// </summary>
         public static void pDokSpr_add(
-            SoftinSQLConnection connection, SqlTransaction transakcja, ref long dokspr_id, long rodzaj_id, bool czy_dokmag, bool czy_dokkas, bool czy_detal, bool czy_split_payment, bool czy_vat_marza, long? gtu, long? odp, long? ods, string ksefnr, string ksefozn, long obiekt_id, DateTime data_wys, DateTime data_spr, DateTime data_pla, DateTime data_ksi, DateTime data_rej, long platnosc_typ_id, long waluta_id, long kurs_id, decimal kurs, bool czy_kursc, decimal brutto, long cennik_rodzaj_id, string firma_bank, string firma_konto, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, long odbiorca_id, string odbiorca_nazwa, string odbiorca_adres, string odbiorca_nip, string odbiorca_info, string opis, string opis_ksi, string opis_korekty, string usr_ins, long usr_id, long kasa_id, DDokPoz DokPoz, DDokPozP DokPozP, DDokPlat DokPlat, DDane DokZao, DDane DokZal, bool czy_zaliczka_rozl, string parametry, ref short blad, ref string info)
+            RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokspr_id, long rodzaj_id, bool czy_dokmag, bool czy_dokkas, bool czy_detal, bool czy_split_payment, bool czy_vat_marza, long? gtu, long? odp, long? ods, string ksefnr, string ksefozn, long obiekt_id, DateTime data_wys, DateTime data_spr, DateTime data_pla, DateTime data_ksi, DateTime data_rej, long platnosc_typ_id, long waluta_id, long kurs_id, decimal kurs, bool czy_kursc, decimal brutto, long cennik_rodzaj_id, string firma_bank, string firma_konto, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, long odbiorca_id, string odbiorca_nazwa, string odbiorca_adres, string odbiorca_nip, string odbiorca_info, string opis, string opis_ksi, string opis_korekty, string usr_ins, long usr_id, long kasa_id, DDokPoz DokPoz, DDokPozP DokPozP, DDokPlat DokPlat, DDane DokZao, DDane DokZal, bool czy_zaliczka_rozl, string parametry, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -784,7 +784,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSpr_edit
         /// </summary>
-        public static void pDokSpr_edit(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, short tryb, bool czy_edit_poz, long rodzaj_id, bool czy_dokmag, bool czy_dokkas, bool czy_detal, bool czy_split_payment, bool czy_vat_marza, long? gtu, long? odp, long? ods, string ksefnr, string ksefozn, long obiekt_id, DateTime data_wys, DateTime data_spr, DateTime data_pla, DateTime data_ksi, DateTime data_rej, long platnosc_typ_id, long waluta_id, long kurs_id, decimal kurs, bool czy_kursc, decimal brutto, long cennik_rodzaj_id, string firma_bank, string firma_konto, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, long odbiorca_id, string odbiorca_nazwa, string odbiorca_adres, string odbiorca_nip, string odbiorca_info, string opis, string opis_ksi, string opis_korekty, string usr_ins, long usr_id, long kasa_id, DDokPoz DokPoz, DDokPozP DokPozP, DDokPlat DokPlat, string parametry, ref short blad, ref string info)
+        public static void pDokSpr_edit(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, short tryb, bool czy_edit_poz, long rodzaj_id, bool czy_dokmag, bool czy_dokkas, bool czy_detal, bool czy_split_payment, bool czy_vat_marza, long? gtu, long? odp, long? ods, string ksefnr, string ksefozn, long obiekt_id, DateTime data_wys, DateTime data_spr, DateTime data_pla, DateTime data_ksi, DateTime data_rej, long platnosc_typ_id, long waluta_id, long kurs_id, decimal kurs, bool czy_kursc, decimal brutto, long cennik_rodzaj_id, string firma_bank, string firma_konto, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, long odbiorca_id, string odbiorca_nazwa, string odbiorca_adres, string odbiorca_nip, string odbiorca_info, string opis, string opis_ksi, string opis_korekty, string usr_ins, long usr_id, long kasa_id, DDokPoz DokPoz, DDokPozP DokPozP, DDokPlat DokPlat, string parametry, ref short blad, ref string info)
         {
             // Unlike pDokSpr_add, dokspr_id here is input only. The edited document keeps its id,
             // and nothing is returned apart from blad and info.
@@ -875,7 +875,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSprPozGrupuj - zgrupowanie pozycji dokumentu
         /// </summary>
-        public static void pDokSprPozGrupuj(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, ref short blad, ref string info)
+        public static void pDokSprPozGrupuj(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -900,7 +900,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSpr_del
         /// </summary>
-        public static void pDokSpr_del(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string symbol, DateTime data_dok, short tryb, long usr_id, string usr_del, ref short blad, ref string info)
+        public static void pDokSpr_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string symbol, DateTime data_dok, short tryb, long usr_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -930,7 +930,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSpr_kor
         /// </summary>
-        public static void pDokSpr_kor(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dokspr_id, short tryb, long dokspr_id_kor, long rodzaj_id, bool czy_dokmag, bool czy_dokkas, bool czy_detal, bool czy_split_payment, bool czy_vat_marza, long? gtu, long? odp, long? ods, string ksefnr, string ksefozn, DateTime data_wys, DateTime data_spr, DateTime data_pla, DateTime data_ksi, DateTime data_rej, long platnosc_typ_id, long waluta_id, long kurs_id, decimal kurs, decimal brutto, long cennik_rodzaj_id, string firma_bank, string firma_konto, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, long odbiorca_id, string odbiorca_nazwa, string odbiorca_adres, string odbiorca_nip, string odbiorca_info, string opis, string opis_korekty, string usr_ins, long usr_id, long kasa_id, DDokPoz DokPoz, DDokPozP DokPozP, DDokPlat DokPlat, string parametry, ref short blad, ref string info)
+        public static void pDokSpr_kor(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokspr_id, short tryb, long dokspr_id_kor, long rodzaj_id, bool czy_dokmag, bool czy_dokkas, bool czy_detal, bool czy_split_payment, bool czy_vat_marza, long? gtu, long? odp, long? ods, string ksefnr, string ksefozn, DateTime data_wys, DateTime data_spr, DateTime data_pla, DateTime data_ksi, DateTime data_rej, long platnosc_typ_id, long waluta_id, long kurs_id, decimal kurs, decimal brutto, long cennik_rodzaj_id, string firma_bank, string firma_konto, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, long odbiorca_id, string odbiorca_nazwa, string odbiorca_adres, string odbiorca_nip, string odbiorca_info, string opis, string opis_korekty, string usr_ins, long usr_id, long kasa_id, DDokPoz DokPoz, DDokPozP DokPozP, DDokPlat DokPlat, string parametry, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1018,7 +1018,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSpr_kor_skonto
         /// </summary>
-        public static void pDokSpr_kor_skonto(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dokspr_id, long dokspr_id_get, DateTime data_plat, long rodzaj_id, string usr_ins, long usr_id, ref short blad, ref string info)
+        public static void pDokSpr_kor_skonto(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokspr_id, long dokspr_id_get, DateTime data_plat, long rodzaj_id, string usr_ins, long usr_id, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1051,7 +1051,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSprKasa - wlasciwa sprzedaz i przypisanie kasy
         /// </summary>
-        public static void pDokSprKasa(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long kasa_id, string usr_ins, ref short blad, ref string info)
+        public static void pDokSprKasa(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long kasa_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1078,7 +1078,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSpr_fvat - wystawienie faktury vat na paragony
         /// </summary>
-        public static void pDokSpr_fvat(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dokspr_id, long rodzaj_id, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, DDane dParagony, string parametry, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pDokSpr_fvat(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokspr_id, long rodzaj_id, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, DDane dParagony, string parametry, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1122,7 +1122,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSpr_fvwdr
         /// </summary>
-        public static void pDokSpr_fvwdr(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string usr_ins, ref short blad, ref string info)
+        public static void pDokSpr_fvwdr(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1148,7 +1148,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSpr_fisk - jak na paragonie sa zmiany typu kwot (np. nagroda dla klienta) to wystawienie faktury fiskalnej
         /// </summary>
-        public static void pDokSpr_fisk(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string usr_ins, ref short blad, ref string info)
+        public static void pDokSpr_fisk(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1174,7 +1174,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSpr_close - zamykanie dokumentow
         /// </summary>
-        public static void pDokSpr_close(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, string usr_ins, long usr_id, long kasa_id, ref short blad, ref string info)
+        public static void pDokSpr_close(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, string usr_ins, long usr_id, long kasa_id, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1211,7 +1211,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSpr_close_undo - cofanie zamykania dokumentow
         /// </summary>
-        public static void pDokSpr_close_undo(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, long usr_id, string usr_del, ref short blad, ref string info)
+        public static void pDokSpr_close_undo(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, long usr_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1246,7 +1246,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSpr_close_EwdSpr
         /// </summary>
-        public static void pDokSpr_close_EwdSpr(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, ref short blad, ref string info)
+        public static void pDokSpr_close_EwdSpr(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1271,7 +1271,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSprGetRabat - pobierz wartosc rabatu(marzy) dla produktu jezeli kontrahent ma wyliczana wedlug marzy/rabatow
         /// </summary>
-        public static void pDokSprGetRabat(SoftinSQLConnection connection, SqlTransaction transakcja, long kontrahent_id, long towar_id, ref decimal rabat)
+        public static void pDokSprGetRabat(RalberiaSQLConnection connection, SqlTransaction transakcja, long kontrahent_id, long towar_id, ref decimal rabat)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1297,7 +1297,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSprPozP
         /// </summary>
-        public static void pDokSprPozP(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long dokspr_poz_id, string usr_ins, DDokPozP DokPozP, ref short blad, ref string info)
+        public static void pDokSprPozP(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long dokspr_poz_id, string usr_ins, DDokPozP DokPozP, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1330,7 +1330,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSprFast
         /// </summary>
-        public static void pDokSprFast(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dokspr_id_pa, ref long dokspr_id_fv, long rodzaj_id, bool czy_fvat, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, decimal brutto, string opis, long usr_id, string usr_ins, DDokPlat dDokPlat, DDokPoz dDokPoz, string parametry, ref short blad, ref string info)
+        public static void pDokSprFast(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokspr_id_pa, ref long dokspr_id_fv, long rodzaj_id, bool czy_fvat, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, decimal brutto, string opis, long usr_id, string usr_ins, DDokPlat dDokPlat, DDokPoz dDokPoz, string parametry, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1385,7 +1385,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Procedura pDokSprKasyFis - wystawienie dokumentu PA z ladowaniem
         /// </summary>
-        public static void pDokSprKasyFis(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dokspr_id, long kasyfis_def_id, decimal brutto, string usr_ins, DDokPoz DokPoz, ref short blad, ref string info)
+        public static void pDokSprKasyFis(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokspr_id, long kasyfis_def_id, decimal brutto, string usr_ins, DDokPoz DokPoz, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1423,7 +1423,7 @@ namespace SytaVo.SQL
         /// A plain UPDATE without a transaction, so it runs outside any transaction the caller
         /// holds on this connection. Returns false when no row has the given id.
         /// </summary>
-        public static bool UpdateOpisy(SoftinSQLConnection connection, long dokspr_id, string opis, string opis_ksi)
+        public static bool UpdateOpisy(RalberiaSQLConnection connection, long dokspr_id, string opis, string opis_ksi)
         {
             using (var cmd = connection.CreateCommand())
             {
@@ -1443,7 +1443,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSpr_infdod - dodaje informacje do pola DokSpr.infdod
         /// </summary>
-        public static void pDokSpr_infdod(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string infdod, string usr_ins, ref short blad, ref string info)
+        public static void pDokSpr_infdod(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string infdod, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1470,7 +1470,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSpr_duplikat - tworzy duplikat dokumentu - nowy dokument sprzedazy na podstawie istniejacego
         /// </summary>
-        public static void pDokSpr_duplikat(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string usr_ins, ref short blad, ref string info)
+        public static void pDokSpr_duplikat(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1496,7 +1496,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSprZysk
         /// </summary>
-        public static void pDokSprZysk(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, ref decimal zysk_wrt, ref decimal zysk_prc)
+        public static void pDokSprZysk(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, ref decimal zysk_wrt, ref decimal zysk_prc)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1522,7 +1522,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSprFisk
         /// </summary>
-        public static void pDokSprFisk(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, bool czy_system, string usr_fisk, int usr_odp, string tresc)
+        public static void pDokSprFisk(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, bool czy_system, string usr_fisk, int usr_odp, string tresc)
         {
             // Has no error outputs. Failures inside the procedure surface only as a SqlException.
             using (SqlCommand cmd = connection.CreateCommand())
@@ -1546,7 +1546,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSprEwd
         /// </summary>
-        public static void pDokSprEwd(SoftinSQLConnection connection, SqlTransaction transakcja, DDane DokSpr, int typ_ewd_add, string usr_ins, long usr_id, ref short blad, ref string info)
+        public static void pDokSprEwd(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane DokSpr, int typ_ewd_add, string usr_ins, long usr_id, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1579,7 +1579,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSprDokZaoGet
         /// </summary>
-        public static System.Data.DataTable pDokSprDokZaoGet(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id)
+        public static System.Data.DataTable pDokSprDokZaoGet(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -1599,7 +1599,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSprDokMagMM_lst
         /// </summary>
-        public static System.Data.DataSet pDokSprDokMagMM_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long dokzao_id, long magazyn_id_m, long magazyn_id_p, long magazyn_id_w)
+        public static System.Data.DataSet pDokSprDokMagMM_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long dokzao_id, long magazyn_id_m, long magazyn_id_p, long magazyn_id_w)
         {
             // Several result sets come back as the tables Table, Table1 and so on, in the order
             // the procedure returns them.
@@ -1625,7 +1625,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSprDokMagMM
         /// </summary>
-        public static void pDokSprDokMagMM(SoftinSQLConnection connection, SqlTransaction transakcja, long rodzaj_id, long dokspr_id, long dokzao_id, long magazyn_id_pw, DateTime data, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, long odbiorca_id, string odbiorca_nazwa, string odbiorca_adres, string opis, string usr_ins, DDokPozP dDokPozP, ref short blad, ref string info)
+        public static void pDokSprDokMagMM(RalberiaSQLConnection connection, SqlTransaction transakcja, long rodzaj_id, long dokspr_id, long dokzao_id, long magazyn_id_pw, DateTime data, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, long odbiorca_id, string odbiorca_nazwa, string odbiorca_adres, string opis, string usr_ins, DDokPozP dDokPozP, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1668,7 +1668,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSprHandlowiec
         /// </summary>
-        public static void pDokSprHandlowiec(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long dokspr_poz_id, long handlowiec_id, string usr_ins, long usr_id, ref short blad, ref string info)
+        public static void pDokSprHandlowiec(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long dokspr_poz_id, long handlowiec_id, string usr_ins, long usr_id, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -1697,7 +1697,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSpr_lst
         /// </summary>
-        public static System.Data.DataTable pDokSpr_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long usr_id, long kontrahent_id, long okres_id_pod, long okres_id_vat, DDane dRodzaj, bool? czy_paragon, bool? czy_faktura, bool? czy_paragon_fv, bool? czy_korekta, bool? czy_zaliczka, bool? czy_skoryg, bool? czy_fisk, DateTime? data_wys_od, DateTime? data_wys_do, DateTime? data_spr_od, DateTime? data_spr_do, DateTime? data_ksi_od, DateTime? data_ksi_do, DateTime? data_pla_od, DateTime? data_pla_do, long towar_id, string towar, long towar_rodzaj_id, long handlowiec_id, long vat_id, long typ_rej_id, long magazyn_id, string opis, long zmiana_id, bool? czy_gotowka, bool? czy_trans, bool? czy_brak_wz, bool? czy_vat_marza = default(bool?), long? gtu = -1, long? odp = -1, long? ods = -1, bool? czy_ksefozn = default(bool?), bool? czy_ksefnr = default(bool?), bool czy_refresh = false)
+        public static System.Data.DataTable pDokSpr_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long usr_id, long kontrahent_id, long okres_id_pod, long okres_id_vat, DDane dRodzaj, bool? czy_paragon, bool? czy_faktura, bool? czy_paragon_fv, bool? czy_korekta, bool? czy_zaliczka, bool? czy_skoryg, bool? czy_fisk, DateTime? data_wys_od, DateTime? data_wys_do, DateTime? data_spr_od, DateTime? data_spr_do, DateTime? data_ksi_od, DateTime? data_ksi_do, DateTime? data_pla_od, DateTime? data_pla_do, long towar_id, string towar, long towar_rodzaj_id, long handlowiec_id, long vat_id, long typ_rej_id, long magazyn_id, string opis, long zmiana_id, bool? czy_gotowka, bool? czy_trans, bool? czy_brak_wz, bool? czy_vat_marza = default(bool?), long? gtu = -1, long? odp = -1, long? ods = -1, bool? czy_ksefozn = default(bool?), bool? czy_ksefnr = default(bool?), bool czy_refresh = false)
         {
             // The nullable flags below are passed straight to AddWithValue. gtu, odp and ods
             // default to -1, which is sent as a value, while an explicit null is sent as
@@ -1765,7 +1765,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSpr_lst_dok
         /// </summary>
-        public static System.Data.DataTable pDokSpr_lst_dok(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id)
+        public static System.Data.DataTable pDokSpr_lst_dok(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -1785,7 +1785,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSpr_lst_fisk
         /// </summary>
-        public static System.Data.DataTable pDokSpr_lst_fisk(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, DateTime data)
+        public static System.Data.DataTable pDokSpr_lst_fisk(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, DateTime data)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -1806,7 +1806,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSpr_lst_plat
         /// </summary>
-        public static System.Data.DataTable pDokSpr_lst_plat(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id)
+        public static System.Data.DataTable pDokSpr_lst_plat(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -1826,7 +1826,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSpr_lst_poz
         /// </summary>
-        public static System.Data.DataTable pDokSpr_lst_poz(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id)
+        public static System.Data.DataTable pDokSpr_lst_poz(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -1846,7 +1846,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSpr_lst_poz_partia
         /// </summary>
-        public static System.Data.DataTable pDokSpr_lst_poz_partia(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long dokspr_poz_id, long towar_id)
+        public static System.Data.DataTable pDokSpr_lst_poz_partia(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long dokspr_poz_id, long towar_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -1868,7 +1868,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSpr_lst_sum
         /// </summary>
-        public static System.Data.DataTable pDokSpr_lst_sum(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id)
+        public static System.Data.DataTable pDokSpr_lst_sum(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -1888,7 +1888,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSprPozP_lst
         /// </summary>
-        public static System.Data.DataTable pDokSprPozP_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long dokspr_poz_id)
+        public static System.Data.DataTable pDokSprPozP_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long dokspr_poz_id)
         {
             DataTable dt = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -1909,7 +1909,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSprPozP_lst_partia
         /// </summary>
-        public static System.Data.DataTable pDokSprPozP_lst_partia(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long dokspr_poz_id, long magazyn_id, long towar_id, DDokPozP partie)
+        public static System.Data.DataTable pDokSprPozP_lst_partia(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long dokspr_poz_id, long magazyn_id, long towar_id, DDokPozP partie)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -1938,7 +1938,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura rDokSpr
         /// </summary>
-        public static System.Data.DataSet rDokSpr(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long usr_id)
+        public static System.Data.DataSet rDokSpr(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long usr_id)
         {
             // The report may return several result sets, which become the tables Table, Table1 and
             // so on.
@@ -1962,7 +1962,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura rDokSprDF - drukowanie faktury na DialFiscal
         /// </summary>
-        public static System.Data.DataTable rDokSprDF(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long komputer_df_id, long usr_id, string kwota, ref short blad, ref string info)
+        public static System.Data.DataTable rDokSprDF(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long komputer_df_id, long usr_id, string kwota, ref short blad, ref string info)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -1993,7 +1993,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura rDokSprTXT - wydruk faktury na drukarne epsona
         /// </summary>
-        public static System.Data.DataTable rDokSprTXT(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long usr_id, string kwota)
+        public static System.Data.DataTable rDokSprTXT(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long usr_id, string kwota)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -2016,7 +2016,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura rZesSpr01
         /// </summary>
-        public static System.Data.DataTable rZesSpr01(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
+        public static System.Data.DataTable rZesSpr01(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -2050,7 +2050,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura rZesSpr02
         /// </summary>
-        public static System.Data.DataTable rZesSpr02(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
+        public static System.Data.DataTable rZesSpr02(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -2081,7 +2081,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura rZesSpr03
         /// </summary>
-        public static System.Data.DataTable rZesSpr03(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
+        public static System.Data.DataTable rZesSpr03(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -2112,7 +2112,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura rZesSpr04
         /// </summary>
-        public static System.Data.DataTable rZesSpr04(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id, long handlowiec_id)
+        public static System.Data.DataTable rZesSpr04(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id, long handlowiec_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -2144,7 +2144,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura rZesSpr05
         /// </summary>
-        public static System.Data.DataTable rZesSpr05(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
+        public static System.Data.DataTable rZesSpr05(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -2175,7 +2175,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura rZesSpr06
         /// </summary>
-        public static System.Data.DataSet rZesSpr06(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
+        public static System.Data.DataSet rZesSpr06(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
         {
             // The report returns several result sets, filled as Table, Table1 and so on.
             System.Data.DataSet ds = new System.Data.DataSet();
@@ -2206,7 +2206,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura rZesSpr07
         /// </summary>
-        public static System.Data.DataSet rZesSpr07(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
+        public static System.Data.DataSet rZesSpr07(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -2236,7 +2236,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura rZesSpr08
         /// </summary>
-        public static System.Data.DataSet rZesSpr08(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id, bool czy_uslugi)
+        public static System.Data.DataSet rZesSpr08(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id, bool czy_uslugi)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -2267,7 +2267,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura rZesSpr09
         /// </summary>
-        public static System.Data.DataSet rZesSpr09(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
+        public static System.Data.DataSet rZesSpr09(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane, long towar_id, string opis, long magazyn_id, long rodzaj_id, long typ_rej_id)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -2298,7 +2298,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura rDokSprKor - raport drukujacy korekte
         /// </summary>
-        public static System.Data.DataSet rDokSprKor(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long usr_id)
+        public static System.Data.DataSet rDokSprKor(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long usr_id)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -2320,7 +2320,7 @@ WHERE dokspr_id = @dokspr_id";
         /// <summary>
         /// Procedura pDokSprPlatTP
         /// </summary>
-        public static void pDokSprPlatTP(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dokspr_plat_tp_id, long dokspr_id, long usr_id, decimal kwota, long komputer_tp_id, string platnosc_tid, bool czy_manual, bool czy_blad, ref short blad, ref string info)
+        public static void pDokSprPlatTP(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokspr_plat_tp_id, long dokspr_id, long usr_id, decimal kwota, long komputer_tp_id, string platnosc_tid, bool czy_manual, bool czy_blad, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {

@@ -17,7 +17,7 @@ namespace SytaVo.SQL {
         /// Records one send attempt for a sales document: status, payload, hash, session data and
         /// offline flag. The procedure's result in blad and info is the only sign of success.
         /// </summary>
-        public static void pDokSprKSef_wys(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string ksefnr, string kod_systemowy,
+        public static void pDokSprKSef_wys(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string ksefnr, string kod_systemowy,
                                           string wersja_schemy, short status_nr, string status_opis, Byte[] dane, string dane_hash, string sesja, string token, string iern,
                                           short ksef_tryb, bool czy_offline_ksef, long usr_id, string usr_wys, DateTime data_wys, ref short blad, ref string info) {
             using (SqlCommand sql_command = connection.CreateCommand()) {
@@ -68,7 +68,7 @@ namespace SytaVo.SQL {
         /// Generates the invoice data for a sales document through the procedure and returns it as
         /// a table. blad and info describe any failure, and the table may then be empty.
         /// </summary>
-        public static DataTable pDokSprKSeF_gen(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long usr_id, long ksef_usr_id, ref Int16 blad, ref String info) {
+        public static DataTable pDokSprKSeF_gen(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long usr_id, long ksef_usr_id, ref Int16 blad, ref String info) {
             DataTable result = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand()) {
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -93,7 +93,7 @@ namespace SytaVo.SQL {
         /// Returns the e-invoicing data for a sales document for the given user and web session. It
         /// has no error outputs, so an empty table is the only sign that nothing matched.
         /// </summary>
-        public static DataTable pDokSprKSef_ksef(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long usr_id, string web_id, long ksef_usr_id) {
+        public static DataTable pDokSprKSef_ksef(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, long usr_id, string web_id, long ksef_usr_id) {
             DataTable _result = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand()) {
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -113,7 +113,7 @@ namespace SytaVo.SQL {
         /// Stores the receipt returned for an accepted invoice against the sales document and its
         /// e-invoicing number.
         /// </summary>
-        public static void pDokSprKSeF_upo(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string ksefnr, byte[] upo, long usr_id,
+        public static void pDokSprKSeF_upo(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string ksefnr, byte[] upo, long usr_id,
                                             ref Int16 blad, ref String info) {
             using (SqlCommand sql_command = connection.CreateCommand()) {
                 sql_command.CommandType = CommandType.StoredProcedure;
@@ -141,7 +141,7 @@ namespace SytaVo.SQL {
         /// <summary>
         /// Reads the e-invoicing records of one sales document.
         /// </summary>
-        public static DataTable pDokSprKSeF_get(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id) {
+        public static DataTable pDokSprKSeF_get(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id) {
             var _result = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand()) {
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -158,7 +158,7 @@ namespace SytaVo.SQL {
         /// Lists e-invoicing records. The mode and both ends of the period are optional and are
         /// passed as SQL NULL when absent.
         /// </summary>
-        public static DataTable pDokSprKSeF_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string ksefnr, Int16? ksef_tryb,
+        public static DataTable pDokSprKSeF_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, string ksefnr, Int16? ksef_tryb,
                                                 DateTime? okres_od, DateTime? okres_do, long usr_id, long ksef_usr_id) {
             var _result = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand()) {
@@ -193,7 +193,7 @@ namespace SytaVo.SQL {
         /// Changes the send mode of a sales document and stores the regenerated payload, its hash
         /// and the offline certificate link together in one call, so they stay consistent.
         /// </summary>
-        public static void pDokSprKSef_tryb_wysylki(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, Int16 tryb_wysylki,
+        public static void pDokSprKSef_tryb_wysylki(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, Int16 tryb_wysylki,
                                                     string kod_systemowy, string wersja_schemy, Byte[] dane, string dane_hash, string cert_offline_link,
                                                     string web_id, long usr_id, ref short blad, ref string info) {
             using (SqlCommand cmd = connection.CreateCommand()) {
@@ -232,7 +232,7 @@ namespace SytaVo.SQL {
         /// Saves the header of one received invoice. dokksefimp_id goes in and comes back as the id
         /// of the saved import row, which the P3, status and XML calls then need.
         /// </summary>
-        public static void pDokKSeFImp(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dokksefimp_id, Int16 status, string SubjectType, string KsefNumber, string InvoiceNumber, DateTime IssueDate, DateTime InvoicingDate, DateTime AcquisitionDate, DateTime PermanentStorageDate, string Seller_Nip, string Seller_Name,
+        public static void pDokKSeFImp(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokksefimp_id, Int16 status, string SubjectType, string KsefNumber, string InvoiceNumber, DateTime IssueDate, DateTime InvoicingDate, DateTime AcquisitionDate, DateTime PermanentStorageDate, string Seller_Nip, string Seller_Name,
             string Buyer_Nip, string Buyer_VatUe, string Buyer_Other, string Buyer_None, string Buyer_Name, decimal NetAmount, decimal GrossAmount, decimal VatAmount, string Currency, string InvoicingMode, string InvoiceType, string FormCode_SystemCode, string FormCode_SchemaVersion, string FormCode_Value,
             bool IsSelfInvoicing, bool HasAttachment, byte[] InvoiceHash, byte[] HashOfCorrectedInvoice, string AuthorizedSubject_Nip, string AuthorizedSubject_Name, int AuthorizedSubject_Role,
             Byte[] dane, Int16 ksef_tryb, bool czy_wsadowy, long usr_id, string web_id,
@@ -303,7 +303,7 @@ namespace SytaVo.SQL {
         /// Adds one third party with its role to an already saved import row. Call it once per
         /// party, after pDokKSeFImp has returned the id.
         /// </summary>
-        public static void pDokKSeFImpP3(SoftinSQLConnection connection, SqlTransaction transakcja, long dokksefimp_id, string Nip, string InternalId, string VatUe, string Other, string None, string Name, int Role,
+        public static void pDokKSeFImpP3(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokksefimp_id, string Nip, string InternalId, string VatUe, string Other, string None, string Name, int Role,
             long usr_id, string web_id, ref Int16 blad, ref string info) {
             using (SqlCommand sql_command = connection.CreateCommand()) {
                 sql_command.CommandType = CommandType.StoredProcedure;
@@ -338,7 +338,7 @@ namespace SytaVo.SQL {
         /// Updates the status and payload of an import row identified by its id and e-invoicing
         /// number.
         /// </summary>
-        public static void pDokKSeFImpStatus(SoftinSQLConnection connection, SqlTransaction transakcja, long dokksefimp_id,string ksefnr, Int16 status,
+        public static void pDokKSeFImpStatus(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokksefimp_id,string ksefnr, Int16 status,
             Byte[] dane, long usr_id, string web_id,
             ref short blad, ref string info) {
             using (SqlCommand sql_command = connection.CreateCommand()) {
@@ -369,7 +369,7 @@ namespace SytaVo.SQL {
         /// <summary>
         /// Returns the stored XML of an imported invoice, with error details in blad and info.
         /// </summary>
-        public static DataTable pDokKSeFImpXmlGet(SoftinSQLConnection connection, SqlTransaction transakcja, long dokksefimp_id, string ksefnr, long usr_id, string web_id, ref Int16 blad, ref String info) {
+        public static DataTable pDokKSeFImpXmlGet(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokksefimp_id, string ksefnr, long usr_id, string web_id, ref Int16 blad, ref String info) {
             DataTable _result = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand()) {
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -396,7 +396,7 @@ namespace SytaVo.SQL {
         /// was created or opened, whether it can be edited, and the id of the linked register
         /// entry. krok and grupowanie are passed through to the procedure without change.
         /// </summary>
-        public static DataSet pDokKSeFImpSpr(SoftinSQLConnection connection, SqlTransaction transakcja, Byte[] dane, string ksefnr,
+        public static DataSet pDokKSeFImpSpr(RalberiaSQLConnection connection, SqlTransaction transakcja, Byte[] dane, string ksefnr,
                                              long obiekt_id, long rodzaj_id, Int32 grupowanie, Int32 krok, long kontrahent_id, long platnosc_typ_id,
                                              DateTime data_spr, DateTime data_pla, DDokPoz DokPozD, DDokEwdSpr DokEwdSpr, long usr_id, bool czy_dok_open,
                                              ref long dokspr_id, ref bool czy_dok_edit, ref long ewdnag_id,
@@ -459,7 +459,7 @@ namespace SytaVo.SQL {
         /// Purchase counterpart of pDokKSeFImpSpr. It uses a receipt date instead of a sale date
         /// and has no register collection parameter.
         /// </summary>
-        public static DataSet pDokKSeFImpZak(SoftinSQLConnection connection, SqlTransaction transakcja, Byte[] dane, string ksefnr,
+        public static DataSet pDokKSeFImpZak(RalberiaSQLConnection connection, SqlTransaction transakcja, Byte[] dane, string ksefnr,
                                              long obiekt_id, long rodzaj_id, Int32 grupowanie, Int32 krok, long kontrahent_id, long platnosc_typ_id,
                                              DateTime data_prz, DateTime data_pla, DDokZakPoz DokPozD, long usr_id, bool czy_dok_open,
                                              ref long dokzak_id, ref bool czy_dok_edit, ref long ewdnag_id,
@@ -512,7 +512,7 @@ namespace SytaVo.SQL {
         /// Looks up an e-invoicing record by import id, e-invoicing number or sales document id
         /// within the given object.
         /// </summary>
-        public static DataTable pDokKSeFGet(SoftinSQLConnection connection, SqlTransaction transakcja, long dokksefimp_id, string ksefnr, long dokspr_id,
+        public static DataTable pDokKSeFGet(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokksefimp_id, string ksefnr, long dokspr_id,
                                             long obiekt_id, long usr_id, string web_id, 
                                             ref Int16 blad, ref String info) {
             DataTable _result = new DataTable();

@@ -157,7 +157,7 @@ namespace SytaVo.SQL
         /// overwritten with the value the procedure returns. blad and info carry the procedure's
         /// result code and message.
         /// </summary>
-        public static void pDokSprKoszt(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pDokSprKoszt(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    ref Int64 dokspr_koszt_id,
                    Int64 dokspr_id,
                    String dokument,
@@ -217,7 +217,7 @@ cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250); cmd.Parameters[
         /// Returns the allocation rows of one document. With no rows, the table is empty but still
         /// has the result's columns.
         /// </summary>
-        public static DataTable pDokSpr_lst_koszt(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pDokSpr_lst_koszt(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    Int64 dokspr_id)
         {
             DataTable dataTable = new DataTable();

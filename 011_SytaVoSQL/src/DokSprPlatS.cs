@@ -16,7 +16,7 @@ namespace SytaVo.SQL
         /// procedure returned. blad and info carry the procedure's status and message. This method
         /// does not throw on a nonzero blad.
         /// </summary>
-        public static void pDokSprPlatS(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dokspr_plat_id_s, long dokspr_id, long platnosc_typ_id, DateTime? data, decimal skonto, decimal kwota, ref short blad, ref string info)
+        public static void pDokSprPlatS(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokspr_plat_id_s, long dokspr_id, long platnosc_typ_id, DateTime? data, decimal skonto, decimal kwota, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
 			{
@@ -53,7 +53,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Returns the procedure's rows as they come back. An empty table means no row matched.
         /// </summary>
-        public static DataTable pDokSprPlatS_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_plat_id_s, long dokspr_id)
+        public static DataTable pDokSprPlatS_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_plat_id_s, long dokspr_id)
         {
             DataTable dt = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())

@@ -560,7 +560,7 @@ namespace SytaVo.SQL
 
         // Select
         public static System.Data.DataTable pDokSprPodmiot_lst(
-            ZenriBex.SoftinSQLConnection connection,
+            ZenriBex.RalberiaSQLConnection connection,
             long podmiot_id, long dokspr_id, long usr_id)
         {
             // The table's columns come from whatever the procedure returns. With no rows the

@@ -311,7 +311,7 @@ namespace SytaVo.SQL
         /// czy_z_dokmag, odp, wdr_opis and wdr_opis_spr are sent to the procedure but have no
         /// matching property on this class.
         /// </summary>
-        public static void pDokSprRodz(SoftinSQLConnection connection, SqlTransaction transakcja, ref long rodzaj_id, bool aktywny, string nazwa, string maska, short numer_dl, string numer_zn, 
+        public static void pDokSprRodz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long rodzaj_id, bool aktywny, string nazwa, string maska, short numer_dl, string numer_zn, 
             bool czy_paragon, bool czy_faktura, bool czy_fv_paragon, bool czy_detal, bool czy_korekta, bool czy_brutto, bool czy_zaliczka, bool czy_zaliczka_rozl, bool czy_kraj, bool czy_ue, bool czy_intrastat, bool czy_z_dokmag,
             long typ_rej_id, long typ_ksi_id, long? odp, long bank_id, long dokkas_rodz_id, long dokmag_rodz_id, long rodzaj_id_kor, bool czy_wydruk_dokkas, bool czy_wydruk_dokmag,
             bool czy_suma_vat_sum_poz, string konto, long magazyn_id, long wdrdok_id, string prefiks, string mail_temat, string mail_tresc,
@@ -390,7 +390,7 @@ namespace SytaVo.SQL
         /// Deletes a kind by id. nazwa and usr_nazwa are passed to the procedure along with the id.
         /// Success or refusal is reported only through blad and info.
         /// </summary>
-        public static void pDokSprRodz_del(SoftinSQLConnection connection, SqlTransaction transakcja, long rodzaj_id, string nazwa, string usr_nazwa, ref short blad, ref string info)
+        public static void pDokSprRodz_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long rodzaj_id, string nazwa, string usr_nazwa, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -418,7 +418,7 @@ namespace SytaVo.SQL
         /// Lists document kinds for the given rodzaj_id. What a zero id selects is up to the
         /// procedure.
         /// </summary>
-        public static DataTable pDokSprRodz_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long rodzaj_id)
+        public static DataTable pDokSprRodz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long rodzaj_id)
         {
             DataTable dt = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())

@@ -339,7 +339,7 @@ namespace SytaVo.SQL
         /// the status comes back through blad and info. The command is enlisted in the caller's
         /// transaction, which the caller must commit or roll back.
         /// </summary>
-        public static void pDokZak_add(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dokzak_id, long obiekt_id, long rodzaj_id, bool czy_dokmag, bool czy_dokkas, bool czy_dokwew, long dokzak_id_kor, bool? czy_vat_marza, bool? czy_mpp, bool? czy_imp, long? odn, bool czy_brutto, string ksefnr, string ksefozn, string symbol_zew, DateTime data_prz, DateTime data_wys, DateTime data_dok, DateTime data_pla, DateTime data_ksi, DateTime data_rej, long platnosc_typ_id, string kontrahent_bank, string kontrahent_konto, long pracownik_id, long kontrahent_id, long sprzedawca_id, string sprzedawca_info, long waluta_id, long kurs_id, decimal kurs, decimal netto, decimal vat, decimal brutto, decimal split_netto, decimal split_vat, decimal split_brutto, string opis, string opis_ksi, string usr_ins, long usr_id, long kasa_id, Typy.DDokZakPoz DokPoz, Typy.DDokPlat DokPlat, Typy.DDokSum DokSum, ref short blad, ref string info)
+        public static void pDokZak_add(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokzak_id, long obiekt_id, long rodzaj_id, bool czy_dokmag, bool czy_dokkas, bool czy_dokwew, long dokzak_id_kor, bool? czy_vat_marza, bool? czy_mpp, bool? czy_imp, long? odn, bool czy_brutto, string ksefnr, string ksefozn, string symbol_zew, DateTime data_prz, DateTime data_wys, DateTime data_dok, DateTime data_pla, DateTime data_ksi, DateTime data_rej, long platnosc_typ_id, string kontrahent_bank, string kontrahent_konto, long pracownik_id, long kontrahent_id, long sprzedawca_id, string sprzedawca_info, long waluta_id, long kurs_id, decimal kurs, decimal netto, decimal vat, decimal brutto, decimal split_netto, decimal split_vat, decimal split_brutto, string opis, string opis_ksi, string usr_ins, long usr_id, long kasa_id, Typy.DDokZakPoz DokPoz, Typy.DDokPlat DokPlat, Typy.DDokSum DokSum, ref short blad, ref string info)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {
@@ -454,7 +454,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// symbol and data_dok are sent alongside the id. tryb selects the procedure's mode.
         /// </summary>
-        public static void pDokZak_del(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzak_id, string symbol, DateTime data_dok, short tryb, long usr_id, string usr_del, ref short blad, ref string info)
+        public static void pDokZak_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzak_id, string symbol, DateTime data_dok, short tryb, long usr_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {
@@ -485,7 +485,7 @@ namespace SytaVo.SQL
         /// tryb and czy_edit_poz are passed to the procedure unchanged. Their meaning is defined on
         /// the database side.
         /// </summary>
-        public static void pDokZak_edit(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzak_id, short tryb, bool czy_edit_poz, long rodzaj_id, bool czy_dokmag, bool czy_dokkas, bool czy_dokwew, long dokzak_id_kor, bool? czy_vat_marza, bool? czy_mpp, bool? czy_imp, long? odn, bool czy_brutto, string ksefnr, string ksefozn, string symbol_zew, DateTime data_prz, DateTime data_wys, DateTime data_dok, DateTime data_pla, DateTime data_ksi, DateTime data_rej, long platnosc_typ_id, string kontrahent_bank, string kontrahent_konto, long pracownik_id, long kontrahent_id, long sprzedawca_id, string sprzedawca_info, long waluta_id, long kurs_id, decimal kurs, decimal netto, decimal vat, decimal brutto, decimal split_netto, decimal split_vat, decimal split_brutto, string opis, string opis_ksi, string usr_ins, long usr_id, long kasa_id, Typy.DDokZakPoz DokPoz, Typy.DDokPlat DokPlat, Typy.DDokSum DokSum, ref short blad, ref string info)
+        public static void pDokZak_edit(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzak_id, short tryb, bool czy_edit_poz, long rodzaj_id, bool czy_dokmag, bool czy_dokkas, bool czy_dokwew, long dokzak_id_kor, bool? czy_vat_marza, bool? czy_mpp, bool? czy_imp, long? odn, bool czy_brutto, string ksefnr, string ksefozn, string symbol_zew, DateTime data_prz, DateTime data_wys, DateTime data_dok, DateTime data_pla, DateTime data_ksi, DateTime data_rej, long platnosc_typ_id, string kontrahent_bank, string kontrahent_konto, long pracownik_id, long kontrahent_id, long sprzedawca_id, string sprzedawca_info, long waluta_id, long kurs_id, decimal kurs, decimal netto, decimal vat, decimal brutto, decimal split_netto, decimal split_vat, decimal split_brutto, string opis, string opis_ksi, string usr_ins, long usr_id, long kasa_id, Typy.DDokZakPoz DokPoz, Typy.DDokPlat DokPlat, Typy.DDokSum DokSum, ref short blad, ref string info)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {
@@ -587,7 +587,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Unlike add and edit, this call sends no czy_dokwew, split amounts or opis_ksi.
         /// </summary>
-        public static void pDokZak_kor(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dokzak_id, long rodzaj_id, bool czy_dokmag, bool czy_dokkas, long dokzak_id_kor, bool? czy_vat_marza, bool? czy_mpp, bool? czy_imp, long? odn, bool czy_brutto, string ksefnr, string ksefozn, string symbol_zew, DateTime data_prz, DateTime data_wys, DateTime data_dok, DateTime data_pla, DateTime data_ksi, DateTime data_rej, long platnosc_typ_id, string kontrahent_bank, string kontrahent_konto, long pracownik_id, long kontrahent_id, long sprzedawca_id, string sprzedawca_info, long waluta_id, long kurs_id, decimal kurs, decimal netto, decimal vat, decimal brutto, string opis, string usr_ins, long usr_id, long kasa_id, Typy.DDokZakPoz DokPoz, Typy.DDokPlat DokPlat, Typy.DDokSum DokSum, ref short blad, ref string info)
+        public static void pDokZak_kor(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokzak_id, long rodzaj_id, bool czy_dokmag, bool czy_dokkas, long dokzak_id_kor, bool? czy_vat_marza, bool? czy_mpp, bool? czy_imp, long? odn, bool czy_brutto, string ksefnr, string ksefozn, string symbol_zew, DateTime data_prz, DateTime data_wys, DateTime data_dok, DateTime data_pla, DateTime data_ksi, DateTime data_rej, long platnosc_typ_id, string kontrahent_bank, string kontrahent_konto, long pracownik_id, long kontrahent_id, long sprzedawca_id, string sprzedawca_info, long waluta_id, long kurs_id, decimal kurs, decimal netto, decimal vat, decimal brutto, string opis, string usr_ins, long usr_id, long kasa_id, Typy.DDokZakPoz DokPoz, Typy.DDokPlat DokPlat, Typy.DDokSum DokSum, ref short blad, ref string info)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {
@@ -685,7 +685,7 @@ namespace SytaVo.SQL
         /// This checks the external symbol against the document date and the supplier. dokzak_id is
         /// passed along with them. The result comes back only through blad and info.
         /// </summary>
-        public static void pDokZakSymZewTest(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzak_id, string symbol_zew, DateTime data_dok, long kontrahent_id, ref short blad, ref string info)
+        public static void pDokZakSymZewTest(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzak_id, string symbol_zew, DateTime data_dok, long kontrahent_id, ref short blad, ref string info)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {
@@ -710,7 +710,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static void pDokZak_close(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, Typy.DDane DokNag, string usr_ins, long usr_id, long kasa_id, ref short blad, ref string info)
+        public static void pDokZak_close(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, Typy.DDane DokNag, string usr_ins, long usr_id, long kasa_id, ref short blad, ref string info)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {
@@ -745,7 +745,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static void pDokZak_close_undo(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, Typy.DDane DokNag, long usr_id, string usr_del, ref short blad, ref string info)
+        public static void pDokZak_close_undo(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, Typy.DDane DokNag, long usr_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {
@@ -778,7 +778,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static void pDokZak_close_EwdZak(SoftinSQLConnection connection, SqlTransaction transakcja, Typy.DDane dDokZak, ref short blad, ref string info)
+        public static void pDokZak_close_EwdZak(RalberiaSQLConnection connection, SqlTransaction transakcja, Typy.DDane dDokZak, ref short blad, ref string info)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {
@@ -811,7 +811,7 @@ namespace SytaVo.SQL
         /// This changes the document's supplier through the procedure and returns its status in
         /// blad and info.
         /// </summary>
-        public static void pDokZakKontrahent(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzak_id, long kontrahent_id, string usr_ins, ref short blad, ref string info)
+        public static void pDokZakKontrahent(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzak_id, long kontrahent_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {
@@ -839,7 +839,7 @@ namespace SytaVo.SQL
         /// This sets the external symbol through the procedure. Validation, if any, is done in the
         /// database.
         /// </summary>
-        public static void pDokZakDokZew(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzak_id, string symbol_zew, string usr_ins, ref short blad, ref string info)
+        public static void pDokZakDokZew(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzak_id, string symbol_zew, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {
@@ -867,7 +867,7 @@ namespace SytaVo.SQL
         /// This creates or links a warehouse document for the given store. The returned rows come
         /// from the procedure's result set, and the status is in blad and info.
         /// </summary>
-        public static DataTable pDokZakDokMag(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzak_id, long magazyn_id, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static DataTable pDokZakDokMag(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzak_id, long magazyn_id, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             DataTable dataTable = new DataTable();
             using (SqlCommand polecenie = connection.CreateCommand())
@@ -900,7 +900,7 @@ namespace SytaVo.SQL
         /// Unlike pDokZakDokMag, this call has no output status, so errors surface only as
         /// exceptions.
         /// </summary>
-        public static DataTable pDokZakDokMagMag(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzak_id, long usr_id)
+        public static DataTable pDokZakDokMagMag(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzak_id, long usr_id)
         {
             DataTable dataTable = new DataTable();
             using (SqlCommand polecenie = connection.CreateCommand())
@@ -922,7 +922,7 @@ namespace SytaVo.SQL
         /// This is plain SQL outside any transaction. It returns true when at least one row matched
         /// the id, and false when no document has that id.
         /// </summary>
-        public static bool UpdateOpisy(SoftinSQLConnection connection, long dokzak_id, string opis, string opis_ksi)
+        public static bool UpdateOpisy(RalberiaSQLConnection connection, long dokzak_id, string opis, string opis_ksi)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {
@@ -939,7 +939,7 @@ WHERE dokzak_id = @dokzak_id";
             }
         }
 
-        public static void rDokZakKor(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzak_id, long usr_id, DataSet ds)
+        public static void rDokZakKor(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzak_id, long usr_id, DataSet ds)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {
@@ -966,7 +966,7 @@ WHERE dokzak_id = @dokzak_id";
         /// This call sets no transaction, so it needs a connection with no pending local
         /// transaction.
         /// </summary>
-        public static DataTable pDokZak_lst(SoftinSQLConnection connection, long dokzak_id, long usr_id, 
+        public static DataTable pDokZak_lst(RalberiaSQLConnection connection, long dokzak_id, long usr_id, 
             long kontrahent_id, long okres_id_pod, long okres_id_vat, 
             long rodzaj_id, long grupa_id, 
             bool? czy_korekta, bool? czy_nota, 
@@ -1056,7 +1056,7 @@ WHERE dokzak_id = @dokzak_id";
             return dataTable;
         }
 
-        public static DataTable pDokZak_lst_poz(SoftinSQLConnection connection, long dokzak_id)
+        public static DataTable pDokZak_lst_poz(RalberiaSQLConnection connection, long dokzak_id)
         {
             DataTable dataTable = new DataTable();
             using (SqlCommand polecenie = connection.CreateCommand())
@@ -1072,7 +1072,7 @@ WHERE dokzak_id = @dokzak_id";
             return dataTable;
         }
 
-        public static DataTable pDokZak_lst_plat(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzak_id)
+        public static DataTable pDokZak_lst_plat(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzak_id)
         {
             DataTable dataTable = new DataTable();
             using (SqlCommand polecenie = connection.CreateCommand())
@@ -1093,7 +1093,7 @@ WHERE dokzak_id = @dokzak_id";
         /// czy_waluta_przelicz is sent as given. Any currency conversion happens inside the
         /// procedure.
         /// </summary>
-        public static DataTable pDokZak_lst_sum(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzak_id, bool czy_waluta_przelicz)
+        public static DataTable pDokZak_lst_sum(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzak_id, bool czy_waluta_przelicz)
         {
             DataTable dataTable = new DataTable();
             using (SqlCommand polecenie = connection.CreateCommand())
@@ -1114,7 +1114,7 @@ WHERE dokzak_id = @dokzak_id";
         /// <summary>
         /// This stores additional information text for the document through the procedure.
         /// </summary>
-        public static void pDokZak_infdod(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzak_id, string infdod, string usr_ins, ref short blad, ref string info)
+        public static void pDokZak_infdod(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzak_id, string infdod, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {
@@ -1138,7 +1138,7 @@ WHERE dokzak_id = @dokzak_id";
             }
         }
 
-        public static void rDokZak(SoftinSQLConnection connection, long dokzak_id, long usr_id, DataSet ds)
+        public static void rDokZak(RalberiaSQLConnection connection, long dokzak_id, long usr_id, DataSet ds)
         {
             using (SqlCommand polecenie = connection.CreateCommand())
             {

@@ -12,7 +12,7 @@ namespace SytaVo.SQL
         /// rodzaj_id goes in and is overwritten with the value the procedure returns. blad and info
         /// carry the procedure's status back to the caller.
         /// </summary>
-        public static void pDokZakRodz(SoftinSQLConnection connection, SqlTransaction transakcja, ref Int64 rodzaj_id, bool aktywny, String nazwa, String maska, Int16 numer_dl, String numer_zn, Int64 grupa_id, Boolean czy_korekta, Boolean czy_zaliczka, Boolean czy_fvrolnik, Boolean czy_intrastat, Int64 dokkas_rodz_id, Int64 dokmag_rodz_id, Int64 magazyn_id, Boolean czy_wydruk_dokkas, Boolean czy_wydruk_dokmag, String konto, Int64 typ_id, String idwew, Int16 sort, ref Int16 blad, ref String info)
+        public static void pDokZakRodz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref Int64 rodzaj_id, bool aktywny, String nazwa, String maska, Int16 numer_dl, String numer_zn, Int64 grupa_id, Boolean czy_korekta, Boolean czy_zaliczka, Boolean czy_fvrolnik, Boolean czy_intrastat, Int64 dokkas_rodz_id, Int64 dokmag_rodz_id, Int64 magazyn_id, Boolean czy_wydruk_dokkas, Boolean czy_wydruk_dokmag, String konto, Int64 typ_id, String idwew, Int16 sort, ref Int16 blad, ref String info)
         {
             using (SqlCommand prg = connection.CreateCommand())
             {
@@ -68,7 +68,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Deletes one kind by id. nazwa and usr_nazwa are passed through to the procedure.
         /// </summary>
-        public static void pDokZakRodz_del(SoftinSQLConnection connection, SqlTransaction transakcja, Int64 rodzaj_id, String nazwa, String usr_nazwa, ref Int16 blad, ref String info)
+        public static void pDokZakRodz_del(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 rodzaj_id, String nazwa, String usr_nazwa, ref Int16 blad, ref String info)
         {
             using (SqlCommand prg = connection.CreateCommand())
             {
@@ -96,7 +96,7 @@ namespace SytaVo.SQL
         /// Lists kinds for rodzaj_id. No transaction is set, so this throws if the connection has a
         /// pending local transaction.
         /// </summary>
-        public static DataTable pDokZakRodz_lst(SoftinSQLConnection connection, Int64 rodzaj_id)
+        public static DataTable pDokZakRodz_lst(RalberiaSQLConnection connection, Int64 rodzaj_id)
         {
             DataTable result = new DataTable();
             using (SqlCommand prg = connection.CreateCommand())

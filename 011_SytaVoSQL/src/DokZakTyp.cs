@@ -61,7 +61,7 @@ namespace SytaVo.SQL
         /// procedure's returned value. typ_id_tmp and czy_podrzedny are passed unchanged, and their
         /// meaning lies in the procedure.
         /// </summary>
-        public static void pDokZakTyp(SoftinSQLConnection connection, SqlTransaction transakcja, ref Int64 typ_id, Int64 typ_id_tmp, Boolean czy_podrzedny, Boolean aktywny, String nazwa, Int64 typ_rej_id, Int64 typ_ksi_id, Int64 typ_vat_id, Int64 grupa_id, Boolean czy_brutto, String opis, Boolean czy_dom_w_rej, Int64 vat_id, String konto, Int16 sort, ref Int16 blad, ref String info)
+        public static void pDokZakTyp(RalberiaSQLConnection connection, SqlTransaction transakcja, ref Int64 typ_id, Int64 typ_id_tmp, Boolean czy_podrzedny, Boolean aktywny, String nazwa, Int64 typ_rej_id, Int64 typ_ksi_id, Int64 typ_vat_id, Int64 grupa_id, Boolean czy_brutto, String opis, Boolean czy_dom_w_rej, Int64 vat_id, String konto, Int16 sort, ref Int16 blad, ref String info)
         {
             using (SqlCommand prg = connection.CreateCommand())
             {
@@ -105,7 +105,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Deletes one type by id and returns its status in blad and info.
         /// </summary>
-        public static void pDokZakTyp_del(SoftinSQLConnection connection, SqlTransaction transakcja, Int64 typ_id, String nazwa, String usr_nazwa, ref Int16 blad, ref String info)
+        public static void pDokZakTyp_del(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 typ_id, String nazwa, String usr_nazwa, ref Int16 blad, ref String info)
         {
             using (SqlCommand prg = connection.CreateCommand())
             {
@@ -133,7 +133,7 @@ namespace SytaVo.SQL
         /// This call and the one below have no transaction. They throw if the connection already
         /// has one pending.
         /// </summary>
-        public static DataTable pDokZakTyp_lst(SoftinSQLConnection connection, long typ_id)
+        public static DataTable pDokZakTyp_lst(RalberiaSQLConnection connection, long typ_id)
         {
             DataTable result = new DataTable();
             using (SqlCommand prg = connection.CreateCommand())
@@ -148,7 +148,7 @@ namespace SytaVo.SQL
                 return result;
             }
         }
-        public static DataTable pDokZakTypTowarGet(SoftinSQLConnection connection, long typ_id, long towar_id)
+        public static DataTable pDokZakTypTowarGet(RalberiaSQLConnection connection, long typ_id, long towar_id)
         {
             DataTable result = new DataTable();
             using (SqlCommand prg = connection.CreateCommand())

@@ -13,7 +13,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// No transaction is set, so this throws if the connection has a pending local transaction.
         /// </summary>
-        public static DataTable pDokZakTypKsi_lst(SoftinSQLConnection connection, long typ_ksi_id)
+        public static DataTable pDokZakTypKsi_lst(RalberiaSQLConnection connection, long typ_ksi_id)
         {
             DataTable result = new DataTable();
             using (SqlCommand prg = connection.CreateCommand())
@@ -32,7 +32,7 @@ namespace SytaVo.SQL
         /// Saves one bookkeeping type in the caller's transaction. typ_ksi_id is replaced by the
         /// procedure's returned value. usr_ins is passed as is.
         /// </summary>
-        public static void pDokZakTypKsi(SoftinSQLConnection connection, SqlTransaction transakcja, ref Int64 typ_ksi_id, String nazwa, Boolean aktywny, Int16 sort, String konto, String usr_ins, ref Int16 blad, ref String info)
+        public static void pDokZakTypKsi(RalberiaSQLConnection connection, SqlTransaction transakcja, ref Int64 typ_ksi_id, String nazwa, Boolean aktywny, Int16 sort, String konto, String usr_ins, ref Int16 blad, ref String info)
         {
             using (SqlCommand prg = connection.CreateCommand())
             {
@@ -69,7 +69,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Deletes one bookkeeping type by id and returns its status in blad and info.
         /// </summary>
-        public static void pDokZakTypKsi_del(SoftinSQLConnection connection, SqlTransaction transakcja, Int64 typ_ksi_id, String nazwa, String usr_nazwa, ref Int16 blad, ref String info)
+        public static void pDokZakTypKsi_del(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 typ_ksi_id, String nazwa, String usr_nazwa, ref Int16 blad, ref String info)
         {
             using (SqlCommand prg = connection.CreateCommand())
             {

@@ -31,7 +31,7 @@ namespace SytaVo.SQL
         /// Saves one register type in the caller's transaction. typ_rej_id is replaced by the
         /// procedure's returned value.
         /// </summary>
-        public static void pDokZakTypRej(SoftinSQLConnection connection, SqlTransaction transakcja, ref Int64 typ_rej_id, String nazwa, Boolean aktywny, ref Int16 blad, ref String info)
+        public static void pDokZakTypRej(RalberiaSQLConnection connection, SqlTransaction transakcja, ref Int64 typ_rej_id, String nazwa, Boolean aktywny, ref Int16 blad, ref String info)
         {
             using (SqlCommand prg = connection.CreateCommand())
             {
@@ -62,7 +62,7 @@ namespace SytaVo.SQL
         /// Deletes one register type by id. nazwa and usr_nazwa are passed through to the
         /// procedure.
         /// </summary>
-        public static void pDokZakTypRej_del(SoftinSQLConnection connection, SqlTransaction transakcja, Int64 typ_rej_id, String nazwa, String usr_nazwa, ref Int16 blad, ref String info)
+        public static void pDokZakTypRej_del(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 typ_rej_id, String nazwa, String usr_nazwa, ref Int16 blad, ref String info)
         {
             using (SqlCommand prg = connection.CreateCommand())
             {
@@ -90,7 +90,7 @@ namespace SytaVo.SQL
         /// No transaction is set, so this throws while a local transaction is pending on the
         /// connection.
         /// </summary>
-        public static DataTable pDokZakTypRej_lst(SoftinSQLConnection connection, long typ_rej_id)
+        public static DataTable pDokZakTypRej_lst(RalberiaSQLConnection connection, long typ_rej_id)
         {
             DataTable result = new DataTable();
             using (SqlCommand prg = connection.CreateCommand())

@@ -458,7 +458,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Dodawanie zamówienia z pozycjami - zwraca dokzao_id
     /// </summary>
-    public static void pDokZao_add(SoftinSQLConnection connection, SqlTransaction transakcja, ref Int64 dokzao_id,
+    public static void pDokZao_add(RalberiaSQLConnection connection, SqlTransaction transakcja, ref Int64 dokzao_id,
       long obiekt_id, long rodzaj_id, bool czy_split_payment, string symbol_zew, string symbol, DateTime data_dok, DateTime data_kon, DateTime data_zak, long dostawa_id,
       long platnosc_typ_id, DateTime data_pla, decimal brutto, long cennik_rodzaj_id, long waluta_id, long kurs_id, decimal kurs, string firma_bank, string firma_konto,
       long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel,
@@ -582,7 +582,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Aktualizacja zamówienia z pozycjami
     /// </summary>
-    public static void pDokZao_edit(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzao_id,
+    public static void pDokZao_edit(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzao_id,
       long obiekt_id, short tryb, bool czy_edit_poz, long rodzaj_id, bool czy_split_payment, string symbol_zew,
       string symbol, DateTime data_dok, DateTime data_kon, DateTime data_zak, long dostawa_id, long platnosc_typ_id,
       DateTime data_pla, decimal brutto, long cennik_rodzaj_id, long waluta_id, long kurs_id, decimal kurs,
@@ -691,7 +691,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Usuwanie dokumentu zamówienia odbiorcy
     /// </summary>
-    public static void pDokZao_del(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzao_id,
+    public static void pDokZao_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzao_id,
       string symbol, DateTime data_dok, short tryb, long usr_id, string usr_del, ref short blad, ref string info)
     {
       // All parameters are input except @blad and @info. tryb is passed through unchanged.
@@ -725,7 +725,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Aktualizacja ceny zakupu pozycji zamówienia odbiorcy
     /// </summary>
-    public static void pDokZaoPoz_cenaz(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzao_poz_id, decimal cenaz, bool czy_towar_mod, string usr_ins, ref short blad, ref string info)
+    public static void pDokZaoPoz_cenaz(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzao_poz_id, decimal cenaz, bool czy_towar_mod, string usr_ins, ref short blad, ref string info)
     {
       // Sends the new purchase price for a single order line, identified by dokzao_poz_id.
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -756,7 +756,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Edycja etapu zamówienia odbiorcy
     /// </summary>
-    public static void pDokZao_edit_etap(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static void pDokZao_edit_etap(RalberiaSQLConnection connection, SqlTransaction transakcja,
       long dokzao_id, long etap_id, string usr_ins, ref short blad, ref string info)
     {
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -786,7 +786,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera zawartość logu etapu na podstawie dokzao_id
     /// </summary>
-    public static void pDokZao_lst_etap(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static void pDokZao_lst_etap(RalberiaSQLConnection connection, SqlTransaction transakcja,
       long dokzao_id, ref string etap_log)
     {
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -812,7 +812,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Realizuje/Anuluje dokument Zamówienia odbiorcy
     /// </summary>
-    public static DataTable pDokZao_close(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, string usr_ins, long usr_id, ref short blad, ref string info)
+    public static DataTable pDokZao_close(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, string usr_ins, long usr_id, ref short blad, ref string info)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -856,7 +856,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Cofa realizacje/anulowanie dokumentu Zamówienia odbiorcy
     /// </summary>
-    public static DataTable pDokZao_close_undo(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, string usr_ins, long usr_id, ref short blad, ref string info)
+    public static DataTable pDokZao_close_undo(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, string usr_ins, long usr_id, ref short blad, ref string info)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -897,7 +897,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Realizuje element listy zamówień
     /// </summary>
-    public static DataTable pDokZao_end(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, DateTime data, long usr_id, ref short blad, ref string info)
+    public static DataTable pDokZao_end(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, DateTime data, long usr_id, ref short blad, ref string info)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -937,7 +937,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Cofa element listy zamówień
     /// </summary>
-    public static DataTable pDokZao_end_undo(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, long usr_id, ref short blad, ref string info)
+    public static DataTable pDokZao_end_undo(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, long usr_id, ref short blad, ref string info)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -975,7 +975,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Kasuje zamówienie odbiorcy
     /// </summary>
-    public static DataTable pDokZao_cancel(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, DateTime data, long usr_id, ref short blad, ref string info)
+    public static DataTable pDokZao_cancel(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, DateTime data, long usr_id, ref short blad, ref string info)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -1014,7 +1014,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera zysk wartościowy i procentowy ze sprzedaży w zamówieniu odbiorcy
     /// </summary>
-    public static void pDokZaoZysk(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static void pDokZaoZysk(RalberiaSQLConnection connection, SqlTransaction transakcja,
       long dokzao_id, ref decimal zysk_wrt, ref decimal zysk_prc)
     {
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -1043,7 +1043,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Tworzy dokument RW lub PW na podstawie zamówienia odbiorcy
     /// </summary>
-    public static void pDokZaoSklR_add(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb,
+    public static void pDokZaoSklR_add(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb,
       ref long dokmag_id, long rodzaj_id, long dokzao_id, DateTime data, 
       long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres,
       long odbiorca_id, string odbiorca_nazwa, string odbiorca_adres,
@@ -1111,7 +1111,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Grupuje pozycje w zamówieniu odbiorcy
     /// </summary>
-    public static void pDokZaoPozGrupuj(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzao_id, ref Int16 blad, ref string info)
+    public static void pDokZaoPozGrupuj(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzao_id, ref Int16 blad, ref string info)
     {
       using (SqlCommand cmdSql = connection.CreateCommand())
       {
@@ -1139,7 +1139,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Dzieli pozycje zamówienia odbiorcy na nowe dokumenty
     /// </summary>
-    public static void pDokZaoPodziel(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dokzao_id,
+    public static void pDokZaoPodziel(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokzao_id,
       DDokPoz DokPoz, string usr_ins, ref Int16 blad, ref string info)
     {
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -1183,7 +1183,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Rezerwuje lub anuluje rezerwację zamówienia odbiorcy
     /// </summary>
-    public static void pDokZao_rez(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb,
+    public static void pDokZao_rez(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb,
       DDane DokNag, DDane DokPoz, string usr_ins, long usr_id, ref Int16 blad, ref string info)
     {
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -1232,7 +1232,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Ustawia partię dla pozycji z zamówienia
     /// </summary>
-    public static void pDokZaoPozP(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static void pDokZaoPozP(RalberiaSQLConnection connection, SqlTransaction transakcja,
       long dokzao_pozp_id, long towar_id, long partia_id, decimal ilosc, string usr_nazwa, ref Int16 blad, ref string info)
     {
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -1266,7 +1266,7 @@ namespace SytaVo.SQL
     /// Sets the batch, quantity and transfer quantity (iloscMM) for one order component row
     /// identified by dokzao_sklp_id.
     /// </summary>
-    public static void pDokZaoSklP(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzao_sklp_id, 
+    public static void pDokZaoSklP(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzao_sklp_id, 
       long towar_id, long partia_id, decimal ilosc, decimal iloscMM, string usr_nazwa, ref Int16 blad, ref string info)
     {
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -1300,7 +1300,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Tworzenie nowych dokumentów sprzedaży na podstawie serii zamówień (cyklicznie)
     /// </summary>
-    public static DataTable pDokZaoDokSprCykl(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static DataTable pDokZaoDokSprCykl(RalberiaSQLConnection connection, SqlTransaction transakcja,
       DDane dZamowienia, long okres_id, DateTime data, long usr_id, string usr_ins,
       ref Int16 blad, ref string info)
     {
@@ -1345,7 +1345,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera listę dokzao
     /// </summary>    
-    public static DataTable pDokZao_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static DataTable pDokZao_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
       Int64 dokzao_id, Int64 usr_id, Int64 kontrahent_id, Int64 rodzaj_id, DDane dStatus,
       DateTime? data_dok_od, DateTime? data_dok_do, DateTime? data_kon_od, DateTime? data_kon_do, DateTime? data_zak_od, DateTime? data_zak_do,
       DateTime? data_pla_od, DateTime? data_pla_do, bool? czy_material, Int64 towar_id, string towar, bool? czy_rozliczone, string opis,
@@ -1410,7 +1410,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera listę rozliczeń zamówienia odbiorcy
     /// </summary>
-    public static DataTable pDokZao_lst_plat(SoftinSQLConnection connection, SqlTransaction transakcja, Int64 dokzao_id)
+    public static DataTable pDokZao_lst_plat(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 dokzao_id)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -1431,7 +1431,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera listę pozycji zamowienia
     /// </summary>
-    public static DataTable pDokZao_lst_poz(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dokzao_id)
+    public static DataTable pDokZao_lst_poz(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dokzao_id)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -1459,7 +1459,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera listę partii na podstawie pozycji zamówienia odbiorcy
     /// </summary>
-    public static DataTable pDokZao_lst_poz_partia(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static DataTable pDokZao_lst_poz_partia(RalberiaSQLConnection connection, SqlTransaction transakcja,
       long dokzao_id, long dokzao_poz_id, long towar_id)
     {
       DataTable dt = new DataTable();
@@ -1483,7 +1483,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera listę poprzednich dostaw na podstawie pozycji zamówienia odbiorcy
     /// </summary>
-    public static DataTable pDokZao_lst_poz_tdost(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static DataTable pDokZao_lst_poz_tdost(RalberiaSQLConnection connection, SqlTransaction transakcja,
       long dokzao_id, long dokzao_poz_id, long dokzao_pozt_id)
     {
       DataTable dt = new DataTable();
@@ -1507,7 +1507,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera liste zwrotów na podstawie pozycji zamówienia odbiorcy
     /// </summary>
-    public static DataTable pDokZao_lst_poz_zwot(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static DataTable pDokZao_lst_poz_zwot(RalberiaSQLConnection connection, SqlTransaction transakcja,
       long dokzao_id, long dokzao_poz_id, long dokzao_pozz_id)
     {
       DataTable dt = new DataTable();
@@ -1531,7 +1531,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera listę magazynów w której zamówienie posiada materiały
     /// </summary>
-    public static DataTable pDokZao_lst_mag(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzao_id)
+    public static DataTable pDokZao_lst_mag(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzao_id)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -1552,7 +1552,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera pozycje zamówienia dla wybranych magazynów
     /// </summary>
-    public static DataTable pDokZao_lst_mag_poz(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzao_id, DDane dMagazyn)
+    public static DataTable pDokZao_lst_mag_poz(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzao_id, DDane dMagazyn)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -1580,7 +1580,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Wydruk wyselekcjonowanych dokumentów
     /// </summary>
-    public static DataTable pDokZaoDokWyd(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dDokZao)
+    public static DataTable pDokZaoDokWyd(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dDokZao)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmd = connection.CreateCommand())
@@ -1607,7 +1607,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Aktualizuje status pozycji zamówienia sprzedaży na podstawie dokumentu sprzedaży
     /// </summary>
-    public static DataTable pDokSprDokZaoPoz(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static DataTable pDokSprDokZaoPoz(RalberiaSQLConnection connection, SqlTransaction transakcja,
       DDane DokZao, Int16 pozrodzaj, string usr_ins, long usr_id, ref Int16 blad, ref string info)
     {
       DataTable dt = new DataTable();
@@ -1648,7 +1648,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera listę materiałów/półproduktów/składników na potrzeby zamówienia odbiorcy
     /// </summary>
-    public static DataTable pDokZao_lst_skl(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzao_id, bool czy_pozycje)
+    public static DataTable pDokZao_lst_skl(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzao_id, bool czy_pozycje)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -1670,7 +1670,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera listę załadowanych pozycji z DokMag podłączonych pod skladnika zamowienia
     /// </summary>
-    public static DataTable pDokZao_lst_skl_dokmag(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static DataTable pDokZao_lst_skl_dokmag(RalberiaSQLConnection connection, SqlTransaction transakcja,
       long dokzao_id, long dokzao_poz_id, long dokzao_skl_id, long skladnik_id)
     {
       DataTable dt = new DataTable();
@@ -1695,7 +1695,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera listę rezerwacji skladnika zamowienia
     /// </summary>
-    public static DataTable pDokZao_lst_skl_rezerwacje(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static DataTable pDokZao_lst_skl_rezerwacje(RalberiaSQLConnection connection, SqlTransaction transakcja,
       long dokzao_id, long dokzao_poz_id, long dokzao_skl_id, long skladnik_id)
     {
       DataTable dt = new DataTable();
@@ -1720,7 +1720,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Łaczy dwa dokumenty z zamówienia dla min_jm lub wys_jm
     /// </summary>
-    public static DataTable pDokZaoDokMagMag(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static DataTable pDokZaoDokMagMag(RalberiaSQLConnection connection, SqlTransaction transakcja,
       long dokzao_id, DDane dPoz, bool czy_nad, long usr_id)
     {
       DataTable dt = new DataTable();
@@ -1755,7 +1755,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Łączy dwa dokumenty z zamówienia
     /// </summary>
-    public static DataTable pDokZaoDokMag(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static DataTable pDokZaoDokMag(RalberiaSQLConnection connection, SqlTransaction transakcja,
       long dokzao_id, DDane dPoz, long magazyn_id, bool czy_nad, string usr_ins, long usr_id, ref Int16 blad, ref string info)
     {
       DataTable dt = new DataTable();
@@ -1799,7 +1799,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera listę dokumentów dla okna Dodaj zamówienie
     /// </summary>
-    public static DataSet pDokZaoSklR_add_lista(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzao_id, long magazyn_id)
+    public static DataSet pDokZaoSklR_add_lista(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzao_id, long magazyn_id)
     {
       // Returns a DataSet because the procedure may return several result sets. Fill adds them as
       // tables named Table, Table1, and so on.
@@ -1824,7 +1824,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera sumę wybranego zamówienia odbiorcy
     /// </summary>
-    public static DataTable pDokZao_lst_sum(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzao_id)
+    public static DataTable pDokZao_lst_sum(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzao_id)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmdSql = connection.CreateCommand())
@@ -1845,7 +1845,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Brakujące komponenty w magazynach tabela DokZaoMagBrak
     /// </summary>
-    public static void pDokZaoMagBrak(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static void pDokZaoMagBrak(RalberiaSQLConnection connection, SqlTransaction transakcja,
       long dokzao_id, System.Data.DataSet ds)
     {
       using (SqlCommand cmd = connection.CreateCommand())
@@ -1868,7 +1868,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Tworzenie dokumentu zlecenia na podstawie zamówienia
     /// </summary>
-    public static DataTable pDokZaoDokZlc(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static DataTable pDokZaoDokZlc(RalberiaSQLConnection connection, SqlTransaction transakcja,
       Int16 tryb, long dokzao_id, DDane dDokZaoPoz, long rodzaj_id, string usr_ins, long usr_id,
       ref Int16 blad, ref string info)
     {
@@ -1914,7 +1914,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Raport z dokumentu DokZao
     /// </summary>
-    public static DataSet rDokZao(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzao_id, long usr_id)
+    public static DataSet rDokZao(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzao_id, long usr_id)
     {
       // The report may return several result sets, each kept as a separate table in the returned
       // DataSet.
@@ -1938,7 +1938,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Wydruk txt dokumentu zamówienia odbiorcy
     /// </summary>
-    public static DataTable rDokZaoTXT(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzao_id, long usr_id, string kwota)
+    public static DataTable rDokZaoTXT(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzao_id, long usr_id, string kwota)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmd = connection.CreateCommand())
@@ -1962,7 +1962,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Wydruk docelowej drukarki fiskalnej
     /// </summary>
-    public static DataTable rDokZaoDF(SoftinSQLConnection connection, SqlTransaction transakcja,
+    public static DataTable rDokZaoDF(RalberiaSQLConnection connection, SqlTransaction transakcja,
       Int64 dokzao_id, Int64 komputer_df_id, long usr_id, string kwota, ref Int16 blad, ref string info)
     {
       DataTable dt = new DataTable();
@@ -1996,7 +1996,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Raport z dokumentu oraz z pozycji magazynowych z dokmagPoz
     /// </summary>
-    public static void DokZaoDokMag(SoftinSQLConnection connection, SqlTransaction transakcja, long dokzao_id, System.Data.DataSet ds)
+    public static void DokZaoDokMag(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzao_id, System.Data.DataSet ds)
     {
       using (SqlCommand cmdSql = connection.CreateCommand())
       {
@@ -2018,7 +2018,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera pozycje wycen zamowienia odbiorcy
     /// </summary>
-    public static DataSet rDokZaoWyc(SoftinSQLConnection connection, SqlTransaction transakcja, long zaowyc_id, long usr_id)
+    public static DataSet rDokZaoWyc(RalberiaSQLConnection connection, SqlTransaction transakcja, long zaowyc_id, long usr_id)
     {
       DataSet ds = new DataSet();
       using (SqlCommand cmd = connection.CreateCommand())
@@ -2040,7 +2040,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera stany magazynowe wg. listy zamowien dDane
     /// </summary>
-    public static void rDokZaoSklStan(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dane, System.Data.DataSet ds)
+    public static void rDokZaoSklStan(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane, System.Data.DataSet ds)
     {
       using (SqlCommand cmd = connection.CreateCommand())
       {
@@ -2068,7 +2068,7 @@ namespace SytaVo.SQL
     /// <summary>
     /// Pobiera stany magazynowe według wszystkich zamówień
     /// </summary>
-    public static void rDokZaoSklStanAll(SoftinSQLConnection connection, SqlTransaction transakcja, 
+    public static void rDokZaoSklStanAll(RalberiaSQLConnection connection, SqlTransaction transakcja, 
       DDane dane, System.Data.DataSet ds)
     {
       using (SqlCommand cmd = connection.CreateCommand())

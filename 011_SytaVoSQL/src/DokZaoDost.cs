@@ -19,7 +19,7 @@ namespace SytaVo.SQL
         /// counts as not supplied rather than NULL. Result code and message come back in blad and
         /// info.
         /// </summary>
-        public static void pDokZaoDost(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pDokZaoDost(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    ref Int64 dostawa_id,
                    String nazwa,
                    Boolean aktywny,
@@ -59,7 +59,7 @@ cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250); cmd.Parameters[
         /// <summary>
         /// Sends nazwa and usr_nazwa along with the id. Only blad and info come back.
         /// </summary>
-        public static void pDokZaoDost_del(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pDokZaoDost_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    Int64 dostawa_id,
                    String nazwa,
                    String usr_nazwa,
@@ -93,7 +93,7 @@ cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250); cmd.Parameters[
         /// Rows of pDokZaoDost_lst for the given id, as a DataTable that keeps its columns even
         /// when empty.
         /// </summary>
-        public static DataTable pDokZaoDost_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pDokZaoDost_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    Int64 dostawa_id)
         {
             DataTable dataTable = new DataTable();

@@ -15,7 +15,7 @@ namespace SytaVo.SQL
         /// Saves a stage. etap_id goes in and comes back as the procedure sets it, so the caller's
         /// variable holds the stored row's id afterwards.
         /// </summary>
-        public static void pDokZaoEtap(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pDokZaoEtap(RalberiaSQLConnection connection, SqlTransaction transakcja,
             ref Int64 etap_id, String symbol, String nazwa, Int16 sort, Boolean czy_info, ref Int16 blad, ref String info)
         {
             using (SqlCommand command = connection.CreateCommand())
@@ -58,7 +58,7 @@ namespace SytaVo.SQL
         /// Deletes a stage; the user id and name are handed to the procedure alongside the stage's
         /// name.
         /// </summary>
-        public static void pDokZaoEtap_del(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pDokZaoEtap_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
             Int64 etap_id, String nazwa, Int64 usr_id, String usr_nazwa, ref Int16 blad, ref String info)
         {
             using (SqlCommand command = connection.CreateCommand())
@@ -92,7 +92,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Returns the procedure's first result set as a table, empty when no row matches.
         /// </summary>
-        public static DataTable pDokZaoEtap_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pDokZaoEtap_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
             Int64 etap_id)
         {
             DataTable result = new DataTable();

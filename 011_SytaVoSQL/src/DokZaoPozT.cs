@@ -15,7 +15,7 @@ namespace SytaVo.SQL
         /// replaced by the procedure's value. The result code and message come back in blad and
         /// info.
         /// </summary>
-        public static void pDokZaoPozT(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pDokZaoPozT(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    ref Int64 dokzao_pozt_id,
                    Int64 dokzao_poz_id,
                    Decimal ilosc,

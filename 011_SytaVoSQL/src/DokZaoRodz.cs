@@ -12,7 +12,7 @@ namespace SytaVo.SQL
         /// pDokZaoRodz
         /// </summary>
         public static void pDokZaoRodz(
-            SoftinSQLConnection connection, SqlTransaction transakcja,
+            RalberiaSQLConnection connection, SqlTransaction transakcja,
             ref long rodzaj_id,
             bool aktywny,
             string nazwa,
@@ -100,7 +100,7 @@ namespace SytaVo.SQL
         /// pDokZaoRodz_del
         /// </summary>
         public static void pDokZaoRodz_del(
-            SoftinSQLConnection connection, SqlTransaction transakcja,
+            RalberiaSQLConnection connection, SqlTransaction transakcja,
             long rodzaj_id,
             string nazwa,
             long usr_id,
@@ -138,7 +138,7 @@ namespace SytaVo.SQL
         /// pDokZaoRodz_lst
         /// </summary>
         public static DataTable pDokZaoRodz_lst(
-            SoftinSQLConnection connection, SqlTransaction transakcja,
+            RalberiaSQLConnection connection, SqlTransaction transakcja,
             long rodzaj_id
             )
         {
@@ -166,7 +166,7 @@ namespace SytaVo.SQL
         /// pParametryMob
         /// </summary>
         public static void pParametryMob(
-            SoftinSQLConnection connection, SqlTransaction transakcja,
+            RalberiaSQLConnection connection, SqlTransaction transakcja,
             long numer,
             Int16 typ,
             Nullable<decimal> wartosc,
@@ -213,7 +213,7 @@ namespace SytaVo.SQL
         /// pParametryMob_lst
         /// </summary>
         public static DataTable pParametryMob_lst(
-            SoftinSQLConnection connection, SqlTransaction transakcja,
+            RalberiaSQLConnection connection, SqlTransaction transakcja,
             long numer,
             long usr_id
             )
@@ -239,7 +239,7 @@ namespace SytaVo.SQL
         /// pMobLogin_lst
         /// </summary>
         public static DataTable pMobLogin_lst(
-            SoftinSQLConnection connection, SqlTransaction transakcja,
+            RalberiaSQLConnection connection, SqlTransaction transakcja,
             long login_id,
             string aplikacja
             )
@@ -265,7 +265,7 @@ namespace SytaVo.SQL
         /// pMobLogin_del
         /// </summary>
         public static void pMobLogin_del(
-            SoftinSQLConnection connection, SqlTransaction transakcja,
+            RalberiaSQLConnection connection, SqlTransaction transakcja,
             long login_id,
             long usr_id,
             string usr_del,

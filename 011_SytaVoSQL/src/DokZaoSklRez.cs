@@ -17,7 +17,7 @@ namespace SytaVo.SQL
         /// Saves a reservation for towar_id in magazyn_id. dokzao_skl_rez_id is sent as given and
         /// replaced by the procedure's value. Result code and message come back in blad and info.
         /// </summary>
-        public static void pDokZaoSklRez(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pDokZaoSklRez(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    ref Int64 dokzao_skl_rez_id,
                    Int64 towar_id,
                    Int64 magazyn_id,
@@ -58,7 +58,7 @@ cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250); cmd.Parameters[
         /// Reservations of one warehouse, as a DataTable that keeps its columns even when no rows
         /// match.
         /// </summary>
-        public static DataTable pDokZaoSklRez_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pDokZaoSklRez_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
                    Int64 magazyn_id)
         {
             DataTable dataTable = new DataTable();

@@ -112,7 +112,7 @@ namespace SytaVo.SQL
         /// <param name="transakcja">aktualna transakca; może być null</param>      
         /// <param name="rodzaj_id">indentyfikator rodzaju zlecenia</param>
         /// <returns>DataTable z rekordami</returns>
-        public static DataTable pDokZlcRodz_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pDokZlcRodz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
             Int64 rodzaj_id)
         {
             // Fill opens and closes the connection itself only if it was closed; an open

@@ -12,7 +12,7 @@ namespace SytaVo.SQL
         /// Probes the connection and the transaction with a trivial query. The result is discarded,
         /// so a failure or a timeout surfaces only as an exception from ExecuteScalar.
         /// </summary>
-        public static void tryGetDate(SoftinSQLConnection connection, SqlTransaction transakcja)
+        public static void tryGetDate(RalberiaSQLConnection connection, SqlTransaction transakcja)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -25,7 +25,7 @@ namespace SytaVo.SQL
                 com.ExecuteScalar();
             }
         }
-        public static String f_wdrprc(SoftinSQLConnection connection, SqlTransaction transakcja, ref String nazwa)
+        public static String f_wdrprc(RalberiaSQLConnection connection, SqlTransaction transakcja, ref String nazwa)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -50,7 +50,7 @@ namespace SytaVo.SQL
                 return (String)com.Parameters["@nazwa_new"].Value;
             }
         }
-        public static String f_adr_poczta(SoftinSQLConnection connection, SqlTransaction transakcja, String kodpocz)
+        public static String f_adr_poczta(RalberiaSQLConnection connection, SqlTransaction transakcja, String kodpocz)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -70,7 +70,7 @@ namespace SytaVo.SQL
                 return (String)com.Parameters["@return"].Value;
             }
         }
-        public static String f_kontrahent_adres(SoftinSQLConnection connection, SqlTransaction transakcja, String wojewodztwo, String powiat, String gmina, String kodpoczt, String poczta, String miejscowosc, String ulica, String nrdom, String nrlokal)
+        public static String f_kontrahent_adres(RalberiaSQLConnection connection, SqlTransaction transakcja, String wojewodztwo, String powiat, String gmina, String kodpoczt, String poczta, String miejscowosc, String ulica, String nrdom, String nrlokal)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -98,7 +98,7 @@ namespace SytaVo.SQL
                 return (String)com.Parameters["@return"].Value;
             }
         }
-        public static System.Data.DataTable f_prc_rachunek(SoftinSQLConnection connection, SqlTransaction transakcja, long umowa_id, DateTime data)
+        public static System.Data.DataTable f_prc_rachunek(RalberiaSQLConnection connection, SqlTransaction transakcja, long umowa_id, DateTime data)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand com = connection.CreateCommand())
@@ -118,7 +118,7 @@ namespace SytaVo.SQL
                 return dt;
             }
         }
-        public static System.Data.DataTable f_dDokVatSuma(SoftinSQLConnection connection, SqlTransaction transakcja, 
+        public static System.Data.DataTable f_dDokVatSuma(RalberiaSQLConnection connection, SqlTransaction transakcja, 
             long obiekt_id, long rodzaj_id, long doknag_id, long dokskor_id, bool czy_brutto, DDokPoz dDokPoz)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
@@ -156,7 +156,7 @@ SELECT * FROM f_dDokVatSuma(@obiekt_id, @rodzaj_id, @doknag_id, @dokskor_id, @cz
                 return dt;
             }
         }
-        public static System.Data.DataTable f_dDokSprPoz_skonto(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static System.Data.DataTable f_dDokSprPoz_skonto(RalberiaSQLConnection connection, SqlTransaction transakcja,
             DDokPoz dDokPoz, decimal rabat_skonto, long rodzaj_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
@@ -179,7 +179,7 @@ SELECT * FROM f_dDokSprPoz_skonto(@DokPoz, @rabat_skonto, @rodzaj_id)";
                 return dt;
             }
         }
-        public static System.Data.DataTable f_adr_gmina(SoftinSQLConnection connection, SqlTransaction transakcja, string kodpocz, string ulica, string miejsce)
+        public static System.Data.DataTable f_adr_gmina(RalberiaSQLConnection connection, SqlTransaction transakcja, string kodpocz, string ulica, string miejsce)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand com = connection.CreateCommand())
@@ -201,7 +201,7 @@ SELECT * FROM f_adr_gmina(@kodpocz, @ulica, @miejsce)";
                 return dt;
             }
         }
-        public static System.Data.DataTable f_partia_split(SoftinSQLConnection connection, SqlTransaction transakcja, 
+        public static System.Data.DataTable f_partia_split(RalberiaSQLConnection connection, SqlTransaction transakcja, 
             decimal ilosc, decimal netto)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
@@ -220,7 +220,7 @@ SELECT * FROM dbo.f_partia_split(@ilosc, @netto)";
                 return dt;
             }
         }
-        public static decimal f_waluta_kurs(SoftinSQLConnection connection, SqlTransaction transakcja, long waluta_id, DateTime data)
+        public static decimal f_waluta_kurs(RalberiaSQLConnection connection, SqlTransaction transakcja, long waluta_id, DateTime data)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -245,7 +245,7 @@ SELECT * FROM dbo.f_partia_split(@ilosc, @netto)";
         /// Runs a procedure that acts on document doknag_id and returns nothing. It must run in the
         /// caller's transaction so its changes commit or roll back together with the document.
         /// </summary>
-        public static void sDokNrPoz(SoftinSQLConnection connection, SqlTransaction transakcja, long doknag_id, short typ)
+        public static void sDokNrPoz(RalberiaSQLConnection connection, SqlTransaction transakcja, long doknag_id, short typ)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -261,7 +261,7 @@ SELECT * FROM dbo.f_partia_split(@ilosc, @netto)";
                 }
             }
         }
-        public static String f_index_info(SoftinSQLConnection connection, SqlTransaction transakcja, long towar_id, short doktyp, long doknag_id)
+        public static String f_index_info(RalberiaSQLConnection connection, SqlTransaction transakcja, long towar_id, short doktyp, long doknag_id)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -284,7 +284,7 @@ SELECT * FROM dbo.f_partia_split(@ilosc, @netto)";
                 return (String)com.Parameters["@wynik"].Value;
             }
         }
-        public static decimal f_finfun(SoftinSQLConnection connection, SqlTransaction transakcja, long plan_id, byte funkcja, bool strona, bool czy_robocze, DFinKonto dFinKonto, DateTime data, bool czy_add_bo, bool czy_pomin_bz)
+        public static decimal f_finfun(RalberiaSQLConnection connection, SqlTransaction transakcja, long plan_id, byte funkcja, bool strona, bool czy_robocze, DFinKonto dFinKonto, DateTime data, bool czy_add_bo, bool czy_pomin_bz)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -323,7 +323,7 @@ SELECT * FROM dbo.f_partia_split(@ilosc, @netto)";
                 return (decimal)com.Parameters["@return"].Value;
             }
         }
-        public static long f_finplan(SoftinSQLConnection connection, SqlTransaction transakcja, DateTime data)
+        public static long f_finplan(RalberiaSQLConnection connection, SqlTransaction transakcja, DateTime data)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -341,7 +341,7 @@ SELECT * FROM dbo.f_partia_split(@ilosc, @netto)";
                 return (long)com.Parameters["@return"].Value;
             }
         }
-        public static decimal f_plczmi_get(SoftinSQLConnection connection, SqlTransaction transakcja, int numer, DateTime data)
+        public static decimal f_plczmi_get(RalberiaSQLConnection connection, SqlTransaction transakcja, int numer, DateTime data)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -362,7 +362,7 @@ SELECT * FROM dbo.f_partia_split(@ilosc, @netto)";
                 return (decimal)com.Parameters["@return"].Value;
             }
         }
-        public static decimal f_plc_brutto(SoftinSQLConnection connection, SqlTransaction transakcja, decimal brutto, decimal netto, bool czy_ubE, bool czy_ubR, bool czy_ubC, bool czy_ubZ, decimal prcpod, decimal ulga, decimal koszty, int zaokr)
+        public static decimal f_plc_brutto(RalberiaSQLConnection connection, SqlTransaction transakcja, decimal brutto, decimal netto, bool czy_ubE, bool czy_ubR, bool czy_ubC, bool czy_ubZ, decimal prcpod, decimal ulga, decimal koszty, int zaokr)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -391,7 +391,7 @@ SELECT * FROM dbo.f_partia_split(@ilosc, @netto)";
                 return (decimal)com.Parameters["@return"].Value;
             }
         }
-        public static System.Data.DataTable f_prc_adres_get(SoftinSQLConnection connection, SqlTransaction transakcja, long pracownik_id, short rodzaj)
+        public static System.Data.DataTable f_prc_adres_get(RalberiaSQLConnection connection, SqlTransaction transakcja, long pracownik_id, short rodzaj)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand com = connection.CreateCommand())
@@ -410,7 +410,7 @@ SELECT * FROM f_prc_adres_get(@pracownik_id, @rodzaj)";
                 return dt;
             }
         }
-        public static System.Data.DataTable f_prc_rcp(SoftinSQLConnection connection, SqlTransaction transakcja, 
+        public static System.Data.DataTable f_prc_rcp(RalberiaSQLConnection connection, SqlTransaction transakcja, 
             long pracownik_id, DateTime data, long nomkod_id, decimal nomilgr, long prckod_id, TimeSpan prcgod, 
             TimeSpan prcgdo, TimeSpan? prcgod2, TimeSpan? prcgdo2, decimal prcdyzp)
         {
@@ -454,7 +454,7 @@ SELECT * FROM f_prc_rcp(@pracownik_id, @data, @nomkod_id, @nomilgr, @prckod_id, 
                 return dt;
             }
         }
-        public static decimal f_prc_godz_noc(SoftinSQLConnection connection, SqlTransaction transakcja, TimeSpan prcgod, TimeSpan prcgdo)
+        public static decimal f_prc_godz_noc(RalberiaSQLConnection connection, SqlTransaction transakcja, TimeSpan prcgod, TimeSpan prcgdo)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -482,7 +482,7 @@ SELECT * FROM f_prc_rcp(@pracownik_id, @data, @nomkod_id, @nomilgr, @prckod_id, 
                         (o == null ? "NULL" : o.GetType().Name) + "'");
             }
         }
-        public static long? f_jpk_clc_gtu(SoftinSQLConnection connection, SqlTransaction transakcja, SytaVo.SQL.Typy.DDane dTowar)
+        public static long? f_jpk_clc_gtu(RalberiaSQLConnection connection, SqlTransaction transakcja, SytaVo.SQL.Typy.DDane dTowar)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -513,7 +513,7 @@ SELECT * FROM f_prc_rcp(@pracownik_id, @data, @nomkod_id, @nomilgr, @prckod_id, 
                 else return null;
             }
         }
-        public static long? f_jpk_clc_odn(SoftinSQLConnection connection, SqlTransaction transakcja, long kontrahent_id,
+        public static long? f_jpk_clc_odn(RalberiaSQLConnection connection, SqlTransaction transakcja, long kontrahent_id,
             long rodzaj_id)
         {
             using (SqlCommand com = connection.CreateCommand())
@@ -538,7 +538,7 @@ SELECT * FROM f_prc_rcp(@pracownik_id, @data, @nomkod_id, @nomilgr, @prckod_id, 
                 else return null;
             }
         }
-        public static long? f_jpk_clc_odp(SoftinSQLConnection connection, SqlTransaction transakcja, long kontrahent_id,
+        public static long? f_jpk_clc_odp(RalberiaSQLConnection connection, SqlTransaction transakcja, long kontrahent_id,
             long rodzaj_id, bool czy_split_payment, SytaVo.SQL.Typy.DDane dTowar)
         {
             using (SqlCommand com = connection.CreateCommand())
@@ -572,7 +572,7 @@ SELECT * FROM f_prc_rcp(@pracownik_id, @data, @nomkod_id, @nomilgr, @prckod_id, 
                 else return null;
             }
         }
-        public static long? f_jpk_clc_ods(SoftinSQLConnection connection, SqlTransaction transakcja, long kontrahent_id,
+        public static long? f_jpk_clc_ods(RalberiaSQLConnection connection, SqlTransaction transakcja, long kontrahent_id,
             long rodzaj_id)
         {
             using (SqlCommand com = connection.CreateCommand())

@@ -68,7 +68,7 @@ namespace SytaVo.SQL
             this.Czy_biezaca = czy_biezaca;
         }
 
-        public static DataTable pJpkRodzaj(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, ref string info)
+        public static DataTable pJpkRodzaj(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, ref string info)
         {
             DataTable ret_tbl = new DataTable();
 
@@ -99,7 +99,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Lists the items of one audit file type and version for the given period and user.
         /// </summary>
-        public static DataTable pJpkRodzajPoz(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pJpkRodzajPoz(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
                 string rodzaj, int wersja, long okres_id, long usr_id)
         {
             DataTable ret_tbl = new DataTable();
@@ -124,7 +124,7 @@ namespace SytaVo.SQL
         }
 
 
-        public static DataTable pJpkImp2Rodzaj(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, ref string info)
+        public static DataTable pJpkImp2Rodzaj(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, ref string info)
         {
             DataTable ret_tbl = new DataTable();
 

@@ -16,7 +16,7 @@ namespace SytaVo.SQL
 		/// back, so the caller receives the id the procedure leaves in it, and blad and info carry
 		/// the procedure's own status.
 		/// </summary>
-		public static void pKsiKPiRCykl(SoftinSQLConnection connection, SqlTransaction transakcja, ref long kpircykl_id, string symbol, string maska, DateTime data, DateTime data_od, DateTime data_do, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, string opis, decimal przyspr, decimal przypoz, decimal zaktow, decimal zakubo, decimal wydwyn, decimal wydpoz, string uwagi, string usr_ins, ref short blad, ref string info)
+		public static void pKsiKPiRCykl(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long kpircykl_id, string symbol, string maska, DateTime data, DateTime data_od, DateTime data_do, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, string opis, decimal przyspr, decimal przypoz, decimal zaktow, decimal zakubo, decimal wydwyn, decimal wydpoz, string uwagi, string usr_ins, ref short blad, ref string info)
 		{
 
 			using (SqlCommand cmd = connection.CreateCommand())
@@ -73,7 +73,7 @@ namespace SytaVo.SQL
 		/// there is no status output, and an id that matches no row changes nothing without raising
 		/// an error.
 		/// </summary>
-		public static void pKsiKPiRCykl_poz(SoftinSQLConnection connection, SqlTransaction transakcja, long kpircykl_poz_id, DateTime data, decimal przyspr, decimal przypoz, decimal zaktow, decimal zakubo, decimal wydwyn, decimal wydpoz)
+		public static void pKsiKPiRCykl_poz(RalberiaSQLConnection connection, SqlTransaction transakcja, long kpircykl_poz_id, DateTime data, decimal przyspr, decimal przypoz, decimal zaktow, decimal zakubo, decimal wydwyn, decimal wydpoz)
 		{
 			using (SqlCommand cmd = connection.CreateCommand())
 			{
@@ -111,7 +111,7 @@ WHERE kpircykl_poz_id = @kpircykl_poz_id";
         /// Deletes a recurring entry through the stored procedure; the outcome comes back only
         /// through blad and info, not as an exception.
         /// </summary>
-        public static void pKsiKPiRCykl_del(SoftinSQLConnection connection, SqlTransaction transakcja, long kpircykl_id, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pKsiKPiRCykl_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long kpircykl_id, long usr_id, string usr_ins, ref short blad, ref string info)
         {
 
             using (SqlCommand cmd = connection.CreateCommand())
@@ -143,7 +143,7 @@ WHERE kpircykl_poz_id = @kpircykl_poz_id";
         /// Returns the result set of the list procedure for the given entry and period; an empty
         /// result gives an empty table, never null.
         /// </summary>
-        public static DataTable pKsiKPiRCykl_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long kpircykl_id, long okres_id)
+        public static DataTable pKsiKPiRCykl_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long kpircykl_id, long okres_id)
         {
             var tabela = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -167,7 +167,7 @@ WHERE kpircykl_poz_id = @kpircykl_poz_id";
         /// Returns the positions of one recurring entry as a table, which is empty when there are
         /// none.
         /// </summary>
-        public static DataTable pKsiKPiRCykl_lst_poz(SoftinSQLConnection connection, SqlTransaction transakcja, long kpircykl_id)
+        public static DataTable pKsiKPiRCykl_lst_poz(RalberiaSQLConnection connection, SqlTransaction transakcja, long kpircykl_id)
         {
             var tabela = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())

@@ -27,7 +27,7 @@ namespace SytaVo.SQL {
 		///<param name="usr_ins">Operator</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pKsiKPiRRoz(SoftinSQLConnection connection, SqlTransaction transakcja, long kpir_roz_id, DateTime data, bool czy_rempocz, decimal rempocz, DateTime? rempoczd, decimal remkon, DateTime? remkond, string uwagi, string usr_ins, ref short blad, ref string info) {
+        public static void pKsiKPiRRoz(RalberiaSQLConnection connection, SqlTransaction transakcja, long kpir_roz_id, DateTime data, bool czy_rempocz, decimal rempocz, DateTime? rempoczd, decimal remkon, DateTime? remkond, string uwagi, string usr_ins, ref short blad, ref string info) {
             // Unlike the add calls in the other classes, kpir_roz_id is input only, so a new id is
             // not returned to the caller.
             using (var command = connection.CreateCommand()) {
@@ -81,7 +81,7 @@ namespace SytaVo.SQL {
 		///<param name="usr_ins">Operator</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pKsiKPiRRoz_add(SoftinSQLConnection connection, SqlTransaction transakcja, DateTime data, string usr_ins, ref short blad, ref string info) {
+        public static void pKsiKPiRRoz_add(RalberiaSQLConnection connection, SqlTransaction transakcja, DateTime data, string usr_ins, ref short blad, ref string info) {
             // Takes only a date and an operator name. Which earlier closed settlement serves as
             // the base is decided by the procedure.
             using (var command = connection.CreateCommand()) {
@@ -111,7 +111,7 @@ namespace SytaVo.SQL {
 		///<param name="usr_ins">Operator</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pKsiKPiRRoz_close(SoftinSQLConnection connection, SqlTransaction transakcja, long kpir_roz_id, string usr_ins, ref short blad, ref string info) {
+        public static void pKsiKPiRRoz_close(RalberiaSQLConnection connection, SqlTransaction transakcja, long kpir_roz_id, string usr_ins, ref short blad, ref string info) {
             // Closes the settlement given by kpir_roz_id. Reopening is done by
             // pKsiKPiRRoz_close_undo.
             using (var command = connection.CreateCommand()) {
@@ -141,7 +141,7 @@ namespace SytaVo.SQL {
 		///<param name="usr_ins">Operator</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pKsiKPiRRoz_close_undo(SoftinSQLConnection connection, SqlTransaction transakcja, long kpir_roz_id, string usr_ins, ref short blad, ref string info) {
+        public static void pKsiKPiRRoz_close_undo(RalberiaSQLConnection connection, SqlTransaction transakcja, long kpir_roz_id, string usr_ins, ref short blad, ref string info) {
             // Reverse of pKsiKPiRRoz_close, with the same parameters and error reporting.
             using (var command = connection.CreateCommand()) {
                 command.CommandType = CommandType.StoredProcedure;
@@ -170,7 +170,7 @@ namespace SytaVo.SQL {
 		///<param name="usr_nazwa">Operator</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pKsiKPiRRoz_del(SoftinSQLConnection connection, SqlTransaction transakcja, long kpir_roz_id, string usr_nazwa, ref short blad, ref string info) {
+        public static void pKsiKPiRRoz_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long kpir_roz_id, string usr_nazwa, ref short blad, ref string info) {
             // What is removed, helper data or the entries themselves, is decided by the procedure.
             // This method only passes the id and operator.
             using (var command = connection.CreateCommand()) {
@@ -199,7 +199,7 @@ namespace SytaVo.SQL {
 		///<param name="data">Data potrzebna do wyznaczenia zamkniętego roku księgowego. W przypadku braku danej podstawiana jest dzisiejsza data.</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static DataTable pKsiKPiRRoz_get_inw(SoftinSQLConnection connection, SqlTransaction transakcja, DateTime? data, ref short blad, ref string info) {
+        public static DataTable pKsiKPiRRoz_get_inw(RalberiaSQLConnection connection, SqlTransaction transakcja, DateTime? data, ref short blad, ref string info) {
             // The only call here that returns rows and also the blad and info outputs.
             DataTable dt = new DataTable();
             using(SqlCommand com = connection.CreateCommand()) {
@@ -237,7 +237,7 @@ namespace SytaVo.SQL {
 		/// <param name="connection">Połączenie z bazą</param>
 		/// <param name="transakcja">Aktywna transakcja</param>
 		///<param name="kpir_roz_id">Id kpir-u</param>
-        public static DataTable pKsiKPiRRoz_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long kpir_roz_id) {
+        public static DataTable pKsiKPiRRoz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long kpir_roz_id) {
             // Returns the settlement rows for kpir_roz_id as one table.
             DataTable dt = new DataTable();
             using(SqlCommand com = connection.CreateCommand()) {
@@ -256,7 +256,7 @@ namespace SytaVo.SQL {
 		/// <param name="connection">Połączenie z bazą</param>
 		/// <param name="transakcja">Aktywna transakcja</param>
 		///<param name="kpir_roz_id">Id wpisu w tabeli</param>
-        public static DataTable rKsiKPiRRoz(SoftinSQLConnection connection, SqlTransaction transakcja, long kpir_roz_id) {
+        public static DataTable rKsiKPiRRoz(RalberiaSQLConnection connection, SqlTransaction transakcja, long kpir_roz_id) {
             // Print data. Only the first result set is kept, because Fill into a DataTable loads
             // just that one.
             DataTable dt = new DataTable();

@@ -23,7 +23,7 @@ namespace SytaVo.SQL
         /// kontrahent_id is both sent and overwritten with the id the procedure returns. usr_id and
         /// usr_nazwa go to the procedure's log parameters.
         /// </summary>
-        public static void pKontrahent( SoftinSQLConnection connection, SqlTransaction transakcja
+        public static void pKontrahent( RalberiaSQLConnection connection, SqlTransaction transakcja
             // ref parameter            
             , ref long kontrahent_id
             // main query parameters
@@ -201,7 +201,7 @@ namespace SytaVo.SQL
         /// Deletes a contractor through pKontrahent_del. Both the id and the symbol are passed. The
         /// result comes back in blad and info, as in pKontrahent.
         /// </summary>
-        public static void pKontrahent_del(SoftinSQLConnection connection, SqlTransaction transakcja
+        public static void pKontrahent_del(RalberiaSQLConnection connection, SqlTransaction transakcja
             // delete parameters
             , long kontrahent_id
             , string symbol
@@ -246,7 +246,7 @@ namespace SytaVo.SQL
         /// false rather than an error.
         /// </summary>
         public static bool UpdateOpisUwagi(
-            SoftinSQLConnection connection,
+            RalberiaSQLConnection connection,
             long kontrahent_id,
             string opis,
             string uwagi,
@@ -269,7 +269,7 @@ WHERE kontrahent_id = @kontrahent_id";
         }
         #endregion UPDATE
 		
-		public static void pKontrahentNIP(SoftinSQLConnection connection, SqlTransaction transakcja, 
+		public static void pKontrahentNIP(RalberiaSQLConnection connection, SqlTransaction transakcja, 
             long kontrahent_id, 
             string nip, long kraj_id, 
             ref string info)
@@ -300,7 +300,7 @@ WHERE kontrahent_id = @kontrahent_id";
         /// Records the result of a contractor check, including the optional account-verification
         /// flag. No result is read back.
         /// </summary>
-        public static void pKontrahentCheck(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pKontrahentCheck(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long kontrahent_id, 
             long przelew_id, 
             string kontrahent, 
@@ -345,7 +345,7 @@ WHERE kontrahent_id = @kontrahent_id";
         /// Lists stored check records. A null bound date is passed as SQL NULL, and the shown code
         /// gives it no other meaning.
         /// </summary>
-        public static DataTable pKontrahentCheck_lst(SoftinSQLConnection connection, long kontrahent_id, string nip, DateTime? data_od, DateTime? data_do)
+        public static DataTable pKontrahentCheck_lst(RalberiaSQLConnection connection, long kontrahent_id, string nip, DateTime? data_od, DateTime? data_do)
         {
             DataTable dtbl = new DataTable();
             using (SqlCommand sCommand = connection.CreateCommand())
@@ -375,7 +375,7 @@ WHERE kontrahent_id = @kontrahent_id";
         /// Sets the czy_nieterm flag for a contractor. The outcome is returned in blad and info, as
         /// in the other save procedures.
         /// </summary>
-        public static void pKontrahentNieTerm(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pKontrahentNieTerm(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long kontrahent_id, bool czy_nieterm, long usr_id, string usr_ins,
             ref short blad, ref string info)
         {
@@ -406,7 +406,7 @@ WHERE kontrahent_id = @kontrahent_id";
         /// Saves the EDI identifier and folder settings for a contractor. Error handling follows
         /// the same blad/info pattern.
         /// </summary>
-        public static void pKontrahentEDI(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pKontrahentEDI(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long kontrahent_id, string edi_identyfikator, string edi_folder_in, string edi_folder_in_after, string edi_folder_out, long usr_id, string usr_ins,
             ref short blad, ref string info)
         {
@@ -440,7 +440,7 @@ WHERE kontrahent_id = @kontrahent_id";
 		/// Lists contractors through pKontrahent_lst. pole and info are sent in and read back, so
 		/// callers must pass them in initialised.
 		/// </summary>
-		public static System.Data.DataTable pKontrahent_lst(SoftinSQLConnection connection
+		public static System.Data.DataTable pKontrahent_lst(RalberiaSQLConnection connection
             , long kontrahent_id
             , string kontrahent_nip
             , long rodzaj_id
@@ -490,7 +490,7 @@ WHERE kontrahent_id = @kontrahent_id";
             return dtbl;
         }
 		
-		public static System.Data.DataTable pKontrahent_lst_CRM(SoftinSQLConnection connection, SqlTransaction transakcja
+		public static System.Data.DataTable pKontrahent_lst_CRM(RalberiaSQLConnection connection, SqlTransaction transakcja
             , long crm_id
             , long kontrahent_id)
         {
@@ -510,7 +510,7 @@ WHERE kontrahent_id = @kontrahent_id";
             return dtbl;
         }
 		
-		public static System.Data.DataTable pKontrahent_lst_Atrybut(SoftinSQLConnection connection, SqlTransaction transakcja
+		public static System.Data.DataTable pKontrahent_lst_Atrybut(RalberiaSQLConnection connection, SqlTransaction transakcja
             , long kontrahent_atrybut_id
             , long kontrahent_id)
         {
@@ -533,7 +533,7 @@ WHERE kontrahent_id = @kontrahent_id";
 		/// <summary>
 		/// Returns every result set of the analysis procedure as a separate table in the DataSet.
 		/// </summary>
-		public static System.Data.DataSet pKontrahentAnaliza_lst(SoftinSQLConnection connection, SqlTransaction transakcja
+		public static System.Data.DataSet pKontrahentAnaliza_lst(RalberiaSQLConnection connection, SqlTransaction transakcja
             , long kontrahent_id
             , bool czy_dokspr_all)
         {
@@ -553,7 +553,7 @@ WHERE kontrahent_id = @kontrahent_id";
             return dset;
         }
 		
-		public static DataTable pKontrahentWybor(SoftinSQLConnection connection
+		public static DataTable pKontrahentWybor(RalberiaSQLConnection connection
             , long kontrahent_id
             , long usr_id)
         {
@@ -576,7 +576,7 @@ WHERE kontrahent_id = @kontrahent_id";
 		/// Runs the rKontrahent procedure for the given set of contractors. The DataSet keeps one
 		/// table per result set.
 		/// </summary>
-		public static DataSet rKontrahent(SoftinSQLConnection connection, SytaVo.SQL.Typy.DDane dKontrahent)
+		public static DataSet rKontrahent(RalberiaSQLConnection connection, SytaVo.SQL.Typy.DDane dKontrahent)
         {
             DataSet sDs = new DataSet();
             using (SqlCommand sCommand = connection.CreateCommand())
@@ -597,7 +597,7 @@ WHERE kontrahent_id = @kontrahent_id";
             return sDs;
         }
 
-        public static System.Data.DataSet rKontrahentCheck(SoftinSQLConnection connection
+        public static System.Data.DataSet rKontrahentCheck(RalberiaSQLConnection connection
             , long kontrahent_id
             , long check_id)
         {

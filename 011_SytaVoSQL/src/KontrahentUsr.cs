@@ -10,7 +10,7 @@ namespace SytaVo.SQL
     /// </summary>
     public class KontrahentUsr
     {
-        public static void pKontrahentUsr(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pKontrahentUsr(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
             long usr_id, SytaVo.SQL.Typy.DDane dKontrahent)
         {
             using (SqlCommand Komenda = connection.CreateCommand())
@@ -42,7 +42,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static DataTable pKontrahentUsr_lst(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pKontrahentUsr_lst(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
             long usr_id)
         {
             DataTable ret_tbl = new DataTable();

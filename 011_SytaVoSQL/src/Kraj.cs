@@ -41,7 +41,7 @@ namespace SytaVo.SQL
         /// the incoming id. The transaction may be null; if given, it must belong to this
         /// connection or the command fails.
         /// </summary>
-        public static void pKraj(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, ref Int64 kraj_id, String symbol,
+        public static void pKraj(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, ref Int64 kraj_id, String symbol,
             String nazwa, bool czy_ue, bool aktywny, string kod_ue, string kod_mf, string kod_gus, ref Int16 blad, ref String info)
         {
             using (SqlCommand command = (SqlCommand)(connection.CreateCommand()))
@@ -89,7 +89,7 @@ namespace SytaVo.SQL
         /// Deletion outcome is reported through blad and info rather than by exceptions from this
         /// method. The user id and name are passed through to the procedure.
         /// </summary>
-        public static void pKraj_del(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, long kraj_id, string symbol, long usr_id, string usr_nazwa,
+        public static void pKraj_del(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, long kraj_id, string symbol, long usr_id, string usr_nazwa,
             ref Int16 blad, ref String info)
         {
             using (SqlCommand command = (SqlCommand)(connection.CreateCommand()))
@@ -122,7 +122,7 @@ namespace SytaVo.SQL
         /// Loads the whole pKraj_lst result into memory. Any filtering by id or symbol is left to
         /// the procedure.
         /// </summary>
-        public static DataTable pKraj_lst(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, long kraj_id, string symbol)
+        public static DataTable pKraj_lst(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, long kraj_id, string symbol)
         {
             DataTable dt = new DataTable();
             using (SqlCommand command = (SqlCommand)(connection.CreateCommand()))
@@ -145,11 +145,11 @@ namespace SytaVo.SQL
         /// <summary>
         /// Runs without a transaction.
         /// </summary>
-        public static Kraj Get(ZenriBex.SoftinSQLConnection connection, long kraj_id, string symbol)
+        public static Kraj Get(ZenriBex.RalberiaSQLConnection connection, long kraj_id, string symbol)
         {
             return Get(connection, null, kraj_id, symbol);
         }
-        public static Kraj Get(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, long kraj_id, string symbol)
+        public static Kraj Get(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, long kraj_id, string symbol)
         {
             // Only the first row is returned when several match. No rows gives null, not an
             // exception.

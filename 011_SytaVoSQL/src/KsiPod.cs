@@ -16,7 +16,7 @@ namespace SytaVo.SQL
 		/// amount is InputOutput, so the caller's values go in and, on a successful calculation
 		/// without saving, come back replaced.
 		/// </summary>
-		public static void pKsiPod(SoftinSQLConnection connection, SqlTransaction transakcja, long podatek_id, bool czy_zapis, long okres_id, ref decimal przychod, ref decimal koszty, ref decimal przychod_in, ref decimal koszty_in, ref decimal dodl_zwol, ref decimal dodl_sklspol, ref decimal dodl_sklzdr, ref decimal dodl_inne, ref decimal dodl_strata, ref decimal dochod, ref decimal doch_add, ref decimal podstawa, ref decimal pod_nalicz, ref decimal podl_sklzdr, ref decimal podl_inne, ref decimal podatek_rok, ref decimal podatek_old, ref decimal podatek_msc, ref decimal podatek_odl, ref string podatek_odl_opis, ref decimal zaliczka, ref decimal korekta_ubz, ref string korekta_ubz_opis, ref string opis, ref string user_ins, long podatnik_id, decimal procent, ref short blad, ref string info)
+		public static void pKsiPod(RalberiaSQLConnection connection, SqlTransaction transakcja, long podatek_id, bool czy_zapis, long okres_id, ref decimal przychod, ref decimal koszty, ref decimal przychod_in, ref decimal koszty_in, ref decimal dodl_zwol, ref decimal dodl_sklspol, ref decimal dodl_sklzdr, ref decimal dodl_inne, ref decimal dodl_strata, ref decimal dochod, ref decimal doch_add, ref decimal podstawa, ref decimal pod_nalicz, ref decimal podl_sklzdr, ref decimal podl_inne, ref decimal podatek_rok, ref decimal podatek_old, ref decimal podatek_msc, ref decimal podatek_odl, ref string podatek_odl_opis, ref decimal zaliczka, ref decimal korekta_ubz, ref string korekta_ubz_opis, ref string opis, ref string user_ins, long podatnik_id, decimal procent, ref short blad, ref string info)
 		{
 			var tabela = new DataTable();
 			using (SqlCommand cmd = connection.CreateCommand())
@@ -254,7 +254,7 @@ namespace SytaVo.SQL
 		/// Runs the procedure for the given period and the user; the result is reported through
 		/// blad and info only.
 		/// </summary>
-		public static void pKsiPod_add(SoftinSQLConnection connection, SqlTransaction transakcja, long okres_id, string user_ins, ref short blad, ref string info)
+		public static void pKsiPod_add(RalberiaSQLConnection connection, SqlTransaction transakcja, long okres_id, string user_ins, ref short blad, ref string info)
 		{
 			var tabela = new DataTable();
 			using (SqlCommand cmd = connection.CreateCommand())
@@ -284,7 +284,7 @@ namespace SytaVo.SQL
 		/// <summary>
 		/// Deletes a tax record by id; the outcome is reported through blad and info.
 		/// </summary>
-		public static void pKsiPod_del(SoftinSQLConnection connection, SqlTransaction transakcja, long podatek_id, string usr_nazwa, ref short blad, ref string info)
+		public static void pKsiPod_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long podatek_id, string usr_nazwa, ref short blad, ref string info)
 		{
 			var tabela = new DataTable();
 			using (SqlCommand cmd = connection.CreateCommand())
@@ -315,7 +315,7 @@ namespace SytaVo.SQL
 		/// The only method here that sets no transaction on its command, so the call runs outside
 		/// any transaction open on the connection.
 		/// </summary>
-		public static DataTable pKsiPod_lst(SoftinSQLConnection connection, long podatek_id, long okres_id, long podatnik_id, ref short blad, ref string info)
+		public static DataTable pKsiPod_lst(RalberiaSQLConnection connection, long podatek_id, long okres_id, long podatnik_id, ref short blad, ref string info)
 		{
 			var tabela = new DataTable();
 			using (SqlCommand cmd = connection.CreateCommand())
@@ -345,7 +345,7 @@ namespace SytaVo.SQL
 		/// <summary>
 		/// Fills the caller's DataSet with the header and the positions of one ledger document.
 		/// </summary>
-		public static void rKsiKPiR(SoftinSQLConnection connection, SqlTransaction transakcja, long kpir_id, DataSet ds)
+		public static void rKsiKPiR(RalberiaSQLConnection connection, SqlTransaction transakcja, long kpir_id, DataSet ds)
 		{
 			using (SqlCommand cmd = connection.CreateCommand())
 			{

@@ -228,7 +228,7 @@ namespace SytaVo.SQL
 
         // PROCEDURY SKŁADOWANE
         
-        public static void pKsiZUS(SoftinSQLConnection connection, 
+        public static void pKsiZUS(RalberiaSQLConnection connection, 
                                                 SqlTransaction transakcja, ref Int64 ksizus_id,
                                                 Int64 podatnik_id, string okres_zus, string symbol, DateTime data_zap,
                                                 decimal kwota_ubs, decimal kwota_ubs_do_zap,
@@ -297,7 +297,7 @@ namespace SytaVo.SQL
         /// procedure. The outcome is reported only through blad and info, not by an exception from
         /// this method.
         /// </summary>
-        public static void pKsiZus_del(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pKsiZus_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
                                         Int64 ksizus_id, string user_ins, ref Int16 blad, ref string info)
         {
             // dt is never filled or returned here.
@@ -332,7 +332,7 @@ namespace SytaVo.SQL
         /// produces. Each result set becomes one table in the DataSet, in the order the procedure
         /// returns them.
         /// </summary>
-        public static DataSet pKsiZUS_ubz(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataSet pKsiZUS_ubz(RalberiaSQLConnection connection, SqlTransaction transakcja,
                                                 Int64 ksizus_id, Int64 podatnik_id, string okres_zus, string symbol, DateTime data_zap,
                                                 Int32 sposob_ubz_id, decimal kwota_ubs, decimal kwota_fp, decimal kwota_fgsp,
                                                 string user_ins, ref Int16 blad, ref string info)
@@ -377,7 +377,7 @@ namespace SytaVo.SQL
         /// Lists entries filtered by the four keys. How a given value, such as 0, widens the filter
         /// is decided by the procedure.
         /// </summary>
-        public static DataTable pKsiZUS_lst(SoftinSQLConnection connection,
+        public static DataTable pKsiZUS_lst(RalberiaSQLConnection connection,
                                                     Int64 ksizus_id, Int64 podatnik_id, Int64 okres_id, Int64 przedzial_id)
         {
             DataTable dt = new DataTable();

@@ -22,7 +22,7 @@ namespace SytaVo.SQL {
 		///<param name="usr_ins">Operator</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pKsiZUSPrm(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dane_id, int numer, DateTime data_od, decimal wartosc, string usr_ins, ref short blad, ref string info) {
+        public static void pKsiZUSPrm(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dane_id, int numer, DateTime data_od, decimal wartosc, string usr_ins, ref short blad, ref string info) {
             // dane_id goes both ways: the value passed in is sent, and the id written back
             // replaces it. Here the transaction is set before the command type, which makes no
             // difference to how the call runs.
@@ -62,7 +62,7 @@ namespace SytaVo.SQL {
 		///<param name="usr_del">Operator</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pKsiZUSPrm_del(SoftinSQLConnection connection, SqlTransaction transakcja, long dane_id, string nazwa, long usr_id, string usr_del, ref short blad, ref string info) {
+        public static void pKsiZUSPrm_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dane_id, string nazwa, long usr_id, string usr_del, ref short blad, ref string info) {
             // usr_id and usr_del are passed through as they are. Which one the procedure uses
             // depends on how it was called.
             using (var command = connection.CreateCommand()) {
@@ -92,7 +92,7 @@ namespace SytaVo.SQL {
 		/// <param name="transakcja">Aktywna transakcja</param>
 		///<param name="numer">numer</param>
 		///<param name="dane_id">id</param>
-        public static DataTable pKsiZUSPrm_lst(SoftinSQLConnection connection, SqlTransaction transakcja, int numer, long dane_id) {
+        public static DataTable pKsiZUSPrm_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, int numer, long dane_id) {
             // Filters by both numer and dane_id. Any wildcard value, such as 0, is interpreted
             // only by the procedure.
             DataTable dt = new DataTable();

@@ -26,7 +26,7 @@ namespace SytaVo.SQL {
 		///<param name="mskladm">Udział pozimu / Blok wyróżnika 3 / Okienek w bloku </param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pMagazynMSklDef(SoftinSQLConnection connection, SqlTransaction transakcja, ref long miejsce_def_id, string nazwa, short msklad, string msklad1, string msklad2, string msklad3, string msklad4, string msklad5, string mskladm, ref short blad, ref string info) {
+        public static void pMagazynMSklDef(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long miejsce_def_id, string nazwa, short msklad, string msklad1, string msklad2, string msklad3, string msklad4, string msklad5, string mskladm, ref short blad, ref string info) {
             // miejsce_def_id goes both ways: the value passed in is sent, and the id returned by
             // the procedure replaces it.
             using (var command = connection.CreateCommand()) {
@@ -68,7 +68,7 @@ namespace SytaVo.SQL {
 		///<param name="usr_nazwa">Operator</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pMagazynMSklDef_del(SoftinSQLConnection connection, SqlTransaction transakcja, long miejsce_def_id, string nazwa, string usr_nazwa, ref short blad, ref string info) {
+        public static void pMagazynMSklDef_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long miejsce_def_id, string nazwa, string usr_nazwa, ref short blad, ref string info) {
             // Both the id and the name are passed. How they are matched is up to the procedure.
             using (var command = connection.CreateCommand()) {
                 command.CommandType = CommandType.StoredProcedure;
@@ -94,7 +94,7 @@ namespace SytaVo.SQL {
         /// </summary>
 		/// <param name="connection">Połączenie z bazą</param>
 		///<param name="miejsce_def_id">Id definicji magazynu</param>
-        public static DataTable pMagazynMSklDef_lst(SoftinSQLConnection connection, long miejsce_def_id) {
+        public static DataTable pMagazynMSklDef_lst(RalberiaSQLConnection connection, long miejsce_def_id) {
             // This call sets no Transaction. SqlClient throws InvalidOperationException if the
             // connection has a pending local transaction, so it can be used only outside one.
             DataTable dt = new DataTable();
@@ -122,7 +122,7 @@ namespace SytaVo.SQL {
 		///<param name="obciazenie">Obcążenie</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pMagazynMSklDefPoz(SoftinSQLConnection connection, SqlTransaction transakcja, ref long miejsce_id, long miejsce_id_nad, long miejsce_def_id, string kod, short ilosc, short dlugosc, short start, decimal obciazenie, ref short blad, ref string info) {
+        public static void pMagazynMSklDefPoz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long miejsce_id, long miejsce_id_nad, long miejsce_def_id, string kod, short ilosc, short dlugosc, short start, decimal obciazenie, ref short blad, ref string info) {
             // miejsce_id goes both ways. miejsce_id_nad links the new location to its parent
             // location.
             using (var command = connection.CreateCommand()) {
@@ -163,7 +163,7 @@ namespace SytaVo.SQL {
 		///<param name="usr_nazwa">Operator</param>
 		///<param name="blad">Kod błędu</param>
 		///<param name="info">Komunikat ostrzeżenia/błędu</param>
-        public static void pMagazynMSklDefPoz_del(SoftinSQLConnection connection, SqlTransaction transakcja, long miejsce_id, string kod, string usr_nazwa, ref short blad, ref string info) {
+        public static void pMagazynMSklDefPoz_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long miejsce_id, string kod, string usr_nazwa, ref short blad, ref string info) {
             // Deletes one location by id and code. The operator name is passed along with them.
             using (var command = connection.CreateCommand()) {
                 command.CommandType = CommandType.StoredProcedure;
@@ -191,7 +191,7 @@ namespace SytaVo.SQL {
 		/// <param name="transakcja">Aktywna transakcja</param>
 		///<param name="miejsce_def_id">Id definicji</param>
 		///<param name="miejsce_id">Id miejsca</param>
-        public static DataTable pMagazynMSklDefPoz_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long miejsce_def_id, long miejsce_id) {
+        public static DataTable pMagazynMSklDefPoz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long miejsce_def_id, long miejsce_id) {
             // Both ids are sent as filters. Their combined meaning is decided by the procedure.
             DataTable dt = new DataTable();
             using(SqlCommand com = connection.CreateCommand()) {

@@ -17,7 +17,7 @@ namespace SytaVo.SQL
         /// Creates or changes a stock-taking header; maginw_id returns the id the procedure leaves,
         /// which is how a newly created session's id reaches the caller.
         /// </summary>
-        public static void pMagInw(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pMagInw(RalberiaSQLConnection connection, SqlTransaction transakcja,
             short tryb, ref long maginw_id, long maginw_id_get, DateTime data, DateTime data_spisu, long magazyn_id, bool czy_stan_edit, String osoba_zlec, String osoba_nad, String osoba_sklad, long towar_rodzaj_id, long dokmag_rodzaj_id_pw, long dokmag_rodzaj_id_rw, long dokmag_rodzaj_id_bo, bool czy_przepisz_ilosc, String opis, String usr_ins,
             ref short blad, ref String info)
         {
@@ -71,7 +71,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Saves one session line; cechad may be null and is then sent as SQL NULL.
         /// </summary>
-        public static void pMagInwPoz(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pMagInwPoz(RalberiaSQLConnection connection, SqlTransaction transakcja,
             short tryb, ref long maginw_poz_id, long magazyn_id, long maginw_id, long towar_id, long partia_id, decimal ilosc_stan, decimal ilosc_spis, decimal cena, String opis, bool czy_spisano, string cecha, DateTime? cechad,
             ref short blad, ref String info)
         {
@@ -124,7 +124,7 @@ namespace SytaVo.SQL
         /// Closes a session; uses the same long timeout as creation since closing runs over all
         /// lines of the session.
         /// </summary>
-        public static void pMagInw_close(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pMagInw_close(RalberiaSQLConnection connection, SqlTransaction transakcja,
             short tryb, long maginw_id, String usr_ins,
             ref short blad, ref String info)
         {
@@ -160,7 +160,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Reopens a closed session; the outcome comes back only through blad and info.
         /// </summary>
-        public static void pMagInw_close_undo(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pMagInw_close_undo(RalberiaSQLConnection connection, SqlTransaction transakcja,
             short tryb, long maginw_id, long usr_id, String usr_undo,
             ref short blad, ref String info)
         {
@@ -197,7 +197,7 @@ namespace SytaVo.SQL
         /// Deletes a whole session; symbol and usr_del are passed only as text for the procedure to
         /// use.
         /// </summary>
-        public static void pMagInw_del(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pMagInw_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
             short tryb, long maginw_id, String symbol, String usr_del,
             ref short blad, ref String info)
         {
@@ -232,7 +232,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Removes one line from a session, identified by both the session id and the line id.
         /// </summary>
-        public static void pMagInwPoz_del(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pMagInwPoz_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
             short tryb, long maginw_id, long maginw_poz_id,
             ref short blad, ref String info)
         {
@@ -267,7 +267,7 @@ namespace SytaVo.SQL
         /// Reorders a session's lines on the server; this call returns no status, so failures
         /// surface only as SqlException.
         /// </summary>
-        public static void pMagInwPozSort(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pMagInwPozSort(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long maginw_id, Int16 typ)
         {
 
@@ -294,7 +294,7 @@ namespace SytaVo.SQL
         /// Plain SQL rather than a procedure, and no status is returned; an unknown maginw_poz_id
         /// updates zero rows without any error.
         /// </summary>
-        public static void updateCzySpisano(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void updateCzySpisano(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long maginw_poz_id, bool czy_spisano)
         {
 
@@ -323,7 +323,7 @@ WHERE maginw_poz_id=@maginw_poz_id";
         /// Lists sessions matching filters; null dates and null document flags are sent as SQL
         /// NULL.
         /// </summary>
-        public static DataTable pMagInw_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pMagInw_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long maginw_id, long magazyn_id, long wycena_id, DateTime? okres_od, DateTime? okres_do, long towar_id, long towar_rodzaj_id, String opis, bool? czy_dokmag_pw, bool? czy_dokmag_rw, bool? czy_dokmag_bo)
         {
 
@@ -381,7 +381,7 @@ WHERE maginw_poz_id=@maginw_poz_id";
         /// Lists session lines; the three nullable flags follow the same null-to-DBNull rule as
         /// pMagInw_lst.
         /// </summary>
-        public static DataTable pMagInw_lst_poz(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pMagInw_lst_poz(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long maginw_id, long maginw_poz_id, long wycena_id, bool czy_partia, bool? czy_dokmag_pw, bool? czy_dokmag_rw, bool? czy_dokmag_bo)
         {
 
@@ -423,7 +423,7 @@ WHERE maginw_poz_id=@maginw_poz_id";
         /// <summary>
         /// Returns a result table and also status outputs from the same procedure call.
         /// </summary>
-        public static DataTable pMagInwPozTowar(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pMagInwPozTowar(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long maginw_id, bool czy_odswiez, long usr_id, ref short blad, ref String info)
         {
 
@@ -462,7 +462,7 @@ WHERE maginw_poz_id=@maginw_poz_id";
         /// Fills the caller's DataSet with count-sheet data; the first result set goes to
         /// "naglowek" and the second to "pozycje".
         /// </summary>
-        public static void rMagInwArkusz(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void rMagInwArkusz(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long maginw_id, long wycena_id, bool czy_partia, bool czy_zerowe, bool czy_spis_druk, Int16 sort,
             DataSet ds)
         {
@@ -498,7 +498,7 @@ WHERE maginw_poz_id=@maginw_poz_id";
         /// Settlement report; uses the same two table names as rMagInwArkusz, so one DataSet should
         /// not be filled by both methods unless merged rows are wanted.
         /// </summary>
-        public static void rMagInwRozl(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void rMagInwRozl(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long maginw_id, long wycena_id, bool czy_partia, Int16 sort,
             DataSet ds)
         {

@@ -17,7 +17,7 @@ namespace SytaVo.SQL
         /// Inserts or updates a warehouse. magazyn_id is sent and the procedure's value is written
         /// back into the ref argument.
         /// </summary>
-        public static void pMagazyn(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pMagazyn(RalberiaSQLConnection connection, SqlTransaction transakcja,
                                                   ref Int64 magazyn_id, Boolean aktywny, string symbol, string nazwa, string konto,
                                                   Boolean czy_magmat, Boolean czy_magprd, Boolean czy_magwyr, Boolean czy_partia_add, 
                                                   Boolean czy_pozabil,
@@ -66,7 +66,7 @@ namespace SytaVo.SQL
         /// Deletion sends both the key and the symbol. usr_nazwa is passed to the procedure as
         /// given.
         /// </summary>
-        public static void pMagazyn_del(SoftinSQLConnection connection, SqlTransaction transakcja, 
+        public static void pMagazyn_del(RalberiaSQLConnection connection, SqlTransaction transakcja, 
                                                       Int64 magazyn_id, string symbol, string usr_nazwa, 
                                                       ref Int16 blad, ref string info)
         {
@@ -98,7 +98,7 @@ namespace SytaVo.SQL
         /// Reads warehouses for the given key outside any transaction. The meaning of a particular
         /// key value, such as 0, is up to pMagazyn_lst.
         /// </summary>
-        public static DataTable pMagazyn_lst(SoftinSQLConnection connection, Int64 magazyn_id)
+        public static DataTable pMagazyn_lst(RalberiaSQLConnection connection, Int64 magazyn_id)
         {
             DataTable dt = new DataTable();
 
@@ -119,7 +119,7 @@ namespace SytaVo.SQL
         /// Saves the storage locations of a warehouse. The rows travel as one table-valued
         /// parameter instead of one call per location.
         /// </summary>
-        public static void pMagazynMSkl(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pMagazynMSkl(RalberiaSQLConnection connection, SqlTransaction transakcja,
                                                   Int64 magazyn_id, DDane dMiejsce,
                                                   ref Int16 blad, ref string info)
         {
@@ -161,7 +161,7 @@ namespace SytaVo.SQL
         /// the using block still disposes the command, and the DataSet stays usable because it
         /// holds copies of the rows.
         /// </summary>
-        public static DataSet pMagazynMSkl_lst(SoftinSQLConnection connection, Int64 magazyn_id)
+        public static DataSet pMagazynMSkl_lst(RalberiaSQLConnection connection, Int64 magazyn_id)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {

@@ -389,7 +389,7 @@ namespace SytaVo.SQL
         /// the procedure may assign either of them. All five value arguments are always sent, null
         /// ones as SQL NULL.
         /// </summary>
-        public static void pObiektAtr(SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, ref long atrybut_id, ref long obiektatrgrp_id,
+        public static void pObiektAtr(RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, ref long atrybut_id, ref long obiektatrgrp_id,
             long obiektatr_id, long obiektatrpoz_id, long dane_id, Decimal? danew, DateTime? daned, string daneo, bool? daneb, long? danec, ref short blad, ref string info)
         {
             using (SqlCommand com = connection.CreateCommand())
@@ -477,7 +477,7 @@ namespace SytaVo.SQL
         /// Lists values through pObiektAtr_lst. All six filters are always sent exactly as given;
         /// how a zero is treated is left to the procedure.
         /// </summary>
-        public static DataTable pObiektAtr_lst(SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja,
+        public static DataTable pObiektAtr_lst(RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja,
             long obiekt_id, long dane_id, long atrybut_id, long obiektatr_id, long obiektatrpoz_id, long obiektatrgrp_id)
         {
             DataTable rt = new DataTable();
@@ -503,7 +503,7 @@ namespace SytaVo.SQL
         /// Reads the values of one record through pObiektAtr_get. czy_obiekt_poz is passed to the
         /// procedure unchanged.
         /// </summary>
-        public static DataTable pObiektAtr_get(SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja,
+        public static DataTable pObiektAtr_get(RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja,
             long obiekt_id, long dane_id, bool czy_obiekt_poz)
         {
             DataTable rt = new DataTable();

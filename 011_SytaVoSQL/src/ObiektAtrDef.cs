@@ -110,7 +110,7 @@ namespace SytaVo.SQL
             _sort = sort;
         }
 
-        public static void pObiektAtrDef(SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja,
+        public static void pObiektAtrDef(RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja,
             ref long obiektatr_id, string nazwa, long obiekt_id, bool czy_obiekt_poz, bool czy_powielac, bool czy_aktywny,
             short sort, ref short blad, ref string info)
         {
@@ -152,7 +152,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static DataTable pObiektAtrDef_lst(SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja,
+        public static DataTable pObiektAtrDef_lst(RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja,
             long obiekt_id, long obiektatr_id)
         {
             DataTable rt = new DataTable();
@@ -170,7 +170,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static DataTable pObiektAtrDef_lst_poz(SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja,
+        public static DataTable pObiektAtrDef_lst_poz(RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja,
             long obiektatrpoz_id, long obiektatr_id)
         {
             DataTable rt = new DataTable();

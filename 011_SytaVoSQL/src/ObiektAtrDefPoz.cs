@@ -173,7 +173,7 @@ namespace SytaVo.SQL
         /// the error code and the message. nazwa, format and exesql must not be null, because
         /// AddWithValue leaves a null value unsent and the call then fails.
         /// </summary>
-        public static void pObiektAtrDefPoz(SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja,
+        public static void pObiektAtrDefPoz(RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja,
             ref long obiektatrpoz_id, long obiektatr_id, string nazwa, long rodzaj_id, string format, string exesql,
             bool czy_edit, short sort, ref short blad, ref string info)
         {

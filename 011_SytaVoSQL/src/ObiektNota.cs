@@ -16,7 +16,7 @@ namespace SytaVo.SQL
         /// reaches the caller through the ref. Errors are reported in blad and info, not by
         /// exceptions.
         /// </summary>
-        public static void pObiektNota(SoftinSQLConnection connection, SqlTransaction transakcja, ref long nota_id,
+        public static void pObiektNota(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long nota_id,
          long obiekt_id, long dane_id, string nota, bool czy_tajne, long usr_id, long usr_ins_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand sqlcmd = connection.CreateCommand())
@@ -57,7 +57,7 @@ namespace SytaVo.SQL
         /// Deletes one note. usr_id and usr_del go to the procedure, which can refuse the delete
         /// through blad and info.
         /// </summary>
-        public static void pObiektNota_del(SoftinSQLConnection connection, SqlTransaction transakcja, long nota_id,
+        public static void pObiektNota_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long nota_id,
             long usr_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand command = connection.CreateCommand())
@@ -87,7 +87,7 @@ namespace SytaVo.SQL
         /// Returns the procedure's rows unchanged; usr_id is passed so that the procedure can
         /// decide which notes this user may see.
         /// </summary>
-        public static DataTable pObiektNota_get(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pObiektNota_get(RalberiaSQLConnection connection, SqlTransaction transakcja,
               long nota_id, long obiekt_id, long dane_id, long usr_id)
         {
             DataTable dt = new DataTable();
@@ -113,7 +113,7 @@ namespace SytaVo.SQL
         /// Runs the same procedure as pObiektNota_get and formats the rows as display text. No rows
         /// gives an empty string.
         /// </summary>
-        public static string GetText(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static string GetText(RalberiaSQLConnection connection, SqlTransaction transakcja,
                long nota_id, long obiekt_id, long dane_id, long usr_id)
         {
             DataTable dt = new DataTable();
@@ -152,7 +152,7 @@ namespace SytaVo.SQL
         /// Lists the notes for one record, passing usr_id so that the procedure can apply per-user
         /// visibility.
         /// </summary>
-        public static DataTable pObiektNota_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pObiektNota_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long dane_id, long usr_id)
         {
             DataTable dt = new DataTable();

@@ -95,7 +95,7 @@ namespace SytaVo.SQL
         /// Runs the pOkres_add procedure with no inputs, so the procedure alone decides which
         /// period it adds.
         /// </summary>
-        public static void pOkres_add(SoftinSQLConnection connection, SqlTransaction transakcja, ref short blad, ref string info)
+        public static void pOkres_add(RalberiaSQLConnection connection, SqlTransaction transakcja, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -128,7 +128,7 @@ namespace SytaVo.SQL
         /// Closes the given period through pOkres_close and reports the outcome in blad and info,
         /// not through exceptions.
         /// </summary>
-        public static void pOkres_close(SoftinSQLConnection connection, SqlTransaction transakcja, long okres_id, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pOkres_close(RalberiaSQLConnection connection, SqlTransaction transakcja, long okres_id, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -160,7 +160,7 @@ namespace SytaVo.SQL
         /// Lists periods for the given id and year; every result set the procedure returns becomes
         /// its own table in the DataSet.
         /// </summary>
-        public static DataSet pOkres_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long okres_id, int rok)
+        public static DataSet pOkres_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long okres_id, int rok)
         {
             DataSet ds = new DataSet();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -185,7 +185,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Finds the active period for today's date.
         /// </summary>
-        public static Okres GetOkres(SoftinSQLConnection connection, SqlTransaction transakcja)
+        public static Okres GetOkres(RalberiaSQLConnection connection, SqlTransaction transakcja)
         {
             return GetOkres(connection, transakcja, DateTime.Today, true);
         }
@@ -194,7 +194,7 @@ namespace SytaVo.SQL
         /// there is none, the active period with the lowest okres_id is taken instead. Without it,
         /// any period for that month is returned, whether active or not.
         /// </summary>
-        public static Okres GetOkres(SoftinSQLConnection connection, SqlTransaction transakcja, DateTime data, bool czy_tylko_aktywny)
+        public static Okres GetOkres(RalberiaSQLConnection connection, SqlTransaction transakcja, DateTime data, bool czy_tylko_aktywny)
         {
             DataTable dt = new DataTable();
 

@@ -12,7 +12,7 @@ namespace SytaVo.SQL
         /// Runs the named generation procedure and copies its output parameters back to the caller;
         /// the procedure name comes from the caller, so it must accept exactly these parameters.
         /// </summary>
-        public static void pPPKGen(SoftinSQLConnection connection, SqlTransaction transakcja, string nazwa_procedury, long usr_id, long okres_id, DDane dPracownik, string opis, ref long plik_id, ref string dane, ref string info, ref long blad)
+        public static void pPPKGen(RalberiaSQLConnection connection, SqlTransaction transakcja, string nazwa_procedury, long usr_id, long okres_id, DDane dPracownik, string opis, ref long plik_id, ref string dane, ref string info, ref long blad)
         {
             using (SqlCommand sqlComm = connection.CreateCommand())
             {
@@ -66,7 +66,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static DataTable pPrcPPKGetPracownikGen(SoftinSQLConnection connection, SqlTransaction transakcja, long usr_id, long okres_id, DDane dPracownik, string procedura, ref string info, ref long blad)
+        public static DataTable pPrcPPKGetPracownikGen(RalberiaSQLConnection connection, SqlTransaction transakcja, long usr_id, long okres_id, DDane dPracownik, string procedura, ref string info, ref long blad)
         {
             DataTable dtPPK = new DataTable();
             using (SqlCommand sqlComm = connection.CreateCommand())
@@ -108,7 +108,7 @@ namespace SytaVo.SQL
         /// Imports file content through a caller-named procedure; only the status and message come
         /// back.
         /// </summary>
-        public static void pPPKImp(SoftinSQLConnection connection, SqlTransaction transakcja, string nazwa_procedury, long usr_id, string opis, string plik, ref string info, ref long blad)
+        public static void pPPKImp(RalberiaSQLConnection connection, SqlTransaction transakcja, string nazwa_procedury, long usr_id, string opis, string plik, ref string info, ref long blad)
         {
             using (SqlCommand sqlComm = connection.CreateCommand())
             {
@@ -166,7 +166,7 @@ namespace SytaVo.SQL
             Czy_ok = czy_ok;
         }
 
-        public static DataTable pPrcPPKGenMenu(SoftinSQLConnection connection, SqlTransaction transakcja, ref string info)
+        public static DataTable pPrcPPKGenMenu(RalberiaSQLConnection connection, SqlTransaction transakcja, ref string info)
         {
             DataTable ret = new DataTable();
 
@@ -190,7 +190,7 @@ namespace SytaVo.SQL
             return ret;
         }
 
-        public static DataTable pPrcPPKImpMenu(SoftinSQLConnection connection, SqlTransaction transakcja, ref string info)
+        public static DataTable pPrcPPKImpMenu(RalberiaSQLConnection connection, SqlTransaction transakcja, ref string info)
         {
             DataTable ret = new DataTable();
 

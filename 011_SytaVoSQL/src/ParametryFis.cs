@@ -60,7 +60,7 @@ namespace SytaVo.SQL
         /// The UPDATE has no WHERE clause, so it rewrites every row of ParametryFis. It relies on
         /// the table holding exactly one row, which Get also requires.
         /// </summary>
-        public static void Update(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void Update(RalberiaSQLConnection connection, SqlTransaction transakcja,
                 Int16 nazwa_dl, bool czy_kasa_fis, Int16 kodplu_dl, long rodzaj_id, long jm_id, 
                 bool czy_kodplu_ean, bool czy_kodplu_edit, bool czy_edit_kodplu, bool czy_edit_nazwa, bool czy_edit_cena, bool czy_edit_ean)
         {
@@ -105,7 +105,7 @@ SET
         /// <summary>
         /// Returns the raw settings table with no check on how many rows it has, unlike Get.
         /// </summary>
-        public static DataTable Load(SoftinSQLConnection connection)
+        public static DataTable Load(RalberiaSQLConnection connection)
         {
             DataTable dt = new DataTable();
 
@@ -127,7 +127,7 @@ SET
         /// throw on NULL or on a column type that differs, for example smallint is required for the
         /// *_dl fields.
         /// </summary>
-        public static ParametryFis Get(SoftinSQLConnection connection)
+        public static ParametryFis Get(RalberiaSQLConnection connection)
         {
             DataTable dt = new DataTable();
 
@@ -156,7 +156,7 @@ SET
         /// <summary>
         /// Lists fiscal register definitions for the given id, as returned by pKasyFisDef_lst.
         /// </summary>
-        public static DataTable pKasyFisDef_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long kasyfis_def_id)
+        public static DataTable pKasyFisDef_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long kasyfis_def_id)
         {
             DataTable dt = new DataTable();
 
@@ -180,7 +180,7 @@ SET
         /// <summary>
         /// Lists register departments filtered by department id and register definition id.
         /// </summary>
-        public static DataTable pKasyFisDzial_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long dzial_id, long kasyfis_def_id)
+        public static DataTable pKasyFisDzial_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long dzial_id, long kasyfis_def_id)
         {
             DataTable dt = new DataTable();
 
@@ -207,7 +207,7 @@ SET
         /// Saves one register definition, including its unique identifier, COM port number,
         /// protocol and block flag. The outcome comes back in blad and info.
         /// </summary>
-        public static void pKasyFisDef(SoftinSQLConnection connection, SqlTransaction transakcja, long kasyfis_def_id, long kasyfis_id, string kf_unikat, Int16 kf_com, Int16 kf_protokol, bool blokada, string opis, ref Int16 blad, ref string info)
+        public static void pKasyFisDef(RalberiaSQLConnection connection, SqlTransaction transakcja, long kasyfis_def_id, long kasyfis_id, string kf_unikat, Int16 kf_com, Int16 kf_protokol, bool blokada, string opis, ref Int16 blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -246,7 +246,7 @@ SET
         /// Saves one department of a register definition, with its number and name. The outcome
         /// comes back in blad and info.
         /// </summary>
-        public static void pKasyFisDzial(SoftinSQLConnection connection, SqlTransaction transakcja, long kasyfis_def_id, long dzial_id, Int16 numer, string nazwa, ref Int16 blad, ref string info)
+        public static void pKasyFisDzial(RalberiaSQLConnection connection, SqlTransaction transakcja, long kasyfis_def_id, long dzial_id, Int16 numer, string nazwa, ref Int16 blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -280,7 +280,7 @@ SET
         /// Deletes a register definition through pKasyFisDef_del. The tryb value is passed through
         /// unchanged, and its meaning is decided by the procedure.
         /// </summary>
-        public static void pKasyFisDef_del(SoftinSQLConnection connection, SqlTransaction transakcja, Int16 tryb, long kasyfis_def_id, string nazwa, string usr_del, ref Int16 blad, ref string info)
+        public static void pKasyFisDef_del(RalberiaSQLConnection connection, SqlTransaction transakcja, Int16 tryb, long kasyfis_def_id, string nazwa, string usr_del, ref Int16 blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -313,7 +313,7 @@ SET
         /// Deletes a register department through pKasyFisDzial_del, with tryb passed on unchanged
         /// as for definitions.
         /// </summary>
-        public static void pKasyFisDzial_del(SoftinSQLConnection connection, SqlTransaction transakcja, Int16 tryb, long dzial_id, string nazwa, string usr_del, ref Int16 blad, ref string info)
+        public static void pKasyFisDzial_del(RalberiaSQLConnection connection, SqlTransaction transakcja, Int16 tryb, long dzial_id, string nazwa, string usr_del, ref Int16 blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {

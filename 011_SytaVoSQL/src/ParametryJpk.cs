@@ -75,7 +75,7 @@ namespace SytaVo.SQL
             this._brak_adres = brak_adres;
         }
 
-        public static void Update(SoftinSQLConnection connection, SqlTransaction transakcja, bool czy_grp_detal_vat, long grp_detal_vat, short grp_detal_ilznak, string grp_detal_przed, string brak_nip, string brak_nazwa, string brak_adres)
+        public static void Update(RalberiaSQLConnection connection, SqlTransaction transakcja, bool czy_grp_detal_vat, long grp_detal_vat, short grp_detal_ilznak, string grp_detal_przed, string brak_nip, string brak_nazwa, string brak_adres)
         {
             using (SqlCommand comm = connection.CreateCommand())
             {
@@ -103,7 +103,7 @@ SET
             }
         }
 
-        public static ParametryJpk Get(SoftinSQLConnection connection)
+        public static ParametryJpk Get(RalberiaSQLConnection connection)
         {
             DataTable ret = new DataTable();
             using (SqlCommand comm = connection.CreateCommand())

@@ -59,7 +59,7 @@ namespace SytaVo.SQL
         /// There is no WHERE clause, so every row is updated. This is correct only while the table
         /// holds its single settings row.
         /// </summary>
-        public static void Update(SoftinSQLConnection connection, SqlTransaction transakcja, 
+        public static void Update(RalberiaSQLConnection connection, SqlTransaction transakcja, 
             bool czy_dokkas_chronologia, 
             bool czy_dokkas_autonapraw, 
             bool czy_rap_closed_blokada, 
@@ -101,7 +101,7 @@ SET
         /// Requires exactly one row and throws otherwise. Every option column must be a non-null
         /// bit and dane_id must be a bigint, or the casts throw.
         /// </summary>
-        public static ParametryKas Get(SoftinSQLConnection connection)
+        public static ParametryKas Get(RalberiaSQLConnection connection)
         {
             DataTable dt = new DataTable();
 

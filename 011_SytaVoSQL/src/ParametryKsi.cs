@@ -768,7 +768,7 @@ namespace SytaVo.SQL
         /// <param name="czy_findok_pocz_roku"></param>
         /// <param name="data_walpart_start"></param>
         public static void Update(
-            SoftinSQLConnection connection,
+            RalberiaSQLConnection connection,
             SqlTransaction transakcja,
             Boolean czy_kpir,
             Boolean czy_ewdprz,
@@ -975,7 +975,7 @@ SET
         /// <param name="konto_nal"></param>
         /// <param name="konto_zob"></param>
         public static void UpdateKonto(
-            SoftinSQLConnection connection,
+            RalberiaSQLConnection connection,
             SqlTransaction transakcja,
             string konto_nal,
             string konto_zob)
@@ -1002,7 +1002,7 @@ SET
         /// </summary>
         /// <param name="connection"></param>
         /// <returns></returns>
-        public static DataTable Load(SoftinSQLConnection connection)
+        public static DataTable Load(RalberiaSQLConnection connection)
         {
             // Returns the raw rows without checking their count; GetKsi is the method that
             // enforces the single-row rule.
@@ -1086,7 +1086,7 @@ FROM dbo.ParametryKsi pk";
         /// </summary>
         /// <param name="connection"></param>
         /// <returns></returns>
-        public static ParametryKsi GetKsi(SoftinSQLConnection connection)
+        public static ParametryKsi GetKsi(RalberiaSQLConnection connection)
         {
             var dt = Load(connection);
             // Anything other than exactly one row, including an empty table, throws here, so every

@@ -79,7 +79,7 @@ namespace SytaVo.SQL
         /// Saves a period through the stored procedure. dane_id is sent in and read back, so the
         /// caller's variable ends up holding whatever id the procedure returns.
         /// </summary>
-        public static void pParametryKsiOkres(SoftinSQLConnection connection, SqlTransaction transakcja
+        public static void pParametryKsiOkres(RalberiaSQLConnection connection, SqlTransaction transakcja
             , ref long dane_id, DateTime data_od, Int16 vat_wsp, Int16 vat_wsp_pre, string usr_ins
             , ref Int16 blad, ref string info)
         {
@@ -115,7 +115,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Deletes a period. The procedure's outcome comes back in blad and info.
         /// </summary>
-        public static void pParametryKsiOkres_del(SoftinSQLConnection connection, SqlTransaction transakcja
+        public static void pParametryKsiOkres_del(RalberiaSQLConnection connection, SqlTransaction transakcja
             , long dane_id, long usr_id, string usr_del
             , ref Int16 blad, ref string info)
         {
@@ -141,7 +141,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static DataTable pParametryKsiOkres_lst(SoftinSQLConnection connection, SqlTransaction transakcja
+        public static DataTable pParametryKsiOkres_lst(RalberiaSQLConnection connection, SqlTransaction transakcja
             , long dane_id, DateTime? data)
         {
             DataTable ret = new DataTable();

@@ -11,7 +11,7 @@ namespace SytaVo.SQL
     /// </summary>
     public class ParametryLic
     {
-        public static DataTable Get(SoftinSQLConnection connection)
+        public static DataTable Get(RalberiaSQLConnection connection)
         {
             DataTable ret = new DataTable();
             using (SqlCommand comm = connection.CreateCommand())
@@ -36,7 +36,7 @@ ORDER BY dane_id DESC";
         /// current value for anything they do not mean to change. czy_xls and czy_shandlowiec are
         /// short, not bool, so they can carry more than two states.
         /// </summary>
-        public static void Update(SoftinSQLConnection connection
+        public static void Update(RalberiaSQLConnection connection
             ,long dane_id
             ,string numer
             ,string nazwa
@@ -171,7 +171,7 @@ WHERE dane_id = @dane_id";
         /// Update never touches klucz_uid, so this separate write and Update do not overwrite each
         /// other's column.
         /// </summary>
-        public static void UpdateKluczUid(SoftinSQLConnection connection
+        public static void UpdateKluczUid(RalberiaSQLConnection connection
             , long dane_id
             , string klucz_uid)
         {

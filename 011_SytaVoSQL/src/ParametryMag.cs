@@ -48,7 +48,7 @@ namespace SytaVo.SQL
         }
 
         public static void Update(
-            SoftinSQLConnection connection,
+            RalberiaSQLConnection connection,
             SqlTransaction transakcja,
             bool czy_stany,
             string finkonto,
@@ -97,7 +97,7 @@ SET
         /// Reads the single settings row. Any other row count, including an empty table, throws
         /// instead of falling back to defaults.
         /// </summary>
-        public static ParametryMag Get(SoftinSQLConnection connection)
+        public static ParametryMag Get(RalberiaSQLConnection connection)
         {
             DataTable table = new DataTable();
 

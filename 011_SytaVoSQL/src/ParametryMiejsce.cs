@@ -562,7 +562,7 @@ namespace SytaVo.SQL
         /// Lists rows from pTransMiejsce_lst for the given id and parent id. The table's columns
         /// are whatever the procedure returns.
         /// </summary>
-        public static DataTable pTransMiejsce_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long miejsce_id, long miejsce_id_nad)
+        public static DataTable pTransMiejsce_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long miejsce_id, long miejsce_id_nad)
         {
             DataTable result = new DataTable();
 
@@ -587,7 +587,7 @@ namespace SytaVo.SQL
         /// Same call shape as pTransMiejsce_lst, but lists reservations by place through
         /// pReserve_lst_miejsce.
         /// </summary>
-        public static DataTable pReserve_lst_miejsce(SoftinSQLConnection connection, SqlTransaction transakcja, long miejsce_id, long miejsce_id_nad)
+        public static DataTable pReserve_lst_miejsce(RalberiaSQLConnection connection, SqlTransaction transakcja, long miejsce_id, long miejsce_id_nad)
         {
             DataTable result = new DataTable();
 
@@ -613,7 +613,7 @@ namespace SytaVo.SQL
         /// Deletes a place through pTransMiejsce_del, passing the name and user name as well. The
         /// outcome arrives only in blad and info, so callers must check them.
         /// </summary>
-        public static void pMiejsce_del(SoftinSQLConnection connection, SqlTransaction transakcja, long miejsce_id, string nazwa, string usr_nazwa, ref short blad, ref string info)
+        public static void pMiejsce_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long miejsce_id, string nazwa, string usr_nazwa, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -648,7 +648,7 @@ namespace SytaVo.SQL
         /// Saves a place through pTransMiejsce. miejsce_id goes in and is overwritten with the
         /// value the procedure returns, so the caller learns a new place's id after the call.
         /// </summary>
-        public static void pMiejsce(SoftinSQLConnection connection, SqlTransaction transakcja, ref long miejsce_id, long miejsce_id_nad, string symbol, string nazwa, bool aktywny, int pozX, int pozY, int wymS, int wymW, string kolor, string font, short font_size, bool font_bold, bool font_italic, bool czy_dziecko, bool czy_reserve, TimeSpan godz_od, TimeSpan godz_do, short rodzaj_dnia, short czas_reserve, short czas_przerwa, bool czy_dowod, DateTime? close_od, DateTime? close_do, string maska, short numer_dl, string numer_zn, bool maska_drez, ref short blad, ref string info)
+        public static void pMiejsce(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long miejsce_id, long miejsce_id_nad, string symbol, string nazwa, bool aktywny, int pozX, int pozY, int wymS, int wymW, string kolor, string font, short font_size, bool font_bold, bool font_italic, bool czy_dziecko, bool czy_reserve, TimeSpan godz_od, TimeSpan godz_do, short rodzaj_dnia, short czas_reserve, short czas_przerwa, bool czy_dowod, DateTime? close_od, DateTime? close_do, string maska, short numer_dl, string numer_zn, bool maska_drez, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {

@@ -64,7 +64,7 @@ namespace SytaVo.SQL
         /// parameters and the SET list, so the stored value stays as it is.
         /// </summary>
         public static void Update(
-            SoftinSQLConnection connection,
+            RalberiaSQLConnection connection,
             SqlTransaction transakcja,
             bool czy_karta_add,
             bool czy_karta_grupa,
@@ -117,7 +117,7 @@ SET
         /// must check the row count and read the columns by name themselves. An empty table comes
         /// back with zero rows instead of an exception.
         /// </summary>
-        public static DataTable Load(SoftinSQLConnection connection)
+        public static DataTable Load(RalberiaSQLConnection connection)
         {
             DataTable result = new DataTable();
 

@@ -11,7 +11,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Lists tax parameters for one taxpayer and group, as returned by pParametryPod_lst.
         /// </summary>
-        public static DataTable pParametryPod_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long podatnik_id, long grupa_id)
+        public static DataTable pParametryPod_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long podatnik_id, long grupa_id)
         {
             DataTable dt = new DataTable();
 
@@ -37,7 +37,7 @@ namespace SytaVo.SQL
         /// Saves tax parameters for one taxpayer, group, year and date range. The rows are passed
         /// as a table-valued parameter, and the result is reported in blad and info.
         /// </summary>
-        public static void pParametryPod(SoftinSQLConnection connection, SqlTransaction transakcja, 
+        public static void pParametryPod(RalberiaSQLConnection connection, SqlTransaction transakcja, 
             long rok, long grupa_id, DateTime data_od, DateTime data_do, long podatnik_id, dTabPod dane, 
             ref short blad, ref string info)
         {

@@ -963,7 +963,7 @@ namespace SytaVo.SQL
 		/// transaction unless command.Transaction refers to that transaction. dane_id and pit_rok
 		/// are not part of the statement, so they keep whatever the table holds.
 		/// </summary>
-		public static void Update(SoftinSQLConnection connection, SqlTransaction transakcja, string umowa_prc_symbol, string aneks_prc_symbol, string umowa_ucp_symbol, string umowa_ucp_rachunek,
+		public static void Update(RalberiaSQLConnection connection, SqlTransaction transakcja, string umowa_prc_symbol, string aneks_prc_symbol, string umowa_ucp_symbol, string umowa_ucp_rachunek,
             bool czy_umowa_ucp_data, string urlop_karta_symbol, long kod_pracy_id, string umowa_osoba, bool czy_update_staz_hist, string pit_osoba_imie, string pit_osoba_nazwisko, string pit_osoba_stanowisko,
             bool czy_fss_pit_inne, bool czy_kwwyn_bud, bool czy_kwwyn_zus, bool czy_wyplata_zus, int prc_wyn_chor, int prc_wyn_chor_staz, bool czy_wyn_urlop, bool czy_wyn_urlop_zmn_za, bool czy_etat_zmiana_3mc,
             bool czy_wyn_zero_bez_dni, bool czy_koszty_zero_bez_dni, bool czy_wyn_minus_brak_godz, short stawkag_godz, string badlek_nazwa, string badlek_adres1, string badlek_adres2, string badlek_info, string plc_wdr_info, bool plc_wdr_user,
@@ -1230,7 +1230,7 @@ SET
 		/// end in an exception rather than a default object, so callers can rely on the result
 		/// describing the whole table.
 		/// </summary>
-		public static ParametryPrc Load(SoftinSQLConnection connection)
+		public static ParametryPrc Load(RalberiaSQLConnection connection)
 		{
 			DataTable tmpTab = new DataTable();
             using (SqlCommand command = connection.CreateCommand())
@@ -1379,7 +1379,7 @@ SET
 		/// its message through info. It is meant to follow Update on the same transaction, so that
 		/// both commit or roll back together.
 		/// </summary>
-		public static void pParametryPrcAfter(SoftinSQLConnection connection, SqlTransaction transakcja, ref string info)
+		public static void pParametryPrcAfter(RalberiaSQLConnection connection, SqlTransaction transakcja, ref string info)
 		{
 			using (SqlCommand command = connection.CreateCommand())
 			{

@@ -80,7 +80,7 @@ namespace SytaVo.SQL
             Split_payment_all = split_payment_all;
         }//ParametryRoz
         //
-        public static void Update(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void Update(RalberiaSQLConnection connection, SqlTransaction transakcja,
             bool czy_insert_dokban, bool czy_insert_gotowka, bool czy_insert_dokkas, bool czy_rozlicz_gotowka, bool czy_rozlicz_gotowka_add,
             short dni_okres_vat, short dni_okres_pod_pla, short dni_okres_pod_ksi,
             string kolor_okres_vat, string kolor_okres_pod, string kolor_okres_vat_pod,
@@ -139,7 +139,7 @@ SET
             }
         }//Update
         //
-        public static System.Data.DataTable Load(SoftinSQLConnection connection)
+        public static System.Data.DataTable Load(RalberiaSQLConnection connection)
         {
             DataTable Dane = new DataTable();
             //
@@ -156,7 +156,7 @@ SET
             return Dane;
         }//Load
         //
-        public static ParametryRoz Get(SoftinSQLConnection connection)
+        public static ParametryRoz Get(RalberiaSQLConnection connection)
         {
             DataTable Dane = new DataTable();
             //

@@ -87,7 +87,7 @@ namespace SytaVo.SQL
             Czy_dok_close_all = czy_dok_close_all;
         }//ParametrySpr
         //
-        public static void Update(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void Update(RalberiaSQLConnection connection, SqlTransaction transakcja,
             bool wdr_oryginal, string wdr_przed_fv, string wdr_przed_fv_kor, string wdr_duplikat, short wdr_ile_kopii_fv,
             string wdr_uwaga_fv, string wdr_stopka1_fv, string wdr_stopka2_fv, string wdr_stopka1_par, string wdr_stopka2_par,
             bool wdr_bez_rabat, bool wdr_fv_kor_poz_all, bool wdr_fv_czy_sumvat_pln, bool wdr_fv_czy_pkwiu, bool wdr_fv_czy_kodcn,
@@ -166,7 +166,7 @@ SET
             }
         }//Update
         //
-        public static ParametrySpr Get(SoftinSQLConnection connection)
+        public static ParametrySpr Get(RalberiaSQLConnection connection)
         {
             DataTable Dane = new DataTable();
             DataRow Wiersz;

@@ -42,7 +42,7 @@ namespace SytaVo.SQL
 
         #region Public methods
 
-        public static void Update(SoftinSQLConnection connection, SqlTransaction transakcja
+        public static void Update(RalberiaSQLConnection connection, SqlTransaction transakcja
             , long dokspr_rodzaj_id
             , bool czy_dok_close, bool czy_spr_fast_tow_auto, bool czy_spr_fast_tow_ilosc, bool czy_spr_fast_tow_nazwa_fis, bool czy_spr_fast_szufl_karta
             , decimal kwota_blokady_paragonu_nip)
@@ -73,7 +73,7 @@ SET
             }
         }
 
-        public static ParametrySprFast Get(SoftinSQLConnection connection)
+        public static ParametrySprFast Get(RalberiaSQLConnection connection)
         {
             DataTable ret = new DataTable();
             using (SqlCommand comm = connection.CreateCommand())

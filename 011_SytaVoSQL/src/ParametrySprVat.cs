@@ -11,7 +11,7 @@ namespace SytaVo.SQL
     /// </summary>
     public class ParametrySprVat
     {
-        public static void pDokSprZbVat(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_zbvat_id, long towar_id, string nazwa,
+        public static void pDokSprZbVat(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_zbvat_id, long towar_id, string nazwa,
             ref short blad, ref string info)
         {
             using (SqlCommand Komenda = connection.CreateCommand())
@@ -40,7 +40,7 @@ namespace SytaVo.SQL
             }
         }//pDokSprZbVat
         //
-        public static DataTable pDokSprZbVat_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_zbvat_id)
+        public static DataTable pDokSprZbVat_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_zbvat_id)
         {
             DataTable Tabela = new DataTable();
             //

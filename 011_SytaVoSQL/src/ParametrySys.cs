@@ -257,7 +257,7 @@ namespace SytaVo.SQL
         /// <param name="wdr_koperta_nag">Tekst drukowany górą na kopercie DL</param>
         /// <param name="appinfo_czas">Czas w sekundach co ile program pobiera parametry systemowe </param>
         /// <param name="appinfo_select">Lista selectów wykonanych przed pobraniem parametrów systemowych (oddzielone ' or ')</param>
-        public static void Update(SoftinSQLConnection connection, SqlTransaction transakcja
+        public static void Update(RalberiaSQLConnection connection, SqlTransaction transakcja
                                 , Keys skrklaw_podp_tow, bool czy_kopia, string kopia_folder, Int16 kopia_dni
                                 , Color nie_aktywny_kolor, bool nie_aktywny_italic, string plik_folder
                                 , string kurs_walut_path, bool kurs_walut_api, string folder_update
@@ -367,7 +367,7 @@ SET
         /// <summary>
         /// Pobranie parametrów z ParametrySys
         /// </summary>
-        public static ParametrySys Get(SoftinSQLConnection connection)
+        public static ParametrySys Get(RalberiaSQLConnection connection)
         {
             DataTable tbl = new DataTable();
             using (SqlCommand cmm = connection.CreateCommand())

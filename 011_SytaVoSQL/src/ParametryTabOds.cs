@@ -15,7 +15,7 @@ namespace SytaVo.SQL
         /// Saves one entry through pSysTabOds. tabods_id goes in and comes back holding the
         /// procedure's id.
         /// </summary>
-        public static void pSysTabOds(SoftinSQLConnection connection, SqlTransaction transakcja, ref long tabods_id, DateTime data_od, decimal procent, ref short blad, ref string info)
+        public static void pSysTabOds(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long tabods_id, DateTime data_od, decimal procent, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -49,7 +49,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static DataTable pSysTabOds_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long tabods_id)
+        public static DataTable pSysTabOds_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long tabods_id)
         {
             DataTable result = new DataTable();
 

@@ -60,7 +60,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Zapis parametrów w tabeli ParametryUsr
         /// </summary>
-        public static void Update(SoftinSQLConnection connection, SqlTransaction transakcja, ParametryUsr parametr)
+        public static void Update(RalberiaSQLConnection connection, SqlTransaction transakcja, ParametryUsr parametr)
         {
             using (SqlCommand cmm = connection.CreateCommand())
             {
@@ -79,7 +79,7 @@ WHERE usr_id = @usr_id";
         /// <summary>
         /// Pobranie parametrów z ParametryUsr
         /// </summary>
-        public static ParametryUsr Get(SoftinSQLConnection connection, long usr_id)
+        public static ParametryUsr Get(RalberiaSQLConnection connection, long usr_id)
         {
             ParametryUsr p = new ParametryUsr();
             using (SqlCommand cmm = connection.CreateCommand())

@@ -46,7 +46,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Pobranie parametrów systemu
         /// </summary>
-        public static ParametryZak Get(SoftinSQLConnection connection)
+        public static ParametryZak Get(RalberiaSQLConnection connection)
         {
             DataTable tbl = new DataTable();
             using (SqlCommand cmm = connection.CreateCommand())
@@ -81,7 +81,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Zapisanie parametrów zakupu
         /// </summary>
-        public static void Update(SoftinSQLConnection connection, SqlTransaction transakcja, bool czy_edit_ceny_tow, bool czy_ceny_tow_ost, bool czy_ceny_tow_sre, bool czy_ceny_tow_cennik, bool czy_edit_tow_nazwa, decimal wsp_fpprs, bool czy_dokwew_gen, bool czy_kontrahent_uwaga_alert, bool czy_maska_data_wys, bool czy_pozycja_ujemna, bool czy_przelew_tylko_raz, bool czy_przelew_data_plat)
+        public static void Update(RalberiaSQLConnection connection, SqlTransaction transakcja, bool czy_edit_ceny_tow, bool czy_ceny_tow_ost, bool czy_ceny_tow_sre, bool czy_ceny_tow_cennik, bool czy_edit_tow_nazwa, decimal wsp_fpprs, bool czy_dokwew_gen, bool czy_kontrahent_uwaga_alert, bool czy_maska_data_wys, bool czy_pozycja_ujemna, bool czy_przelew_tylko_raz, bool czy_przelew_data_plat)
         {
             using (SqlCommand cmm = connection.CreateCommand())
             {

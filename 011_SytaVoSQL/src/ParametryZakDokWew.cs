@@ -16,7 +16,7 @@ namespace SytaVo.SQL
         /// Saves the document types for one group. The outcome comes back in blad and info; the
         /// casts below throw if the procedure leaves either of them NULL.
         /// </summary>
-        public static void pParametryZakDokWew(SoftinSQLConnection connection, SqlTransaction transakcja
+        public static void pParametryZakDokWew(RalberiaSQLConnection connection, SqlTransaction transakcja
             , long grupa_id, long zak_typ_id, long zak_typ_ksi_id, long zak_typ_rej_id, long spr_typ_id, long spr_typ_ksi_id, long spr_typ_rej_id
             , ref short blad, ref string info)
         {
@@ -51,7 +51,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Lists the settings of one group. The result columns are whatever the procedure returns.
         /// </summary>
-        public static DataTable pParametryZakDokWew_lst(SoftinSQLConnection connection, SqlTransaction transakcja
+        public static DataTable pParametryZakDokWew_lst(RalberiaSQLConnection connection, SqlTransaction transakcja
             , long grupa_id)
         {
             DataTable ret = new DataTable();

@@ -43,7 +43,7 @@ namespace SytaVo.SQL
         /// every row in the table. If the table is empty, nothing is written and no error is
         /// raised.
         /// </summary>
-        public static void Update(SoftinSQLConnection connection, SqlTransaction transakcja, bool wdr_oryginal, string wdr_przed_pf, string wdr_duplikat, short wdr_ile_kopii_pf, string wdr_stopka1_pf, string wdr_stopka2_pf, string maska, string numer_zn, short numer_dl, bool czy_brutto, bool czy_kontrahent_uwaga_alert, Int64 wdrdok_id, string mail_temat, string mail_tresc, string wdr_opis, string filtr_status, bool czy_zaowyc_sumpoz, bool czy_zaowyc_close_powdok, bool czy_zaowyc_one_spr_zao)
+        public static void Update(RalberiaSQLConnection connection, SqlTransaction transakcja, bool wdr_oryginal, string wdr_przed_pf, string wdr_duplikat, short wdr_ile_kopii_pf, string wdr_stopka1_pf, string wdr_stopka2_pf, string maska, string numer_zn, short numer_dl, bool czy_brutto, bool czy_kontrahent_uwaga_alert, Int64 wdrdok_id, string mail_temat, string mail_tresc, string wdr_opis, string filtr_status, bool czy_zaowyc_sumpoz, bool czy_zaowyc_close_powdok, bool czy_zaowyc_one_spr_zao)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -102,7 +102,7 @@ SET
         /// Returns null unless the table holds exactly one row, so both an empty table and
         /// duplicate rows give null. Callers must handle null rather than expect defaults.
         /// </summary>
-        public static ParametryZao Get(SoftinSQLConnection connection)
+        public static ParametryZao Get(RalberiaSQLConnection connection)
         {
             DataTable dt = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())

@@ -33,7 +33,7 @@ namespace SytaVo.SQL
         /// There is no WHERE clause, so all rows get these three flags and the table is treated as
         /// one settings row.
         /// </summary>
-        public static void Update(SoftinSQLConnection connection, SqlTransaction transakcja
+        public static void Update(RalberiaSQLConnection connection, SqlTransaction transakcja
             , bool czy_kooperacja, bool czy_jednopozycyjne, bool czy_osoba)
         {
             using (SqlCommand comm = connection.CreateCommand())
@@ -52,7 +52,7 @@ SET
             }
         }
 
-        public static ParametryZlc Get(SoftinSQLConnection connection)
+        public static ParametryZlc Get(RalberiaSQLConnection connection)
         {
             DataTable ret = new DataTable();
             using (SqlCommand comm = connection.CreateCommand())

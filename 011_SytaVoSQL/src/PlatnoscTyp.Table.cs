@@ -94,7 +94,7 @@ namespace SytaVo.SQL
         /// the id the procedure returns. blad and info carry the procedure's result code and
         /// message.
         /// </summary>
-        public static void pPlatnoscTyp(SoftinSQLConnection connection, SqlTransaction transakcja, ref Int64 platnosc_typ_id, bool aktywny, string symbol, string nazwa, Int16 il_dni, string edikod, bool czy_przelew, bool czy_inne, bool czy_platzb, bool czy_zaplata, bool czy_dokspr, bool czy_dokspr_zal, bool czy_dokzak, bool czy_dokzao, Int16 sort_dokspr, Int16 sort_dokspr_zal, Int16 sort_dokzak, Int16 sort_dokzao, ref Int16 blad, ref string info)
+        public static void pPlatnoscTyp(RalberiaSQLConnection connection, SqlTransaction transakcja, ref Int64 platnosc_typ_id, bool aktywny, string symbol, string nazwa, Int16 il_dni, string edikod, bool czy_przelew, bool czy_inne, bool czy_platzb, bool czy_zaplata, bool czy_dokspr, bool czy_dokspr_zal, bool czy_dokzak, bool czy_dokzao, Int16 sort_dokspr, Int16 sort_dokspr_zal, Int16 sort_dokzak, Int16 sort_dokzao, ref Int16 blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -148,7 +148,7 @@ namespace SytaVo.SQL
         /// the procedure. Success or failure comes back only through blad and info, so callers must
         /// check blad.
         /// </summary>
-        public static void pPlatnoscTyp_del(SoftinSQLConnection connection, SqlTransaction transakcja, Int64 platnosc_typ_id, string symbol, string usr_nazwa, ref Int16 blad, ref string info)
+        public static void pPlatnoscTyp_del(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 platnosc_typ_id, string symbol, string usr_nazwa, ref Int16 blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -174,7 +174,7 @@ namespace SytaVo.SQL
         /// Returns the procedure's result set as it is. The way it treats a given platnosc_typ_id,
         /// including 0, is decided by the procedure.
         /// </summary>
-        public static DataTable pPlatnoscTyp_lst(SoftinSQLConnection connection, SqlTransaction transakcja, Int64 platnosc_typ_id)
+        public static DataTable pPlatnoscTyp_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 platnosc_typ_id)
         {
             DataTable dt = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())

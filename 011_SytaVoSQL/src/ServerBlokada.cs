@@ -30,12 +30,12 @@ namespace SytaVo.SQL
         /// Without a transaction, the Transaction owner cannot be used, because sp_getapplock needs
         /// an open transaction for that owner.
         /// </summary>
-        public static bool GetAppLock(SoftinSQLConnection connection, string resource, LockMode lockMode, LockOwner lockOwner, int timeout)
+        public static bool GetAppLock(RalberiaSQLConnection connection, string resource, LockMode lockMode, LockOwner lockOwner, int timeout)
         {
             return GetAppLock(connection, null, resource, lockMode, lockOwner,timeout);
         }
 
-        public static bool GetAppLock(SoftinSQLConnection connection, SqlTransaction transaction, string resource, LockMode lockMode, LockOwner lockOwner, int timeout)
+        public static bool GetAppLock(RalberiaSQLConnection connection, SqlTransaction transaction, string resource, LockMode lockMode, LockOwner lockOwner, int timeout)
         {
             using (SqlCommand command = connection.CreateCommand())
             {
@@ -67,7 +67,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static bool RelaseAppLock(SoftinSQLConnection connection, string resource, LockOwner lockOwner)
+        public static bool RelaseAppLock(RalberiaSQLConnection connection, string resource, LockOwner lockOwner)
         {
             return RelaseAppLock(connection, null, resource, lockOwner);
         }
@@ -76,7 +76,7 @@ namespace SytaVo.SQL
         /// Any exception is turned into false, so the caller cannot tell a failed call from a lock
         /// that was not held.
         /// </summary>
-        public static bool RelaseAppLock(SoftinSQLConnection connection, SqlTransaction transaction, string resource, LockOwner lockOwner)
+        public static bool RelaseAppLock(RalberiaSQLConnection connection, SqlTransaction transaction, string resource, LockOwner lockOwner)
         {
             try
             {
@@ -105,7 +105,7 @@ namespace SytaVo.SQL
             }       
         }
 
-        public static string GetLockerHost(SoftinSQLConnection connection, SqlTransaction transaction, string resource, LockOwner lockOwner)
+        public static string GetLockerHost(RalberiaSQLConnection connection, SqlTransaction transaction, string resource, LockOwner lockOwner)
         { 
             using (SqlCommand command = connection.CreateCommand())
             {

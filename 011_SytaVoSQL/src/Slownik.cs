@@ -102,7 +102,7 @@ namespace SytaVo.SQL
         /// Inserts or updates a dictionary. The id goes in and comes back through InputOutput, with
         /// the result in blad and info.
         /// </summary>
-        public static void pSlownik(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pSlownik(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
            ref long slownik_id, string nazwa, bool czy_sql, string sqlexe, long obiekt_id, ref short blad, ref string info)
         {
             using (SqlCommand Komenda = connection.CreateCommand())
@@ -137,7 +137,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Same contract as pSlownikPoz_del, for a whole dictionary.
         /// </summary>
-        public static void pSlownik_del(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pSlownik_del(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
             short tryb, long slownik_id, string nazwa, long usr_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand Komenda = connection.CreateCommand())
@@ -167,7 +167,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Returns the dictionaries for the given id as filter.
         /// </summary>
-        public static DataTable pSlownik_lst(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pSlownik_lst(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
             long slownik_id)
         {
             DataTable ret_tbl = new DataTable();

@@ -53,7 +53,7 @@ namespace SytaVo.SQL
         /// Inserts or updates a dictionary entry. The caller reads blad and info for the outcome
         /// rather than relying on an exception.
         /// </summary>
-        public static void pSlownikPoz(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pSlownikPoz(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
            ref long slownik_poz_id, long slownik_id, string nazwa, string konto, bool czy_aktywny, ref short blad, ref string info)
         {
             using (SqlCommand Komenda = connection.CreateCommand())
@@ -91,7 +91,7 @@ namespace SytaVo.SQL
         /// Deletes a dictionary entry; tryb is passed through unchanged and its meaning is set by
         /// the procedure.
         /// </summary>
-        public static void pSlownikPoz_del(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pSlownikPoz_del(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
             short tryb, long slownik_poz_id, string nazwa, long usr_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand Komenda = connection.CreateCommand())
@@ -121,7 +121,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Both ids go to the procedure as filters.
         /// </summary>
-        public static DataTable pSlownikPoz_lst(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pSlownikPoz_lst(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
             long slownik_poz_id, long slownik_id)
         {
             DataTable ret_tbl = new DataTable();
@@ -149,7 +149,7 @@ namespace SytaVo.SQL
         /// <param name="connection">obekt połączenia z bazą danych (globalne połączenie projektu)</param>
         /// <param name="command">zapytanie użyte w procedurze</param>
         /// <returns>DataTable</returns>
-        public static DataTable pSlownikPoz_lst(ZenriBex.SoftinSQLConnection connection, string command)
+        public static DataTable pSlownikPoz_lst(ZenriBex.RalberiaSQLConnection connection, string command)
         {
             // Runs the SQL text without a transaction, so on a connection with an open transaction
             // the command fails.

@@ -171,7 +171,7 @@ namespace SytaVo.SQL
 
         #region Metody zdefiniowane w bazie danych
 
-        public static void pSysRun(SoftinSQLConnection connection, SqlTransaction transakcja, ref long run_id, string nazwa, string forms, string procedura, string program, bool czy_doknag, bool czy_nagmulti, bool czy_dokpoz, bool czy_plik_in, string strkod_in, bool czy_plik_out, string strkod_out, string separator, bool czy_frm_out, bool czy_wdrdok, bool czy_defprm, short sort, bool aktywny, string usr_nazwa, ref short blad, ref string info)
+        public static void pSysRun(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long run_id, string nazwa, string forms, string procedura, string program, bool czy_doknag, bool czy_nagmulti, bool czy_dokpoz, bool czy_plik_in, string strkod_in, bool czy_plik_out, string strkod_out, string separator, bool czy_frm_out, bool czy_wdrdok, bool czy_defprm, short sort, bool aktywny, string usr_nazwa, ref short blad, ref string info)
         {
             using (SqlCommand command = connection.CreateCommand())
             {
@@ -220,7 +220,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static DataTable pSysRunForms(SoftinSQLConnection connection, SqlTransaction transakcja)
+        public static DataTable pSysRunForms(RalberiaSQLConnection connection, SqlTransaction transakcja)
         {
             DataTable dataTable = new DataTable();
             using (SqlCommand command = connection.CreateCommand())
@@ -234,7 +234,7 @@ namespace SytaVo.SQL
             return dataTable;
         }
 
-        public static DataTable pSysRunProc(SoftinSQLConnection connection, SqlTransaction transakcja)
+        public static DataTable pSysRunProc(RalberiaSQLConnection connection, SqlTransaction transakcja)
         {
             DataTable dataTable = new DataTable();
             using (SqlCommand command = connection.CreateCommand())
@@ -248,7 +248,7 @@ namespace SytaVo.SQL
             return dataTable;
         }
 
-        public static DataTable pSysRun_get(SoftinSQLConnection connection, SqlTransaction transakcja, long run_id, string forms, long usr_id)
+        public static DataTable pSysRun_get(RalberiaSQLConnection connection, SqlTransaction transakcja, long run_id, string forms, long usr_id)
         {
             DataTable dataTable = new DataTable();
             using (SqlCommand command = connection.CreateCommand())
@@ -266,7 +266,7 @@ namespace SytaVo.SQL
             return dataTable;
         }
 
-        public static DataTable pSysRun_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long run_id)
+        public static DataTable pSysRun_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long run_id)
         {
             DataTable dataTable = new DataTable();
             using (SqlCommand command = connection.CreateCommand())
@@ -287,7 +287,7 @@ namespace SytaVo.SQL
         /// positions, with an optional file and parameter string. Returns whatever result sets it
         /// produces and reports status through blad and info.
         /// </summary>
-        public static DataSet Execute(SoftinSQLConnection connection, SqlTransaction transakcja, string procedureName,long usr_id,long okres_id,Typy.DDane dDok, Typy.DDane dPoz,string plik,string parametry, ref short blad, ref string info)
+        public static DataSet Execute(RalberiaSQLConnection connection, SqlTransaction transakcja, string procedureName,long usr_id,long okres_id,Typy.DDane dDok, Typy.DDane dPoz,string plik,string parametry, ref short blad, ref string info)
         {
             DataSet set = new DataSet();
             using (SqlCommand command = connection.CreateCommand())
@@ -581,7 +581,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Saves one parameter definition; rundefprm_id comes back as the key of the saved row.
         /// </summary>
-        public static void pSysRunDefPrm(SoftinSQLConnection connection, SqlTransaction transakcja, ref long rundefprm_id, long run_id, short typ_id, short sort, string label, string param1, string param2, string combo, short combo_typ, ref short blad, ref string info)
+        public static void pSysRunDefPrm(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long rundefprm_id, long run_id, short typ_id, short sort, string label, string param1, string param2, string combo, short combo_typ, ref short blad, ref string info)
         {
             using (SqlCommand command = connection.CreateCommand())
             {
@@ -614,7 +614,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Deletes one parameter definition by its key and reports status through blad and info.
         /// </summary>
-        public static void pSysRunDefPrm_del(SoftinSQLConnection connection, SqlTransaction transakcja, long rundefprm_id, ref short blad, ref string info)
+        public static void pSysRunDefPrm_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long rundefprm_id, ref short blad, ref string info)
         {
             using (SqlCommand command = connection.CreateCommand())
             {
@@ -640,7 +640,7 @@ namespace SytaVo.SQL
         /// transaction. Every column read must be non-NULL and have the exact type cast, or the row
         /// fails.
         /// </summary>
-        public static List<SysRunDefPrm> pSysRunDefPrm_lst(SoftinSQLConnection connection, long rundefprm_id, long run_id)
+        public static List<SysRunDefPrm> pSysRunDefPrm_lst(RalberiaSQLConnection connection, long rundefprm_id, long run_id)
         {
             SqlCommand command = connection.CreateCommand();
             command.CommandType = CommandType.StoredProcedure;

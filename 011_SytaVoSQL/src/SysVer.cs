@@ -25,7 +25,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Pobranie wersji
         /// </summary>        
-        public static SysVer Get(SoftinSQLConnection connection, SqlTransaction transakcja)
+        public static SysVer Get(RalberiaSQLConnection connection, SqlTransaction transakcja)
         {
             SysVer versInf = null;
 
@@ -58,7 +58,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Pobranie wersji
         /// </summary>        
-        public static Version GetMax(SoftinSQLConnection connection, SqlTransaction transakcja)
+        public static Version GetMax(RalberiaSQLConnection connection, SqlTransaction transakcja)
         {
             Version versInf = null;
 
@@ -106,7 +106,7 @@ EXECUTE(@exeSQL)";
             return versInf;
         }
 
-        public static System.Data.DataTable pSysVerFix(SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, string fix_uid, ref string fix_data, ref bool czy_frmInfo)
+        public static System.Data.DataTable pSysVerFix(RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, string fix_uid, ref string fix_data, ref bool czy_frmInfo)
         {
             System.Data.DataTable dtInf = new System.Data.DataTable();
             using (System.Data.SqlClient.SqlCommand sqlComm = connection.CreateCommand())

@@ -200,7 +200,7 @@ namespace SytaVo.SQL
         #endregion
 
         //---dodanie---
-		public static void pTowarCeny(SoftinSQLConnection connection, SqlTransaction transakcja, ref long towar_ceny_id, ref short tryb, long towar_id, long rodzaj_id, string nazwa, decimal cenan, decimal cenab, bool czy_detal, bool czy_promocja, DateTime? okres_od, DateTime? okres_do, string usr_nazwa, ref short blad, ref string info)
+		public static void pTowarCeny(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long towar_ceny_id, ref short tryb, long towar_id, long rodzaj_id, string nazwa, decimal cenan, decimal cenab, bool czy_detal, bool czy_promocja, DateTime? okres_od, DateTime? okres_do, string usr_nazwa, ref short blad, ref string info)
 		{
 			using (SqlCommand cmd = connection.CreateCommand())
 			{
@@ -253,7 +253,7 @@ namespace SytaVo.SQL
         //------
 
         //---kasowanie---
-        public static void pTowarCeny_del(SoftinSQLConnection connection, SqlTransaction transakcja, long towar_ceny_id, string nazwa, string usr_nazwa, ref short blad, ref string info)
+        public static void pTowarCeny_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long towar_ceny_id, string nazwa, string usr_nazwa, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -278,7 +278,7 @@ namespace SytaVo.SQL
         }
         //------
 
-		public static void pTowarCeny_init(SoftinSQLConnection connection, SqlTransaction transakcja, ref long towar_id, ref short tryb, string symbol, string usr_nazwa, ref short blad, ref string info)
+		public static void pTowarCeny_init(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long towar_id, ref short tryb, string symbol, string usr_nazwa, ref short blad, ref string info)
 		{
 			using (SqlCommand cmd = connection.CreateCommand())
 			{
@@ -322,7 +322,7 @@ namespace SytaVo.SQL
         /// <param name="usr_nazwa">Nazwa użytkownika</param>
         /// <param name="blad">Wartość błędu</param>
         /// <param name="info">Jego opis</param>
-		public static void pTowarCenyZmiana(SoftinSQLConnection connection, SqlTransaction transakcja, Typy.DDane dTowarCenyId, short rodzaj, bool czy_brutto, decimal wartosc, decimal zaokr, DateTime data_od, DateTime? data_do, string usr_nazwa, ref short blad, ref string info)
+		public static void pTowarCenyZmiana(RalberiaSQLConnection connection, SqlTransaction transakcja, Typy.DDane dTowarCenyId, short rodzaj, bool czy_brutto, decimal wartosc, decimal zaokr, DateTime data_od, DateTime? data_do, string usr_nazwa, ref short blad, ref string info)
 		{
 			using (SqlCommand cmd = connection.CreateCommand())
 			{
@@ -365,7 +365,7 @@ namespace SytaVo.SQL
 		}
 
         //---lista jednego towaru---
-        public static DataTable pTowarCeny_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long towar_ceny_id, long towar_id)
+        public static DataTable pTowarCeny_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long towar_ceny_id, long towar_id)
         {
             // An empty table with no rows is returned when the procedure finds nothing, never
             // null.
@@ -391,7 +391,7 @@ namespace SytaVo.SQL
         //------
 
         //---lista jednego towaru z cennika---
-        public static List<TowarCeny> pTowar_lst_cennik(SoftinSQLConnection connection, SqlTransaction transakcja, long towar_ceny_id, long towar_id, decimal cenaz)
+        public static List<TowarCeny> pTowar_lst_cennik(RalberiaSQLConnection connection, SqlTransaction transakcja, long towar_ceny_id, long towar_id, decimal cenaz)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -427,7 +427,7 @@ namespace SytaVo.SQL
         //------
 
         //---dodawanie cennika towarów najwyższej jednostki grupy--
-        public static void pTowarCenyImp(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, DTowarCen TowarCeny, DateTime data, long rodzaj_id, bool czy_add,  long usr_id, string usr_nazwa, ref short blad, ref string info)
+        public static void pTowarCenyImp(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, DTowarCen TowarCeny, DateTime data, long rodzaj_id, bool czy_add,  long usr_id, string usr_nazwa, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {

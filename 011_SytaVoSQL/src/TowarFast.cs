@@ -277,7 +277,7 @@ namespace SytaVo.SQL
         /// The caller must pass the transaction that is open on the connection: SqlClient refuses
         /// to run a command without it while a local transaction is pending.
         /// </summary>
-        public static void pTowarFast_edit(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarFast_edit(RalberiaSQLConnection connection, SqlTransaction transakcja,
             ref long fast_id, long towar_id, string nazwa, long vat_id, decimal cenan, decimal cenab, ref short blad, ref string info)
         {
             using (SqlCommand sqlcmd = connection.CreateCommand())
@@ -321,7 +321,7 @@ namespace SytaVo.SQL
         /// Sends a list of products to pTowarFast. czy_delete is passed through unchanged as a bit.
         /// blad and info follow the same rules as in pTowarFast_edit.
         /// </summary>
-        public static void pTowarFast(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarFast(RalberiaSQLConnection connection, SqlTransaction transakcja,
         Typy.DDane dTowary, bool czy_delete, ref short blad, ref string info)
         {
             using (SqlCommand sqlcmd = connection.CreateCommand())
@@ -363,7 +363,7 @@ namespace SytaVo.SQL
         /// table still gets its columns. Fill opens and closes the connection itself if it finds it
         /// closed.
         /// </summary>
-        public static DataTable pTowarFast_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pTowarFast_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
                                 long fast_id)
         {
             DataTable lista = new DataTable();
@@ -388,7 +388,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Same pattern as pTowarFast_lst, but filtered by one product.
         /// </summary>
-        public static DataTable pDokSprFast_Towar_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pDokSprFast_Towar_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
                                 long towar_id)
         {
             DataTable lista = new DataTable();

@@ -40,7 +40,7 @@ namespace SytaVo.SQL
             _nazwa = nazwa;
         }
 
-        public static void pTowarGrupa(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarGrupa(RalberiaSQLConnection connection, SqlTransaction transakcja,
                                         long towar_id, DDane dGrupa,
                                         ref short blad, ref string info)
         {
@@ -74,7 +74,7 @@ namespace SytaVo.SQL
         }
 
 
-        public static void pTowarGrupaDane(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarGrupaDane(RalberiaSQLConnection connection, SqlTransaction transakcja,
                                        ref long grupa_id, string nazwa, string konto,
                                        ref short blad, ref string info)
         {
@@ -112,7 +112,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// grupa_id and both names are passed as given. Only blad and info come back.
         /// </summary>
-        public static void pTowarGrupaDane_del(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarGrupaDane_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
                                         long grupa_id, string nazwa, string usr_nazwa,
                                         ref short blad, ref string info)
         {
@@ -145,7 +145,7 @@ namespace SytaVo.SQL
         /// Returns the rows for grupa_id as a DataTable. The same transaction rule applies as for
         /// the other calls.
         /// </summary>
-        public static DataTable pTowarGrupaDane_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pTowarGrupaDane_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
                         long grupa_id)
         {
             DataTable lista = new DataTable();

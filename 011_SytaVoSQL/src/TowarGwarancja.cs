@@ -12,7 +12,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Dodaje wpis Towar_Gwarancja
         /// </summary>
-        public static void pTowarGwarancja(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarGwarancja(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
            ref long gwarancja_id, string nazwa, string tekst, ref short blad, ref string info)
         {
             // Saves a warranty text; gwarancja_id is InputOutput so a new id returns to the
@@ -44,7 +44,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Pobiera listę Towar_Gwarancja
         /// </summary>
-        public static DataTable pTowarGwarancja_lst(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pTowarGwarancja_lst(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
             long gwarancja_id)
         {
             // Returns the warranty texts for the given id as filter.
@@ -69,7 +69,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Pobiera gwarancje dla towarów z dokumentu dTowar
         /// </summary>
-        public static DataTable rTowarGwarancja(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, long dokspr_id, SytaVo.SQL.Typy.DDane dTowar)
+        public static DataTable rTowarGwarancja(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id, SytaVo.SQL.Typy.DDane dTowar)
         {
             // Gets warranties for products of a document; the optional set narrows it to chosen
             // products.

@@ -13,7 +13,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Proc: pTowarJm
         /// </summary>
-        public static void pTowarJm(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarJm(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
            ref long towar_jm_id, long towar_id, long jm_id, decimal mnoznik, short precyzja, bool czy_intrastat, ref short blad, ref string info)
         {
             // Inserts or updates a product unit; the id comes back through InputOutput.
@@ -49,7 +49,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// pTowarJm_lst
         /// </summary>
-        public static DataTable pTowarJm_lst(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pTowarJm_lst(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
             long towar_id, long towar_jm_id)
         {
             // Both ids go to the procedure as filters.
@@ -75,7 +75,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// pTowarJmPrzelicz
         /// </summary>
-        public static DataTable pTowarJmPrzelicz(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pTowarJmPrzelicz(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
             long towar_id, decimal ilosc)
         {
             // The procedure converts the quantity into the product's other units; the rows come

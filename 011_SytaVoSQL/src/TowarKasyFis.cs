@@ -11,7 +11,7 @@ namespace SytaVo.SQL
     /// </summary>
     public class TowarKasyFis
     {
-        public static void pTowarKasyFis(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarKasyFis(RalberiaSQLConnection connection, SqlTransaction transakcja,
             bool czy_delete, Typy.DDane dTowary, long kasyfis_def_id, long dzial_id,
             ref short blad, ref string info)
         {

@@ -171,7 +171,7 @@ namespace SytaVo.SQL
         }
         #endregion
         #region
-        public static void pTowarKomplet(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarKomplet(RalberiaSQLConnection connection, SqlTransaction transakcja,
           ref long komplet_id, long towar_id, long skladnik_id, string nazwa, string opis, decimal ilosc, bool czy_dokspr, bool czy_mnoznik,                                   
           ref short blad, ref string info)
         {
@@ -222,7 +222,7 @@ namespace SytaVo.SQL
         /// by tryb. The direction of the copy and the meaning of tryb are decided inside
         /// pTowarKompletCopy.
         /// </summary>
-        public static void pTowarKompletCopy(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarKompletCopy(RalberiaSQLConnection connection, SqlTransaction transakcja,
             short tryb, long towar_id, long towar_id_get, 
             ref short blad, ref string info)
         {
@@ -256,7 +256,7 @@ namespace SytaVo.SQL
         /// Deletes one set component. nazwa and usr_nazwa are only passed to the procedure; what it
         /// does with them is up to the procedure.
         /// </summary>
-        public static void pTowarKomplet_del(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarKomplet_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
           long komplet_id, string nazwa, string usr_nazwa,
           ref short blad, ref string info)
         {
@@ -288,7 +288,7 @@ namespace SytaVo.SQL
         /// This sets no Transaction. If the connection has an open local transaction, SqlClient
         /// refuses to run the command, so call this only outside one.
         /// </summary>
-        public static DataTable pTowarKomplet_lst(SoftinSQLConnection connection,
+        public static DataTable pTowarKomplet_lst(RalberiaSQLConnection connection,
           long komplet_id, long towar_id)
         {
             DataTable dataTable = new DataTable();
@@ -315,7 +315,7 @@ namespace SytaVo.SQL
         /// Returns every result set of the pricing procedure as Table, Table1 and so on in one new
         /// DataSet. rodzaj_ceny, czy_polprodukt, narzut and zysk_min are passed through unchanged.
         /// </summary>
-        public static DataSet pTowarKompletWycena_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataSet pTowarKompletWycena_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long typ_id, DDane dTowarGet, short rodzaj_ceny, bool czy_polprodukt, decimal narzut, decimal zysk_min)
         {
             DataSet dataSet = new DataSet();
@@ -354,7 +354,7 @@ namespace SytaVo.SQL
         /// Saves the computed set prices passed in dTowar for price type typ_id. With a null or
         /// empty dTowar the procedure runs with an empty table.
         /// </summary>
-        public static void pTowarKompletWycenaSetCena(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarKompletWycenaSetCena(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long typ_id, DTowarCen dTowar, string usr_nazwa,
           ref short blad, ref string info)
         {
@@ -393,7 +393,7 @@ namespace SytaVo.SQL
         /// Fills the caller's DataSet rather than returning a new one. This lets several report
         /// procedures add their tables to the same set.
         /// </summary>
-        public static void rTowarKomplet(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void rTowarKomplet(RalberiaSQLConnection connection, SqlTransaction transakcja,
             DDane dTowar, DataSet ds)
         {
             using (SqlCommand command = connection.CreateCommand())
@@ -422,7 +422,7 @@ namespace SytaVo.SQL
         /// Same as rTowarKomplet, with czy_cena_srednia passed to the procedure to choose the
         /// pricing basis. The result also lands in ds table komplet.
         /// </summary>
-        public static void rTowarKompletWycena(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void rTowarKompletWycena(RalberiaSQLConnection connection, SqlTransaction transakcja,
             DDane dTowar, bool czy_cena_srednia, DataSet ds)
         {
             using (SqlCommand command = connection.CreateCommand())
@@ -449,7 +449,7 @@ namespace SytaVo.SQL
         /// Same parameters and result shape as pTowarKompletWycena_lst, but it calls the report
         /// procedure rTowarKompletWycena2 and returns a new DataSet.
         /// </summary>
-        public static DataSet rTowarKompletWycena2(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataSet rTowarKompletWycena2(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long typ_id, DDane dTowarGet, short rodzaj_ceny, bool czy_polprodukt, decimal narzut, decimal zysk_min)
         {
             DataSet dataSet = new DataSet();

@@ -167,7 +167,7 @@ namespace SytaVo.SQL
         }
         #endregion
         #region Procedury
-        public static void pTowarKompletDod(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarKompletDod(RalberiaSQLConnection connection, SqlTransaction transakcja,
           ref long komplet_dod_id, long towar_id, long skladnik_id, string nazwa, string opis, decimal ilosc, bool czy_dokspr, bool czy_mnoznik,
           ref short blad, ref string info)
         {
@@ -211,7 +211,7 @@ namespace SytaVo.SQL
         /// Copies add-on components between towar_id and towar_id_get. tryb is interpreted only by
         /// pTowarKompletDodCopy.
         /// </summary>
-        public static void pTowarKompletDodCopy(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarKompletDodCopy(RalberiaSQLConnection connection, SqlTransaction transakcja,
             short tryb, long towar_id, long towar_id_get, 
             ref short blad, ref string info)
         {
@@ -243,7 +243,7 @@ namespace SytaVo.SQL
         /// Deletes one add-on component. nazwa and usr_nazwa are only passed through to the
         /// procedure.
         /// </summary>
-        public static void pTowarKompletDod_del(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarKompletDod_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
           long komplet_dod_id, string nazwa, string usr_nazwa,
           ref short blad, ref string info)
         {
@@ -275,7 +275,7 @@ namespace SytaVo.SQL
         /// This sets no Transaction, so it must not run while a local transaction is open on the
         /// connection. An empty result gives a table with no rows.
         /// </summary>
-        public static DataTable pTowarKompletDod_lst(SoftinSQLConnection connection,
+        public static DataTable pTowarKompletDod_lst(RalberiaSQLConnection connection,
           long komplet_dod_id, long towar_id)
         {
             DataTable dataTable = new DataTable();

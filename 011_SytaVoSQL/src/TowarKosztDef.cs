@@ -14,7 +14,7 @@ namespace SytaVo.SQL
         /// Saves a cost item definition and returns its key in towar_koszt_def_id. Unlike SysRun,
         /// the command runs through the connection's own ExecuteReader.
         /// </summary>
-        public static void pTowarKosztDef(SoftinSQLConnection connection, SqlTransaction transakcja, ref long towar_koszt_def_id, string symbol, string nazwa, long jm_id, decimal ilosc, decimal cenan, string usr_mod, ref short blad, ref string info)
+        public static void pTowarKosztDef(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long towar_koszt_def_id, string symbol, string nazwa, long jm_id, decimal ilosc, decimal cenan, string usr_mod, ref short blad, ref string info)
         {
             using (SqlCommand command = connection.CreateCommand())
             {
@@ -48,7 +48,7 @@ namespace SytaVo.SQL
         /// Deletes a cost item definition; usr_mod is passed to the procedure together with the
         /// key.
         /// </summary>
-        public static void pTowarKosztDef_del(SoftinSQLConnection connection, SqlTransaction transakcja, long towar_koszt_def_id, string usr_mod, ref short blad, ref string info)
+        public static void pTowarKosztDef_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long towar_koszt_def_id, string usr_mod, ref short blad, ref string info)
         {
             using (SqlCommand command = connection.CreateCommand())
             {
@@ -70,7 +70,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static DataTable pTowarKosztDef_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long towar_koszt_def_id)
+        public static DataTable pTowarKosztDef_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long towar_koszt_def_id)
         {
             DataTable dataTable = new DataTable();
             using (SqlCommand command = connection.CreateCommand())

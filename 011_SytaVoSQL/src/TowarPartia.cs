@@ -18,7 +18,7 @@ namespace SytaVo.SQL
         /// new batch id comes back through partia_id, and blad/info carry the procedure's status. A
         /// nonzero blad is returned, not thrown, so the caller has to check it.
         /// </summary>
-        public static void pTowarPartia(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, 
+        public static void pTowarPartia(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, 
             long towar_id, long magazyn_id, decimal ilosc, decimal cena, DateTime data, ref long partia_id, ref short blad, ref string info) 
         {
             using (SqlCommand thisCommand = connection.CreateCommand())
@@ -58,7 +58,7 @@ namespace SytaVo.SQL
         /// Rebuilds batches for the goods listed in dTowar. It reports only blad and info and has
         /// no id output.
         /// </summary>
-        public static void pTowarPartiaRebuild(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarPartiaRebuild(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
             DDane dTowar, string usr_ins, long usr_id,
             ref short blad, ref string info)
         {
@@ -101,7 +101,7 @@ namespace SytaVo.SQL
         /// dbo.dDaneDod, and an empty or null table omits the parameter just as in
         /// pTowarPartiaRebuild.
         /// </summary>
-        public static void pTowarPartiaMSkl(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarPartiaMSkl(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
             long magazyn_id, long dokmag_poz_id, long dokprz_poz_id, long towar_id, long partia_id, DDaneDod dPozycje, string usr_ins,
             ref short blad, ref string info)
         {
@@ -137,7 +137,7 @@ namespace SytaVo.SQL
             }
         }
 
-        public static void pTowarPartiaCechaEdit(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarPartiaCechaEdit(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
             long partia_id, string cecha, DateTime? cechad, string usr_edit, ref short blad, ref string info)
         {
             using (SqlCommand thisCommand = connection.CreateCommand())
@@ -177,7 +177,7 @@ namespace SytaVo.SQL
         /// Fills a table from the location-assignment list for one object, document header and
         /// document line. An empty result gives an empty table, not null.
         /// </summary>
-        public static DataTable pTowarPartiaMSkl_lst(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, 
+        public static DataTable pTowarPartiaMSkl_lst(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, 
             long obiekt_id, long doknag_id, long dokpoz_id)
         {
             DataTable dataTable = new DataTable();
@@ -202,7 +202,7 @@ namespace SytaVo.SQL
             return dataTable;
         }
 
-        public static DataTable pMagazynMSklLista(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pMagazynMSklLista(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
             long magazyn_id)
         {
             DataTable dataTable = new DataTable();

@@ -273,7 +273,7 @@ namespace SytaVo.SQL
         /// <param name="aktywny">wartość aktywności grupy</param>
         /// <param name="blad">kod błędu lub 0 gdy OK</param>
         /// <param name="info">info na temat błędu lub wykonania procedury</param>
-        public static void pTowarRodzaj(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarRodzaj(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
            ref long rodzaj_id, long rodzaj_id_tmp, bool czy_podrzedny, string symbol, string nazwa, string konto,
            long magazyn_id, long typ_ksi_id, long typ_id_zak, long? gtu_id, long? odp,
            short sort, bool czy_usluga, bool czy_towar, bool czy_stw, bool czy_karta, bool czy_cennik, bool czy_partia_add, bool czy_rabat_brak,
@@ -358,7 +358,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Usuń grupę towaru
         /// </summary>
-        public static void pTowarRodzaj_del(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pTowarRodzaj_del(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja,
            long rodzaj_id, string nazwa, string usr_nazwa,
            ref short blad, ref string info)
         {
@@ -389,7 +389,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Pobierz listę grup i szczegóły wybranej grupy towarów
         /// </summary>
-        public static DataTable pTowarRodzaj_lst(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, long rodzaj_id)
+        public static DataTable pTowarRodzaj_lst(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, long rodzaj_id)
         {
             DataTable dataTable = new DataTable();
 

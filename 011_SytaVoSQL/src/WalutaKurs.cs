@@ -146,7 +146,7 @@ namespace SytaVo.SQL
             _data_ins = kurs._data_ins;
         }
 
-        public static void pWalutaKursImp(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pWalutaKursImp(RalberiaSQLConnection connection, SqlTransaction transakcja,
             string waluta, string nazwa, string tabela,
             DateTime data_pub, decimal kurssr, int przelicz, ref short blad, ref string info)
         {
@@ -189,7 +189,7 @@ namespace SytaVo.SQL
         /// Empties the whole dbo.WalutaKursImp table, with no filter. Returns false when the table
         /// was already empty, so false does not mean an error.
         /// </summary>
-        public static bool WalutaKursImpDel(SoftinSQLConnection connection, SqlTransaction transakcja)
+        public static bool WalutaKursImpDel(RalberiaSQLConnection connection, SqlTransaction transakcja)
         {
             using (SqlCommand sqlCmd = connection.CreateCommand())
             {
@@ -203,7 +203,7 @@ namespace SytaVo.SQL
         /// Ends an import run under the given user name. Only blad is written back here; info keeps
         /// whatever value the caller passed in.
         /// </summary>
-        public static void pWalutaKursImpEnd(SoftinSQLConnection connection, SqlTransaction transakcja, string usr_ins, ref short blad, ref string info)
+        public static void pWalutaKursImpEnd(RalberiaSQLConnection connection, SqlTransaction transakcja, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand sqlcmd = connection.CreateCommand())
             {
@@ -230,7 +230,7 @@ namespace SytaVo.SQL
 
  
 
-         public static DataTable pWalutaKursGet(SoftinSQLConnection connection, SqlTransaction transakcja, 
+         public static DataTable pWalutaKursGet(RalberiaSQLConnection connection, SqlTransaction transakcja, 
              long waluta_id, ref DateTime data, ref long kurs_id, ref string kurs_tabela, 
              ref decimal kurssr, ref int przelicz, ref short blad, ref string info)
          {
@@ -279,7 +279,7 @@ namespace SytaVo.SQL
              return dt;
          }
 
-         public static DataTable pWalutaKurs_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+         public static DataTable pWalutaKurs_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
              long waluta_id, long kurs_id)
          {
              DataTable dt = new DataTable();
@@ -302,7 +302,7 @@ namespace SytaVo.SQL
          /// Inserts or updates a rate. kurs_id goes in and the procedure's id comes back out, so a
          /// new row's id reaches the caller through the ref.
          /// </summary>
-         public static void pWalutaKurs(SoftinSQLConnection connection, SqlTransaction transakcja,
+         public static void pWalutaKurs(RalberiaSQLConnection connection, SqlTransaction transakcja,
            ref long kurs_id, long waluta_id, DateTime data_pub, DateTime data_od,
             DateTime? data_do, decimal kurssr, decimal kursza, decimal kurssp, int przelicz, string tabela,
              string usr_ins, ref short blad, ref string info)
@@ -354,7 +354,7 @@ namespace SytaVo.SQL
          /// Deletes a rate. The meaning of tryb is defined by the procedure and is passed through
          /// unchanged.
          /// </summary>
-         public static void pWalutaKurs_del(SoftinSQLConnection connection, SqlTransaction transakcja,
+         public static void pWalutaKurs_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
              short tryb, long kurs_id, long usr_id, string usr_del, ref short blad, ref string info)
          {
              using (SqlCommand command = connection.CreateCommand())

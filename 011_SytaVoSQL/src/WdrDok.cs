@@ -78,7 +78,7 @@ namespace SytaVo.SQL
         /// comes back holding the key the procedure returns, so callers pass a variable they read
         /// after the call.
         /// </summary>
-        public static void pWdrDok(SoftinSQLConnection connection, SqlTransaction transakcja, 
+        public static void pWdrDok(RalberiaSQLConnection connection, SqlTransaction transakcja, 
             ref long wdrdok_id, long wdrdok_id_nad, string nazwa, bool czy_printer_bilet, string raport)
         {
             using (SqlCommand command = connection.CreateCommand())
@@ -109,7 +109,7 @@ namespace SytaVo.SQL
         /// Deletes a template through pWdrDok_del. The procedure reports its outcome through blad
         /// and info, not through an exception, so callers must check blad after the call.
         /// </summary>
-        public static void pWdrDok_del(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pWdrDok_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long wdrdok_id, string nazwa, string usr_nazwa, ref short blad, ref string info)
         {
             using (SqlCommand command = connection.CreateCommand())
@@ -144,7 +144,7 @@ namespace SytaVo.SQL
         /// Lists templates without a transaction, so this call cannot run inside an open
         /// transaction on the same connection.
         /// </summary>
-        public static DataTable pWdrDok_lst(SoftinSQLConnection connection, long wdrdok_id, bool czy_raport)
+        public static DataTable pWdrDok_lst(RalberiaSQLConnection connection, long wdrdok_id, bool czy_raport)
         {
             DataTable table = new DataTable();
             using (SqlCommand command = connection.CreateCommand())

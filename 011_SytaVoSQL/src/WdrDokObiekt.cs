@@ -124,7 +124,7 @@ namespace SytaVo.SQL
         /// overwritten with the key the procedure returns, and errors come back through blad and
         /// info instead of exceptions.
         /// </summary>
-        public static void pWdrDokObiekt(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pWdrDokObiekt(RalberiaSQLConnection connection, SqlTransaction transakcja,
             ref long wdrdokobiekt_id, long obiekt_id, long rodzaj_id, long wdrdok_id, bool aktywny, 
             string opis, short ilosc, ref short blad, ref string info)
         {
@@ -164,7 +164,7 @@ namespace SytaVo.SQL
         /// Removes a link. usr_nazwa is sent to the procedure with the key, and the outcome is
         /// reported only through blad and info.
         /// </summary>
-        public static void pWdrDokObiekt_del(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pWdrDokObiekt_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long wdrdokobiekt_id, string usr_nazwa, ref short blad, ref string info)
         {
             using (SqlCommand command = connection.CreateCommand())
@@ -192,7 +192,7 @@ namespace SytaVo.SQL
         /// Returns every result set column untyped; use Parse when typed records are needed. The
         /// transaction must be the one open on this connection, if there is one.
         /// </summary>
-        public static DataTable pWdrDokObiekt_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long wdrdokobiekt_id, long obiekt_id, long rodzaj_id, long typ_id)
+        public static DataTable pWdrDokObiekt_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long wdrdokobiekt_id, long obiekt_id, long rodzaj_id, long typ_id)
         {
             DataTable table = new DataTable();
             using (SqlCommand command = connection.CreateCommand())
@@ -215,7 +215,7 @@ namespace SytaVo.SQL
         /// Same filter as pWdrDokObiekt_lst without a link key, for a separate combo procedure; the
         /// result shape is whatever that procedure returns.
         /// </summary>
-        public static DataTable pWdrDokObiekt_lst_combo(SoftinSQLConnection connection, SqlTransaction transakcja, long obiekt_id, long rodzaj_id, long typ_id)
+        public static DataTable pWdrDokObiekt_lst_combo(RalberiaSQLConnection connection, SqlTransaction transakcja, long obiekt_id, long rodzaj_id, long typ_id)
         {
             DataTable table = new DataTable();
             using (SqlCommand command = connection.CreateCommand())
@@ -236,7 +236,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Fetches the links for one object, kind and type combination through pWdrDokObiekt_get.
         /// </summary>
-        public static DataTable pWdrDokObiekt_get(SoftinSQLConnection connection, SqlTransaction transakcja, long obiekt_id, long rodzaj_id, long typ_id)
+        public static DataTable pWdrDokObiekt_get(RalberiaSQLConnection connection, SqlTransaction transakcja, long obiekt_id, long rodzaj_id, long typ_id)
         {
             DataTable table = new DataTable();
             using (SqlCommand command = connection.CreateCommand())

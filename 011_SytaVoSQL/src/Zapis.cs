@@ -13,7 +13,7 @@ namespace SytaVo.SQL
         /// Records one entry. The procedure returns nothing the caller reads; the reader is opened
         /// only to run it inside the given transaction.
         /// </summary>
-        public static void pZapis(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pZapis(RalberiaSQLConnection connection, SqlTransaction transakcja,
             string usr_nazwa, string obszar, string symbol, string opis, bool czy_wazny)
         {
             using (SqlCommand command = connection.CreateCommand())
@@ -36,7 +36,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Lists all entries with no filter, so the result size grows with the log.
         /// </summary>
-        public static DataTable pZapis_lst(SoftinSQLConnection connection, SqlTransaction transakcja)
+        public static DataTable pZapis_lst(RalberiaSQLConnection connection, SqlTransaction transakcja)
         {
             DataTable table = new DataTable();
             using (SqlCommand command = connection.CreateCommand())

@@ -18,7 +18,7 @@ namespace SytaVo.SQL
         /// Saves a mail document. maildok_id goes in and comes back out, so after the call the
         /// caller holds the id the procedure returned.
         /// </summary>
-        public static void pMailDok(SoftinSQLConnection connection, SqlTransaction transakcja, ref long maildok_id, long kontrahent_id, long obiekt_id, long dokument_id, string email, bool czy_blokada, string temat, string tresc, byte[] zalacznik, string zalacznik_nazwa, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pMailDok(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long maildok_id, long kontrahent_id, long obiekt_id, long dokument_id, string email, bool czy_blokada, string temat, string tresc, byte[] zalacznik, string zalacznik_nazwa, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (var cmd = connection.CreateCommand())
             {
@@ -67,7 +67,7 @@ namespace SytaVo.SQL
         /// Deletes one mail document. usr_id and usr_del are passed along with the id, and the
         /// outcome arrives only through blad and info.
         /// </summary>
-        public static void pMailDok_del(SoftinSQLConnection connection, SqlTransaction transakcja, long maildok_id, long usr_id, string usr_del, ref short blad, ref string info)
+        public static void pMailDok_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long maildok_id, long usr_id, string usr_del, ref short blad, ref string info)
         {
             using (var cmd = connection.CreateCommand())
             {
@@ -100,7 +100,7 @@ namespace SytaVo.SQL
         /// Creates a mail document from an object and document pair. Like pMailDok, it returns the
         /// new or updated id through maildok_id.
         /// </summary>
-        public static void pMailDokTworz(SoftinSQLConnection connection, SqlTransaction transakcja, ref long maildok_id, long obiekt_id, long dokument_id, string email, long kontrahent_id, byte[] zalacznik, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pMailDokTworz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long maildok_id, long obiekt_id, long dokument_id, string email, long kontrahent_id, byte[] zalacznik, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (var cmd = connection.CreateCommand())
             {
@@ -138,7 +138,7 @@ namespace SytaVo.SQL
         /// Records the send result of a mail document. A null data_wys is passed to the procedure
         /// as an explicit SQL NULL.
         /// </summary>
-        public static void pMailDokWys(SoftinSQLConnection connection, SqlTransaction transakcja, long maildok_id, DateTime? data_wys, string info_wys, string usr_wys, ref short blad, ref string info)
+        public static void pMailDokWys(RalberiaSQLConnection connection, SqlTransaction transakcja, long maildok_id, DateTime? data_wys, string info_wys, string usr_wys, ref short blad, ref string info)
         {
             using (var cmd = connection.CreateCommand())
             {
@@ -179,7 +179,7 @@ namespace SytaVo.SQL
         /// Returns the rows from pMailDokGetWdrDok as a table, together with the procedure's error
         /// code and message.
         /// </summary>
-        public static DataTable pMailDokGetWdrDok(SoftinSQLConnection connection, SqlTransaction transakcja, long obiekt_id, long dokument_id, ref short blad, ref string info)
+        public static DataTable pMailDokGetWdrDok(RalberiaSQLConnection connection, SqlTransaction transakcja, long obiekt_id, long dokument_id, ref short blad, ref string info)
         {
             DataTable dt = new DataTable();
 
@@ -214,7 +214,7 @@ namespace SytaVo.SQL
         /// Lists mail documents. Either date bound may be null and is then sent as SQL NULL. This
         /// list has no error outputs, so failures appear only as exceptions.
         /// </summary>
-        public static DataTable pMailDok_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long maildok_id, bool czy_zalacznik, long kontrahent_id, DateTime? data_od, DateTime? data_do, long usr_id)
+        public static DataTable pMailDok_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long maildok_id, bool czy_zalacznik, long kontrahent_id, DateTime? data_od, DateTime? data_do, long usr_id)
         {
             DataTable dt = new DataTable();
 

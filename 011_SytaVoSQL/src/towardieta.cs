@@ -16,7 +16,7 @@ namespace SytaVo.SQL
         /// Saves a diet definition. dieta_id is returned through InputOutput, and dieta_id_nad and
         /// sort are passed through unchanged.
         /// </summary>
-        public static void pTowarDietaDef(SoftinSQLConnection connection, SqlTransaction transakcja, ref long dieta_id, long dieta_id_nad, string nazwa, bool czy_podstawowy, decimal energia, long jm_id, short sort, ref short blad, ref string info)
+        public static void pTowarDietaDef(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dieta_id, long dieta_id_nad, string nazwa, bool czy_podstawowy, decimal energia, long jm_id, short sort, ref short blad, ref string info)
         {
             using (var cmd = connection.CreateCommand())
             {
@@ -53,7 +53,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Deletes a diet definition. The name and the user name are sent along with the id.
         /// </summary>
-        public static void pTowarDietaDef_del(SoftinSQLConnection connection, SqlTransaction transakcja, long dieta_id, string nazwa, string usr_nazwa, ref short blad, ref string info)
+        public static void pTowarDietaDef_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dieta_id, string nazwa, string usr_nazwa, ref short blad, ref string info)
         {
             using (var cmd = connection.CreateCommand())
             {
@@ -83,7 +83,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Lists diet definitions filtered by dieta_id, with no error outputs.
         /// </summary>
-        public static DataTable pTowarDietaDef_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long dieta_id)
+        public static DataTable pTowarDietaDef_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long dieta_id)
         {
             DataTable dt = new DataTable();
 
@@ -113,7 +113,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Saves the diet values for one product, passed as a table of type dbo.dDaneDod.
         /// </summary>
-        public static void pTowarDieta(SoftinSQLConnection connection, SqlTransaction transakcja, long towar_id, string usr_ins, DDaneDod dTowarDieta, ref short blad, ref string info)
+        public static void pTowarDieta(RalberiaSQLConnection connection, SqlTransaction transakcja, long towar_id, string usr_ins, DDaneDod dTowarDieta, ref short blad, ref string info)
         {
             using (var cmd = connection.CreateCommand())
             {
@@ -153,7 +153,7 @@ namespace SytaVo.SQL
         /// Fill into a DataSet keeps every result set the procedure returns, each as its own table
         /// named Table, Table1 and so on.
         /// </summary>
-        public static DataSet pTowarDieta_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long towar_id)
+        public static DataSet pTowarDieta_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long towar_id)
         {
             DataSet ds = new DataSet();
 
@@ -174,7 +174,7 @@ namespace SytaVo.SQL
             return ds;
         }
 
-        public static DataSet rTowarDieta(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dTowar)
+        public static DataSet rTowarDieta(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dTowar)
         {
             DataSet ds = new DataSet();
 

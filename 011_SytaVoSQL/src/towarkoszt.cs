@@ -16,7 +16,7 @@ namespace SytaVo.SQL
         /// Saves a cost entry for a product. towar_koszt_id goes in and comes back out, so after
         /// the call the caller holds the id the procedure returned.
         /// </summary>
-        public static void pTowarKoszt(SoftinSQLConnection connection, SqlTransaction transakcja, ref long towar_koszt_id, long towar_id, long towar_koszt_def_id, decimal ilosc, string usr_mod, ref short blad, ref string info)
+        public static void pTowarKoszt(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long towar_koszt_id, long towar_id, long towar_koszt_def_id, decimal ilosc, string usr_mod, ref short blad, ref string info)
         {
             using (var cmd = connection.CreateCommand())
             {
@@ -53,7 +53,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Deletes a single cost entry by its id, and reports the outcome through blad and info.
         /// </summary>
-        public static void pTowarKoszt_del(SoftinSQLConnection connection, SqlTransaction transakcja, long towar_koszt_id, string usr_mod, ref short blad, ref string info)
+        public static void pTowarKoszt_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long towar_koszt_id, string usr_mod, ref short blad, ref string info)
         {
             using (var cmd = connection.CreateCommand())
             {
@@ -82,7 +82,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Lists cost entries filtered by towar_koszt_id and towar_id, with no error outputs.
         /// </summary>
-        public static DataTable pTowarKoszt_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long towar_koszt_id, long towar_id)
+        public static DataTable pTowarKoszt_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long towar_koszt_id, long towar_id)
         {
             DataTable dt = new DataTable();
 
@@ -107,7 +107,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Fetches cost data for one cost definition and one product, with no error outputs.
         /// </summary>
-        public static DataTable pTowarKosztGet(SoftinSQLConnection connection, SqlTransaction transakcja, long towar_koszt_def_id, long towar_id)
+        public static DataTable pTowarKosztGet(RalberiaSQLConnection connection, SqlTransaction transakcja, long towar_koszt_def_id, long towar_id)
         {
             DataTable dt = new DataTable();
 

@@ -16,7 +16,7 @@ namespace SytaVo.SQL
         /// Fills the DataSet supplied by the caller instead of returning a new one. No transaction
         /// is set, so the command runs outside any caller transaction.
         /// </summary>
-        public static void rTowarStrWiekZapas(SoftinSQLConnection connection, long usr_id, DateTime data, DDaneDod dTowar, DataSet ds)
+        public static void rTowarStrWiekZapas(RalberiaSQLConnection connection, long usr_id, DateTime data, DDaneDod dTowar, DataSet ds)
         {
             using (var cmd = connection.CreateCommand())
             {

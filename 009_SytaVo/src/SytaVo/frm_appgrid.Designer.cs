@@ -37,12 +37,12 @@ namespace SytaVo
             this.dtg_lista_czy_resize = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dtg_lista_resize = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_opis = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_reset = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_reset = new ZenriBex.RalberiaPanelButton();
             this.rbt_prywatne = new System.Windows.Forms.RadioButton();
             this.rbt_ogolne = new System.Windows.Forms.RadioButton();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabp_kolumny = new System.Windows.Forms.TabPage();
             this.tabp_filtry = new System.Windows.Forms.TabPage();
@@ -277,7 +277,7 @@ namespace SytaVo
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -293,7 +293,7 @@ namespace SytaVo
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // tabControl1
@@ -378,12 +378,12 @@ namespace SytaVo
         #endregion
 
         private System.Windows.Forms.DataGridView dtg_lista;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.RadioButton rbt_prywatne;
         private System.Windows.Forms.RadioButton rbt_ogolne;
-        private ZenriBex.SoftinPanelButton btn_reset;
+        private ZenriBex.RalberiaPanelButton btn_reset;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_grid_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_pole;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_sort;

@@ -397,7 +397,7 @@ namespace SytaVo
                         switch (af.Typ)
                         {
                             case 1:
-                                ZenriBex.SoftinCombo comboFiltr = new ZenriBex.SoftinCombo();
+                                ZenriBex.RalberiaCombo comboFiltr = new ZenriBex.RalberiaCombo();
                                 comboFiltr.Items.AddRange(new object[] {
                                         "Dowolny",
                                         "Ostatni miesiąc",
@@ -448,7 +448,7 @@ namespace SytaVo
                         {
                             case 1:
 
-                                SoftinCombo combo = filtrControl.Control as SoftinCombo;
+                                RalberiaCombo combo = filtrControl.Control as RalberiaCombo;
 
                                 if (!string.IsNullOrEmpty(af.Filtr))
                                     combo.SelectedIndex = Convert.ToInt32(af.Filtr);
@@ -704,9 +704,9 @@ namespace SytaVo
                         {
                             case 1:
 
-                                if (control.Control is SoftinCombo && (control.Control as SoftinCombo).SelectedIndex >= 0)
+                                if (control.Control is RalberiaCombo && (control.Control as RalberiaCombo).SelectedIndex >= 0)
                                 {
-                                    int v = (control.Control as SoftinCombo).SelectedIndex;
+                                    int v = (control.Control as RalberiaCombo).SelectedIndex;
                                     strFiltr = v.ToString();
                                 }
                                 else
@@ -921,10 +921,10 @@ namespace SytaVo
 
                 if (o is CheckBox)
                     (o as CheckBox).ThreeState = (baseControl as CheckBox).ThreeState;
-                else if (o is SoftinTreeViewCombo)
+                else if (o is RalberiaTreeViewCombo)
                 {
-                    (o as SoftinTreeViewCombo).DropDownHeight = (baseControl as SoftinTreeViewCombo).DropDownHeight;
-                    (o as SoftinTreeViewCombo).DropDownWidth = (baseControl as SoftinTreeViewCombo).DropDownWidth;
+                    (o as RalberiaTreeViewCombo).DropDownHeight = (baseControl as RalberiaTreeViewCombo).DropDownHeight;
+                    (o as RalberiaTreeViewCombo).DropDownWidth = (baseControl as RalberiaTreeViewCombo).DropDownWidth;
                 }
                 else if (o is NumericUpDown)
                 {

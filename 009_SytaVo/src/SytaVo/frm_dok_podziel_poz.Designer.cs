@@ -42,16 +42,16 @@ namespace SytaVo
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
             VisualSettings.VisualColors visualColors2 = new VisualSettings.VisualColors();
-            this.softinPanel1 = new ZenriBex.SoftinPanel();
+            this.softinPanel1 = new ZenriBex.RalberiaPanel();
             this.lbl_poz_brutto = new System.Windows.Forms.Label();
             this.lbl_wyb_brutto = new System.Windows.Forms.Label();
             this.lbl_poz_ilosc = new System.Windows.Forms.Label();
             this.lbl_wyb_ilosc = new System.Windows.Forms.Label();
             this.dtg_lista = new System.Windows.Forms.DataGridView();
             this.dtg_lista_filtr = new SytaVo.Controls.GridFiltrPanel();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.dtg_lista_dokpoz_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_dokpoz_id_nad = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_wybrany = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -219,7 +219,7 @@ namespace SytaVo
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -234,7 +234,7 @@ namespace SytaVo
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // dtg_lista_dokpoz_id
@@ -433,10 +433,10 @@ namespace SytaVo
 
         #endregion
 
-        private ZenriBex.SoftinPanel softinPanel1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel softinPanel1;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.GridFiltrPanel dtg_lista_filtr;
         private System.Windows.Forms.DataGridView dtg_lista;
         private System.Windows.Forms.Label lbl_poz_brutto;

@@ -20,11 +20,11 @@ namespace SytaVo
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
 			VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_grid_select));
-			this.dtg_lista = new ZenriBex.SoftinGrid();
-			this.softinPanel1 = new ZenriBex.SoftinPanel();
-			this.pan_buttons = new ZenriBex.SoftinPanel();
-			this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-			this.btn_ok = new ZenriBex.SoftinPanelButton();
+			this.dtg_lista = new ZenriBex.RalberiaGrid();
+			this.softinPanel1 = new ZenriBex.RalberiaPanel();
+			this.pan_buttons = new ZenriBex.RalberiaPanel();
+			this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+			this.btn_ok = new ZenriBex.RalberiaPanelButton();
 			((System.ComponentModel.ISupportInitialize)(this.dtg_lista)).BeginInit();
 			this.softinPanel1.SuspendLayout();
 			this.pan_buttons.SuspendLayout();
@@ -100,7 +100,7 @@ namespace SytaVo
 			this.btn_anuluj.TabIndex = 1;
 			this.btn_anuluj.Text = "Anuluj";
 			this.btn_anuluj.TextDescription = null;
-			this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+			this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
 			this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
 			// 
 			// btn_ok
@@ -115,7 +115,7 @@ namespace SytaVo
 			this.btn_ok.TabIndex = 0;
 			this.btn_ok.Text = "OK";
 			this.btn_ok.TextDescription = null;
-			this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+			this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
 			this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
 			// 
 			// frm_grid_select
@@ -134,10 +134,10 @@ namespace SytaVo
 
 		#endregion
 
-		private ZenriBex.SoftinGrid dtg_lista;
-		private ZenriBex.SoftinPanel softinPanel1;
-		private ZenriBex.SoftinPanel pan_buttons;
-		private ZenriBex.SoftinPanelButton btn_anuluj;
-		private ZenriBex.SoftinPanelButton btn_ok;
+		private ZenriBex.RalberiaGrid dtg_lista;
+		private ZenriBex.RalberiaPanel softinPanel1;
+		private ZenriBex.RalberiaPanel pan_buttons;
+		private ZenriBex.RalberiaPanelButton btn_anuluj;
+		private ZenriBex.RalberiaPanelButton btn_ok;
 	}
 }

@@ -39,8 +39,8 @@ namespace SytaVo
             this.label11 = new System.Windows.Forms.Label();
             this.label12 = new System.Windows.Forms.Label();
             this.label13 = new System.Windows.Forms.Label();
-            this.cmb_kraj = new ZenriBex.SoftinCombo();
-            this.cmb_gmina = new ZenriBex.SoftinCombo();
+            this.cmb_kraj = new ZenriBex.RalberiaCombo();
+            this.cmb_gmina = new ZenriBex.RalberiaCombo();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.txt_kodpoczt = new SytaVo.Controls.GlassTextBox();
             this.txt_poczta = new SytaVo.Controls.GlassTextBox();
@@ -442,8 +442,8 @@ namespace SytaVo
         private System.Windows.Forms.Label label12;
         private SytaVo.Controls.GlassTextBox txt_email;
         private System.Windows.Forms.Label label13;
-        private ZenriBex.SoftinCombo cmb_kraj;
-        private ZenriBex.SoftinCombo cmb_gmina;
+        private ZenriBex.RalberiaCombo cmb_kraj;
+        private ZenriBex.RalberiaCombo cmb_gmina;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label6;

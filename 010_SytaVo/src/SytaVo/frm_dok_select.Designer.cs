@@ -21,7 +21,7 @@ namespace SytaVo
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.dtg_lista = new ZenriBex.SoftinGrid();
+            this.dtg_lista = new ZenriBex.RalberiaGrid();
             this.dtg_lista_doknag_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_kontrahent_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_wybrany_old = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -37,13 +37,13 @@ namespace SytaVo
             this.dtg_lista_waluta_kod = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_magazyn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_opis = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.trv_okres = new ZenriBex.SoftinTreeView();
-            this.softinPanel1 = new ZenriBex.SoftinPanel();
+            this.trv_okres = new ZenriBex.RalberiaTreeView();
+            this.softinPanel1 = new ZenriBex.RalberiaPanel();
             this.txt_ksefnr = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.dtg_lista_filtr = new SytaVo.Controls.GridFiltrPanel();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
             this.chb_kontrahent = new SytaVo.Controls.BiznesCheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.dtg_lista)).BeginInit();
             this.softinPanel1.SuspendLayout();
@@ -353,11 +353,11 @@ namespace SytaVo
         }
         #endregion
 
-        private ZenriBex.SoftinGrid dtg_lista;
-        private ZenriBex.SoftinTreeView trv_okres;
-        private ZenriBex.SoftinPanel softinPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaGrid dtg_lista;
+        private ZenriBex.RalberiaTreeView trv_okres;
+        private ZenriBex.RalberiaPanel softinPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.GridFiltrPanel dtg_lista_filtr;
         private SytaVo.Controls.BiznesCheckBox chb_kontrahent;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_doknag_id;

@@ -24,9 +24,9 @@ namespace miroTra
             this.txt_reszta = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.btn_forma_platnosci = new System.Windows.Forms.Button();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.grb_kontrahent = new System.Windows.Forms.GroupBox();
             this.cmb_kontrahent = new SytaVo.Controls.ComboKontrahent();
             this.txt_kontrahent_pesel = new System.Windows.Forms.TextBox();
@@ -346,9 +346,9 @@ namespace miroTra
         private System.Windows.Forms.Label txt_reszta;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Button btn_forma_platnosci;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.GroupBox grb_kontrahent;
         private SytaVo.Controls.ComboKontrahent cmb_kontrahent;
         private System.Windows.Forms.TextBox txt_kontrahent_pesel;

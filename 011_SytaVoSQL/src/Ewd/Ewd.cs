@@ -137,7 +137,7 @@ namespace SytaVo.SQL.Ewd
         /// not have to match the procedure's declared order. The amounts go one per tax-rate
         /// column, each as a separate decimal.
         /// </summary>
-        public static void pEwdPrz(SoftinSQLConnection connection, SqlTransaction transakcja, ref long ewdprz_id, int numer, DateTime data_wpr, DateTime data_prz, string dokument, string ksefnr, long dokspr_id, long kontrahent_id, long kraj_id, string kontrahent_nip, decimal kwota20, decimal kwota17, decimal kwota15, decimal kwota14, decimal kwota125, decimal kwota12, decimal kwota10, decimal kwota08, decimal kwota05, decimal kwota03, decimal kwota02, string uwagi, string usr_ins, ref short blad, ref string info)
+        public static void pEwdPrz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long ewdprz_id, int numer, DateTime data_wpr, DateTime data_prz, string dokument, string ksefnr, long dokspr_id, long kontrahent_id, long kraj_id, string kontrahent_nip, decimal kwota20, decimal kwota17, decimal kwota15, decimal kwota14, decimal kwota125, decimal kwota12, decimal kwota10, decimal kwota08, decimal kwota05, decimal kwota03, decimal kwota02, string uwagi, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -194,7 +194,7 @@ namespace SytaVo.SQL.Ewd
         /// Deletes the entries listed in the table-valued argument, all in one call. The argument
         /// uses the dbo.dDane table type.
         /// </summary>
-        public static void pEwdPrz_del(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dEwdPrz, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pEwdPrz_del(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dEwdPrz, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -226,7 +226,7 @@ namespace SytaVo.SQL.Ewd
             }
         }
 
-        public static void pEwdPrz_NrUp(SoftinSQLConnection connection, SqlTransaction transakcja, DDane DokNag, long usr_id, ref short blad, ref string info)
+        public static void pEwdPrz_NrUp(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane DokNag, long usr_id, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -255,7 +255,7 @@ namespace SytaVo.SQL.Ewd
         /// Returns the rows the procedure selects for the given id and period. How the procedure
         /// treats either filter is decided on the server.
         /// </summary>
-        public static DataTable pEwdPrz_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long ewdprz_id, long okres_id)
+        public static DataTable pEwdPrz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long ewdprz_id, long okres_id)
         {
             DataTable dt = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -281,7 +281,7 @@ namespace SytaVo.SQL.Ewd
         /// <summary>
         /// Yearly totals, filtered by the year number alone.
         /// </summary>
-        public static DataTable pEwdPrz_lst_sum(SoftinSQLConnection connection, SqlTransaction transakcja, int rok)
+        public static DataTable pEwdPrz_lst_sum(RalberiaSQLConnection connection, SqlTransaction transakcja, int rok)
         {
             DataTable dt = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -300,7 +300,7 @@ namespace SytaVo.SQL.Ewd
             return dt;
         }
 
-        public static DataTable rEwdPrz(SoftinSQLConnection connection, SqlTransaction transakcja, long okres_id, int kolumny)
+        public static DataTable rEwdPrz(RalberiaSQLConnection connection, SqlTransaction transakcja, long okres_id, int kolumny)
         {
             DataTable dt = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -320,7 +320,7 @@ namespace SytaVo.SQL.Ewd
             return dt;
         }
 
-        public static DataTable rEwdPrz_rok(SoftinSQLConnection connection, SqlTransaction transakcja, int rok, int kolumny)
+        public static DataTable rEwdPrz_rok(RalberiaSQLConnection connection, SqlTransaction transakcja, int rok, int kolumny)
         {
             DataTable dt = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -345,7 +345,7 @@ namespace SytaVo.SQL.Ewd
         /// result set. Each result set becomes its own table, in the order the procedure returns
         /// them.
         /// </summary>
-        public static DataSet rEwdPrz_pod(SoftinSQLConnection connection, SqlTransaction transakcja, long podatek_id, int kolumny)
+        public static DataSet rEwdPrz_pod(RalberiaSQLConnection connection, SqlTransaction transakcja, long podatek_id, int kolumny)
         {
             DataSet ds = new DataSet();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -368,7 +368,7 @@ namespace SytaVo.SQL.Ewd
         /// <summary>
         /// czy_poz defaults to false, so callers that omit it always send false, never DBNull.
         /// </summary>
-        public static DataTable rEwdPrz_prm(SoftinSQLConnection connection, SqlTransaction transakcja, long okres_id, int rok, bool czy_poz = false)
+        public static DataTable rEwdPrz_prm(RalberiaSQLConnection connection, SqlTransaction transakcja, long okres_id, int rok, bool czy_poz = false)
         {
             DataTable dt = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -479,7 +479,7 @@ namespace SytaVo.SQL.Ewd
         /// <summary>
         /// Calculates or recalculates the tax for one period under the given tax record.
         /// </summary>
-        public static void pEwdPrzPod(SoftinSQLConnection connection, SqlTransaction transakcja, long podatek_id, long okres_id, ref short blad, ref string info)
+        public static void pEwdPrzPod(RalberiaSQLConnection connection, SqlTransaction transakcja, long podatek_id, long okres_id, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -500,7 +500,7 @@ namespace SytaVo.SQL.Ewd
             }
         }
 
-        public static void pEwdPrzPod_del(SoftinSQLConnection connection, SqlTransaction transakcja, long podatek_id, string usr_del, ref short blad, ref string info)
+        public static void pEwdPrzPod_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long podatek_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -526,7 +526,7 @@ namespace SytaVo.SQL.Ewd
         /// to 300 seconds, up from the ADO.NET default of 30, because the close can run long. The
         /// whole call stays inside the caller's transaction.
         /// </summary>
-        public static void pEwdPrzPod_close(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pEwdPrzPod_close(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -560,7 +560,7 @@ namespace SytaVo.SQL.Ewd
         /// Reverses a close. It takes the same arguments and the same 300-second timeout as the
         /// close, so the two can be called with matching values.
         /// </summary>
-        public static void pEwdPrzPod_close_undo(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pEwdPrzPod_close_undo(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -591,7 +591,7 @@ namespace SytaVo.SQL.Ewd
         /// <summary>
         /// Records a correction amount and its description against one tax record.
         /// </summary>
-        public static void pEwdPrzKorUbz(SoftinSQLConnection connection, SqlTransaction transakcja, long podatek_id, string korekta_ubz_opis, decimal korekta_ubz, string usr_ins, ref short blad, ref string info)
+        public static void pEwdPrzKorUbz(RalberiaSQLConnection connection, SqlTransaction transakcja, long podatek_id, string korekta_ubz_opis, decimal korekta_ubz, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -618,7 +618,7 @@ namespace SytaVo.SQL.Ewd
         /// Lists tax records filtered by taxpayer, tax record and period. The procedure decides how
         /// each filter is interpreted.
         /// </summary>
-        public static DataTable pEwdPrzPod_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long podatnik_id, long podatek_id, long okres_id)
+        public static DataTable pEwdPrzPod_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long podatnik_id, long podatek_id, long okres_id)
         {
             DataTable dt = new DataTable();
 
@@ -652,7 +652,7 @@ namespace SytaVo.SQL.Ewd
         /// Saves one deduction. podatek_odl_id is passed in and then overwritten with the value the
         /// procedure returns, as with the entry id above. The three flags are sent as bit values.
         /// </summary>
-        public static void pEwdPrzPodOdl(SoftinSQLConnection connection, SqlTransaction transakcja, ref long podatek_odl_id, long podatek_id, bool czy_przychod, string opis, decimal kwota, bool czy_odlicz, bool czy_blokada, string usr_ins, ref short blad, ref string info)
+        public static void pEwdPrzPodOdl(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long podatek_odl_id, long podatek_id, bool czy_przychod, string opis, decimal kwota, bool czy_odlicz, bool czy_blokada, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -683,7 +683,7 @@ namespace SytaVo.SQL.Ewd
         /// <summary>
         /// Deletes one deduction by id and records the user name passed in.
         /// </summary>
-        public static void pEwdPrzPodOdl_del(SoftinSQLConnection connection, SqlTransaction transakcja, long podatek_odl_id, string usr_del, ref short blad, ref string info)
+        public static void pEwdPrzPodOdl_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long podatek_odl_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -707,7 +707,7 @@ namespace SytaVo.SQL.Ewd
         /// <summary>
         /// Lists deductions by their own id and by their parent tax record.
         /// </summary>
-        public static DataTable pEwdPrzPodOdl_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long podatek_odl_id, long podatek_id)
+        public static DataTable pEwdPrzPodOdl_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long podatek_odl_id, long podatek_id)
         {
             DataTable dt = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())

@@ -19,7 +19,7 @@ namespace SytaVo.SQL.Ewd
         /// procedure expects for a new one. On return it holds the id chosen by the procedure, and
         /// blad/info carry the procedure's status and message.
         /// </summary>
-        public static void pEwdSpr(SoftinSQLConnection connection, SqlTransaction transakcja, ref long ewdnag_id, long dokspr_id, long rodzaj_id, bool czy_detal, bool czy_fv_paragon, bool czy_fvwdr, string symbol, string ksefnr, string ksefozn, DateTime data_spr, DateTime data_wys, long platnosc_typ_id, DateTime data_pla,  long kasa_id, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, bool czy_vat_zd, bool czy_split_payment, decimal split_netto, decimal split_vat, decimal split_brutto,  DDokEwdSpr dEwdSpr, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pEwdSpr(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long ewdnag_id, long dokspr_id, long rodzaj_id, bool czy_detal, bool czy_fv_paragon, bool czy_fvwdr, string symbol, string ksefnr, string ksefozn, DateTime data_spr, DateTime data_wys, long platnosc_typ_id, DateTime data_pla,  long kasa_id, long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres, string kontrahent_nip, string kontrahent_pesel, bool czy_vat_zd, bool czy_split_payment, decimal split_netto, decimal split_vat, decimal split_brutto,  DDokEwdSpr dEwdSpr, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand spr = connection.CreateCommand())
             {
@@ -99,7 +99,7 @@ namespace SytaVo.SQL.Ewd
             }
         }
 
-        public static void pEwdSpr_okres_vat(SoftinSQLConnection connection, SqlTransaction transakcja, DDane DokNag, long okres_id, string usr_ins, ref short blad, ref string info)
+        public static void pEwdSpr_okres_vat(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane DokNag, long okres_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand spr = connection.CreateCommand())
             {
@@ -133,7 +133,7 @@ namespace SytaVo.SQL.Ewd
         /// Deletes the register entry ewdnag_id. symbol and tryb are passed through unchanged to
         /// the procedure, which decides what they control.
         /// </summary>
-        public static void pEwdSpr_del(SoftinSQLConnection connection, SqlTransaction transakcja, long ewdnag_id, string symbol, short tryb, long usr_id, string usr_del, ref short blad, ref string info)
+        public static void pEwdSpr_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long ewdnag_id, string symbol, short tryb, long usr_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand spr = connection.CreateCommand())
             {
@@ -165,7 +165,7 @@ namespace SytaVo.SQL.Ewd
         /// instead of the 30-second default, and the timeout counts against the caller's open
         /// transaction.
         /// </summary>
-        public static void pEwdSpr_ksi(SoftinSQLConnection connection, SqlTransaction transakcja, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pEwdSpr_ksi(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand spr = connection.CreateCommand())
             {
@@ -196,7 +196,7 @@ namespace SytaVo.SQL.Ewd
                 info = (string)spr.Parameters["@info"].Value;
             }
         }
-        public static void pEwdSpr_ksi_undo(SoftinSQLConnection connection, SqlTransaction transakcja, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pEwdSpr_ksi_undo(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand spr = connection.CreateCommand())
             {
@@ -232,7 +232,7 @@ namespace SytaVo.SQL.Ewd
         /// without a value is sent as SQL NULL; whether the procedure reads NULL as "leave
         /// unchanged" is decided in the procedure.
         /// </summary>
-        public static void pEwdSprAtrJPK(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dEwdSpr, bool? czy_vat_marza, long? gtu, long? odp, long? ods, bool? czy_split_payment, string usr_ins, ref short blad, ref string info)
+        public static void pEwdSprAtrJPK(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dEwdSpr, bool? czy_vat_marza, long? gtu, long? odp, long? ods, bool? czy_split_payment, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand spr = connection.CreateCommand())
             {
@@ -309,7 +309,7 @@ namespace SytaVo.SQL.Ewd
         /// counterparts are passed as separate values. Parameters are bound by name, so the order
         /// in which they are added does not matter.
         /// </summary>
-        public static void pEwdSprAtrRej(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dEwdSpr, long typ_id, long typ_rej_id, long typ_ksi_id,  long typ_vat_id, long platnosc_typ_id, long typ_id_po, long typ_rej_id_po, long typ_ksi_id_po, long typ_vat_id_po, long platnosc_typ_id_po, string usr_ins, ref short blad, ref string info)
+        public static void pEwdSprAtrRej(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dEwdSpr, long typ_id, long typ_rej_id, long typ_ksi_id,  long typ_vat_id, long platnosc_typ_id, long typ_id_po, long typ_rej_id_po, long typ_ksi_id_po, long typ_vat_id_po, long platnosc_typ_id_po, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand spr = connection.CreateCommand())
             {
@@ -354,7 +354,7 @@ namespace SytaVo.SQL.Ewd
         /// command. Nullable filters without a value go as SQL NULL, while gtu, odp and ods are
         /// always sent as numbers.
         /// </summary>
-        public static DataTable pEwdSpr_lst(SoftinSQLConnection connection, long ewdnag_id, long okres_id, DateTime? data_ewd_od, DateTime? data_ewd_do, DateTime? data_spr_od, DateTime? data_spr_do, DateTime? data_wys_od, DateTime? data_wys_do, long typ_rej_id, long typ_vat_id, long opis_id, long typ_id, long typ_ksi_id, bool? czy_dokwew, bool czy_waluta, bool? czy_detal, bool? czy_fv_paragon, bool? czy_fvwdr, bool? czy_vat, bool? czy_vat_ue, bool? czy_jpk, bool? czy_vat_marza, long gtu, long odp, long ods, bool? czy_ksefnr, bool? czy_ksefozn)
+        public static DataTable pEwdSpr_lst(RalberiaSQLConnection connection, long ewdnag_id, long okres_id, DateTime? data_ewd_od, DateTime? data_ewd_do, DateTime? data_spr_od, DateTime? data_spr_do, DateTime? data_wys_od, DateTime? data_wys_do, long typ_rej_id, long typ_vat_id, long opis_id, long typ_id, long typ_ksi_id, bool? czy_dokwew, bool czy_waluta, bool? czy_detal, bool? czy_fv_paragon, bool? czy_fvwdr, bool? czy_vat, bool? czy_vat_ue, bool? czy_jpk, bool? czy_vat_marza, long gtu, long odp, long ods, bool? czy_ksefnr, bool? czy_ksefozn)
         {
             DataTable dt = new DataTable();
             using (SqlCommand com = connection.CreateCommand())
@@ -518,7 +518,7 @@ namespace SytaVo.SQL.Ewd
         /// <summary>
         /// Returns the positions of one register entry ewdnag_id, outside any transaction.
         /// </summary>
-        public static DataTable pEwdSpr_lst_poz(SoftinSQLConnection connection, long ewdnag_id)
+        public static DataTable pEwdSpr_lst_poz(RalberiaSQLConnection connection, long ewdnag_id)
         {
             DataTable dt = new DataTable();
             using (SqlCommand com = connection.CreateCommand())
@@ -538,7 +538,7 @@ namespace SytaVo.SQL.Ewd
         /// and the position table dEwdPoz are sent only when they have rows; otherwise the
         /// procedure defaults apply.
         /// </summary>
-        public static DataTable pEwdSpr_lst_poz_sum(SoftinSQLConnection connection, long okres_id, DateTime? data_ewd_od, DateTime? data_ewd_do, long typ_rej_id, long typ_vat_id, long opis_id, long typ_id, long typ_ksi_id, bool? czy_dokwew, bool czy_waluta, bool? czy_detal, bool? czy_fv_paragon, bool? czy_fvwdr, bool? czy_vat, bool? czy_vat_ue, bool? czy_jpk, bool? czy_vat_marza, long gtu, long odp, long ods, DDane dEwdNag, DDokEwdSpr dEwdPoz)
+        public static DataTable pEwdSpr_lst_poz_sum(RalberiaSQLConnection connection, long okres_id, DateTime? data_ewd_od, DateTime? data_ewd_do, long typ_rej_id, long typ_vat_id, long opis_id, long typ_id, long typ_ksi_id, bool? czy_dokwew, bool czy_waluta, bool? czy_detal, bool? czy_fv_paragon, bool? czy_fvwdr, bool? czy_vat, bool? czy_vat_ue, bool? czy_jpk, bool? czy_vat_marza, long gtu, long odp, long ods, DDane dEwdNag, DDokEwdSpr dEwdPoz)
         {
             DataTable dt = new DataTable();
             using (SqlCommand com = connection.CreateCommand())
@@ -661,7 +661,7 @@ namespace SytaVo.SQL.Ewd
         /// Returns printable register report data. Here gtu, odp and ods are nullable and go as SQL
         /// NULL when they have no value. czy_jpk_atr is always sent.
         /// </summary>
-        public static DataTable rEwdSpr(SoftinSQLConnection connection, long okres_id, DateTime? data_ewd_od, DateTime? data_ewd_do, long typ_rej_id, long typ_vat_id, long opis_id, long typ_id, long typ_ksi_id, bool? czy_dokwew, bool? czy_detal, bool? czy_fv_paragon, bool? czy_fvwdr, bool? czy_vat, bool? czy_vat_ue, bool? czy_jpk, bool? czy_vat_marza, long? gtu, long? odp, long? ods, bool czy_jpk_atr, DDane dEwdNag)
+        public static DataTable rEwdSpr(RalberiaSQLConnection connection, long okres_id, DateTime? data_ewd_od, DateTime? data_ewd_do, long typ_rej_id, long typ_vat_id, long opis_id, long typ_id, long typ_ksi_id, bool? czy_dokwew, bool? czy_detal, bool? czy_fv_paragon, bool? czy_fvwdr, bool? czy_vat, bool? czy_vat_ue, bool? czy_jpk, bool? czy_vat_marza, long? gtu, long? odp, long? ods, bool czy_jpk_atr, DDane dEwdNag)
         {
             DataTable dt = new DataTable();
             using (SqlCommand com = connection.CreateCommand())
@@ -799,7 +799,7 @@ namespace SytaVo.SQL.Ewd
         /// transaction. The caller owns the DataSet. Rows are added to any existing "dane" table,
         /// so calling twice without clearing duplicates rows unless that table has a primary key.
         /// </summary>
-        public static void rEwdSprDok(SoftinSQLConnection connection, SqlTransaction transakcja, long ewdnag_id, DataSet ds)
+        public static void rEwdSprDok(RalberiaSQLConnection connection, SqlTransaction transakcja, long ewdnag_id, DataSet ds)
         {
             using (SqlCommand com = connection.CreateCommand())
             {

@@ -431,7 +431,7 @@ namespace SytaVo.SQL.Ewd
 		#region ----- procedury składowane -----------
 
 		public static void pEwdZak(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			ref long ewdnag_id,
 			long dokzak_id,
@@ -539,7 +539,7 @@ namespace SytaVo.SQL.Ewd
 		/// outputs are filled.
 		/// </summary>
 		public static void pEwdZak_del(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			long ewdnag_id,
 			string symbol,
@@ -575,7 +575,7 @@ namespace SytaVo.SQL.Ewd
 		}
 
 		public static DataTable pEwdZakSplit(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			DDokEwdZak dEwdZak,
 			ref short blad,
@@ -610,7 +610,7 @@ namespace SytaVo.SQL.Ewd
 		}
 
 		public static void pEwdZak_ksi(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			DDane DokNag,
 			long usr_id,
@@ -652,7 +652,7 @@ namespace SytaVo.SQL.Ewd
 		/// 300-second timeout and the same rules for the table parameter.
 		/// </summary>
 		public static void pEwdZak_ksi_undo(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			DDane DokNag,
 			long usr_id,
@@ -692,7 +692,7 @@ namespace SytaVo.SQL.Ewd
 		/// command timeout.
 		/// </summary>
 		public static void pEwdZak_okres_vat(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			DDane DokNag,
 			long okres_id,
@@ -731,7 +731,7 @@ namespace SytaVo.SQL.Ewd
 		/// it has no value, so the procedure can tell "not given" apart from false.
 		/// </summary>
 		public static void pEwdZakAtrJPK(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			DDane dEwdZak,
 			System.Nullable<bool> czy_vat_marza,
@@ -797,7 +797,7 @@ namespace SytaVo.SQL.Ewd
 		/// procedure, while nullable filters are sent as NULL when they have no value.
 		/// </summary>
 		public static DataTable pEwdZak_lst(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			long ewdnag_id,
 			long ewdzak_id,
 			long okres_id,
@@ -915,7 +915,7 @@ namespace SytaVo.SQL.Ewd
 		/// transaction.
 		/// </summary>
 		public static DataTable pEwdZak_lst_poz(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			long ewdnag_id,
 			long ewdzak_id
 		)
@@ -939,7 +939,7 @@ namespace SytaVo.SQL.Ewd
 		/// result to given headers or lines and are left out when null or empty.
 		/// </summary>
 		public static DataTable pEwdZak_lst_poz_sum(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			long okres_id,
 			System.Nullable<DateTime> data_ewd_od,
 			System.Nullable<DateTime> data_ewd_do,
@@ -1042,7 +1042,7 @@ namespace SytaVo.SQL.Ewd
 		/// it has no value.
 		/// </summary>
 		public static DataTable rEwdZak(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			long okres_id,
 			System.Nullable<DateTime> data_ewd_od,
@@ -1137,7 +1137,7 @@ namespace SytaVo.SQL.Ewd
 		/// mapping.
 		/// </summary>
 		public static void rEwdZakDok(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			long ewdnag_id,
 			DataSet ds

@@ -17,7 +17,7 @@ namespace SytaVo.SQL.Finanse
         /// finskorobi_id goes both in and out; the procedure's returned id replaces the caller's
         /// value.
         /// </summary>
-        public static void pFinDekretObiSkor(SoftinSQLConnection connection, SqlTransaction transakcja, ref long finskorobi_id, 
+        public static void pFinDekretObiSkor(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long finskorobi_id, 
             long obiekt_id, long dane_id,long plan_id,long skor_id,long skor_poz_id, string usr_ins, ref Int16 blad, ref string info)
         {
             using (SqlCommand com = connection.CreateCommand())
@@ -57,7 +57,7 @@ namespace SytaVo.SQL.Finanse
         /// Deletes one link by id; the outcome comes back in blad and info rather than as an
         /// exception.
         /// </summary>
-        public static void pFinDekretObiSkor_del(SoftinSQLConnection connection, SqlTransaction transakcja, long finskorobi_id , ref Int16 blad, ref string info)
+        public static void pFinDekretObiSkor_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long finskorobi_id , ref Int16 blad, ref string info)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -87,7 +87,7 @@ namespace SytaVo.SQL.Finanse
         /// <summary>
         /// Gets the links for an object and a document header in one DataTable.
         /// </summary>
-        public static DataTable pFinDekretObiSkor_get(SoftinSQLConnection connection, SqlTransaction transakcja, long obiekt_id,long doknag_id)
+        public static DataTable pFinDekretObiSkor_get(RalberiaSQLConnection connection, SqlTransaction transakcja, long obiekt_id,long doknag_id)
         {
             DataTable dt = new DataTable();
 
@@ -112,7 +112,7 @@ namespace SytaVo.SQL.Finanse
         /// Lists links filtered by link id, object and data id; the meaning of zero values is left
         /// to the procedure.
         /// </summary>
-        public static DataTable pFinDekretObiSkor_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long finskorobi_id,
+        public static DataTable pFinDekretObiSkor_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long finskorobi_id,
             long obiekt_id,long dane_id)
         {
             DataTable dt = new DataTable();
@@ -138,7 +138,7 @@ namespace SytaVo.SQL.Finanse
         /// <summary>
         /// Returns the positions of index skor_id.
         /// </summary>
-        public static DataTable pFinDekretObiSkor_poz(SoftinSQLConnection connection, SqlTransaction transakcja,long skor_id)
+        public static DataTable pFinDekretObiSkor_poz(RalberiaSQLConnection connection, SqlTransaction transakcja,long skor_id)
         {
             DataTable dt = new DataTable();
 

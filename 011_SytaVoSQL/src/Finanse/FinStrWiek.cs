@@ -16,7 +16,7 @@ namespace SytaVo.SQL.Finanse
         /// Calls pFinStrWiek to save one ageing bracket from dni_od to dni_do days. finwiek_id is
         /// sent in and read back, so the id the procedure returns replaces the caller's value.
         /// </summary>
-        public static void pFinStrWiek(SoftinSQLConnection connection, SqlTransaction transakcja, ref long finwiek_id, string nazwa, Int16 dni_od, Int16 dni_do, string usr_ins, ref Int16 blad, ref string info)
+        public static void pFinStrWiek(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long finwiek_id, string nazwa, Int16 dni_od, Int16 dni_do, string usr_ins, ref Int16 blad, ref string info)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -58,7 +58,7 @@ namespace SytaVo.SQL.Finanse
         /// Returns the rows pFinStrWiek_lst gives for the id; how the id is interpreted is left to
         /// the procedure.
         /// </summary>
-        public static DataTable pFinStrWiek_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long finwiek_id)
+        public static DataTable pFinStrWiek_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long finwiek_id)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -80,7 +80,7 @@ namespace SytaVo.SQL.Finanse
         /// Deletes a bracket and reports the outcome through blad and info; nothing is thrown for a
         /// business refusal, so callers must check blad.
         /// </summary>
-        public static void pFinStrWiek_del(SoftinSQLConnection connection, SqlTransaction transakcja, long finwiek_id, string nazwa, string usr_del, ref Int16 blad, ref string info)
+        public static void pFinStrWiek_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long finwiek_id, string nazwa, string usr_del, ref Int16 blad, ref string info)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -113,7 +113,7 @@ namespace SytaVo.SQL.Finanse
         /// Adds the result of rFinStrWiekAll for the given date to the caller's DataSet under the
         /// table name WiekAll.
         /// </summary>
-        public static void rFinStrWiekAll(SoftinSQLConnection connection, SqlTransaction transakcja, DateTime data,DataSet ds )
+        public static void rFinStrWiekAll(RalberiaSQLConnection connection, SqlTransaction transakcja, DateTime data,DataSet ds )
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -144,7 +144,7 @@ namespace SytaVo.SQL.Finanse
         /// <param name="data"></param>
         /// <param name="dKontrahent"></param>
         /// <returns></returns>
-        public static DataTable rFinStrWiek( SoftinSQLConnection connection, SqlTransaction transakcja, 
+        public static DataTable rFinStrWiek( RalberiaSQLConnection connection, SqlTransaction transakcja, 
             bool czy_naleznosc, string konta, DateTime data, DDane dKontrahent )
         {
             DataTable dt = new DataTable();

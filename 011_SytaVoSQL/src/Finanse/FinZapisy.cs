@@ -34,7 +34,7 @@ namespace SytaVo.SQL.Finanse
         /// <param name="kwota_od"></param>
         /// <param name="kwota_do"></param>
         /// <returns></returns>
-        public static DataTable pFinZapisy_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long plan_id,
+        public static DataTable pFinZapisy_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long plan_id,
                     DateTime? data_ksi_od, DateTime? data_ksi_do, DateTime? data_dok_od, DateTime? data_dok_do, DateTime? data_ope_od, DateTime? data_ope_do, 
                     string konto_od, string konto_do, bool czy_konto_wn, bool czy_konto_ma, bool czy_robocze, bool? czy_pozabilans, decimal kwota_od, decimal kwota_do)
         {
@@ -110,7 +110,7 @@ namespace SytaVo.SQL.Finanse
         /// <param name="transakcja"></param>
         /// <param name="dane"></param>
         /// <param name="ds"></param>
-        public static void rFinZapisy(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dane,DataSet ds)
+        public static void rFinZapisy(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane,DataSet ds)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -139,7 +139,7 @@ namespace SytaVo.SQL.Finanse
         /// Account card report: positions passed as an optional table-valued parameter, plus an
         /// account range, added to ds as "kartotekaKont".
         /// </summary>
-        public static void rFinKartotekaKont(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dFinDokPoz, string konto_od, string konto_do, DataSet ds)
+        public static void rFinKartotekaKont(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dFinDokPoz, string konto_od, string konto_do, DataSet ds)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -171,7 +171,7 @@ namespace SytaVo.SQL.Finanse
         /// <param name="transakcja"></param>
         /// <param name="plan_id"></param>
         /// <param name="ds"></param>
-        public static void rFinPlanSkorZnk(SoftinSQLConnection connection, SqlTransaction transakcja, long plan_id,DataSet ds)
+        public static void rFinPlanSkorZnk(RalberiaSQLConnection connection, SqlTransaction transakcja, long plan_id,DataSet ds)
         {
             using (SqlCommand com = connection.CreateCommand())
             {

@@ -14,7 +14,7 @@ namespace SytaVo.SQL.NFirma
         /// back through blad and info. SQL errors raised by the procedure surface as SqlException
         /// rather than through blad.
         /// </summary>
-        public static void pFirmaMpk(ZenriBex.SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, ref long mpk_id, long mpk_id_tmp, bool czy_podrzedny, string symbol, string nazwa, string konto, bool czy_aktywny, bool czy_sprzedaz, bool czy_zakupy, bool czy_personel, bool czy_majatek, ref short blad, ref string info)
+        public static void pFirmaMpk(ZenriBex.RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, ref long mpk_id, long mpk_id_tmp, bool czy_podrzedny, string symbol, string nazwa, string konto, bool czy_aktywny, bool czy_sprzedaz, bool czy_zakupy, bool czy_personel, bool czy_majatek, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -64,7 +64,7 @@ namespace SytaVo.SQL.NFirma
         /// procedure alongside the key and symbol. The result comes back only through blad and
         /// info.
         /// </summary>
-        public static void pFirmaMpk_del(ZenriBex.SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long mpk_id, string symbol, long usr_id, string usr_del, ref short blad, ref string info)
+        public static void pFirmaMpk_del(ZenriBex.RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long mpk_id, string symbol, long usr_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -95,7 +95,7 @@ namespace SytaVo.SQL.NFirma
         /// are whatever the procedure selects. Fill opens and closes the connection only if it was
         /// not already open.
         /// </summary>
-        public static System.Data.DataTable pFirmaMpk_lst(ZenriBex.SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long mpk_id)
+        public static System.Data.DataTable pFirmaMpk_lst(ZenriBex.RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long mpk_id)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -120,7 +120,7 @@ public class FirmaBankOpe
     /// Saves a bank operation for a bank through pFirmaBankOpe. As with the other savers, success
     /// or failure is read from blad and info after the reader is closed.
     /// </summary>
-    public static void pFirmaBankOpe(ZenriBex.SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long operacja_id, long bank_id, string symbol, ref short blad, ref string info)
+    public static void pFirmaBankOpe(ZenriBex.RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long operacja_id, long bank_id, string symbol, ref short blad, ref string info)
     {
         using (SqlCommand cmd = connection.CreateCommand())
         {
@@ -147,7 +147,7 @@ public class FirmaBankOpe
     /// Lists the operations of one bank. The returned table is always a new instance, empty when
     /// the procedure yields no rows.
     /// </summary>
-    public static System.Data.DataTable pFirmaBankOpe_lst(ZenriBex.SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long bank_id)
+    public static System.Data.DataTable pFirmaBankOpe_lst(ZenriBex.RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long bank_id)
     {
         System.Data.DataTable dt = new System.Data.DataTable();
         using (SqlCommand cmd = connection.CreateCommand())
@@ -397,7 +397,7 @@ public class Firma
     /// birth date, logo, bank accounts and flags, have no matching property on Firma, so they are
     /// write-only from this class's point of view.
     /// </summary>
-    public static void pFirma(ZenriBex.SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long firma_id, bool czy_osfiz, bool czy_zpchr, string symbol, string nazwa, string nazwisko, string imie, DateTime? data_ur, string kraj, string wojewodztwo, string powiat, string gmina, string ulica, string nrdom, string nrlokal, string miejscowosc, string kodpoczt, string poczta, string nip, string pesel, string regon, string ekd, string bdo, string dokument_typ, string dokument, long uskarbowy_id, string info1, string info2, string info3, string konto, byte[] logo, string krs, string konbanzus, string konbanvat, string konbanpit, string konbancit, long esprawozdanie, bool czy_zw_vat_podmiot, int status_pod, bool czy_met_kas, string nazwa_pelna, ref short blad, ref string info)
+    public static void pFirma(ZenriBex.RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long firma_id, bool czy_osfiz, bool czy_zpchr, string symbol, string nazwa, string nazwisko, string imie, DateTime? data_ur, string kraj, string wojewodztwo, string powiat, string gmina, string ulica, string nrdom, string nrlokal, string miejscowosc, string kodpoczt, string poczta, string nip, string pesel, string regon, string ekd, string bdo, string dokument_typ, string dokument, long uskarbowy_id, string info1, string info2, string info3, string konto, byte[] logo, string krs, string konbanzus, string konbanvat, string konbanpit, string konbancit, long esprawozdanie, bool czy_zw_vat_podmiot, int status_pod, bool czy_met_kas, string nazwa_pelna, ref short blad, ref string info)
     {
         using (SqlCommand cmd = connection.CreateCommand())
         {
@@ -471,7 +471,7 @@ public class Firma
         }
     }
 
-    public static DataTable Load(SoftinSQLConnection connection)
+    public static DataTable Load(RalberiaSQLConnection connection)
     {
         DataTable dt = new DataTable();
         using (SqlCommand cmd = connection.CreateCommand())
@@ -489,7 +489,7 @@ public class Firma
         return dt;
     }
 
-    public static Firma Get(SoftinSQLConnection connection)
+    public static Firma Get(RalberiaSQLConnection connection)
     {
         // Precondition: dbo.Firma must hold at least one row. On an empty table Parse returns an
         // empty list and indexing [0] throws ArgumentOutOfRangeException. When there are several
@@ -692,7 +692,7 @@ public class Firma
 
 public class FirmaPodatnik
 {
-    public static void pFirmaPodatnik(ZenriBex.SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long podatnik_id, string nazwa, string nip, string pesel, decimal procent)
+    public static void pFirmaPodatnik(ZenriBex.RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long podatnik_id, string nazwa, string nip, string pesel, decimal procent)
     {
         using (SqlCommand cmd = connection.CreateCommand())
         {
@@ -717,7 +717,7 @@ public class FirmaPodatnik
     /// Deletes a taxpayer share. Unlike the save, it reports its outcome through blad and info, and
     /// both must be set by the procedure for the casts to succeed.
     /// </summary>
-    public static void pFirmaPodatnik_del(ZenriBex.SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long podatnik_id, ref short blad, ref string info)
+    public static void pFirmaPodatnik_del(ZenriBex.RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long podatnik_id, ref short blad, ref string info)
     {
         using (SqlCommand cmd = connection.CreateCommand())
         {
@@ -742,7 +742,7 @@ public class FirmaPodatnik
     /// Lists taxpayer shares for the given id, inside the caller's transaction. The result table is
     /// new on every call.
     /// </summary>
-    public static System.Data.DataTable pFirmaPodatnik_lst(ZenriBex.SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long podatnik_id)
+    public static System.Data.DataTable pFirmaPodatnik_lst(ZenriBex.RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long podatnik_id)
     {
         System.Data.DataTable dt = new System.Data.DataTable();
         using (SqlCommand cmd = connection.CreateCommand())

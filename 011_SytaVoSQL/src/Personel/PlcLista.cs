@@ -79,7 +79,7 @@ namespace SytaVo.SQL.Personel
         /// Fills a DataSet rather than a single table, so every result set the procedure returns is
         /// kept, with tables named Table, Table1 and so on in order.
         /// </summary>
-        public static DataSet pPlcListaWybor(SoftinSQLConnection connection, SqlTransaction transakcja, long lista_id)
+        public static DataSet pPlcListaWybor(RalberiaSQLConnection connection, SqlTransaction transakcja, long lista_id)
         {
             DataSet ds = new DataSet();
             using (SqlCommand command = connection.CreateCommand())

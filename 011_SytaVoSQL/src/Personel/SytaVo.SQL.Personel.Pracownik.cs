@@ -304,7 +304,7 @@ namespace SytaVo.SQL.Personel
         /// for example on insert. Errors are reported through blad and info instead of exceptions,
         /// so callers must check blad.
         /// </summary>
-        public static void pPracownik(SoftinSQLConnection connection, SqlTransaction transakcja, short tryb, ref long pracownik_id,
+        public static void pPracownik(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb, ref long pracownik_id,
             long pracownik_id_nad,
             long kierownik_id, bool czy_pracownik, bool czy_kierowca, bool czy_handlowiec, bool czy_tymczasowy, bool czy_uczen, string uczen_klasa, string uczen_umowa, long grupa_id, long wyplata_id, long komorka_id,
             long grafik_id, string nrakt, int nrewid, string identyfikator, string nazwisko, string imie, string imie2,
@@ -434,7 +434,7 @@ namespace SytaVo.SQL.Personel
         /// Deletes an employee through pPracownik_del. The result is reported only through blad and
         /// info, in the same way as pPracownik.
         /// </summary>
-        public static void pPracownik_del(SoftinSQLConnection connection, SqlTransaction transakcja, long pracownik_id, short tryb,
+        public static void pPracownik_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long pracownik_id, short tryb,
             long usr_id, string usr_del, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
@@ -469,7 +469,7 @@ namespace SytaVo.SQL.Personel
         /// are sent as given, so DateTime.MinValue is passed on unchanged rather than converted to
         /// NULL.
         /// </summary>
-        public static void pPracownikOOP(SoftinSQLConnection connection, SqlTransaction transakcja, long pracownik_id,
+        public static void pPracownikOOP(RalberiaSQLConnection connection, SqlTransaction transakcja, long pracownik_id,
              bool czy_oop, DateTime oop_od, DateTime oop_do, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
@@ -503,7 +503,7 @@ namespace SytaVo.SQL.Personel
         /// Calls f_prc_nrewid with a starting registration number and returns the procedure's
         /// return value.
         /// </summary>
-        public static int f_prc_nrewid(SoftinSQLConnection connection, SqlTransaction transakcja, long nrewid_start)
+        public static int f_prc_nrewid(RalberiaSQLConnection connection, SqlTransaction transakcja, long nrewid_start)
         {
             int result;
             using (SqlCommand cmd = connection.CreateCommand())
@@ -533,7 +533,7 @@ namespace SytaVo.SQL.Personel
         /// Returns the pPracownik_lst result set as a DataTable. Columns follow whatever the
         /// procedure returns; an empty result gives a table with no rows.
         /// </summary>
-        public static DataTable pPracownik_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long pracownik_id, long usr_id, long lista_osob_id)
+        public static DataTable pPracownik_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long pracownik_id, long usr_id, long lista_osob_id)
         {
             DataTable lst = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -554,7 +554,7 @@ namespace SytaVo.SQL.Personel
         /// <summary>
         /// Returns the pPracownik_staz rows for one employee.
         /// </summary>
-        public static DataTable pPracownik_staz(SoftinSQLConnection connection, SqlTransaction transakcja, long pracownik_id)
+        public static DataTable pPracownik_staz(RalberiaSQLConnection connection, SqlTransaction transakcja, long pracownik_id)
         {
             DataTable lst = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -570,7 +570,7 @@ namespace SytaVo.SQL.Personel
             }
             return lst;
         }
-        public static DataTable pPracownik_exp(SoftinSQLConnection connection, SqlTransaction transakcja, DDane dPracownik, long okres_id, long usr_id)
+        public static DataTable pPracownik_exp(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dPracownik, long okres_id, long usr_id)
         {
             DataTable lst = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -597,7 +597,7 @@ namespace SytaVo.SQL.Personel
         /// <summary>
         /// Returns the pPracownikInfo rows for the given user id.
         /// </summary>
-        public static DataTable pPracownikInfo(SoftinSQLConnection connection, SqlTransaction transakcja, long usr_id)
+        public static DataTable pPracownikInfo(RalberiaSQLConnection connection, SqlTransaction transakcja, long usr_id)
         {
             DataTable lst = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -618,7 +618,7 @@ namespace SytaVo.SQL.Personel
         /// Fills a DataSet, so every result set returned by pPracownikWybor becomes its own table
         /// (Table, Table1, …) in the order returned.
         /// </summary>
-        public static DataSet pPracownikWybor(SoftinSQLConnection connection, SqlTransaction transakcja, long pracownik_id,
+        public static DataSet pPracownikWybor(RalberiaSQLConnection connection, SqlTransaction transakcja, long pracownik_id,
             long usr_id, bool czy_kierowca, bool czy_handlowiec, long lista_osob_id)
         {
             DataSet ds = new DataSet();
@@ -644,7 +644,7 @@ namespace SytaVo.SQL.Personel
         /// ExecuteScalar then returns null, which is not long. If several rows match, ExecuteScalar
         /// returns the first column of the first row.
         /// </summary>
-        public static long GetPracownikByNrEwid(SoftinSQLConnection connection, SqlTransaction transakcja, long nrewid)
+        public static long GetPracownikByNrEwid(RalberiaSQLConnection connection, SqlTransaction transakcja, long nrewid)
         {
             using (SqlCommand cmdPrc = connection.CreateCommand())
             {

@@ -567,7 +567,7 @@ namespace SytaVo.SQL.Pojazdy
 		/// the procedure returned. blad and info come back from the procedure as its status code
 		/// and message. They are not checked here, so the caller has to inspect them.
 		/// </summary>
-		public static void pSamPojazd(SoftinSQLConnection connection, SqlTransaction transakcja, ref long pojazd_id, string numer, long marka_id, long pojazd_typ_id, short pojemnosc, bool czy_firma, bool czy_wlasciciel, bool czy_pracownik, long pracownik_id, string dysponent, long kontrahent_id, short limit_miasto, string opis, short rokprod, string nrsilnik, string nrnadwozie, string paliwo, short zbiornik, string umowa_zak, decimal koszty_wsp, string usr_ins, bool frm_karty_drogowe, bool czy_ewid, string numer_prb, string numer_old, DateTime? data_rej, string paliwo_zbd, string olej, short? olej_ilosc, short? olej_norma, long? komorka_id, long? wlasnosc_id, string miejsce, string nrinwent, string mpk, long? koszt_id, decimal? ladownosc, string liczba_osob, int? wagac, int? wagaw, decimal? norma, decimal? normap, decimal? normao, decimal? normau, decimal? normam, decimal? normaj, bool czy_zbdod_ogrz, DateTime? zakup_data, string zakup_opis, DateTime? likwid_data, string likwid_opis, int przebo_sam, int przebo_silnik, DateTime? przebo_silnik_data, DateTime? data_pt, DateTime? data_oc, DateTime? data_ac, DateTime? data_ba, DateTime? data_dt, DateTime? data_lt, DateTime? data_wn, ref short blad, ref string info)
+		public static void pSamPojazd(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long pojazd_id, string numer, long marka_id, long pojazd_typ_id, short pojemnosc, bool czy_firma, bool czy_wlasciciel, bool czy_pracownik, long pracownik_id, string dysponent, long kontrahent_id, short limit_miasto, string opis, short rokprod, string nrsilnik, string nrnadwozie, string paliwo, short zbiornik, string umowa_zak, decimal koszty_wsp, string usr_ins, bool frm_karty_drogowe, bool czy_ewid, string numer_prb, string numer_old, DateTime? data_rej, string paliwo_zbd, string olej, short? olej_ilosc, short? olej_norma, long? komorka_id, long? wlasnosc_id, string miejsce, string nrinwent, string mpk, long? koszt_id, decimal? ladownosc, string liczba_osob, int? wagac, int? wagaw, decimal? norma, decimal? normap, decimal? normao, decimal? normau, decimal? normam, decimal? normaj, bool czy_zbdod_ogrz, DateTime? zakup_data, string zakup_opis, DateTime? likwid_data, string likwid_opis, int przebo_sam, int przebo_silnik, DateTime? przebo_silnik_data, DateTime? data_pt, DateTime? data_oc, DateTime? data_ac, DateTime? data_ba, DateTime? data_dt, DateTime? data_lt, DateTime? data_wn, ref short blad, ref string info)
 		{
 			using (SqlCommand command = connection.CreateCommand())
             {
@@ -713,7 +713,7 @@ namespace SytaVo.SQL.Pojazdy
 		/// default. The result comes back as a DataTable, and an empty result gives a table with
 		/// columns but no rows.
 		/// </summary>
-		public static DataTable pSamPojazd_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long pojazd_id, bool? czy_aktywny, DateTime? zakup_data_od, DateTime? zakup_data_do, DateTime? likwid_data_od, DateTime? likwid_data_do, DateTime? waznosc_od, DateTime? waznosc_do)
+		public static DataTable pSamPojazd_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long pojazd_id, bool? czy_aktywny, DateTime? zakup_data_od, DateTime? zakup_data_do, DateTime? likwid_data_od, DateTime? likwid_data_do, DateTime? waznosc_od, DateTime? waznosc_do)
 		{
 			DataTable dane = new DataTable();
 
@@ -767,7 +767,7 @@ namespace SytaVo.SQL.Pojazdy
 		/// Returns whatever pSamPojazdGetKsi yields, run inside the caller's transaction. No
 		/// parameters are sent.
 		/// </summary>
-		public static DataTable pSamPojazdGetKsi(SoftinSQLConnection connection, SqlTransaction transakcja)
+		public static DataTable pSamPojazdGetKsi(RalberiaSQLConnection connection, SqlTransaction transakcja)
 		{
 			DataTable dane = new DataTable();
 
@@ -789,7 +789,7 @@ namespace SytaVo.SQL.Pojazdy
 		/// Selection list from pSamPojazdWybor. A null czy_przyczepa is sent as DBNull, so the
 		/// filter flag reaches the procedure as NULL rather than being omitted.
 		/// </summary>
-		public static DataTable pSamPojazdWybor(SoftinSQLConnection connection, SqlTransaction transakcja, long pojazd_id, bool? czy_przyczepa)
+		public static DataTable pSamPojazdWybor(RalberiaSQLConnection connection, SqlTransaction transakcja, long pojazd_id, bool? czy_przyczepa)
 		{
 			DataTable dane = new DataTable();
 
@@ -817,7 +817,7 @@ namespace SytaVo.SQL.Pojazdy
 			/// Export data from rSamPojazdListaXLS. dPojazd is passed as a table-valued parameter
 			/// of the server type dbo.dDane.
 			/// </summary>
-			public static DataTable rSamPojazdListaXLS(SoftinSQLConnection connection, SqlTransaction transakcja
+			public static DataTable rSamPojazdListaXLS(RalberiaSQLConnection connection, SqlTransaction transakcja
             , SytaVo.SQL.Typy.DDane dPojazd)
         {
             DataTable dane = new DataTable();

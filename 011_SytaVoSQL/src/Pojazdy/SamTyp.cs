@@ -7,7 +7,7 @@ namespace SytaVo.SQL.Pojazdy
 {
     public class SamTyp
     {
-        public static void pSamPojazdTyp(  SoftinSQLConnection connection, SqlTransaction transakcja
+        public static void pSamPojazdTyp(  RalberiaSQLConnection connection, SqlTransaction transakcja
                                 , Int64 pojazd_typ_id, decimal stawka
                                 , ref Int16 blad
                                 , ref String info)
@@ -48,7 +48,7 @@ namespace SytaVo.SQL.Pojazdy
             }
         }
 
-        public static DataTable pSamPojazdTyp_lst(  SoftinSQLConnection connection, SqlTransaction transakcja
+        public static DataTable pSamPojazdTyp_lst(  RalberiaSQLConnection connection, SqlTransaction transakcja
             , Int64 pojazd_typ_id)
         {
             DataTable tabela = new DataTable();

@@ -87,7 +87,7 @@ namespace SytaVo.SQL.Typy
         /// Wczytuje listę jednostek miary do statycznej listy
         /// </summary>
         /// <param name="connection"></param>
-        public static void Load(SoftinSQLConnection connection)
+        public static void Load(RalberiaSQLConnection connection)
         {
             DataTable dataTable = new DataTable();
 

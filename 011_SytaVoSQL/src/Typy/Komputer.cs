@@ -47,7 +47,7 @@ namespace SytaVo.SQL.Typy
             Drukarka_strkod = drukarka_strkod;
         }
 
-        public static Komputer GetKomputerFromIPNazwa(ZenriBex.SoftinSQLConnection connection, String ip, String nazwa)
+        public static Komputer GetKomputerFromIPNazwa(ZenriBex.RalberiaSQLConnection connection, String ip, String nazwa)
         {
             using (SqlCommand command = connection.CreateCommand())
             {
@@ -86,7 +86,7 @@ namespace SytaVo.SQL.Typy
             return null;
         }
 
-        public static List<Komputer> pKomputer_lst(ZenriBex.SoftinSQLConnection connection, long komputer_id)
+        public static List<Komputer> pKomputer_lst(ZenriBex.RalberiaSQLConnection connection, long komputer_id)
         {
             List<Komputer> lista = new List<Komputer>();
             DataTable table = new DataTable();
@@ -127,7 +127,7 @@ namespace SytaVo.SQL.Typy
             return lista;
         }
 
-        public static void pKomputer(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, ref Int64 komputer_id, String symbol, String nazwa, String adres_ip, String numer, Boolean czy_fisk, String printer_bilet, Int16 printer_bilet_width, Int64 are_czytnik_id, String are_usr, Int64 usrgrp_id, ref Int16 blad, ref String info)
+        public static void pKomputer(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, ref Int64 komputer_id, String symbol, String nazwa, String adres_ip, String numer, Boolean czy_fisk, String printer_bilet, Int16 printer_bilet_width, Int64 are_czytnik_id, String are_usr, Int64 usrgrp_id, ref Int16 blad, ref String info)
         {
             SqlCommand command= connection.CreateCommand();
             command.CommandType = CommandType.StoredProcedure;
@@ -167,7 +167,7 @@ namespace SytaVo.SQL.Typy
         /// Deletes by id within the caller's transaction; the outcome comes back through blad and
         /// info rather than an exception.
         /// </summary>
-        public static void pKomputer_del(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, Int64 komputer_id, ref Int16 blad, ref String info)
+        public static void pKomputer_del(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 komputer_id, ref Int16 blad, ref String info)
         {
             using (SqlCommand command = connection.CreateCommand())
             {

@@ -213,7 +213,7 @@ namespace SytaVo.SQL.Typy
         /// <param name="connection">Połączenie z bazą danych sBiznes</param>
         /// <param name="komputer_id">ID komputera</param>
         /// <returns>Aktywna procedura DF.</returns>
-        public static KomputerDF GetKomputerDF(SoftinSQLConnection connection, Int64 komputer_id)
+        public static KomputerDF GetKomputerDF(RalberiaSQLConnection connection, Int64 komputer_id)
         {
 
 
@@ -286,7 +286,7 @@ ORDER BY blokada, komputer_df_id";
         /// <param name="blokada">Czy blokada relacji</param>
         /// <param name="blad">Error w procedurze składowanej biznesu</param>
         /// <param name="info">Informacja o przebiegu procedury składowanej</param>	
-        public static void pKomputerDF(SoftinSQLConnection connection, SqlTransaction transakcja, ref Int64 komputer_df_id, Int64 komputer_id, short typ_polaczenia, string port, string df_unikat, short df_protokol, bool df_czy_test, bool czy_wdr_nip, bool czy_wdr_fv, bool blokada, ref short blad, ref string info)
+        public static void pKomputerDF(RalberiaSQLConnection connection, SqlTransaction transakcja, ref Int64 komputer_df_id, Int64 komputer_id, short typ_polaczenia, string port, string df_unikat, short df_protokol, bool df_czy_test, bool czy_wdr_nip, bool czy_wdr_fv, bool blokada, ref short blad, ref string info)
         {
             SqlCommand cmd = connection.CreateCommand();
             cmd.CommandType = System.Data.CommandType.StoredProcedure;
@@ -334,7 +334,7 @@ ORDER BY blokada, komputer_df_id";
         /// <param name="komputer_df_id">ID relacji</param>
         /// <param name="blad">Error w procedurze składowanej biznesu</param>
         /// <param name="info">Informacja o przebiegu procedury składowanej</param>	
-        public static void pKomputerDF_del(SoftinSQLConnection connection, SqlTransaction transakcja, Int64 komputer_df_id, ref short blad, ref string info)
+        public static void pKomputerDF_del(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 komputer_df_id, ref short blad, ref string info)
         {
             SqlCommand cmd = connection.CreateCommand();
             cmd.CommandType = System.Data.CommandType.StoredProcedure;
@@ -362,7 +362,7 @@ ORDER BY blokada, komputer_df_id";
         /// <param name="connection">Połączenie z SQLem</param>
         /// <param name="komputer_df_id">Id procedury (puste- 0- wszystkie)</param>
         /// <returns>Lista KomputerDF</returns>	
-        public static List<KomputerDF> pKomputerDF_lst(SoftinSQLConnection connection, Int64 komputer_df_id)
+        public static List<KomputerDF> pKomputerDF_lst(RalberiaSQLConnection connection, Int64 komputer_df_id)
         {
             List<KomputerDF> lstKomputerDF = new List<KomputerDF>();
 
@@ -525,7 +525,7 @@ ORDER BY blokada, komputer_df_id";
         /// <param name="connection">Połączenie z bazą danych sBiznes</param>
         /// <param name="komputer_id">ID komputera</param>
         /// <returns>Lista skojarzeń czytników.</returns>
-        public static List<KomputerCzytnik> GetKomputerDF(SoftinSQLConnection connection, long komputer_id)
+        public static List<KomputerCzytnik> GetKomputerDF(RalberiaSQLConnection connection, long komputer_id)
         {
             List<KomputerCzytnik> lst = new List<KomputerCzytnik>();
 
@@ -580,7 +580,7 @@ ORDER BY blokada, komputer_czytnik_id";
         /// <param name="blokada">Czy blokada relacji</param>
         /// <param name="blad">Error w procedurze składowanej biznesu</param>
         /// <param name="info">Informacja o przebiegu procedury składowanej</param>	
-        public static void pKomputerCzytnik(SoftinSQLConnection connection, SqlTransaction transakcja, ref long komputer_czytnik_id,
+        public static void pKomputerCzytnik(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long komputer_czytnik_id,
             long komputer_id, string port, short typ, bool blokada, ref short blad, ref string info)
         {
             SqlCommand cmd = connection.CreateCommand();
@@ -618,7 +618,7 @@ ORDER BY blokada, komputer_czytnik_id";
         /// <param name="komputer_czytnik_id">ID relacji</param>
         /// <param name="blad">Error w procedurze składowanej biznesu</param>
         /// <param name="info">Informacja o przebiegu procedury składowanej</param>	
-        public static void pKomputerCzytnik_del(SoftinSQLConnection connection, SqlTransaction transakcja, long komputer_czytnik_id, ref short blad, ref string info)
+        public static void pKomputerCzytnik_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long komputer_czytnik_id, ref short blad, ref string info)
         {
             SqlCommand cmd = connection.CreateCommand();
             cmd.CommandType = System.Data.CommandType.StoredProcedure;
@@ -645,7 +645,7 @@ ORDER BY blokada, komputer_czytnik_id";
         /// <param name="connection">Połączenie z SQLem</param>
         /// <param name="komputer_czytnik_id">Id procedury (puste- 0- wszystkie)</param>
         /// <returns>Lista KomputerCzytnik</returns>	
-        public static List<KomputerCzytnik> pKomputerCzytnik_lst(SoftinSQLConnection connection, long komputer_czytnik_id)
+        public static List<KomputerCzytnik> pKomputerCzytnik_lst(RalberiaSQLConnection connection, long komputer_czytnik_id)
         {
             List<KomputerCzytnik> lstKomputerDF = new List<KomputerCzytnik>();
 
@@ -771,7 +771,7 @@ ORDER BY blokada, komputer_czytnik_id";
         /// </summary>
         /// <param name="connection">Połączenie z bazą danych sBiznes</param>
         /// <param name="komputer_id">ID komputera</param>
-        public static List<KomputerWaga> GetKomputerWaga(SoftinSQLConnection connection, long komputer_id)
+        public static List<KomputerWaga> GetKomputerWaga(RalberiaSQLConnection connection, long komputer_id)
         {
             List<KomputerWaga> lst = new List<KomputerWaga>();
 
@@ -823,7 +823,7 @@ ORDER BY blokada, komputer_waga_id";
         /// <param name="blokada">Czy blokada relacji</param>
         /// <param name="blad">Error w procedurze składowanej biznesu</param>
         /// <param name="info">Informacja o przebiegu procedury składowanej</param>	
-        public static void pKomputerWaga(SoftinSQLConnection connection, SqlTransaction transakcja, ref long komputer_waga_id,
+        public static void pKomputerWaga(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long komputer_waga_id,
             long komputer_id, string port, short typ, bool blokada, ref short blad, ref string info)
         {
             SqlCommand cmd = connection.CreateCommand();
@@ -860,7 +860,7 @@ ORDER BY blokada, komputer_waga_id";
         /// <param name="komputer_waga_id">ID relacji</param>
         /// <param name="blad">Error w procedurze składowanej biznesu</param>
         /// <param name="info">Informacja o przebiegu procedury składowanej</param>	
-        public static void pKomputerWaga_del(SoftinSQLConnection connection, SqlTransaction transakcja, long komputer_waga_id,
+        public static void pKomputerWaga_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long komputer_waga_id,
             ref short blad, ref string info)
         {
             SqlCommand cmd = connection.CreateCommand();
@@ -888,7 +888,7 @@ ORDER BY blokada, komputer_waga_id";
         /// <param name="connection">Połączenie z SQLem</param>
         /// <param name="komputer_waga_id">Id procedury (puste- 0- wszystkie)</param>
         /// <returns>Lista KomputerWaga</returns>	
-        public static List<KomputerWaga> pKomputerWaga_lst(SoftinSQLConnection connection, long komputer_waga_id)
+        public static List<KomputerWaga> pKomputerWaga_lst(RalberiaSQLConnection connection, long komputer_waga_id)
         {
             List<KomputerWaga> lstKomputerDF = new List<KomputerWaga>();
 

@@ -35,7 +35,7 @@ namespace SytaVo.SQL.Typy
             Port = port;
         }
 
-        public static void pKomputerTP(SoftinSQLConnection connection, SqlTransaction transakcja, ref Int64 komputer_tp_id, Int64 komputer_id, Boolean blokada, String nazwa, Int32 protokol, String port, ref Int16 blad, ref String info)
+        public static void pKomputerTP(RalberiaSQLConnection connection, SqlTransaction transakcja, ref Int64 komputer_tp_id, Int64 komputer_id, Boolean blokada, String nazwa, Int32 protokol, String port, ref Int16 blad, ref String info)
         {
             SqlCommand command = connection.CreateCommand();
 
@@ -68,7 +68,7 @@ namespace SytaVo.SQL.Typy
 
         }
 
-        public static void pKomputerTP_del(SoftinSQLConnection connection, SqlTransaction transakcja, Int64 komputer_tp_id, ref Int16 blad, ref String info)
+        public static void pKomputerTP_del(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 komputer_tp_id, ref Int16 blad, ref String info)
         {
             SqlCommand command = connection.CreateCommand();
 
@@ -95,7 +95,7 @@ namespace SytaVo.SQL.Typy
         /// Lists terminals for one id into a DataTable for binding. No transaction is set, so if
         /// the connection has an open transaction SqlClient rejects the command.
         /// </summary>
-        public static DataTable pKomputerTP_lst(SoftinSQLConnection connection, Int64 komputer_tp_id)
+        public static DataTable pKomputerTP_lst(RalberiaSQLConnection connection, Int64 komputer_tp_id)
         {
             DataTable table = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -117,7 +117,7 @@ namespace SytaVo.SQL.Typy
          /// schema table carries column names and ordinals, so the same Parse serves both database
          /// and in-memory readers.
          /// </summary>
-         public static List<KomputerTP> pKomputerTP_get(SoftinSQLConnection connection)
+         public static List<KomputerTP> pKomputerTP_get(RalberiaSQLConnection connection)
         {
             DataTable table = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -138,7 +138,7 @@ namespace SytaVo.SQL.Typy
         /// runtime type. A null value here makes AddWithValue fail at execution rather than send
         /// NULL.
         /// </summary>
-        public static void pKomputerTPLog(SoftinSQLConnection connection, SqlTransaction transakcja, ref Int64 komputer_tp_log_id, Int64 naglowek_id, Int64 komputer_tp_id, String okno, String usr, Object dane, Boolean czy_blad, String info)
+        public static void pKomputerTPLog(RalberiaSQLConnection connection, SqlTransaction transakcja, ref Int64 komputer_tp_log_id, Int64 naglowek_id, Int64 komputer_tp_id, String okno, String usr, Object dane, Boolean czy_blad, String info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {

@@ -136,7 +136,7 @@ namespace SytaVo.SQL.User
             Klucz = klucz;
         }
 
-        void getPodpis(SoftinSQLConnection connection)
+        void getPodpis(RalberiaSQLConnection connection)
         {
             using (SqlCommand command = connection.CreateCommand())
             {
@@ -157,7 +157,7 @@ EXECUTE sp_executesql @sql, @params, @usr_id=@usr_id";
             }
         }
 
-        public static void pUsr(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, ref Int64 usr_id, bool aktywny, string symbol,
+        public static void pUsr(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, ref Int64 usr_id, bool aktywny, string symbol,
                                         string nazwa, Int64 usrgrp_id, string haslo, string haslo_kod, string telefon, string email, Int64 pracownik_id, string kalkulator_cen_kolor, string symbol_old, Boolean czy_prawo_all,
                                         Int64 klucz_id, string klucz, DDane dBaza, DDane dPrawo, DDaneDod dKasy, ref Int16 blad, ref String info)
         {
@@ -218,7 +218,7 @@ EXECUTE sp_executesql @sql, @params, @usr_id=@usr_id";
             }
         }
 
-        public static void pUsrHaslo(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, Int64 usr_id, string haslo, string kalkulator_cen_kolor, ref Int16 blad, ref String info)
+        public static void pUsrHaslo(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 usr_id, string haslo, string kalkulator_cen_kolor, ref Int16 blad, ref String info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -244,7 +244,7 @@ EXECUTE sp_executesql @sql, @params, @usr_id=@usr_id";
             }
         }
 
-        public static void pUsr_del(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, Int64 usr_id, String nazwa, String usr_nazwa, ref Int16 blad, ref String info)
+        public static void pUsr_del(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 usr_id, String nazwa, String usr_nazwa, ref Int16 blad, ref String info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -270,7 +270,7 @@ EXECUTE sp_executesql @sql, @params, @usr_id=@usr_id";
             }
         }
 
-        public static void UpdatePodpis(SoftinSQLConnection connection, SqlTransaction transakcja, long usr_id, string podpis)
+        public static void UpdatePodpis(RalberiaSQLConnection connection, SqlTransaction transakcja, long usr_id, string podpis)
         {
             using (SqlCommand sqlCommand = connection.CreateCommand())
             {
@@ -286,7 +286,7 @@ EXECUTE sp_executesql @sql, @params, @usr_id=@usr_id";
             }
         }
 
-        public static DataSet pUsr_lst(SoftinSQLConnection connection, Int64 usr_id_ins)
+        public static DataSet pUsr_lst(RalberiaSQLConnection connection, Int64 usr_id_ins)
         {
             DataSet ds = new DataSet();
             using (SqlCommand sqlCommand = connection.CreateCommand())
@@ -302,7 +302,7 @@ EXECUTE sp_executesql @sql, @params, @usr_id=@usr_id";
             }
         }
 
-        public static DataSet pUsr_lst_edit(SoftinSQLConnection connection, Int64 usr_id_ins, Int64 usr_id)
+        public static DataSet pUsr_lst_edit(RalberiaSQLConnection connection, Int64 usr_id_ins, Int64 usr_id)
         {
             DataSet ds = new DataSet();
             using (SqlCommand sqlCommand = connection.CreateCommand())
@@ -319,7 +319,7 @@ EXECUTE sp_executesql @sql, @params, @usr_id=@usr_id";
             }
         }
 
-        public static DataTable pUsrBaza_lst(SoftinSQLConnection connection, Int64 usr_id, Int64 okres_id)
+        public static DataTable pUsrBaza_lst(RalberiaSQLConnection connection, Int64 usr_id, Int64 okres_id)
 		{
             DataTable dt = new DataTable();
 			using (SqlCommand cmd = connection.CreateCommand())
@@ -336,7 +336,7 @@ EXECUTE sp_executesql @sql, @params, @usr_id=@usr_id";
 			}
         }
 
-        public static DataTable pUsrBazaLogin(SoftinSQLConnection connection, string symbol, string haslo)
+        public static DataTable pUsrBazaLogin(RalberiaSQLConnection connection, string symbol, string haslo)
         {
             DataTable dt = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())
@@ -353,7 +353,7 @@ EXECUTE sp_executesql @sql, @params, @usr_id=@usr_id";
             }
         }
         
-        public static Usr GetUsr(SoftinSQLConnection connection, string login, string haslo, string kod, string klucz, bool czy_terminal)
+        public static Usr GetUsr(RalberiaSQLConnection connection, string login, string haslo, string kod, string klucz, bool czy_terminal)
         {
             Usr usr = null;
 			using (SqlCommand cmd = connection.CreateCommand())
@@ -416,7 +416,7 @@ LEFT JOIN dbo.Kasa k ON u.kasa_id = k.kasa_id
             return usr;
         }
 
-        public static Usr GetUsr(SoftinSQLConnection connection, Int64 usr_id)
+        public static Usr GetUsr(RalberiaSQLConnection connection, Int64 usr_id)
 		{
             Usr usr = null;
 			using (SqlCommand cmd = connection.CreateCommand())
@@ -473,7 +473,7 @@ WHERE u.usr_id = @usr_id";
 			}
         }
 
-        public void ReloadPrawa(SoftinSQLConnection connection)
+        public void ReloadPrawa(RalberiaSQLConnection connection)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {

@@ -9,7 +9,7 @@ namespace SytaVo.SQL.User
 {
 	public class UsrInfo
 	{
-        public static void pUsrInfo(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja, ref Int64 info_id, Int64 info_id_nad, Int64 usr_id_nad, Int64 usr_id_odb, string temat, string tresc,  ref Int16 blad, ref string info)
+        public static void pUsrInfo(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, ref Int64 info_id, Int64 info_id_nad, Int64 usr_id_nad, Int64 usr_id_odb, string temat, string tresc,  ref Int16 blad, ref string info)
         {
             using (SqlCommand sqlCommand = connection.CreateCommand())
             {
@@ -39,7 +39,7 @@ namespace SytaVo.SQL.User
             }
         }
 
-        public static DataTable pUsrInfo_lst(ZenriBex.SoftinSQLConnection connection,
+        public static DataTable pUsrInfo_lst(ZenriBex.RalberiaSQLConnection connection,
                                                     SqlTransaction transakcja,
                                                     long info_id,
                                                     long usr_id)
@@ -62,7 +62,7 @@ namespace SytaVo.SQL.User
             return dt;
         }
 
-        public static DataTable pUsrInfoLista(ZenriBex.SoftinSQLConnection connection,
+        public static DataTable pUsrInfoLista(ZenriBex.RalberiaSQLConnection connection,
                                                     SqlTransaction transakcja,
                                                     long info_id,
                                                     long usr_id,
@@ -99,7 +99,7 @@ namespace SytaVo.SQL.User
             return dt;
         }
 
-        public static DataTable pUsrInfoTree(ZenriBex.SoftinSQLConnection connection,
+        public static DataTable pUsrInfoTree(ZenriBex.RalberiaSQLConnection connection,
                                                 SqlTransaction transakcja,
                                                 long info_id)
         {
@@ -120,7 +120,7 @@ namespace SytaVo.SQL.User
             return dt;
         }
 
-        public static void UsrInfoDoArchiwum(SoftinSQLConnection connection,SqlTransaction transakcja, long info_id, bool czy_get)
+        public static void UsrInfoDoArchiwum(RalberiaSQLConnection connection,SqlTransaction transakcja, long info_id, bool czy_get)
         {
             using (SqlCommand sqlCommand = connection.CreateCommand())
             {
@@ -132,7 +132,7 @@ namespace SytaVo.SQL.User
             }
         }
 
-        public static void UsrInfoCzyNew(SoftinSQLConnection connection, SqlTransaction transakcja, long info_id, bool czy_new)
+        public static void UsrInfoCzyNew(RalberiaSQLConnection connection, SqlTransaction transakcja, long info_id, bool czy_new)
         {
             using (SqlCommand sqlCommand = connection.CreateCommand())
             {

@@ -61,7 +61,7 @@ namespace eu.miroTra
                 versionXmlUrl += "&nip=" + DbNip;
         }
 
-        public List<DatabaseDetails> InitDBs(SoftinSQLConnection conn)
+        public List<DatabaseDetails> InitDBs(RalberiaSQLConnection conn)
         {
             DatabaseDetails[] dbs = DatabaseDetails.Parse(Scripts.ExecuteScript(conn, Scripts.GetDbInfoScript()).Tables[0]);
             foreach (DatabaseDetails db in dbs)

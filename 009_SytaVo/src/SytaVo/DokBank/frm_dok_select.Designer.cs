@@ -21,12 +21,12 @@ namespace SytaVo.DokBank
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.softinPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.softinPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.chb_dokument_all = new SytaVo.Controls.BiznesCheckBox();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.trv_okres = new ZenriBex.SoftinTreeView();
-            this.dtg_lista = new ZenriBex.SoftinGrid();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.trv_okres = new ZenriBex.RalberiaTreeView();
+            this.dtg_lista = new ZenriBex.RalberiaGrid();
             this.dtg_lista_doknag_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_symbol = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_kontrahent = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -250,12 +250,12 @@ namespace SytaVo.DokBank
 
         #endregion
 
-        private ZenriBex.SoftinGrid dtg_lista;
-        private ZenriBex.SoftinPanel softinPanel1;
-        private ZenriBex.SoftinTreeView trv_okres;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
+        private ZenriBex.RalberiaGrid dtg_lista;
+        private ZenriBex.RalberiaPanel softinPanel1;
+        private ZenriBex.RalberiaTreeView trv_okres;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
         private SytaVo.Controls.BiznesCheckBox chb_dokument_all;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_doknag_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_symbol;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_kontrahent;

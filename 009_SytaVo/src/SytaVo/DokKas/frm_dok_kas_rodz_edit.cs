@@ -22,9 +22,9 @@ namespace SytaVo.DokKas
         private System.Windows.Forms.GroupBox groupBox1;
         private SytaVo.Controls.GlassTextBox txt_nazwa;
         private System.Windows.Forms.Label label3;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.GlassTextBox txt_konto;
         private System.Windows.Forms.Label label2;
         private SytaVo.Controls.BiznesCheckBox chb_czy_kp;
@@ -478,9 +478,9 @@ namespace SytaVo.DokKas
             this.chb_czy_bank = new SytaVo.Controls.BiznesCheckBox();
             this.chb_czy_kontrahent = new SytaVo.Controls.BiznesCheckBox();
             this.chb_czy_zaliczka = new SytaVo.Controls.BiznesCheckBox();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.txt_konto_get = new SytaVo.Controls.TextBoxKonto();
@@ -760,7 +760,7 @@ namespace SytaVo.DokKas
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -775,7 +775,7 @@ namespace SytaVo.DokKas
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // groupBox2

@@ -25,17 +25,17 @@ namespace SytaVo.DokMag
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label22 = new System.Windows.Forms.Label();
             this.num_wartosc = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.num_cenaz = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.label4 = new System.Windows.Forms.Label();
-            this.cmb_jm = new ZenriBex.SoftinCombo();
+            this.cmb_jm = new ZenriBex.RalberiaCombo();
             this.label17 = new System.Windows.Forms.Label();
-            this.cmb_towar = new ZenriBex.SoftinCombo();
+            this.cmb_towar = new ZenriBex.RalberiaCombo();
             this.label16 = new System.Windows.Forms.Label();
             this.num_ilosc = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.dtg_lista_zaowyc_poz_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -97,7 +97,7 @@ namespace SytaVo.DokMag
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -112,7 +112,7 @@ namespace SytaVo.DokMag
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // groupBox1
@@ -564,13 +564,13 @@ namespace SytaVo.DokMag
         }
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label label4;
-        private ZenriBex.SoftinCombo cmb_jm;
+        private ZenriBex.RalberiaCombo cmb_jm;
         private System.Windows.Forms.Label label17;
-        private ZenriBex.SoftinCombo cmb_towar;
+        private ZenriBex.RalberiaCombo cmb_towar;
         private System.Windows.Forms.Label label16;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_ilosc;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_zaowyc_poz_id;

@@ -263,7 +263,7 @@ namespace SytaVo.DokMag
                 }
             }
 
-            if (btn_ok.Typ == ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij)
+            if (btn_ok.Typ == ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij)
             {
                 DialogResult = DialogResult.OK;
                 Close();

@@ -29,7 +29,7 @@ namespace SytaVo.DokMag
             this.chb_czy_komplet = new SytaVo.Controls.BiznesCheckBox();
             this.label10 = new System.Windows.Forms.Label();
             this.txt_maska = new ZenriBex.MaskaTextBox();
-            this.cmb_wdr = new ZenriBex.SoftinCombo();
+            this.cmb_wdr = new ZenriBex.RalberiaCombo();
             this.chb_czy_przesuniecie = new SytaVo.Controls.BiznesCheckBox();
             this.txt_symbol = new SytaVo.Controls.GlassTextBox();
             this.label9 = new System.Windows.Forms.Label();
@@ -37,7 +37,7 @@ namespace SytaVo.DokMag
             this.chb_czy_przychod = new SytaVo.Controls.BiznesCheckBox();
             this.chb_aktywny = new SytaVo.Controls.BiznesCheckBox();
             this.label6 = new System.Windows.Forms.Label();
-            this.cmb_rodzaj_pod = new ZenriBex.SoftinCombo();
+            this.cmb_rodzaj_pod = new ZenriBex.RalberiaCombo();
             this.txt_numer_znak = new SytaVo.Controls.GlassTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.num_numer_dl = new SytaVo.Controls.NumericUpDownWithoutLimit();
@@ -47,13 +47,13 @@ namespace SytaVo.DokMag
             this.txt_nazwa = new SytaVo.Controls.GlassTextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_dokwdrobiekt = new ZenriBex.SoftinPanelButton();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_dokwdrobiekt = new ZenriBex.RalberiaPanelButton();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.label11 = new System.Windows.Forms.Label();
-            this.cmb_jpkmag = new ZenriBex.SoftinCombo();
+            this.cmb_jpkmag = new ZenriBex.RalberiaCombo();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_sort)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_numer_dl)).BeginInit();
@@ -439,7 +439,7 @@ namespace SytaVo.DokMag
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -454,7 +454,7 @@ namespace SytaVo.DokMag
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // label11
@@ -520,16 +520,16 @@ namespace SytaVo.DokMag
         private SytaVo.Controls.GlassTextBox txt_nazwa;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.GlassTextBox txt_konto;
         private System.Windows.Forms.Label label2;
         private SytaVo.Controls.BiznesCheckBox chb_czy_zewnetrzny;
         private SytaVo.Controls.BiznesCheckBox chb_czy_przychod;
         private SytaVo.Controls.BiznesCheckBox chb_aktywny;
         private System.Windows.Forms.Label label6;
-        private ZenriBex.SoftinCombo cmb_rodzaj_pod;
+        private ZenriBex.RalberiaCombo cmb_rodzaj_pod;
         private SytaVo.Controls.GlassTextBox txt_numer_znak;
         private System.Windows.Forms.Label label5;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_numer_dl;
@@ -539,18 +539,18 @@ namespace SytaVo.DokMag
         private System.Windows.Forms.Label label9;
         private ZenriBex.MaskaTextBox txt_maska;
         private System.Windows.Forms.Label label10;
-        private ZenriBex.SoftinCombo cmb_wdr;
+        private ZenriBex.RalberiaCombo cmb_wdr;
         private SytaVo.Controls.BiznesCheckBox chb_czy_bo;
         private SytaVo.Controls.BiznesCheckBox chb_czy_inwent;
         private SytaVo.Controls.BiznesCheckBox chb_czy_komplet;
         private System.Windows.Forms.NumericUpDown num_sort;
         private System.Windows.Forms.Label label7;
-        private ZenriBex.SoftinPanelButton btn_dokwdrobiekt;
+        private ZenriBex.RalberiaPanelButton btn_dokwdrobiekt;
         private SytaVo.Controls.BiznesCheckBox chb_czy_korekta;
         private System.Windows.Forms.ToolTip toolTip1;
         private ZenriBex.MaskaTextBox txt_maska_kor;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label11;
-        private ZenriBex.SoftinCombo cmb_jpkmag;
+        private ZenriBex.RalberiaCombo cmb_jpkmag;
     }
 }

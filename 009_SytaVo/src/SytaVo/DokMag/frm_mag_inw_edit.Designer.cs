@@ -76,7 +76,7 @@ namespace SytaVo.DokMag {
         #region OnPropertyChanged()
         protected override void OnDataChangedChenged() {
             base.OnDataChangedChenged();
-            btn_ok.Typ = DataChenged ? SoftinPanelButton.PanelButtonType.Zapisz : SoftinPanelButton.PanelButtonType.Zamknij;
+            btn_ok.Typ = DataChenged ? RalberiaPanelButton.PanelButtonType.Zapisz : RalberiaPanelButton.PanelButtonType.Zamknij;
             OnTopMenuItemsChanged();
         }
         #endregion
@@ -216,7 +216,7 @@ namespace SytaVo.DokMag {
         #region btn_ok
         private void btn_ok_Click(object sender, EventArgs e) {
             //jeśli nie wykryto zmiany danych to tylko zamknij
-            if (btn_ok.Typ == SoftinPanelButton.PanelButtonType.Zamknij) {
+            if (btn_ok.Typ == RalberiaPanelButton.PanelButtonType.Zamknij) {
                 DialogResult = DialogResult.OK;
                 Close();
                 return;
@@ -324,23 +324,23 @@ namespace SytaVo.DokMag {
 
         #region InitializeComponent
         private System.ComponentModel.IContainer components = null;
-        private SoftinPanel glassPanel1;
-        private SoftinPanelButton btn_anuluj;
-        private SoftinPanelButton btn_ok;
+        private RalberiaPanel glassPanel1;
+        private RalberiaPanelButton btn_anuluj;
+        private RalberiaPanelButton btn_ok;
         private GroupBox groupBox2;
         private GlassTextBox txt_opis;
         private SytaVo.Controls.DateTimePicker dtp_data;
-        private SoftinCombo cmb_dokmag_rodzaj_pw;
+        private RalberiaCombo cmb_dokmag_rodzaj_pw;
         private Label label2;
         private Label lbl_magazyn;
-        private SoftinCombo cmb_magazyn;
-        private SoftinTreeViewCombo cmb_towar_rodzaj;
+        private RalberiaCombo cmb_magazyn;
+        private RalberiaTreeViewCombo cmb_towar_rodzaj;
         private Label label6;
         private Label lbl_magazyn_pod;
         private labelDokSymbol lbl_symbol;
-        private SoftinCombo cmb_dokmag_rodzaj_rw;
+        private RalberiaCombo cmb_dokmag_rodzaj_rw;
         private Label label1;
-        private SoftinCombo cmb_dokmag_rodzaj_bo;
+        private RalberiaCombo cmb_dokmag_rodzaj_bo;
         private Label label3;
         private GlassTextBox txt_osoba_zlec;
         private Label label4;
@@ -366,23 +366,23 @@ namespace SytaVo.DokMag {
             SytaVo.Controls.AppComboColumn appComboColumn2 = new SytaVo.Controls.AppComboColumn();
             SytaVo.Controls.AppComboColumn appComboColumn3 = new SytaVo.Controls.AppComboColumn();
             VisualColors visualColors12 = new VisualSettings.VisualColors();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.txt_opis = new SytaVo.Controls.GlassTextBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.dtp_data = new SytaVo.Controls.DateTimePicker();
-            this.cmb_dokmag_rodzaj_pw = new ZenriBex.SoftinCombo();
+            this.cmb_dokmag_rodzaj_pw = new ZenriBex.RalberiaCombo();
             this.label2 = new System.Windows.Forms.Label();
             this.lbl_magazyn = new System.Windows.Forms.Label();
-            this.cmb_magazyn = new ZenriBex.SoftinCombo();
-            this.cmb_towar_rodzaj = new ZenriBex.SoftinTreeViewCombo();
+            this.cmb_magazyn = new ZenriBex.RalberiaCombo();
+            this.cmb_towar_rodzaj = new ZenriBex.RalberiaTreeViewCombo();
             this.label6 = new System.Windows.Forms.Label();
             this.lbl_magazyn_pod = new System.Windows.Forms.Label();
             this.lbl_symbol = new SytaVo.Controls.labelDokSymbol();
-            this.cmb_dokmag_rodzaj_rw = new ZenriBex.SoftinCombo();
+            this.cmb_dokmag_rodzaj_rw = new ZenriBex.RalberiaCombo();
             this.label1 = new System.Windows.Forms.Label();
-            this.cmb_dokmag_rodzaj_bo = new ZenriBex.SoftinCombo();
+            this.cmb_dokmag_rodzaj_bo = new ZenriBex.RalberiaCombo();
             this.label3 = new System.Windows.Forms.Label();
             this.txt_osoba_zlec = new SytaVo.Controls.GlassTextBox();
             this.label4 = new System.Windows.Forms.Label();
@@ -426,7 +426,7 @@ namespace SytaVo.DokMag {
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -441,7 +441,7 @@ namespace SytaVo.DokMag {
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // txt_opis

@@ -31,9 +31,9 @@ namespace SytaVo.DokMag
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_mag_inw_poz_edit));
             VisualSettings.VisualColors View_Colors = new VisualSettings.VisualColors();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.pan_cecha = new System.Windows.Forms.Panel();
@@ -49,7 +49,7 @@ namespace SytaVo.DokMag
             this.lbl_cena = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.txt_opis = new SytaVo.Controls.GlassTextBox();
-            this.cmb_towar = new ZenriBex.SoftinCombo();
+            this.cmb_towar = new ZenriBex.RalberiaCombo();
             this.num_ilosc_spis = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.lbl_magazyn = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -84,7 +84,7 @@ namespace SytaVo.DokMag
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -99,7 +99,7 @@ namespace SytaVo.DokMag
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // groupBox1
@@ -388,13 +388,13 @@ namespace SytaVo.DokMag
 
         private System.Windows.Forms.GroupBox groupBox1;
         private GlassTextBox txt_opis;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label lbl_magazyn;
         private NumericUpDownWithoutLimit num_ilosc_spis;
-        private ZenriBex.SoftinCombo cmb_towar;
+        private ZenriBex.RalberiaCombo cmb_towar;
         private System.Windows.Forms.Label label1;
         private NumericUpDownWithoutLimit num_cena;
         private System.Windows.Forms.Label lbl_cena;

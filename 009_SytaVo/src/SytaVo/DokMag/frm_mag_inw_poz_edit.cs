@@ -122,7 +122,7 @@ namespace SytaVo.DokMag
         {
             base.OnDataChangedChenged();
             // The button type doubles as the save-or-close flag that btn_ok_Click reads.
-            btn_ok.Typ = this.DataChenged ? ZenriBex.SoftinPanelButton.PanelButtonType.OK : ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij;
+            btn_ok.Typ = this.DataChenged ? ZenriBex.RalberiaPanelButton.PanelButtonType.OK : ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij;
             OnTopMenuItemsChanged();
         }
 
@@ -322,7 +322,7 @@ namespace SytaVo.DokMag
         {
             // When nothing has changed the button is labelled Zamknij. It then closes with OK and
             // skips the save.
-            if (btn_ok.Typ == ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij)
+            if (btn_ok.Typ == ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij)
             {
                 this.DialogResult = DialogResult.OK;
                 this.Close();

@@ -33,7 +33,7 @@ namespace SytaVo.DokPrz
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_dok_prz_definicje));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.dtg_lista_filtry = new SytaVo.Controls.GridFiltrPanel();
-            this.dtg_lista = new ZenriBex.SoftinGrid();
+            this.dtg_lista = new ZenriBex.RalberiaGrid();
             this.dtg_lista_rodzaj_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_aktywny = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dtg_lista_nazwa = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -247,7 +247,7 @@ namespace SytaVo.DokPrz
 
         #endregion
 
-        private ZenriBex.SoftinGrid dtg_lista;
+        private ZenriBex.RalberiaGrid dtg_lista;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_rodzaj_id;
         private System.Windows.Forms.DataGridViewCheckBoxColumn dtg_lista_aktywny;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_nazwa;

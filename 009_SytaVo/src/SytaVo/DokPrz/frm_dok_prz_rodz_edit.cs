@@ -19,9 +19,9 @@ namespace SytaVo.DokPrz
         GlassTextBox txt_nazwa;
         Label label3;
         Label label1;
-        ZenriBex.SoftinPanel glassPanel1;
-        ZenriBex.SoftinPanelButton btn_anuluj;
-        ZenriBex.SoftinPanelButton btn_ok;
+        ZenriBex.RalberiaPanel glassPanel1;
+        ZenriBex.RalberiaPanelButton btn_anuluj;
+        ZenriBex.RalberiaPanelButton btn_ok;
 
 
         private long _rodzaj_id;
@@ -230,10 +230,10 @@ namespace SytaVo.DokPrz
             this.txt_nazwa = new GlassTextBox();
             this.label3 = new Label();
             this.label1 = new Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
             this.btn_dokwdrobiekt = new WdrDokObiektSelectButton();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             ((ISupportInitialize)(this.num_sort)).BeginInit();
             ((ISupportInitialize)(this.num_numer_dl)).BeginInit();
@@ -403,7 +403,7 @@ namespace SytaVo.DokPrz
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -418,7 +418,7 @@ namespace SytaVo.DokPrz
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new EventHandler(this.btn_ok_Click);
             // 
             // frm_dok_prz_rodz_edit

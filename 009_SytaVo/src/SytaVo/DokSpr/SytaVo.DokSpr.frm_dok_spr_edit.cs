@@ -96,8 +96,8 @@ namespace SytaVo.DokSpr
 
         private void cmb_k_kraj_Format(object sender, ListControlConvertEventArgs e)
         {
-            SoftinCombo combo;
-            if ((combo = sender as SoftinCombo) != null)
+            RalberiaCombo combo;
+            if ((combo = sender as RalberiaCombo) != null)
             {
                 DataRowView listItem;
                 if ((listItem = e.ListItem as DataRowView) != null)
@@ -126,8 +126,8 @@ namespace SytaVo.DokSpr
 
         private void cmb_ksefozn_Format(object sender, ListControlConvertEventArgs e)
         {
-            SoftinCombo combo;
-            if ((combo = sender as SoftinCombo) != null)
+            RalberiaCombo combo;
+            if ((combo = sender as RalberiaCombo) != null)
             {
                 DataRowView listItem;
                 if ((listItem = e.ListItem as DataRowView) != null)

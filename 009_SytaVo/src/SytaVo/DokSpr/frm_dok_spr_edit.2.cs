@@ -436,7 +436,7 @@ namespace SytaVo.DokSpr
             //Jeżeli podgląd ustaw tylko zamknij
             if (Rodzaj == FormListRodzaj.Podglad)
             {
-                btn_ok.Typ = SoftinPanelButton.PanelButtonType.Zamknij;
+                btn_ok.Typ = RalberiaPanelButton.PanelButtonType.Zamknij;
             }
             _czy_gtu_autoCalculate = true;
             _czy_odp_autoCalculate = true;
@@ -523,9 +523,9 @@ namespace SytaVo.DokSpr
         protected override void OnDataChangedChenged()
         {
             base.OnDataChangedChenged();
-            btn_ok.Typ = DataChenged ? SoftinPanelButton.PanelButtonType.Zapisz : SoftinPanelButton.PanelButtonType.Zamknij;
+            btn_ok.Typ = DataChenged ? RalberiaPanelButton.PanelButtonType.Zapisz : RalberiaPanelButton.PanelButtonType.Zamknij;
             btn_fiskalizuj.Enabled = !_czy_fisk && _dokspr_id > 0 && (_czy_paragon || App.Parametry.Spr.Czy_fv_fisk || SytaVo.Items.Stanowisko.DrukarkaFiskalna.KomputerDF.Czy_wdr_fv) && chb_czy_brutto.Checked && !_czy_korekta && !DataChenged && SytaVo.Items.Stanowisko.DrukarkaFiskalna.Connected;
-            btn_gotowka.Enabled = btn_ok.Enabled && btn_ok.Typ == SoftinPanelButton.PanelButtonType.Zamknij;
+            btn_gotowka.Enabled = btn_ok.Enabled && btn_ok.Typ == RalberiaPanelButton.PanelButtonType.Zamknij;
 
             bool karta = false;
             if (cmb_platnosc_typ.SelectedItem is DataRowView && (bool)(cmb_platnosc_typ.SelectedItem as DataRowView)["czy_karta"])

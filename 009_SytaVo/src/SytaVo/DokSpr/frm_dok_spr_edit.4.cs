@@ -78,7 +78,7 @@ namespace SytaVo.DokSpr
         return;
       // In close mode the document is already saved, so saving is skipped. Otherwise a failed save
       // cancels the payment dialog.
-      if (this.btn_ok.Typ != SoftinPanelButton.PanelButtonType.Zamknij)
+      if (this.btn_ok.Typ != RalberiaPanelButton.PanelButtonType.Zamknij)
       {
         if (!this.zapisz((object) sender, (EventArgs) e))
           return;
@@ -118,7 +118,7 @@ namespace SytaVo.DokSpr
 
     private void btn_ok_Click(object sender, EventArgs e)
     {
-      if (this.btn_ok.Typ == SoftinPanelButton.PanelButtonType.Zamknij)
+      if (this.btn_ok.Typ == RalberiaPanelButton.PanelButtonType.Zamknij)
       {
         bool flag = false;
         // Approval runs only in edit mode, and only with the auto-approve box both visible and

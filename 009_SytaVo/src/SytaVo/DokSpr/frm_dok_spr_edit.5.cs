@@ -213,7 +213,7 @@ namespace SytaVo.DokSpr
         private void btn_gotowka_Click(object sender, EventArgs e)
         {
             // Works only when the OK button is in its closing state.
-            if (btn_ok.Typ != ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij)
+            if (btn_ok.Typ != ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij)
                 return;
 
             decimal s_brutto = dtg_suma_vat_CalculatePodsumowanie(true);

@@ -304,7 +304,7 @@ namespace SytaVo.DokSpr
                 Control control = GetActiveControl();
                 if (control != dtg_koszt && control != dtg_partia && control != dtg_platnosc)
                 {
-                    if (btn_ok.Typ == SoftinPanelButton.PanelButtonType.Zamknij && _dokspr_id != 0)
+                    if (btn_ok.Typ == RalberiaPanelButton.PanelButtonType.Zamknij && _dokspr_id != 0)
                         return (sender, e) =>
                         {
                             Int64 id = 0;
@@ -441,18 +441,18 @@ namespace SytaVo.DokSpr
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox groupBox1;
         private SytaVo.Controls.GlassTextBox txt_opis;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label lbl_data_P_6_Do;
         private SytaVo.Controls.BiznesCheckBox chb_czy_brutto;
         private System.Windows.Forms.Label label6;
-        private ZenriBex.SoftinCombo cmb_rodzaj;
+        private ZenriBex.RalberiaCombo cmb_rodzaj;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label lbl_kontrahent;
-        private ZenriBex.SoftinCombo cmb_kontrahent;
+        private ZenriBex.RalberiaCombo cmb_kontrahent;
         private System.Windows.Forms.Label label11;
-        private ZenriBex.SoftinCombo cmb_platnosc_typ;
+        private ZenriBex.RalberiaCombo cmb_platnosc_typ;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label7;
         private SytaVo.Controls.DateTimePicker dtp_data_ksi;
@@ -468,16 +468,16 @@ namespace SytaVo.DokSpr
         private System.Windows.Forms.TabPage tab_opis;
         private System.Windows.Forms.TabPage tab_platnosci;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinCombo cmb_konto;
+        private ZenriBex.RalberiaCombo cmb_konto;
         private System.Windows.Forms.Label label3;
         private SytaVo.Controls.GlassTextBox txt_kontrahent_nip;
         private System.Windows.Forms.Label label12;
         private SytaVo.Controls.GlassTextBox txt_kontrahent_adres;
-        private ZenriBex.SoftinGrid dtg_platnosc;
+        private ZenriBex.RalberiaGrid dtg_platnosc;
         private System.Windows.Forms.Label label18;
-        private ZenriBex.SoftinCombo cmb_cennik_rodzaj;
-        private ZenriBex.SoftinGrid dtg_partia;
-        private ZenriBex.SoftinCombo poz_st_vat;
+        private ZenriBex.RalberiaCombo cmb_cennik_rodzaj;
+        private ZenriBex.RalberiaGrid dtg_partia;
+        private ZenriBex.RalberiaCombo poz_st_vat;
         private System.Windows.Forms.Label label22;
         private System.Windows.Forms.Label label23;
         private SytaVo.Controls.NumericUpDownWithoutLimit poz_netto;
@@ -489,9 +489,9 @@ namespace SytaVo.DokSpr
         private SytaVo.Controls.NumericUpDownWithoutLimit poz_brutto;
         private SytaVo.Controls.NumericUpDownWithoutLimit poz_cena;
         private System.Windows.Forms.Label label4;
-        private ZenriBex.SoftinCombo poz_jm;
+        private ZenriBex.RalberiaCombo poz_jm;
         private System.Windows.Forms.Label lbl_towar;
-        private ZenriBex.SoftinCombo poz_towar;
+        private ZenriBex.RalberiaCombo poz_towar;
         private System.Windows.Forms.Label label16;
         private SytaVo.Controls.NumericUpDownWithoutLimit poz_ilosc;
         private System.Windows.Forms.Label label24;
@@ -509,12 +509,12 @@ namespace SytaVo.DokSpr
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_partia_magazyn;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_partia_cena;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_partia_data_ins;
-        private ZenriBex.SoftinCombo poz_magazyn;
+        private ZenriBex.RalberiaCombo poz_magazyn;
         private System.Windows.Forms.Label lbl_magazyn;
         private SytaVo.Controls.labelDokSymbol lbl_symbol_kor;
         private System.Windows.Forms.Button btn_kontrahent_edit;
-        private ZenriBex.SoftinPanelButton btn_fiskalizuj;
-        private ZenriBex.SoftinGrid dtg_suma_vat;
+        private ZenriBex.RalberiaPanelButton btn_fiskalizuj;
+        private ZenriBex.RalberiaGrid dtg_suma_vat;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_suma_vat_vat_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_suma_vat_kod;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_suma_vat_netto;
@@ -526,9 +526,9 @@ namespace SytaVo.DokSpr
         private System.Windows.Forms.Label lbl_platnosc_opis;
         private System.Windows.Forms.Label label13;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_rabat;
-        private ZenriBex.SoftinCombo cmb_waluta_kurs_data;
+        private ZenriBex.RalberiaCombo cmb_waluta_kurs_data;
         private System.Windows.Forms.Label label40;
-        private ZenriBex.SoftinCombo cmb_waluta;
+        private ZenriBex.RalberiaCombo cmb_waluta;
         private System.Windows.Forms.Label label20;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_waluta_kurs;
         private System.Windows.Forms.Label label26;
@@ -538,7 +538,7 @@ namespace SytaVo.DokSpr
         private SytaVo.Controls.DataPickerHiden dtp_skonto_data;
         private System.Windows.Forms.Label label29;
         private System.Windows.Forms.Label label27;
-        private ZenriBex.SoftinCombo cmb_skonto_platnosc_typ;
+        private ZenriBex.RalberiaCombo cmb_skonto_platnosc_typ;
         private System.Windows.Forms.Label label30;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_skonto_kwota;
         private System.Windows.Forms.GroupBox groupBox2;
@@ -552,7 +552,7 @@ namespace SytaVo.DokSpr
         private System.Windows.Forms.Button btn_opis_zapisz;
         private System.Windows.Forms.TabPage tabPage1;
         private SytaVo.Controls.BiznesCheckBox chb_czy_kursc;
-        private ZenriBex.SoftinGrid dtg_koszt;
+        private ZenriBex.RalberiaGrid dtg_koszt;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_koszt_dokspr_koszt_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_koszt_dokument;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_koszt_dokzak;
@@ -596,14 +596,14 @@ namespace SytaVo.DokSpr
         private ZenriBex.CheckedComboBox cmb_gtu;
         private System.Windows.Forms.Label label42;
         private SytaVo.Controls.BiznesCheckBox chb_czy_vat_marza;
-        private ZenriBex.SoftinCombo cmb_ods;
+        private ZenriBex.RalberiaCombo cmb_ods;
         private System.Windows.Forms.Label label32;
         private SytaVo.Controls.BiznesCheckBox chb_odp;
         private SytaVo.Controls.BiznesCheckBox chb_gtu;
         private SytaVo.Controls.BiznesCheckBox chb_ods;
         private System.Windows.Forms.Label lbl_kontrahent_kraj;
-        private ZenriBex.SoftinPanelButton btn_karta_terminal;
-        private ZenriBex.SoftinPanelButton btn_gotowka;
+        private ZenriBex.RalberiaPanelButton btn_karta_terminal;
+        private ZenriBex.RalberiaPanelButton btn_gotowka;
         private System.Windows.Forms.Button btn_k_adres;
         private System.Windows.Forms.Panel pan_k_adres;
         private System.Windows.Forms.Label label41;
@@ -612,7 +612,7 @@ namespace SytaVo.DokSpr
         private System.Windows.Forms.Label label39;
         private SytaVo.Controls.GlassTextBox txt_k_nrlokal;
         private SytaVo.Controls.GlassTextBox txt_k_ulica;
-        private ZenriBex.SoftinCombo cmb_k_kraj;
+        private ZenriBex.RalberiaCombo cmb_k_kraj;
         private SytaVo.Controls.GlassTextBox txt_k_miejscowosc;
         private System.Windows.Forms.Label label34;
         private System.Windows.Forms.Label label47;
@@ -626,13 +626,13 @@ namespace SytaVo.DokSpr
         private SytaVo.Controls.GlassTextBox txt_korekta_przyczyna;
         private System.Windows.Forms.Label label54;
         private SytaVo.Controls.GlassTextBox txt_ksefnr;
-        private ZenriBex.SoftinCombo cmb_ksefozn;
+        private ZenriBex.RalberiaCombo cmb_ksefozn;
         private System.Windows.Forms.Label label55;
         private System.Windows.Forms.Label label56;
         private SytaVo.Controls.PanDokSprPodmiotLista listaPodmiotow;
         private System.Windows.Forms.Label lbl_data_P_6_Od;
         private SytaVo.Controls.DataPickerHiden dtp_data_P_6_Od;
-        private ZenriBex.SoftinCombo cmb_typ_korekty;
+        private ZenriBex.RalberiaCombo cmb_typ_korekty;
         private System.Windows.Forms.Label label2;
         private SytaVo.Controls.DateTimePicker dtp_data_rej;
         private System.Windows.Forms.Label label10;

@@ -11,12 +11,12 @@ namespace SytaVo.DokSpr {
     private System.ComponentModel.IContainer components;
     private GroupBox groupBox1;
     private Label label3;
-    private ZenriBex.SoftinPanel glassPanel1;
-    private ZenriBex.SoftinPanelButton btn_anuluj;
-    private ZenriBex.SoftinPanelButton btn_ok;
+    private ZenriBex.RalberiaPanel glassPanel1;
+    private ZenriBex.RalberiaPanelButton btn_anuluj;
+    private ZenriBex.RalberiaPanelButton btn_ok;
     private GlassTextBox txt_przyczyna;
     private Label label5;
-    private ZenriBex.SoftinCombo cmb_typ_korekty;
+    private ZenriBex.RalberiaCombo cmb_typ_korekty;
     private RadioButton rbt_rodzaj_zer;
     private RadioButton rbt_rodzaj_nag;
     private RadioButton rbt_rodzaj_poz;
@@ -131,13 +131,13 @@ namespace SytaVo.DokSpr {
       this.rbt_rodzaj_zer = new System.Windows.Forms.RadioButton();
       this.rbt_rodzaj_nag = new System.Windows.Forms.RadioButton();
       this.rbt_rodzaj_poz = new System.Windows.Forms.RadioButton();
-      this.cmb_typ_korekty = new ZenriBex.SoftinCombo();
+      this.cmb_typ_korekty = new ZenriBex.RalberiaCombo();
       this.txt_przyczyna = new SytaVo.Controls.GlassTextBox();
       this.label5 = new System.Windows.Forms.Label();
       this.label3 = new System.Windows.Forms.Label();
-      this.glassPanel1 = new ZenriBex.SoftinPanel();
-      this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-      this.btn_ok = new ZenriBex.SoftinPanelButton();
+      this.glassPanel1 = new ZenriBex.RalberiaPanel();
+      this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+      this.btn_ok = new ZenriBex.RalberiaPanelButton();
       this.groupBox1.SuspendLayout();
       this.glassPanel1.SuspendLayout();
       this.SuspendLayout();
@@ -252,7 +252,7 @@ namespace SytaVo.DokSpr {
       this.btn_anuluj.TabIndex = 1;
       this.btn_anuluj.Text = "Anuluj";
       this.btn_anuluj.TextDescription = null;
-      this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+      this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
       this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
       // 
       // btn_ok
@@ -267,7 +267,7 @@ namespace SytaVo.DokSpr {
       this.btn_ok.TabIndex = 0;
       this.btn_ok.Text = "OK";
       this.btn_ok.TextDescription = null;
-      this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+      this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
       this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
       // 
       // frm_dok_spr_kor_opcje

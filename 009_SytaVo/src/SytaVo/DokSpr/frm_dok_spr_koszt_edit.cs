@@ -19,9 +19,9 @@ namespace SytaVo.DokSpr
     private System.ComponentModel.IContainer components = null;
     private GroupBox groupBox1;
     private Label label3;
-    private SoftinPanel glassPanel1;
-    private SoftinPanelButton btn_anuluj;
-    private SoftinPanelButton btn_ok;
+    private RalberiaPanel glassPanel1;
+    private RalberiaPanelButton btn_anuluj;
+    private RalberiaPanelButton btn_ok;
     private Label label2;
     private GlassTextBox txt_opis;
     private Label label5;
@@ -122,9 +122,9 @@ namespace SytaVo.DokSpr
       this.label5 = new Label();
       this.label2 = new Label();
       this.label3 = new Label();
-      this.glassPanel1 = new SoftinPanel();
-      this.btn_anuluj = new SoftinPanelButton();
-      this.btn_ok = new SoftinPanelButton();
+      this.glassPanel1 = new RalberiaPanel();
+      this.btn_anuluj = new RalberiaPanelButton();
+      this.btn_ok = new RalberiaPanelButton();
       this.cmb_dokument = new ComboDokument();
       this.groupBox1.SuspendLayout();
       ((System.ComponentModel.ISupportInitialize)(this.num_procent)).BeginInit();
@@ -240,7 +240,7 @@ namespace SytaVo.DokSpr
       this.btn_anuluj.TabIndex = 1;
       this.btn_anuluj.Text = "Anuluj";
       this.btn_anuluj.TextDescription = null;
-      this.btn_anuluj.Typ = SoftinPanelButton.PanelButtonType.Anuluj;
+      this.btn_anuluj.Typ = RalberiaPanelButton.PanelButtonType.Anuluj;
       this.btn_anuluj.Click += new EventHandler( this.btn_anuluj_Click);
       // 
       // btn_ok
@@ -258,7 +258,7 @@ namespace SytaVo.DokSpr
       this.btn_ok.TabIndex = 0;
       this.btn_ok.Text = "OK";
       this.btn_ok.TextDescription = null;
-      this.btn_ok.Typ = SoftinPanelButton.PanelButtonType.OK;
+      this.btn_ok.Typ = RalberiaPanelButton.PanelButtonType.OK;
       this.btn_ok.Click += new EventHandler( this.btn_ok_Click);
       // 
       // cmb_dokument

@@ -260,15 +260,15 @@ namespace SytaVo.DokSpr
         private System.Windows.Forms.GroupBox groupBox1;
         private SytaVo.Controls.GlassTextBox txt_nazwa;
         private System.Windows.Forms.Label label3;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label label2;
         private SytaVo.Controls.BiznesCheckBox chb_aktywny;
         private SytaVo.Controls.GlassTextBox txt_opis;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinCombo cmb_vat;
+        private ZenriBex.RalberiaCombo cmb_vat;
         private Controls.BiznesCheckBox chb_czy_stw;
         private Controls.BiznesCheckBox chb_czy_usluga;
         private Controls.BiznesCheckBox chb_czy_towar;
@@ -300,16 +300,16 @@ namespace SytaVo.DokSpr
             this.chb_czy_ue = new SytaVo.Controls.BiznesCheckBox();
             this.chb_czy_kraj = new SytaVo.Controls.BiznesCheckBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.cmb_vat = new ZenriBex.SoftinCombo();
+            this.cmb_vat = new ZenriBex.RalberiaCombo();
             this.chb_aktywny = new SytaVo.Controls.BiznesCheckBox();
             this.txt_opis = new SytaVo.Controls.GlassTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.txt_nazwa = new SytaVo.Controls.GlassTextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_sort)).BeginInit();
             this.glassPanel1.SuspendLayout();
@@ -566,7 +566,7 @@ namespace SytaVo.DokSpr
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -584,7 +584,7 @@ namespace SytaVo.DokSpr
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_dok_spr_typ_edit

@@ -39,9 +39,9 @@ namespace SytaVo.DokSpr
             this.txt_nazwa = new SytaVo.Controls.GlassTextBox();
             this.chb_aktywny = new SytaVo.Controls.BiznesCheckBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             this.glassPanel1.SuspendLayout();
             this.SuspendLayout();
@@ -173,7 +173,7 @@ namespace SytaVo.DokSpr
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -191,7 +191,7 @@ namespace SytaVo.DokSpr
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_dok_spr_typrej_edit
@@ -233,9 +233,9 @@ namespace SytaVo.DokSpr
         private System.Windows.Forms.GroupBox groupBox1;
         private Controls.GlassTextBox txt_nazwa;
         private System.Windows.Forms.Label label3;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private Controls.BiznesCheckBox chb_aktywny;
         private Controls.BiznesCheckBox chb_czy_ksi;
         private Controls.BiznesCheckBox chb_czy_vat_ue;

@@ -36,11 +36,11 @@ namespace SytaVo.DokSprFast
             this.label2 = new System.Windows.Forms.Label();
             this.txt_nazwa = new SytaVo.Controls.GlassTextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.cmb_towar = new ZenriBex.SoftinCombo();
+            this.cmb_towar = new ZenriBex.RalberiaCombo();
             this.label3 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_brutto)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_netto)).BeginInit();
@@ -199,7 +199,7 @@ namespace SytaVo.DokSprFast
             this.btn_anuluj.Size = new System.Drawing.Size(120, 30);
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -217,7 +217,7 @@ namespace SytaVo.DokSprFast
             this.btn_ok.Size = new System.Drawing.Size(120, 30);
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_towar_fast_edit
@@ -257,15 +257,15 @@ namespace SytaVo.DokSprFast
 
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label3;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_brutto;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_netto;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label2;
         private SytaVo.Controls.GlassTextBox txt_nazwa;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinCombo cmb_towar;
+        private ZenriBex.RalberiaCombo cmb_towar;
     }
 }

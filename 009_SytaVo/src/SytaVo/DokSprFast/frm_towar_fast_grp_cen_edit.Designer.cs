@@ -34,7 +34,7 @@ namespace SytaVo.DokSprFast
             this.chb_nd = new SytaVo.Controls.BiznesCheckBox();
             this.chb_czy_aktywny = new SytaVo.Controls.BiznesCheckBox();
             this.num_zaokr = new SytaVo.Controls.NumericUpDownWithoutLimit();
-            this.cmb_zaokr_typ = new ZenriBex.SoftinCombo();
+            this.cmb_zaokr_typ = new ZenriBex.RalberiaCombo();
             this.lbl_zaokr = new System.Windows.Forms.Label();
             this.chb_czy_prime = new SytaVo.Controls.BiznesCheckBox();
             this.chb_pt = new SytaVo.Controls.BiznesCheckBox();
@@ -52,11 +52,11 @@ namespace SytaVo.DokSprFast
             this.chb_pn = new SytaVo.Controls.BiznesCheckBox();
             this.num_cena = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.label8 = new System.Windows.Forms.Label();
-            this.cmb_cena_typ = new ZenriBex.SoftinCombo();
+            this.cmb_cena_typ = new ZenriBex.RalberiaCombo();
             this.label4 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_zaokr)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_cena)).BeginInit();
@@ -417,7 +417,7 @@ namespace SytaVo.DokSprFast
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -435,7 +435,7 @@ namespace SytaVo.DokSprFast
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_towar_fast_grp_cen_edit
@@ -477,9 +477,9 @@ namespace SytaVo.DokSprFast
         #endregion
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_cena;
         private System.Windows.Forms.Label label4;
         private SytaVo.Controls.BiznesCheckBox chb_pt;
@@ -498,11 +498,11 @@ namespace SytaVo.DokSprFast
         private SytaVo.Controls.BiznesCheckBox chb_wt;
         private SytaVo.Controls.BiznesCheckBox chb_pn;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_zaokr;
-        private ZenriBex.SoftinCombo cmb_zaokr_typ;
+        private ZenriBex.RalberiaCombo cmb_zaokr_typ;
         private System.Windows.Forms.Label lbl_zaokr;
         private SytaVo.Controls.BiznesCheckBox chb_czy_prime;
         private SytaVo.Controls.BiznesCheckBox chb_czy_aktywny;
-        private ZenriBex.SoftinCombo cmb_cena_typ;
+        private ZenriBex.RalberiaCombo cmb_cena_typ;
 
 
 

@@ -33,7 +33,7 @@ namespace SytaVo.DokWyd
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_dok_wyd_definicje));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.dtg_lista_filtry = new SytaVo.Controls.GridFiltrPanel();
-            this.dtg_lista = new ZenriBex.SoftinGrid();
+            this.dtg_lista = new ZenriBex.RalberiaGrid();
             this.dtg_lista_rodzaj_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_aktywny = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dtg_lista_nazwa = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -242,7 +242,7 @@ namespace SytaVo.DokWyd
 
         }
 
-        private ZenriBex.SoftinGrid dtg_lista;
+        private ZenriBex.RalberiaGrid dtg_lista;
         private System.Windows.Forms.GroupBox groupBox1;
         private SytaVo.Controls.GlassTextBox txt_numer_zn;
         private System.Windows.Forms.Label label2;

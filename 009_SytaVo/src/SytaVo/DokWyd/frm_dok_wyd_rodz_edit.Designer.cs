@@ -46,10 +46,10 @@ namespace SytaVo.DokWyd
             this.txt_nazwa = new SytaVo.Controls.GlassTextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_dokwdrobiekt = new ZenriBex.SoftinPanelButton();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_dokwdrobiekt = new ZenriBex.RalberiaPanelButton();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_numer_dl)).BeginInit();
             this.glassPanel1.SuspendLayout();
@@ -201,7 +201,7 @@ namespace SytaVo.DokWyd
             this.btn_dokwdrobiekt.TabIndex = 3;
             this.btn_dokwdrobiekt.Text = "Menu wydruków";
             this.btn_dokwdrobiekt.TextDescription = null;
-            this.btn_dokwdrobiekt.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Undefinied;
+            this.btn_dokwdrobiekt.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Undefinied;
             this.btn_dokwdrobiekt.Click += new System.EventHandler(this.btn_dokwdrobiekt_Click);
             // 
             // btn_anuluj
@@ -218,7 +218,7 @@ namespace SytaVo.DokWyd
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -236,7 +236,7 @@ namespace SytaVo.DokWyd
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_dok_wyd_rodz_edit
@@ -280,15 +280,15 @@ namespace SytaVo.DokWyd
         private SytaVo.Controls.GlassTextBox txt_nazwa;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.BiznesCheckBox chb_aktywny;
         private SytaVo.Controls.GlassTextBox txt_numer_znak;
         private System.Windows.Forms.Label label5;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_numer_dl;
         private System.Windows.Forms.Label label4;
         private ZenriBex.MaskaTextBox txt_maska;
-        private ZenriBex.SoftinPanelButton btn_dokwdrobiekt;
+        private ZenriBex.RalberiaPanelButton btn_dokwdrobiekt;
     }
 }

@@ -31,17 +31,17 @@ namespace SytaVo.DokZad
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_dok_zad_rodz_edit));
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
             this.btn_dokwdrobiekt = new SytaVo.WdrDok.WdrDokObiektSelectButton();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.txt_prefiks = new ZenriBex.MaskaTextBox();
             this.label15 = new System.Windows.Forms.Label();
             this.num_sort = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.label11 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
-            this.cmb_wdr = new ZenriBex.SoftinCombo();
+            this.cmb_wdr = new ZenriBex.RalberiaCombo();
             this.txt_maska = new ZenriBex.MaskaTextBox();
             this.chb_aktywny = new SytaVo.Controls.BiznesCheckBox();
             this.txt_numer_znak = new SytaVo.Controls.GlassTextBox();
@@ -97,7 +97,7 @@ namespace SytaVo.DokZad
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -112,7 +112,7 @@ namespace SytaVo.DokZad
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // groupBox1
@@ -367,9 +367,9 @@ namespace SytaVo.DokZad
         private SytaVo.Controls.GlassTextBox txt_nazwa;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private Controls.GlassTextBox txt_konto;
         private System.Windows.Forms.Label label2;
         private Controls.BiznesCheckBox chb_aktywny;
@@ -379,7 +379,7 @@ namespace SytaVo.DokZad
         private System.Windows.Forms.Label label4;
         private ZenriBex.MaskaTextBox txt_maska;
         private System.Windows.Forms.Label label10;
-        private ZenriBex.SoftinCombo cmb_wdr;
+        private ZenriBex.RalberiaCombo cmb_wdr;
         private SytaVo.WdrDok.WdrDokObiektSelectButton btn_dokwdrobiekt;
         private ZenriBex.MaskaTextBox txt_prefiks;
         private System.Windows.Forms.Label label15;

@@ -121,7 +121,7 @@ namespace SytaVo.DokZak
         private void btn_ok_Click(object sender, EventArgs e)
         {
             // When the button acts as Close, nothing is validated or saved.
-            if (btn_ok.Typ == SoftinPanelButton.PanelButtonType.Zamknij)
+            if (btn_ok.Typ == RalberiaPanelButton.PanelButtonType.Zamknij)
             {
                 this.Close();
                 return;

@@ -413,22 +413,22 @@ namespace SytaVo.DokZak
         private Controls.GlassTextBox txt_nazwa;
         private Label label3;
         private Label label1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private Controls.GlassTextBox txt_konto;
         private Label label2;
         private Label label8;
-        private ZenriBex.SoftinCombo cmb_dokmag_rodz;
+        private ZenriBex.RalberiaCombo cmb_dokmag_rodz;
         private Label label7;
-        private ZenriBex.SoftinCombo cmb_dokkas_rodz;
+        private ZenriBex.RalberiaCombo cmb_dokkas_rodz;
         private Controls.BiznesCheckBox chb_czy_wydruk_dokmag;
         private Controls.BiznesCheckBox chb_czy_wydruk_dokkas;
         private Controls.BiznesCheckBox chb_czy_zaliczka;
         private Controls.BiznesCheckBox chb_czy_korekta;
         private Controls.BiznesCheckBox chb_aktywny;
         private Label label6;
-        private ZenriBex.SoftinCombo cmb_grupa;
+        private ZenriBex.RalberiaCombo cmb_grupa;
         private Controls.GlassTextBox txt_numer_znak;
         private Label label5;
         private Controls.NumericUpDownWithoutLimit num_numer_dl;
@@ -436,15 +436,15 @@ namespace SytaVo.DokZak
         private ZenriBex.MaskaTextBox txt_maska;
         private Controls.BiznesCheckBox chb_czy_fvrolnik;
         private Controls.BiznesCheckBox chb_czy_intrastat;
-        private ZenriBex.SoftinPanelButton btn_dokwdrobiekt;
+        private ZenriBex.RalberiaPanelButton btn_dokwdrobiekt;
         private Label label9;
-        private ZenriBex.SoftinCombo cmb_magazyn;
+        private ZenriBex.RalberiaCombo cmb_magazyn;
         private Controls.NumericUpDownWithoutLimit num_sort;
         private Label label11;
         private Controls.GlassTextBox txt_idwew;
         private Label label12;
         private Label label10;
-        private ZenriBex.SoftinCombo cmb_typ;
+        private ZenriBex.RalberiaCombo cmb_typ;
 
         protected override void Dispose(bool disposing)
         {
@@ -463,21 +463,21 @@ namespace SytaVo.DokZak
             this.num_sort = new Controls.NumericUpDownWithoutLimit();
             this.label11 = new Label();
             this.label9 = new Label();
-            this.cmb_magazyn = new ZenriBex.SoftinCombo();
+            this.cmb_magazyn = new ZenriBex.RalberiaCombo();
             this.chb_czy_intrastat = new Controls.BiznesCheckBox();
             this.chb_czy_fvrolnik = new Controls.BiznesCheckBox();
             this.txt_maska = new ZenriBex.MaskaTextBox();
             this.label8 = new Label();
-            this.cmb_dokmag_rodz = new ZenriBex.SoftinCombo();
+            this.cmb_dokmag_rodz = new ZenriBex.RalberiaCombo();
             this.label7 = new Label();
-            this.cmb_dokkas_rodz = new ZenriBex.SoftinCombo();
+            this.cmb_dokkas_rodz = new ZenriBex.RalberiaCombo();
             this.chb_czy_wydruk_dokmag = new Controls.BiznesCheckBox();
             this.chb_czy_wydruk_dokkas = new Controls.BiznesCheckBox();
             this.chb_czy_zaliczka = new Controls.BiznesCheckBox();
             this.chb_czy_korekta = new Controls.BiznesCheckBox();
             this.chb_aktywny = new Controls.BiznesCheckBox();
             this.label6 = new Label();
-            this.cmb_grupa = new ZenriBex.SoftinCombo();
+            this.cmb_grupa = new ZenriBex.RalberiaCombo();
             this.txt_numer_znak = new Controls.GlassTextBox();
             this.label5 = new Label();
             this.num_numer_dl = new Controls.NumericUpDownWithoutLimit();
@@ -487,12 +487,12 @@ namespace SytaVo.DokZak
             this.txt_nazwa = new Controls.GlassTextBox();
             this.label3 = new Label();
             this.label1 = new Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_dokwdrobiekt = new ZenriBex.SoftinPanelButton();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_dokwdrobiekt = new ZenriBex.RalberiaPanelButton();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.label10 = new Label();
-            this.cmb_typ = new ZenriBex.SoftinCombo();
+            this.cmb_typ = new ZenriBex.RalberiaCombo();
             this.txt_idwew = new Controls.GlassTextBox();
             this.label12 = new Label();
             this.groupBox1.SuspendLayout();
@@ -859,7 +859,7 @@ namespace SytaVo.DokZak
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -874,7 +874,7 @@ namespace SytaVo.DokZak
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new EventHandler(this.btn_ok_Click);
             // 
             // label10

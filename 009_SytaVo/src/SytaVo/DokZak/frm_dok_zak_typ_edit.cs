@@ -351,27 +351,27 @@ namespace SytaVo.DokZak
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.cmb_grupa = new ZenriBex.SoftinCombo();
+            this.cmb_grupa = new ZenriBex.RalberiaCombo();
             this.txt_konto = new SytaVo.Controls.GlassTextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.chb_czy_dom_w_rej = new SytaVo.Controls.BiznesCheckBox();
             this.chb_czy_brutto = new SytaVo.Controls.BiznesCheckBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.cmb_vat = new ZenriBex.SoftinCombo();
+            this.cmb_vat = new ZenriBex.RalberiaCombo();
             this.label8 = new System.Windows.Forms.Label();
-            this.cmb_typ_vat = new ZenriBex.SoftinCombo();
+            this.cmb_typ_vat = new ZenriBex.RalberiaCombo();
             this.label7 = new System.Windows.Forms.Label();
-            this.cmb_typ_kp = new ZenriBex.SoftinCombo();
+            this.cmb_typ_kp = new ZenriBex.RalberiaCombo();
             this.chb_aktywny = new SytaVo.Controls.BiznesCheckBox();
             this.label6 = new System.Windows.Forms.Label();
-            this.cmb_typ_rej = new ZenriBex.SoftinCombo();
+            this.cmb_typ_rej = new ZenriBex.RalberiaCombo();
             this.txt_opis = new SytaVo.Controls.GlassTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.txt_nazwa = new SytaVo.Controls.GlassTextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.num_sort = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.label9 = new System.Windows.Forms.Label();
             this.groupBox1.SuspendLayout();
@@ -631,7 +631,7 @@ namespace SytaVo.DokZak
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -646,7 +646,7 @@ namespace SytaVo.DokZak
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // num_sort
@@ -708,26 +708,26 @@ namespace SytaVo.DokZak
         private System.Windows.Forms.GroupBox groupBox1;
         private SytaVo.Controls.GlassTextBox txt_nazwa;
         private System.Windows.Forms.Label label3;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label label8;
-        private ZenriBex.SoftinCombo cmb_typ_vat;
+        private ZenriBex.RalberiaCombo cmb_typ_vat;
         private System.Windows.Forms.Label label7;
-        private ZenriBex.SoftinCombo cmb_typ_kp;
+        private ZenriBex.RalberiaCombo cmb_typ_kp;
         private SytaVo.Controls.BiznesCheckBox chb_aktywny;
         private System.Windows.Forms.Label label6;
-        private ZenriBex.SoftinCombo cmb_typ_rej;
+        private ZenriBex.RalberiaCombo cmb_typ_rej;
         private SytaVo.Controls.GlassTextBox txt_opis;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinCombo cmb_vat;
+        private ZenriBex.RalberiaCombo cmb_vat;
         private SytaVo.Controls.BiznesCheckBox chb_czy_brutto;
         private SytaVo.Controls.BiznesCheckBox chb_czy_dom_w_rej;
         private SytaVo.Controls.GlassTextBox txt_konto;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label4;
-        private ZenriBex.SoftinCombo cmb_grupa;
+        private ZenriBex.RalberiaCombo cmb_grupa;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_sort;
         private System.Windows.Forms.Label label9;
     }

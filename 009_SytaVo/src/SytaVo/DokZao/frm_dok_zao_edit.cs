@@ -70,17 +70,17 @@ namespace SytaVo.DokZao
         private IContainer components;
         private GroupBox groupBox1;
         private GlassTextBox txt_opis;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private Label label2;
         private Label label6;
-        private ZenriBex.SoftinCombo cmb_rodzaj;
+        private ZenriBex.RalberiaCombo cmb_rodzaj;
         private Label label5;
         private Label label13;
-        private ZenriBex.SoftinCombo cmb_kontrahent;
+        private ZenriBex.RalberiaCombo cmb_kontrahent;
         private Label label11;
-        private ZenriBex.SoftinCombo cmb_platnosc_typ;
+        private ZenriBex.RalberiaCombo cmb_platnosc_typ;
         private Label label8;
         private Label label7;
         private SytaVo.Controls.DateTimePicker dtp_data_zak;
@@ -96,16 +96,16 @@ namespace SytaVo.DokZao
         private TabPage tab_opis;
         private TabPage tab_platnosci;
         private Label label1;
-        private ZenriBex.SoftinCombo cmb_konto;
+        private ZenriBex.RalberiaCombo cmb_konto;
         private Label label9;
         private Label label3;
         private GlassTextBox txt_kontrahent_pesel;
         private GlassTextBox txt_kontrahent_nip;
         private Label label12;
         private GlassTextBox txt_kontrahent_adres;
-        private ZenriBex.SoftinGrid dtg_platnosc;
-        private ZenriBex.SoftinGrid dtg_partia;
-        private ZenriBex.SoftinCombo poz_st_vat;
+        private ZenriBex.RalberiaGrid dtg_platnosc;
+        private ZenriBex.RalberiaGrid dtg_partia;
+        private ZenriBex.RalberiaCombo poz_st_vat;
         private Label label22;
         private Label label23;
         private NumericUpDownWithoutLimit poz_netto;
@@ -117,9 +117,9 @@ namespace SytaVo.DokZao
         private NumericUpDownWithoutLimit poz_brutto;
         private NumericUpDownWithoutLimit poz_cena;
         private Label label4;
-        private ZenriBex.SoftinCombo poz_jm;
+        private ZenriBex.RalberiaCombo poz_jm;
         private Label label17;
-        private ZenriBex.SoftinCombo poz_towar;
+        private ZenriBex.RalberiaCombo poz_towar;
         private Label label16;
         private NumericUpDownWithoutLimit poz_ilosc;
         private Label label24;
@@ -132,8 +132,8 @@ namespace SytaVo.DokZao
         private BiznesCheckBox chb_czy_rezerwacja;
         private BiznesCheckBox poz_czy_rezerwacja;
         private Label label10;
-        private ZenriBex.SoftinCombo poz_magazyn;
-        private ZenriBex.SoftinGrid dtg_suma_vat;
+        private ZenriBex.RalberiaCombo poz_magazyn;
+        private ZenriBex.RalberiaGrid dtg_suma_vat;
         private DataGridViewTextBoxColumn dtg_platnosc_dokspr_plat_id;
         private DataGridViewComboBoxColumn dtg_platnosc_platnosc;
         private DataGridViewTextBoxColumn dtg_platnosc_kwota;
@@ -159,9 +159,9 @@ namespace SytaVo.DokZao
         private BiznesCheckBox chb_czy_brutto;
         private Label label15;
         private GlassTextBox txt_symbol;
-        private ZenriBex.SoftinCombo cmb_waluta_kurs_data;
+        private ZenriBex.RalberiaCombo cmb_waluta_kurs_data;
         private Label label40;
-        private ZenriBex.SoftinCombo cmb_waluta;
+        private ZenriBex.RalberiaCombo cmb_waluta;
         private Label label26;
         private NumericUpDownWithoutLimit num_waluta_kurs;
         private Label label20;
@@ -171,7 +171,7 @@ namespace SytaVo.DokZao
         private Label label19;
         private GlassTextBox txt_symbol_zew;
         private Label label27;
-        private ZenriBex.SoftinCombo cmb_dostawa;
+        private ZenriBex.RalberiaCombo cmb_dostawa;
         private BiznesCheckBox poz_czy_material;
         private Label label28;
         private SytaVo.Controls.DateTimePicker poz_data_kon;
@@ -209,7 +209,7 @@ namespace SytaVo.DokZao
         private DataGridViewTextBoxColumn dtg_poz_opis;
         private DataGridViewTextBoxColumn dtg_poz_stan;
         private Label label33;
-        private ZenriBex.SoftinCombo cmb_cennik_rodzaj;
+        private ZenriBex.RalberiaCombo cmb_cennik_rodzaj;
         private BiznesCheckBox chb_czy_split_payment;
         private Label lbl_kontrahent_kraj;
         private ComboPracownik cmb_handlowiec;
@@ -467,7 +467,7 @@ namespace SytaVo.DokZao
         protected override void OnDataChangedChenged()
         {
             base.OnDataChangedChenged();
-            btn_ok.Typ = DataChenged ? ZenriBex.SoftinPanelButton.PanelButtonType.Zapisz : ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij;
+            btn_ok.Typ = DataChenged ? ZenriBex.RalberiaPanelButton.PanelButtonType.Zapisz : ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij;
 
             OnTopMenuItemsChanged();
         }
@@ -522,7 +522,7 @@ namespace SytaVo.DokZao
                 // Printing is offered only for a saved document with no pending changes, because
                 // the report reads the stored record by _dokzao_id and would not show unsaved
                 // edits.
-                if (btn_ok.Typ == ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij && _dokzao_id != 0)
+                if (btn_ok.Typ == ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij && _dokzao_id != 0)
                     return delegate(object sender, EventArgs e)
                     {
                         long rodzaj_id = 0;

@@ -34,9 +34,9 @@ namespace SytaVo.DokZao
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.dtp_data = new SytaVo.Controls.DateTimePicker();
             this.label25 = new System.Windows.Forms.Label();
@@ -82,7 +82,7 @@ namespace SytaVo.DokZao
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -97,7 +97,7 @@ namespace SytaVo.DokZao
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // groupBox1
@@ -351,9 +351,9 @@ namespace SytaVo.DokZao
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanelButton btn_ok;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_ok;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanel glassPanel1;
         private System.Windows.Forms.Label label25;
         private Controls.GlassTextBox txt_opis;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_zaowyc_poz_id;

@@ -80,7 +80,7 @@ namespace SytaVo.DokZao
         private void btn_ok_Click(object sender, EventArgs e)
         {
             // When the button is in close mode the dialog returns OK without saving.
-            if (btn_ok.Typ == SoftinPanelButton.PanelButtonType.Zamknij)
+            if (btn_ok.Typ == RalberiaPanelButton.PanelButtonType.Zamknij)
             {
                 this.DialogResult = DialogResult.OK;
                 this.Close();

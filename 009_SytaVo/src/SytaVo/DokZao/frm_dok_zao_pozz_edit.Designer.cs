@@ -11,9 +11,9 @@ namespace SytaVo.DokZao
         private SytaVo.Controls.NumericUpDownWithoutLimit num_ilosc;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label16;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label label25;
         private SytaVo.Controls.GlassTextBox txt_opis;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_zaowyc_poz_id;
@@ -57,9 +57,9 @@ namespace SytaVo.DokZao
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.dtp_data = new SytaVo.Controls.DateTimePicker();
             this.label25 = new System.Windows.Forms.Label();
@@ -103,7 +103,7 @@ namespace SytaVo.DokZao
             this.btn_anuluj.Name = "btn_anuluj";
             this.btn_anuluj.Size = new System.Drawing.Size(120, 30);
             this.btn_anuluj.TabIndex = 1;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
@@ -118,7 +118,7 @@ namespace SytaVo.DokZao
             this.btn_ok.Name = "btn_ok";
             this.btn_ok.Size = new System.Drawing.Size(120, 30);
             this.btn_ok.TabIndex = 0;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);

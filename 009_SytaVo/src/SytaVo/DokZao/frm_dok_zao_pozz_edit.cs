@@ -79,7 +79,7 @@ namespace SytaVo.DokZao
         private void btn_ok_Click(object sender, EventArgs e)
         {
             // With a Zamknij button the dialog only closes with OK and saves nothing.
-            if (btn_ok.Typ == ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij)
+            if (btn_ok.Typ == ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij)
             {
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 this.Close();

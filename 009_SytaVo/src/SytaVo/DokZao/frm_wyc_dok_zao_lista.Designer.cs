@@ -8,7 +8,7 @@ namespace SytaVo.DokZao
         /// Wymagana zmienna projektanta.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private SoftinGrid dtg_lista;
+        private RalberiaGrid dtg_lista;
         /// <summary>
         /// Wyczyść wszystkie używane zasoby.
         /// </summary>
@@ -52,7 +52,7 @@ namespace SytaVo.DokZao
             this.dtg_lista_filtr = new SytaVo.Controls.GridFiltrPanel();
             this.grid_filtr_plik_nota = new SytaVo.Controls.GridFiltrCheckBox();
             this.grid_filtr_waluta = new SytaVo.Controls.GridFiltrCheckBox();
-            this.dtg_lista = new ZenriBex.SoftinGrid();
+            this.dtg_lista = new ZenriBex.RalberiaGrid();
             this.dtg_lista_zaowyc_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_kolor = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_czy_close = new System.Windows.Forms.DataGridViewTextBoxColumn();

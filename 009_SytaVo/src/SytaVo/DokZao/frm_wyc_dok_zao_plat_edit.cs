@@ -116,7 +116,7 @@ namespace SytaVo.DokZao
 
         private void btn_ok_Click(object sender, EventArgs e)
         {
-            if (this.btn_ok.Typ == ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij)
+            if (this.btn_ok.Typ == ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij)
             {
                 this.DialogResult = DialogResult.OK;
                 this.Close();

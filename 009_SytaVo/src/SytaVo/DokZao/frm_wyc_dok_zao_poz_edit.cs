@@ -488,7 +488,7 @@ namespace SytaVo.DokZao
         private void btn_ok_Click(object sender, EventArgs e)
         {
             // jezeli przycisk zamknij
-            if (btn_ok.Typ == ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij)
+            if (btn_ok.Typ == ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij)
             {
                 DialogResult = DialogResult.OK;
                 Close();

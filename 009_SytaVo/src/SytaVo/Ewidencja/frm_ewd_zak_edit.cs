@@ -230,7 +230,7 @@ namespace SytaVo.Ewidencja
 
                 Rodzaj = BaseForm.FormListRodzaj.Podglad;
 
-                btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij;
+                btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij;
             }
 
             // These handlers are attached only after loading and binding. Filling the list during
@@ -356,7 +356,7 @@ namespace SytaVo.Ewidencja
 
         private void cmb_ksefozn_Format(object sender, ListControlConvertEventArgs e)
         {
-            if (sender is ZenriBex.SoftinCombo cmb)
+            if (sender is ZenriBex.RalberiaCombo cmb)
             {
                 if (e.ListItem is DataRowView drv)
                 {
@@ -616,14 +616,14 @@ namespace SytaVo.Ewidencja
         private System.Windows.Forms.GroupBox groupBox1;
         private SytaVo.Controls.GlassTextBox txt_symbol;
         private System.Windows.Forms.Label label3;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label12;
         private SytaVo.Controls.ComboDokument cmb_dokzak;
         private System.Windows.Forms.Label label11;
-        private ZenriBex.SoftinCombo cmb_platnosc_typ;
+        private ZenriBex.RalberiaCombo cmb_platnosc_typ;
         private System.Windows.Forms.Label label8;
         private SytaVo.Controls.DateTimePicker dtp_data_wys;
         private SytaVo.Controls.DateTimePicker dtp_data_prz;
@@ -635,9 +635,9 @@ namespace SytaVo.Ewidencja
         private System.Windows.Forms.Label lbl_kontrahent;
         private SytaVo.Kontrahenci.ComboKontrahentEx cmb_kontrahent;
         private SytaVo.Controls.GlassTextBox txt_kontrahent_adres;
-        private ZenriBex.SoftinPanelButton btn_test;
+        private ZenriBex.RalberiaPanelButton btn_test;
         private System.Windows.Forms.Label label20;
-        private ZenriBex.SoftinTreeViewCombo poz_okres;
+        private ZenriBex.RalberiaTreeViewCombo poz_okres;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label6;
@@ -645,14 +645,14 @@ namespace SytaVo.Ewidencja
         private System.Windows.Forms.Label label17;
         private SytaVo.Controls.NumericUpDownWithoutLimit poz_vat;
         private System.Windows.Forms.Label label16;
-        private ZenriBex.SoftinCombo poz_st_vat;
+        private ZenriBex.RalberiaCombo poz_st_vat;
         private SytaVo.Controls.NumericUpDownWithoutLimit poz_netto;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.Label label9;
         private SytaVo.Controls.DateTimePicker poz_data_ewd;
-        private ZenriBex.SoftinCombo poz_typ_rej;
+        private ZenriBex.RalberiaCombo poz_typ_rej;
         private System.Windows.Forms.Label label18;
-        private ZenriBex.SoftinCombo poz_typ;
+        private ZenriBex.RalberiaCombo poz_typ;
         private System.Windows.Forms.Label lbl_brutto;
         private System.Windows.Forms.Label lbl_vat;
         private System.Windows.Forms.Label lbl_netto;
@@ -661,25 +661,25 @@ namespace SytaVo.Ewidencja
         private System.Windows.Forms.Label label14;
         private SytaVo.Controls.DateTimePicker dtp_data_pla;
         private SytaVo.Controls.BiznesCheckBox poz_czy_brutto;
-        private ZenriBex.SoftinCombo poz_typ_vat;
+        private ZenriBex.RalberiaCombo poz_typ_vat;
         private System.Windows.Forms.Label label21;
-        private ZenriBex.SoftinCombo poz_typ_ksi;
+        private ZenriBex.RalberiaCombo poz_typ_ksi;
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.Button btn_new_poz;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.Label label24;
-        private ZenriBex.SoftinCombo poz_dokkas_rodzaj;
+        private ZenriBex.RalberiaCombo poz_dokkas_rodzaj;
         private System.Windows.Forms.Label label23;
-        private ZenriBex.SoftinCombo poz_magazyn;
+        private ZenriBex.RalberiaCombo poz_magazyn;
         private System.Windows.Forms.Label label22;
-        private ZenriBex.SoftinCombo poz_towar_rodzaj;
+        private ZenriBex.RalberiaCombo poz_towar_rodzaj;
         private System.Windows.Forms.Label label25;
         private SytaVo.Controls.GlassTextBox poz_uwagi;
-        private ZenriBex.SoftinCombo cmb_waluta_kurs_data;
+        private ZenriBex.RalberiaCombo cmb_waluta_kurs_data;
         private System.Windows.Forms.Label lbl_waluta_tabela;
-        private ZenriBex.SoftinCombo cmb_waluta;
+        private ZenriBex.RalberiaCombo cmb_waluta;
         private System.Windows.Forms.Label label26;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_waluta_kurs;
         private System.Windows.Forms.Label lbl_waluta_kurs;
@@ -689,13 +689,13 @@ namespace SytaVo.Ewidencja
         private SytaVo.Controls.NumericUpDownWithoutLimit poz_vat_pln;
         private SytaVo.Controls.NumericUpDownWithoutLimit poz_netto_pln;
         private SytaVo.Controls.NumericUpDownWithoutLimit poz_vat_nie;
-        private ZenriBex.SoftinCombo poz_typ_vat_poz;
+        private ZenriBex.RalberiaCombo poz_typ_vat_poz;
         private SytaVo.Controls.BiznesCheckBox chb_poz_vat_wsp_pre;
         private SytaVo.Controls.BiznesCheckBox chb_poz_vat_wsp;
         private System.Windows.Forms.Label lbl_poz_vat_wsp_pre;
         private System.Windows.Forms.Label lbl_poz_vat_wsp;
         private System.Windows.Forms.Label lbl_poz_vat_nie;
-        private ZenriBex.SoftinCombo cmb_kasa;
+        private ZenriBex.RalberiaCombo cmb_kasa;
         private System.Windows.Forms.Label label27;
         private SytaVo.Controls.ComboPracownik cmb_pracownik;
         private System.Windows.Forms.Label label28;
@@ -735,11 +735,11 @@ namespace SytaVo.Ewidencja
         private SytaVo.Controls.BiznesCheckBox chb_czy_imp;
         private SytaVo.Controls.BiznesCheckBox chb_czy_mpp;
         private SytaVo.Controls.BiznesCheckBox chb_czy_vat_marza;
-        private ZenriBex.SoftinCombo cmb_odn;
+        private ZenriBex.RalberiaCombo cmb_odn;
         private System.Windows.Forms.Button btn_split_z_vat;
         private SytaVo.Controls.BiznesCheckBox chb_odn;
         private System.Windows.Forms.Label lbl_kontrahent_kraj;
-        private ZenriBex.SoftinCombo cmb_ksefozn;
+        private ZenriBex.RalberiaCombo cmb_ksefozn;
         private System.Windows.Forms.Label label35;
         private System.Windows.Forms.Label label13;
         private SytaVo.Controls.GlassTextBox txt_ksefnr;

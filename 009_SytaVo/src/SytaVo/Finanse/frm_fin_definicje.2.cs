@@ -148,8 +148,8 @@ namespace SytaVo.Finanse
         private void dtg_typ_uprawnieni_DragDrop(object sender, DragEventArgs e)
         {
             if (sender is DataGridView &&
-                e.Data.GetDataPresent(typeof(SoftinGridDragDropData))) {
-                SoftinGridDragDropData data = (SoftinGridDragDropData)e.Data.GetData(typeof(SoftinGridDragDropData));
+                e.Data.GetDataPresent(typeof(RalberiaGridDragDropData))) {
+                RalberiaGridDragDropData data = (RalberiaGridDragDropData)e.Data.GetData(typeof(RalberiaGridDragDropData));
                 // A drop back onto the grid it came from changes nothing and is ignored.
                 if (data.Grid == sender) {
                     return;
@@ -245,7 +245,7 @@ namespace SytaVo.Finanse
             }
             // Only payloads of the grid drag type are accepted. Anything else shows the no-drop
             // cursor.
-            if (e.Data.GetDataPresent(typeof(SoftinGridDragDropData)))
+            if (e.Data.GetDataPresent(typeof(RalberiaGridDragDropData)))
             {
                 e.Effect = DragDropEffects.Move;
             }
@@ -272,7 +272,7 @@ namespace SytaVo.Finanse
                     src_grid.ClearSelection();
                     src_grid.Rows[hit.RowIndex].Selected = true;
 
-                    SoftinGridDragDropData dd = new SoftinGridDragDropData(this, src_grid);
+                    RalberiaGridDragDropData dd = new RalberiaGridDragDropData(this, src_grid);
                     // The user id is read from column 0 by position, so that column must stay
                     // first in both user grids.
                     dd["usr_id"] = src_grid[0, hit.RowIndex].Value;
@@ -359,7 +359,7 @@ namespace SytaVo.Finanse
                     src_grid.ClearSelection();
                     src_grid.Rows[hit.RowIndex].Selected = true;
 
-                    SoftinGridDragDropData dd = new SoftinGridDragDropData(this, src_grid);
+                    RalberiaGridDragDropData dd = new RalberiaGridDragDropData(this, src_grid);
                     dd["usr_id"] = src_grid[0, hit.RowIndex].Value;
                     src_grid.DoDragDrop(dd, DragDropEffects.Move);
                 }
@@ -369,8 +369,8 @@ namespace SytaVo.Finanse
         private void dtg_folder_uprawnieni_DragDrop(object sender, DragEventArgs e)
         {
             if (sender is DataGridView &&
-                e.Data.GetDataPresent(typeof(SoftinGridDragDropData))) {
-                SoftinGridDragDropData data = (SoftinGridDragDropData)e.Data.GetData(typeof(SoftinGridDragDropData));
+                e.Data.GetDataPresent(typeof(RalberiaGridDragDropData))) {
+                RalberiaGridDragDropData data = (RalberiaGridDragDropData)e.Data.GetData(typeof(RalberiaGridDragDropData));
                 if (data.Grid == sender) {
                     return;
                 }
@@ -462,7 +462,7 @@ namespace SytaVo.Finanse
             {
                 return;
             }
-            if (e.Data.GetDataPresent(typeof(SoftinGridDragDropData)))
+            if (e.Data.GetDataPresent(typeof(RalberiaGridDragDropData)))
             {
                 e.Effect = DragDropEffects.Move;
             }

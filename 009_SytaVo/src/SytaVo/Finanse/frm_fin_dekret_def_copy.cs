@@ -15,10 +15,10 @@ namespace SytaVo.Finanse
         private long _plan_id_zrodlo;
         private long _zmienna_id_zrodlo;
         private System.ComponentModel.IContainer components;
-        private ZenriBex.SoftinGrid dtg_lista;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaGrid dtg_lista;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.GridFiltrPanel gridFiltrPanel1;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_dekret_def_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_plan_id;
@@ -206,7 +206,7 @@ namespace SytaVo.Finanse
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_fin_dekret_def_copy));
             VisualSettings.VisualColors visualColors10 = new VisualSettings.VisualColors();
-            this.dtg_lista = new ZenriBex.SoftinGrid();
+            this.dtg_lista = new ZenriBex.RalberiaGrid();
             this.dtg_lista_dekret_def_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_plan_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_obiekt_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -220,9 +220,9 @@ namespace SytaVo.Finanse
             this.dtg_lista_konto_ma = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_aktywny = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dtg_lista_opis = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.gridFiltrPanel1 = new SytaVo.Controls.GridFiltrPanel();
             ((System.ComponentModel.ISupportInitialize)(this.dtg_lista)).BeginInit();
             this.glassPanel1.SuspendLayout();
@@ -400,7 +400,7 @@ namespace SytaVo.Finanse
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -415,7 +415,7 @@ namespace SytaVo.Finanse
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // gridFiltrPanel1

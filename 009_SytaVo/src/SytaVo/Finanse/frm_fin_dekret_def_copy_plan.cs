@@ -19,17 +19,17 @@ namespace SytaVo.Finanse
     /// </summary>
     public class frm_fin_dekret_def_copy_plan : SytaVo.Controls.FormList
     {
-        private ZenriBex.SoftinPanel glassPanel1;
+        private ZenriBex.RalberiaPanel glassPanel1;
         private System.ComponentModel.IContainer components;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private Label label1;
 
         private long _plan_id_zrodlo;
         private Label label2;
         private Label label3;
         private Label lbl_plan;
-        private ZenriBex.SoftinCombo cmb_plan_get;
+        private ZenriBex.RalberiaCombo cmb_plan_get;
 
         public frm_fin_dekret_def_copy_plan(long plan_id_zrodlo, string plan)
         {
@@ -245,14 +245,14 @@ namespace SytaVo.Finanse
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_fin_dekret_def_copy_plan));
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.lbl_plan = new System.Windows.Forms.Label();
-            this.cmb_plan_get = new ZenriBex.SoftinCombo();
+            this.cmb_plan_get = new ZenriBex.RalberiaCombo();
             this.glassPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -280,7 +280,7 @@ namespace SytaVo.Finanse
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -298,7 +298,7 @@ namespace SytaVo.Finanse
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // label1

@@ -353,14 +353,14 @@ namespace SytaVo.Finanse
         #region Komponenty formularza ############################################################
         private IContainer components;
         private GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private Label label6;
         private Label label2;
         private FlowLayoutPanel flp_obiekty;
         private Controls.BiznesCheckBox chb_czy_repeat_create;
-        private ZenriBex.SoftinTreeViewCombo cmb_okres;
+        private ZenriBex.RalberiaTreeViewCombo cmb_okres;
         private Label label1;
         private DateTimePicker dtp_data_do;
         private Controls.BiznesCheckBox chb_czy_data_do;
@@ -368,7 +368,7 @@ namespace SytaVo.Finanse
         public class ObiektDokTyp : Panel
         {
             public Controls.BiznesCheckBox _chb { get; private set; }
-            public ZenriBex.SoftinCombo _cmb { get; private set; }
+            public ZenriBex.RalberiaCombo _cmb { get; private set; }
             public SQL.Obiekt Obiekt { get; set; }
 
             protected override Size DefaultSize
@@ -388,7 +388,7 @@ namespace SytaVo.Finanse
                 _chb.Location = new Point(0, 0);
                 _chb.Size = new Size(181, 24);
 
-                _cmb = new ZenriBex.SoftinCombo();
+                _cmb = new ZenriBex.RalberiaCombo();
                 _cmb.Location = new Point(190, 0);
                 _cmb.Size = new Size(170, 24);
 
@@ -404,16 +404,16 @@ namespace SytaVo.Finanse
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_fin_dekret_pobierz));
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.chb_czy_data_do = new SytaVo.Controls.BiznesCheckBox();
 
             this.label1 = new System.Windows.Forms.Label();
             this.dtp_data_do = new System.Windows.Forms.DateTimePicker();
 
-            this.cmb_okres = new ZenriBex.SoftinTreeViewCombo();
+            this.cmb_okres = new ZenriBex.RalberiaTreeViewCombo();
             this.flp_obiekty = new System.Windows.Forms.FlowLayoutPanel();
             this.chb_czy_repeat_create = new SytaVo.Controls.BiznesCheckBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -443,7 +443,7 @@ namespace SytaVo.Finanse
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -458,7 +458,7 @@ namespace SytaVo.Finanse
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // groupBox1

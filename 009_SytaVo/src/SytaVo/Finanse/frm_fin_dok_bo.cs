@@ -16,11 +16,11 @@ namespace SytaVo.Finanse
         #region  Zmienne globalne ...
 
         private SytaVo.Controls.GlassTextBox txt_opis;
-        private ZenriBex.SoftinPanel pan_przyciski;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel pan_przyciski;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label label6;
-        private ZenriBex.SoftinCombo cmb_findoktyp;
+        private ZenriBex.RalberiaCombo cmb_findoktyp;
         private System.Windows.Forms.Label label8;
         private SytaVo.Controls.DateTimePicker dtp_data_ksi;
         private System.Windows.Forms.Label label1;
@@ -32,17 +32,17 @@ namespace SytaVo.Finanse
         private SytaVo.Controls.DateTimePicker dtp_data_dok;
         private System.Windows.Forms.Label lbl_plan;
         private System.Windows.Forms.Label label5;
-        private ZenriBex.SoftinCombo cmb_plan_get;
+        private ZenriBex.RalberiaCombo cmb_plan_get;
         private System.Windows.Forms.CheckBox chb_czy_robocze;
         private System.Windows.Forms.Label lbl_info;
-        private ZenriBex.SoftinPanelButton btn_bo_test;
+        private ZenriBex.RalberiaPanelButton btn_bo_test;
         private System.Windows.Forms.ToolTip toolTip1;
-        private ZenriBex.SoftinCombo cmb_konta_rozrach;
+        private ZenriBex.RalberiaCombo cmb_konta_rozrach;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label lbl_konta_rodzaj;
         private System.Windows.Forms.CheckBox chb_konta_rodzaj;
         private System.Windows.Forms.Label label9;
-        private ZenriBex.SoftinCombo cmb_plan_start;
+        private ZenriBex.RalberiaCombo cmb_plan_start;
         #endregion
         #region  Zmienne prywatne ...
 
@@ -214,7 +214,7 @@ namespace SytaVo.Finanse
         private void btn_ok_Click(object sender, EventArgs e)
         {
             // When the OK button has been switched to the Zamknij type, it only closes the dialog.
-            if (btn_ok.Typ == ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij)
+            if (btn_ok.Typ == ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij)
             {
                 Close();
                 return;
@@ -485,20 +485,20 @@ namespace SytaVo.Finanse
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_fin_dok_bo));
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
-            this.pan_przyciski = new ZenriBex.SoftinPanel();
-            this.btn_bo_test = new ZenriBex.SoftinPanelButton();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.pan_przyciski = new ZenriBex.RalberiaPanel();
+            this.btn_bo_test = new ZenriBex.RalberiaPanelButton();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.chb_konta_rodzaj = new System.Windows.Forms.CheckBox();
             this.label9 = new System.Windows.Forms.Label();
-            this.cmb_plan_start = new ZenriBex.SoftinCombo();
-            this.cmb_konta_rozrach = new ZenriBex.SoftinCombo();
+            this.cmb_plan_start = new ZenriBex.RalberiaCombo();
+            this.cmb_konta_rozrach = new ZenriBex.RalberiaCombo();
             this.label7 = new System.Windows.Forms.Label();
             this.chb_czy_robocze = new System.Windows.Forms.CheckBox();
             this.lbl_plan = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
-            this.cmb_plan_get = new ZenriBex.SoftinCombo();
+            this.cmb_plan_get = new ZenriBex.RalberiaCombo();
             this.label4 = new System.Windows.Forms.Label();
             this.dtp_data_ope = new SytaVo.Controls.DateTimePicker();
             this.label3 = new System.Windows.Forms.Label();
@@ -510,7 +510,7 @@ namespace SytaVo.Finanse
             this.label8 = new System.Windows.Forms.Label();
             this.dtp_data_ksi = new SytaVo.Controls.DateTimePicker();
             this.label6 = new System.Windows.Forms.Label();
-            this.cmb_findoktyp = new ZenriBex.SoftinCombo();
+            this.cmb_findoktyp = new ZenriBex.RalberiaCombo();
             this.lbl_konta_rodzaj = new System.Windows.Forms.Label();
             this.lbl_info = new System.Windows.Forms.Label();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
@@ -557,7 +557,7 @@ namespace SytaVo.Finanse
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -572,7 +572,7 @@ namespace SytaVo.Finanse
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // groupBox1

@@ -30,13 +30,13 @@ namespace SytaVo.Finanse
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_fin_dok_edit));
 			VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
-			this.glassPanel1 = new ZenriBex.SoftinPanel();
-			this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-			this.btn_ok = new ZenriBex.SoftinPanelButton();
+			this.glassPanel1 = new ZenriBex.RalberiaPanel();
+			this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+			this.btn_ok = new ZenriBex.RalberiaPanelButton();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.chb_czy_dok_bz = new System.Windows.Forms.CheckBox();
 			this.label5 = new System.Windows.Forms.Label();
-			this.cmb_plan = new ZenriBex.SoftinCombo();
+			this.cmb_plan = new ZenriBex.RalberiaCombo();
 			this.label4 = new System.Windows.Forms.Label();
 			this.dtp_data_ope = new SytaVo.Controls.DateTimePicker();
 			this.label3 = new System.Windows.Forms.Label();
@@ -49,7 +49,7 @@ namespace SytaVo.Finanse
 			this.label2 = new System.Windows.Forms.Label();
 			this.txt_identyfikator = new SytaVo.Controls.GlassTextBox();
 			this.label6 = new System.Windows.Forms.Label();
-			this.cmb_findoktyp = new ZenriBex.SoftinCombo();
+			this.cmb_findoktyp = new ZenriBex.RalberiaCombo();
 			this.txt_opis = new SytaVo.Controls.GlassTextBox();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.label15 = new System.Windows.Forms.Label();
@@ -85,7 +85,7 @@ namespace SytaVo.Finanse
 			this.btn_anuluj.TabIndex = 1;
 			this.btn_anuluj.Text = "Anuluj";
 			this.btn_anuluj.TextDescription = null;
-			this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+			this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
 			this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
 			// 
 			// btn_ok
@@ -100,7 +100,7 @@ namespace SytaVo.Finanse
 			this.btn_ok.TabIndex = 0;
 			this.btn_ok.Text = "OK";
 			this.btn_ok.TextDescription = null;
-			this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+			this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
 			this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
 			// 
 			// groupBox1
@@ -433,11 +433,11 @@ namespace SytaVo.Finanse
 
 		private System.Windows.Forms.GroupBox groupBox1;
 		private SytaVo.Controls.GlassTextBox txt_opis;
-		private ZenriBex.SoftinPanel glassPanel1;
-		private ZenriBex.SoftinPanelButton btn_anuluj;
-		private ZenriBex.SoftinPanelButton btn_ok;
+		private ZenriBex.RalberiaPanel glassPanel1;
+		private ZenriBex.RalberiaPanelButton btn_anuluj;
+		private ZenriBex.RalberiaPanelButton btn_ok;
 		private System.Windows.Forms.Label label6;
-		private ZenriBex.SoftinCombo cmb_findoktyp;
+		private ZenriBex.RalberiaCombo cmb_findoktyp;
 		private SytaVo.Controls.DateTimePicker dtp_data_ksi;
 		private System.Windows.Forms.Label label2;
 		private SytaVo.Controls.GlassTextBox txt_identyfikator;
@@ -448,7 +448,7 @@ namespace SytaVo.Finanse
 		private System.Windows.Forms.CheckBox chb_czy_krgkos;
 		private System.Windows.Forms.CheckBox chb_czy_rkurs;
 		private System.Windows.Forms.Label label5;
-		private ZenriBex.SoftinCombo cmb_plan;
+		private ZenriBex.RalberiaCombo cmb_plan;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label1;

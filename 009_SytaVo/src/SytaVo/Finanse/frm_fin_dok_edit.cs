@@ -74,7 +74,7 @@ namespace SytaVo.Finanse
 
 			if (_czy_podglad)
 			{
-				btn_ok.Typ = SoftinPanelButton.PanelButtonType.Zamknij;
+				btn_ok.Typ = RalberiaPanelButton.PanelButtonType.Zamknij;
 			}
 			if (_findok_id > 0)
 			{
@@ -285,7 +285,7 @@ namespace SytaVo.Finanse
 		}
 		private void btn_ok_Click(object sender, EventArgs e)
 		{
-			if (btn_ok.Typ == SoftinPanelButton.PanelButtonType.Zamknij)
+			if (btn_ok.Typ == RalberiaPanelButton.PanelButtonType.Zamknij)
 			{
 				Close();
 			}

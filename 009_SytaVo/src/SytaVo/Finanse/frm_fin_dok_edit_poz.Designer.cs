@@ -17,12 +17,12 @@ namespace SytaVo.Finanse
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_fin_dok_edit_poz));
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.cmb_folder = new ZenriBex.SoftinCombo();
+            this.cmb_folder = new ZenriBex.RalberiaCombo();
             this.label4 = new System.Windows.Forms.Label();
             this.poz_kwota1_pln = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.txt_opis = new System.Windows.Forms.TextBox();
@@ -35,7 +35,7 @@ namespace SytaVo.Finanse
             this.label8 = new System.Windows.Forms.Label();
             this.dtp_data_ksi = new SytaVo.Controls.DateTimePicker();
             this.label6 = new System.Windows.Forms.Label();
-            this.cmb_findoktyp = new ZenriBex.SoftinCombo();
+            this.cmb_findoktyp = new ZenriBex.RalberiaCombo();
             this.label11 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
@@ -81,7 +81,7 @@ namespace SytaVo.Finanse
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -99,7 +99,7 @@ namespace SytaVo.Finanse
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // groupBox1
@@ -474,11 +474,11 @@ namespace SytaVo.Finanse
         }
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label label6;
-        private ZenriBex.SoftinCombo cmb_findoktyp;
+        private ZenriBex.RalberiaCombo cmb_findoktyp;
         private System.Windows.Forms.Label label8;
         private SytaVo.Controls.DateTimePicker dtp_data_ksi;
         private System.Windows.Forms.Label label1;
@@ -489,7 +489,7 @@ namespace SytaVo.Finanse
         private System.Windows.Forms.Label label3;
         private SytaVo.Controls.DateTimePicker dtp_data_dok;
         private System.Windows.Forms.Label label5;
-        private ZenriBex.SoftinCombo cmb_folder;
+        private ZenriBex.RalberiaCombo cmb_folder;
         private SytaVo.Controls.NumericUpDownWithoutLimit poz_kwota1_pln;
         private System.Windows.Forms.TextBox txt_opis;
         private System.Windows.Forms.Label label11;

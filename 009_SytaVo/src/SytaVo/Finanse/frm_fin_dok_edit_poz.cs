@@ -73,7 +73,7 @@ namespace SytaVo.Finanse
             if (_findok_id > 0)
             {
                 this.Rodzaj = SytaVo.Controls.BaseForm.FormListRodzaj.Podglad;
-                this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij;
+                this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij;
             }
             else
             {
@@ -410,7 +410,7 @@ namespace SytaVo.Finanse
         {
             // In view mode the OK button is switched to a close button in OnShown, so the click
             // only closes the dialog and nothing is saved.
-            if (btn_ok.Typ == ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij) { Close(); return; }
+            if (btn_ok.Typ == ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij) { Close(); return; }
 
             long Findoktyp_id = 0;
             if (cmb_findoktyp.SelectedValue is long) Findoktyp_id = (long)cmb_findoktyp.SelectedValue;

@@ -26,7 +26,7 @@ namespace SytaVo.Finanse
         frm_wait okno_wait;
 
         private System.ComponentModel.IContainer components;
-        private ZenriBex.SoftinGrid dtg_lista;
+        private ZenriBex.RalberiaGrid dtg_lista;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.DataGridView dtg_poz;
         private SytaVo.Controls.GridFiltrTextBox filtr_data_dok;
@@ -36,7 +36,7 @@ namespace SytaVo.Finanse
         private System.Windows.Forms.Label txt_data_ins;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinCombo cmb_plan_kont;
+        private ZenriBex.RalberiaCombo cmb_plan_kont;
         private SytaVo.Controls.DateTimePicker dtp_filtr_data_do;
         private SytaVo.Controls.DateTimePicker dtp_filtr_data_od;
         private System.Windows.Forms.Label label3;
@@ -45,7 +45,7 @@ namespace SytaVo.Finanse
         private SytaVo.Controls.BiznesCheckBox filtr_czy_dekret;
         private System.Windows.Forms.TextBox poz_opis;
         private SytaVo.Controls.NumericUpDownWithoutLimit poz_kurs;
-        private ZenriBex.SoftinCombo poz_waluta;
+        private ZenriBex.RalberiaCombo poz_waluta;
         private SytaVo.Controls.NumericUpDownWithoutLimit poz_kwota;
         private SytaVo.Controls.TextBoxKonto poz_konto_ma;
         private SytaVo.Controls.TextBoxKonto poz_konto_wn;

@@ -35,9 +35,9 @@ namespace SytaVo.Finanse
             this.dtg_lista_czy_podstawowy = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dtg_lista_aktywny = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dtg_lista_czy_close = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             ((System.ComponentModel.ISupportInitialize)(this.dtg_lista)).BeginInit();
             this.glassPanel1.SuspendLayout();
             this.SuspendLayout();
@@ -238,7 +238,7 @@ namespace SytaVo.Finanse
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -256,7 +256,7 @@ namespace SytaVo.Finanse
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_finskor_copy
@@ -301,8 +301,8 @@ namespace SytaVo.Finanse
         private System.Windows.Forms.DataGridViewCheckBoxColumn dtg_lista_czy_podstawowy;
         private System.Windows.Forms.DataGridViewCheckBoxColumn dtg_lista_aktywny;
         private System.Windows.Forms.DataGridViewCheckBoxColumn dtg_lista_czy_close;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
     }
 }

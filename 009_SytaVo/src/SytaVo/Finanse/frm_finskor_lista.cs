@@ -536,7 +536,7 @@ namespace SytaVo.Finanse
             this.dtg_skorowidz_lst_usr_ins = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_skorowidz_lst_data_ins = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lbl_usr = new System.Windows.Forms.Label();
-            this.cmb_plan_kont = new ZenriBex.SoftinCombo();
+            this.cmb_plan_kont = new ZenriBex.RalberiaCombo();
             this.label1 = new System.Windows.Forms.Label();
             this.dtg_poz = new System.Windows.Forms.DataGridView();
             this.dtg_poz_skor_poz_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -827,7 +827,7 @@ namespace SytaVo.Finanse
 
         private System.Windows.Forms.DataGridView dtg_skorowidz_lst;
         private System.Windows.Forms.Label lbl_usr;
-        private ZenriBex.SoftinCombo cmb_plan_kont;
+        private ZenriBex.RalberiaCombo cmb_plan_kont;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.DataGridView dtg_poz;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_poz_skor_poz_id;

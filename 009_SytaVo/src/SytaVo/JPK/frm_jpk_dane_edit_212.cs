@@ -18,9 +18,9 @@ namespace SytaVo.JPK
     {
         // Required designer variable.
         private System.ComponentModel.IContainer components = null;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private SoftinPanelButton btn_anuluj;
-        private SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private RalberiaPanelButton btn_anuluj;
+        private RalberiaPanelButton btn_ok;
         private FlowLayoutPanel wrapPanel2;
         private ToolTip tp = new ToolTip();
         string _rodzaj;

@@ -225,7 +225,7 @@ namespace SytaVo.Kontrahenci
         private SytaVo.Controls.GridFiltrTextBox filtr_nip;
         private SytaVo.Controls.GridFiltrTextBox filtr_nazwa;
         private SytaVo.Controls.GridFiltrTextBox filtr_symbol;
-        private ZenriBex.SoftinGrid dtg_lista;
+        private ZenriBex.RalberiaGrid dtg_lista;
         private SytaVo.Controls.GridFiltrTextBox filtr_pesel;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_kontrahent_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_aktywny;
@@ -258,7 +258,7 @@ namespace SytaVo.Kontrahenci
             this.filtr_nip = new SytaVo.Controls.GridFiltrTextBox();
             this.filtr_nazwa = new SytaVo.Controls.GridFiltrTextBox();
             this.filtr_symbol = new SytaVo.Controls.GridFiltrTextBox();
-            this.dtg_lista = new ZenriBex.SoftinGrid();
+            this.dtg_lista = new ZenriBex.RalberiaGrid();
             this.dtg_lista_kontrahent_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_aktywny = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_adres_caly = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -5,9 +5,9 @@ namespace SytaVo.Kontrahenci {
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        ZenriBex.SoftinPanel glassPanel1;
-        ZenriBex.SoftinPanelButton btn_preview;
-        ZenriBex.SoftinPanelButton btn_print;
+        ZenriBex.RalberiaPanel glassPanel1;
+        ZenriBex.RalberiaPanelButton btn_preview;
+        ZenriBex.RalberiaPanelButton btn_print;
         private System.Windows.Forms.RadioButton rb_C6;
         private System.Windows.Forms.RadioButton rb_DL;
         private System.Windows.Forms.RadioButton rb_A4;
@@ -42,10 +42,10 @@ namespace SytaVo.Kontrahenci {
         private void InitializeComponent() {
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_koperta));
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
             this.rb_C6_a4 = new System.Windows.Forms.RadioButton();
-            this.btn_preview = new ZenriBex.SoftinPanelButton();
-            this.btn_print = new ZenriBex.SoftinPanelButton();
+            this.btn_preview = new ZenriBex.RalberiaPanelButton();
+            this.btn_print = new ZenriBex.RalberiaPanelButton();
             this.rb_C6 = new System.Windows.Forms.RadioButton();
             this.rb_DL = new System.Windows.Forms.RadioButton();
             this.rb_A4 = new System.Windows.Forms.RadioButton();

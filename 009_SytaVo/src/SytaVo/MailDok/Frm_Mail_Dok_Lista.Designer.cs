@@ -31,7 +31,7 @@ namespace SytaVo.MailDok
 			this.label1 = new System.Windows.Forms.Label();
 			this.txt_tresc = new SytaVo.Controls.GlassTextBox();
 			this.dtg_lista_filtr = new SytaVo.Controls.GridFiltrPanel();
-			this.dtg_lista = new ZenriBex.SoftinGrid();
+			this.dtg_lista = new ZenriBex.RalberiaGrid();
 			this.dtg_lista_maildok_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.dtg_lista_dokument_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.dtg_lista_obiekt_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -543,7 +543,7 @@ namespace SytaVo.MailDok
 			this.ResumeLayout(false);
 		}
 
-		private ZenriBex.SoftinGrid dtg_lista;
+		private ZenriBex.RalberiaGrid dtg_lista;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.Label lbl_liczba;
 		private System.Windows.Forms.GroupBox groupBox2;

@@ -16,9 +16,9 @@ namespace SytaVo.Parametry
 		private System.ComponentModel.IContainer components;
 		private SytaVo.Controls.GlassTextBox txt_nazwa;
 		private System.Windows.Forms.Label label1;
-		private ZenriBex.SoftinPanel glassPanel1;
-		private ZenriBex.SoftinPanelButton btn_anuluj;
-		private ZenriBex.SoftinPanelButton btn_ok;
+		private ZenriBex.RalberiaPanel glassPanel1;
+		private ZenriBex.RalberiaPanelButton btn_anuluj;
+		private ZenriBex.RalberiaPanelButton btn_ok;
 		private BiznesCheckBox chb_czy_definicje;
 		private string _symbol="";
 		private Label label2;
@@ -170,9 +170,9 @@ namespace SytaVo.Parametry
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_parametry_baza_edit));
 			this.label1 = new System.Windows.Forms.Label();
 			this.txt_nazwa = new SytaVo.Controls.GlassTextBox();
-			this.glassPanel1 = new ZenriBex.SoftinPanel();
-			this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-			this.btn_ok = new ZenriBex.SoftinPanelButton();
+			this.glassPanel1 = new ZenriBex.RalberiaPanel();
+			this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+			this.btn_ok = new ZenriBex.RalberiaPanelButton();
 			this.chb_czy_definicje = new SytaVo.Controls.BiznesCheckBox();
 			this.label2 = new System.Windows.Forms.Label();
 			this.glassPanel1.SuspendLayout();
@@ -219,7 +219,7 @@ namespace SytaVo.Parametry
 			this.btn_anuluj.TabIndex = 1;
 			this.btn_anuluj.Text = "Anuluj";
 			this.btn_anuluj.TextDescription = null;
-			this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+			this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
 			this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
 			// 
 			// btn_ok
@@ -237,7 +237,7 @@ namespace SytaVo.Parametry
 			this.btn_ok.TabIndex = 0;
 			this.btn_ok.Text = "OK";
 			this.btn_ok.TextDescription = null;
-			this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+			this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
 			this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
 			// 
 			// chb_czy_definicje

@@ -23,9 +23,9 @@ namespace SytaVo.Parametry
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.DataGridView dtg_podatek;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox txt_rok;
         private SytaVo.Controls.DateTimePicker dtp_data_do;
@@ -330,9 +330,9 @@ namespace SytaVo.Parametry
             this.label1 = new System.Windows.Forms.Label();
             this.txt_rok = new System.Windows.Forms.TextBox();
             this.dtg_podatek = new System.Windows.Forms.DataGridView();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.dtg_podatek_dochod_od = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_podatek_dane_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_podatek_dochod_do = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -434,7 +434,7 @@ namespace SytaVo.Parametry
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -449,7 +449,7 @@ namespace SytaVo.Parametry
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // dtg_podatek_dochod_od

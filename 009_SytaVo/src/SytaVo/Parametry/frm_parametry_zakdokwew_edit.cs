@@ -512,21 +512,21 @@ namespace SytaVo.Parametry
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_parametry_zakdokwew_edit));
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.spr_cmb_typ_ksi = new ZenriBex.SoftinCombo();
+            this.spr_cmb_typ_ksi = new ZenriBex.RalberiaCombo();
             this.label118 = new System.Windows.Forms.Label();
-            this.spr_cmb_typ = new ZenriBex.SoftinCombo();
+            this.spr_cmb_typ = new ZenriBex.RalberiaCombo();
             this.label120 = new System.Windows.Forms.Label();
             this.label119 = new System.Windows.Forms.Label();
-            this.spr_cmb_typ_rej = new ZenriBex.SoftinCombo();
-            this.zak_cmb_typ = new ZenriBex.SoftinCombo();
-            this.zak_cmb_typ_ksi = new ZenriBex.SoftinCombo();
+            this.spr_cmb_typ_rej = new ZenriBex.RalberiaCombo();
+            this.zak_cmb_typ = new ZenriBex.RalberiaCombo();
+            this.zak_cmb_typ_ksi = new ZenriBex.RalberiaCombo();
             this.label114 = new System.Windows.Forms.Label();
             this.label117 = new System.Windows.Forms.Label();
             this.label116 = new System.Windows.Forms.Label();
-            this.zak_cmb_typ_rej = new ZenriBex.SoftinCombo();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.zak_cmb_typ_rej = new ZenriBex.RalberiaCombo();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             this.glassPanel1.SuspendLayout();
             this.SuspendLayout();
@@ -732,7 +732,7 @@ namespace SytaVo.Parametry
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -750,7 +750,7 @@ namespace SytaVo.Parametry
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_parametry_zakdokwew_edit
@@ -783,21 +783,21 @@ namespace SytaVo.Parametry
         }
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
-        private ZenriBex.SoftinCombo zak_cmb_typ;
-        private ZenriBex.SoftinCombo zak_cmb_typ_ksi;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
+        private ZenriBex.RalberiaCombo zak_cmb_typ;
+        private ZenriBex.RalberiaCombo zak_cmb_typ_ksi;
         private System.Windows.Forms.Label label114;
         private System.Windows.Forms.Label label117;
         private System.Windows.Forms.Label label116;
-        private ZenriBex.SoftinCombo zak_cmb_typ_rej;
-        private ZenriBex.SoftinCombo spr_cmb_typ_ksi;
+        private ZenriBex.RalberiaCombo zak_cmb_typ_rej;
+        private ZenriBex.RalberiaCombo spr_cmb_typ_ksi;
         private System.Windows.Forms.Label label118;
-        private ZenriBex.SoftinCombo spr_cmb_typ;
+        private ZenriBex.RalberiaCombo spr_cmb_typ;
         private System.Windows.Forms.Label label120;
         private System.Windows.Forms.Label label119;
-        private ZenriBex.SoftinCombo spr_cmb_typ_rej;
+        private ZenriBex.RalberiaCombo spr_cmb_typ_rej;
 
         #endregion
     }

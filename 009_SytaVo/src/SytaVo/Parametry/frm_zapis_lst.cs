@@ -18,7 +18,7 @@ namespace SytaVo.Parametry
 	{
 		private System.ComponentModel.IContainer components;
 
-		private SoftinGrid dtg_lista;
+		private RalberiaGrid dtg_lista;
 		private GridFiltrTextBox filtr_komputer;
 		private GridFiltrTextBox filtr_usr;
 		private GridFiltrTextBox filtr_data;
@@ -129,7 +129,7 @@ namespace SytaVo.Parametry
 			DataGridViewCellStyle dataGridViewCellStyle6 = new DataGridViewCellStyle();
 			VisualSettings.VisualColors visualColors3 = new SytaVo.VisualSettings.VisualColors();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_zapis_lst));
-			this.dtg_lista = new ZenriBex.SoftinGrid();
+			this.dtg_lista = new ZenriBex.RalberiaGrid();
 			this.dtg_lista_dane_id = new DataGridViewTextBoxColumn();
 			this.dtg_lista_komputer = new DataGridViewTextBoxColumn();
 			this.dtg_lista_usr_nazwa = new DataGridViewTextBoxColumn();

@@ -72,7 +72,7 @@ namespace SytaVo.Peryferia
         /// <param name="connection">Obiekt połączenia z bazą danych</param>
         /// <param name="kasyfis_def_id">Identyfikator kasy w bazie danych do pobrania.</param>
         /// <returns>Obiekt połączenia z kasą.</returns>
-        public static KasaFiskalna GetKasaFiskalnaById(ZenriBex.SoftinSQLConnection connection, long kasyfis_def_id)
+        public static KasaFiskalna GetKasaFiskalnaById(ZenriBex.RalberiaSQLConnection connection, long kasyfis_def_id)
         {
             try
             {

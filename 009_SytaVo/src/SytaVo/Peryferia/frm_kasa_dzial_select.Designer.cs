@@ -36,9 +36,9 @@ namespace SytaVo.Peryferia
             this.dtg_dzialy_dzial_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_dzialy_numer = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_dzialy_nazwa = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dtg_dzialy)).BeginInit();
             this.glassPanel1.SuspendLayout();
@@ -149,7 +149,7 @@ namespace SytaVo.Peryferia
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -167,7 +167,7 @@ namespace SytaVo.Peryferia
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_kasa_dzial_select
@@ -205,9 +205,9 @@ namespace SytaVo.Peryferia
         #endregion
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.DataGridView dtg_dzialy;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_dzialy_kasyfis_def_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_dzialy_dzial_id;

@@ -18,15 +18,15 @@ namespace SytaVo.Peryferia
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_kasyfis_dzial_edit));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.btn_kasa_zapisz = new ZenriBex.SoftinPanelButton();
-            this.btn_kasa_odczyt = new ZenriBex.SoftinPanelButton();
+            this.btn_kasa_zapisz = new ZenriBex.RalberiaPanelButton();
+            this.btn_kasa_odczyt = new ZenriBex.RalberiaPanelButton();
             this.txt_nazwa = new System.Windows.Forms.TextBox();
             this.num_numer = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_numer)).BeginInit();
@@ -62,7 +62,7 @@ namespace SytaVo.Peryferia
             this.btn_kasa_zapisz.Text = "Anuluj";
             this.btn_kasa_zapisz.TextDescription = null;
             this.toolTip1.SetToolTip(this.btn_kasa_zapisz, "Zapisz do kasy fiskalnej");
-            this.btn_kasa_zapisz.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Undefinied;
+            this.btn_kasa_zapisz.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Undefinied;
             this.btn_kasa_zapisz.Click += new System.EventHandler(this.btn_kasa_zapisz_Click);
             // 
             // btn_kasa_odczyt
@@ -80,7 +80,7 @@ namespace SytaVo.Peryferia
             this.btn_kasa_odczyt.Text = "Anuluj";
             this.btn_kasa_odczyt.TextDescription = null;
             this.toolTip1.SetToolTip(this.btn_kasa_odczyt, "Odczytaj z kasy fiskalnej");
-            this.btn_kasa_odczyt.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Undefinied;
+            this.btn_kasa_odczyt.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Undefinied;
             this.btn_kasa_odczyt.Click += new System.EventHandler(this.btn_kasa_odczyt_Click);
             // 
             // txt_nazwa
@@ -144,7 +144,7 @@ namespace SytaVo.Peryferia
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -162,7 +162,7 @@ namespace SytaVo.Peryferia
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_kasyfis_dzial_edit
@@ -196,15 +196,15 @@ namespace SytaVo.Peryferia
         }
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox txt_nazwa;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_numer;
-        private ZenriBex.SoftinPanelButton btn_kasa_zapisz;
-        private ZenriBex.SoftinPanelButton btn_kasa_odczyt;
+        private ZenriBex.RalberiaPanelButton btn_kasa_zapisz;
+        private ZenriBex.RalberiaPanelButton btn_kasa_odczyt;
         private System.Windows.Forms.ToolTip toolTip1;
     }
 }

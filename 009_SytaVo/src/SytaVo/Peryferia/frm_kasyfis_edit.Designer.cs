@@ -18,8 +18,8 @@ namespace SytaVo.Peryferia
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_kasyfis_edit));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.cmb_protokol = new ZenriBex.SoftinCombo();
-            this.cmb_kasyfis = new ZenriBex.SoftinCombo();
+            this.cmb_protokol = new ZenriBex.RalberiaCombo();
+            this.cmb_kasyfis = new ZenriBex.RalberiaCombo();
             this.chb_blokada = new SytaVo.Controls.BiznesCheckBox();
             this.txt_opis = new SytaVo.Controls.GlassTextBox();
             this.txt_nr_unikatowy = new SytaVo.Controls.GlassTextBox();
@@ -29,10 +29,10 @@ namespace SytaVo.Peryferia
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
-            this.btn_nr_unikatowy_odczyt = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
+            this.btn_nr_unikatowy_odczyt = new ZenriBex.RalberiaPanelButton();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_port)).BeginInit();
@@ -201,7 +201,7 @@ namespace SytaVo.Peryferia
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -219,7 +219,7 @@ namespace SytaVo.Peryferia
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // btn_nr_unikatowy_odczyt
@@ -237,7 +237,7 @@ namespace SytaVo.Peryferia
             this.btn_nr_unikatowy_odczyt.Text = "Anuluj";
             this.btn_nr_unikatowy_odczyt.TextDescription = null;
             this.toolTip1.SetToolTip(this.btn_nr_unikatowy_odczyt, "Odczytaj z kasy fiskalnej");
-            this.btn_nr_unikatowy_odczyt.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Undefinied;
+            this.btn_nr_unikatowy_odczyt.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Undefinied;
             this.btn_nr_unikatowy_odczyt.Click += new System.EventHandler(this.btn_nr_unikatowy_odczyt_Click);
             // 
             // frm_kasyfis_edit
@@ -271,9 +271,9 @@ namespace SytaVo.Peryferia
         }
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_port;
@@ -283,9 +283,9 @@ namespace SytaVo.Peryferia
         private SytaVo.Controls.BiznesCheckBox chb_blokada;
         private SytaVo.Controls.GlassTextBox txt_opis;
         private SytaVo.Controls.GlassTextBox txt_nr_unikatowy;
-        private ZenriBex.SoftinCombo cmb_kasyfis;
-        private ZenriBex.SoftinCombo cmb_protokol;
-        private ZenriBex.SoftinPanelButton btn_nr_unikatowy_odczyt;
+        private ZenriBex.RalberiaCombo cmb_kasyfis;
+        private ZenriBex.RalberiaCombo cmb_protokol;
+        private ZenriBex.RalberiaPanelButton btn_nr_unikatowy_odczyt;
         private System.Windows.Forms.ToolTip toolTip1;
     }
 }

@@ -21,7 +21,7 @@ namespace SytaVo.RaportDesign
             this.pan_txt = new System.Windows.Forms.Panel();
             this.txt = new System.Windows.Forms.TextBox();
             this.pan_combo = new System.Windows.Forms.Panel();
-            this.cmb = new ZenriBex.SoftinCombo();
+            this.cmb = new ZenriBex.RalberiaCombo();
             this.pan_okres = new System.Windows.Forms.Panel();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.dtp_do = new SytaVo.Controls.DateTimePicker();
@@ -207,7 +207,7 @@ namespace SytaVo.RaportDesign
         private System.Windows.Forms.Panel pan_txt;
         private System.Windows.Forms.TextBox txt;
         private System.Windows.Forms.Panel pan_combo;
-        private ZenriBex.SoftinCombo cmb;
+        private ZenriBex.RalberiaCombo cmb;
         private System.Windows.Forms.Panel pan_okres;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
     }

@@ -213,14 +213,14 @@ namespace SytaVo.RaportDesign
                     break;
                 case WdrRapDefPrm.ExpRapPrmEnum.combo:
                     pan_combo.Visible = true;
-                    ZenriBex.SoftinCombo comboOld = cmb;
-                    ZenriBex.SoftinCombo comboNew = null;
+                    ZenriBex.RalberiaCombo comboOld = cmb;
+                    ZenriBex.RalberiaCombo comboNew = null;
                     switch (_dane._Combo_typ)
                     {
                         case 0:
-                            if (comboOld.GetType() != typeof(SoftinCombo))
+                            if (comboOld.GetType() != typeof(RalberiaCombo))
                             {
-                                comboNew = new SoftinCombo();
+                                comboNew = new RalberiaCombo();
                             }
                             break;
                         case 1:
@@ -395,7 +395,7 @@ namespace SytaVo.RaportDesign
             }
             else
             {
-                SoftinCombo combo = sender as SoftinCombo;
+                RalberiaCombo combo = sender as RalberiaCombo;
                 if (combo != null)
                 {
                     _dane.Param1Value = combo.SelectedValue;

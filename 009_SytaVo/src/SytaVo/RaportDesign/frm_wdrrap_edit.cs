@@ -917,8 +917,8 @@ namespace SytaVo.RaportDesign
             this.cmb_zrodlo = new System.Windows.Forms.ComboBox();
             this.rb_matrix = new System.Windows.Forms.RadioButton();
             this.rb_lista = new System.Windows.Forms.RadioButton();
-            this.btn_zapisz = new ZenriBex.SoftinPanelButton();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
+            this.btn_zapisz = new ZenriBex.RalberiaPanelButton();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
             this.grb_typ = new System.Windows.Forms.GroupBox();
             ((System.ComponentModel.ISupportInitialize)(this.dtg)).BeginInit();
             this.grb_projekt.SuspendLayout();
@@ -1143,7 +1143,7 @@ namespace SytaVo.RaportDesign
             this.btn_zapisz.TabIndex = 17;
             this.btn_zapisz.Text = "OK";
             this.btn_zapisz.TextDescription = null;
-            this.btn_zapisz.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_zapisz.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_zapisz.Click += new System.EventHandler(this.btn_zapisz_Click);
             // 
             // btn_anuluj
@@ -1161,7 +1161,7 @@ namespace SytaVo.RaportDesign
             this.btn_anuluj.TabIndex = 7;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // grb_typ
@@ -1217,8 +1217,8 @@ namespace SytaVo.RaportDesign
         private System.Windows.Forms.ComboBox cmb_zrodlo;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinPanelButton btn_zapisz;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_zapisz;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
         private System.Windows.Forms.RadioButton rb_matrix;
         private System.Windows.Forms.RadioButton rb_lista;
         private SytaVo.Controls.BiznesCheckBox chb_czy_edit;

@@ -37,8 +37,8 @@ namespace SytaVo.RaportDesign
             this.chb_mtw_karta = new System.Windows.Forms.CheckBox();
             this.chb_towar = new System.Windows.Forms.CheckBox();
             this.chb_kontrahent = new System.Windows.Forms.CheckBox();
-            this.btn_dell = new ZenriBex.SoftinPanelButton();
-            this.btn_add = new ZenriBex.SoftinPanelButton();
+            this.btn_dell = new ZenriBex.RalberiaPanelButton();
+            this.btn_add = new ZenriBex.RalberiaPanelButton();
             this.textBox1 = new System.Windows.Forms.Label();
             this.cmb_par_typ = new System.Windows.Forms.ComboBox();
             this.txt_par_parametr2 = new System.Windows.Forms.TextBox();
@@ -50,8 +50,8 @@ namespace SytaVo.RaportDesign
             this.label7 = new System.Windows.Forms.Label();
             this.txt_par_combo = new SytaVo.Controls.SyntaxHighlightBox();
             this.lbl_par_dod = new System.Windows.Forms.Label();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
             this.grb_parametry.SuspendLayout();
             this.grb_edit.SuspendLayout();
             this.gb_rodzaj.SuspendLayout();
@@ -174,7 +174,7 @@ namespace SytaVo.RaportDesign
             this.btn_dell.TabIndex = 12;
             this.btn_dell.Text = "Usuń";
             this.btn_dell.TextDescription = null;
-            this.btn_dell.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Usun;
+            this.btn_dell.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Usun;
             this.btn_dell.Click += new System.EventHandler(this.btn_dell_Click);
             // 
             // btn_add
@@ -188,7 +188,7 @@ namespace SytaVo.RaportDesign
             this.btn_add.TabIndex = 11;
             this.btn_add.Text = "Dodaj";
             this.btn_add.TextDescription = null;
-            this.btn_add.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Dodaj;
+            this.btn_add.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Dodaj;
             this.btn_add.Click += new System.EventHandler(this.btn_add_Click);
             // 
             // textBox1
@@ -317,7 +317,7 @@ namespace SytaVo.RaportDesign
             this.btn_ok.TabIndex = 31;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // glassPanel1
@@ -370,15 +370,15 @@ namespace SytaVo.RaportDesign
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.GroupBox grb_edit;
         private System.Windows.Forms.Label textBox1;
-        private ZenriBex.SoftinPanelButton btn_add;
-        private ZenriBex.SoftinPanelButton btn_dell;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanelButton btn_add;
+        private ZenriBex.RalberiaPanelButton btn_dell;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.GroupBox gb_rodzaj;
         private System.Windows.Forms.CheckBox chb_pracownik;
         private System.Windows.Forms.CheckBox chb_mtw_karta;
         private System.Windows.Forms.CheckBox chb_towar;
         private System.Windows.Forms.CheckBox chb_kontrahent;
-        private ZenriBex.SoftinPanel glassPanel1;
+        private ZenriBex.RalberiaPanel glassPanel1;
 
     }
 }

@@ -26,8 +26,8 @@ namespace SytaVo.RozDok
             this.dtg_analiza = new System.Windows.Forms.DataGridView();
             this.dtg_dane_pole = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_dane_wartosc = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dtg_analiza)).BeginInit();
             this.glassPanel1.SuspendLayout();
@@ -124,7 +124,7 @@ namespace SytaVo.RozDok
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Zamknij";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // frm_przelew_dane
@@ -163,8 +163,8 @@ namespace SytaVo.RozDok
         #endregion
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
         private System.Windows.Forms.DataGridView dtg_analiza;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_dane_pole;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_dane_wartosc;

@@ -16,11 +16,11 @@ namespace SytaVo.RozDok
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label label6;
-        private ZenriBex.SoftinCombo cmb_platnosc_typ;
+        private ZenriBex.RalberiaCombo cmb_platnosc_typ;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_wartosc;
         private System.Windows.Forms.Label label4;
         private SytaVo.Controls.GlassTextBox txt_opis;
@@ -306,12 +306,12 @@ namespace SytaVo.RozDok
             this.txt_opis = new SytaVo.Controls.GlassTextBox();
             this.label9 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.cmb_platnosc_typ = new ZenriBex.SoftinCombo();
+            this.cmb_platnosc_typ = new ZenriBex.RalberiaCombo();
             this.num_wartosc = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.label4 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dtg_dane)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_wartosc)).BeginInit();
@@ -506,7 +506,7 @@ namespace SytaVo.RozDok
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -521,7 +521,7 @@ namespace SytaVo.RozDok
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_rozpla_edit

@@ -248,8 +248,8 @@ namespace SytaVo.RozDok
         }
         private void dtg_rozpla_nie_rozliczone_DragDrop(Object sender, DragEventArgs e)
         {
-            if (!(sender is DataGridView) || !e.Data.GetDataPresent(typeof(ZenriBex.SoftinGridDragDropData))) return;
-            ZenriBex.SoftinGridDragDropData data = (ZenriBex.SoftinGridDragDropData)e.Data.GetData(typeof(ZenriBex.SoftinGridDragDropData));
+            if (!(sender is DataGridView) || !e.Data.GetDataPresent(typeof(ZenriBex.RalberiaGridDragDropData))) return;
+            ZenriBex.RalberiaGridDragDropData data = (ZenriBex.RalberiaGridDragDropData)e.Data.GetData(typeof(ZenriBex.RalberiaGridDragDropData));
             // Dropping a row back onto the grid it came from is ignored, so a drag only moves a
             // payment between the two grids.
             if (data.Grid == sender) return; // grid nie zmieniony. Operacja nie dopuszczalna.
@@ -323,9 +323,9 @@ namespace SytaVo.RozDok
         {
             e.Effect = DragDropEffects.None;
             if (!(sender is DataGridView)) return;
-            if (e.Data.GetDataPresent(typeof(ZenriBex.SoftinGridDragDropData)))
+            if (e.Data.GetDataPresent(typeof(ZenriBex.RalberiaGridDragDropData)))
             {
-                ZenriBex.SoftinGridDragDropData data = (ZenriBex.SoftinGridDragDropData)e.Data.GetData(typeof(ZenriBex.SoftinGridDragDropData));
+                ZenriBex.RalberiaGridDragDropData data = (ZenriBex.RalberiaGridDragDropData)e.Data.GetData(typeof(ZenriBex.RalberiaGridDragDropData));
                 if (data.Grid == dtg_rozpla_rozliczone || data.Grid == dtg_rozpla_nie_rozliczone)
                     e.Effect = DragDropEffects.Move;
 
@@ -413,7 +413,7 @@ namespace SytaVo.RozDok
                     grd.Rows[hTest.RowIndex].Selected = true;
                     if (grd == dtg_rozpla_nie_rozliczone && !dtg_rozpla_move_enable(dtg_rozpla_nie_rozliczone.Rows[hTest.RowIndex]))
                         return;
-                    ZenriBex.SoftinGridDragDropData data = new ZenriBex.SoftinGridDragDropData(this, grd);
+                    ZenriBex.RalberiaGridDragDropData data = new ZenriBex.RalberiaGridDragDropData(this, grd);
                     // The drop handler reads the dragged row through the "item" key, and expects a
                     // DataRowView stored there.
                     data["item"] = grd.Rows[hTest.RowIndex].DataBoundItem;

@@ -20,7 +20,7 @@ namespace SytaVo.Slowniki
         private Panel pan_txt;
         private TextBox txt;
         private Panel pan_combo;
-        private ZenriBex.SoftinCombo cmb;
+        private ZenriBex.RalberiaCombo cmb;
         private Panel pan_okres;
         private TableLayoutPanel tableLayoutPanel2;
 
@@ -124,7 +124,7 @@ namespace SytaVo.Slowniki
             txt.Dock = DockStyle.Fill;
             dtp_od.Format = DateTimePickerFormat.Custom;
             dtp_do.Format = DateTimePickerFormat.Custom;
-            // The default parameter uses the plain list kind, matching the designer's SoftinCombo.
+            // The default parameter uses the plain list kind, matching the designer's RalberiaCombo.
             _dane = new SytaVo.SQL.SysRunDefPrm(0L, 0L, 0, 1, "", "", "", "", "", SytaVo.SQL.SysRunDefPrm.SysRunPrmComboTyp.lista);
             LayoutRefresh();
         }
@@ -147,15 +147,15 @@ namespace SytaVo.Slowniki
                     break;
                 case SytaVo.SQL.SysRunDefPrm.SysRunPrmTyp.combo:
                     pan_combo.Visible = true;
-                    ZenriBex.SoftinCombo oldCmb = cmb;
-                    ZenriBex.SoftinCombo newCmb = null;
+                    ZenriBex.RalberiaCombo oldCmb = cmb;
+                    ZenriBex.RalberiaCombo newCmb = null;
                     switch (_dane.Combo_typ)
                     {
                         case SytaVo.SQL.SysRunDefPrm.SysRunPrmComboTyp.lista:
                             // Exact type comparison, so a subclass of the wanted picker is still
                             // replaced.
-                            if (oldCmb.GetType() != typeof(ZenriBex.SoftinCombo))
-                            { newCmb = new ZenriBex.SoftinCombo(); }
+                            if (oldCmb.GetType() != typeof(ZenriBex.RalberiaCombo))
+                            { newCmb = new ZenriBex.RalberiaCombo(); }
                             break;
                         case SytaVo.SQL.SysRunDefPrm.SysRunPrmComboTyp.Towar:
                             if (oldCmb.GetType() != typeof(SytaVo.Controls.ComboTowar))
@@ -293,14 +293,14 @@ namespace SytaVo.Slowniki
 
         private void cmb_SelectedValueChanged(object sender, EventArgs e)
         {
-            // Checked before SoftinCombo, because an id-based picker may also be a SoftinCombo,
+            // Checked before RalberiaCombo, because an id-based picker may also be a RalberiaCombo,
             // and its id must win. A sender of any other type throws.
             SytaVo.Classes.ComboIiD cii = sender as SytaVo.Classes.ComboIiD;
             if (cii != null)
             { _dane.Param1Value = cii.SelectedItemID; }
             else
             {
-                ZenriBex.SoftinCombo s = sender as ZenriBex.SoftinCombo;
+                ZenriBex.RalberiaCombo s = sender as ZenriBex.RalberiaCombo;
                 if (s != null)
                 { _dane.Param1Value = s.SelectedValue; }
                 else
@@ -400,7 +400,7 @@ namespace SytaVo.Slowniki
             this.pan_txt = new Panel();
             this.txt = new TextBox();
             this.pan_combo = new Panel();
-            this.cmb = new ZenriBex.SoftinCombo();
+            this.cmb = new ZenriBex.RalberiaCombo();
             this.pan_okres = new Panel();
             this.tableLayoutPanel2 = new TableLayoutPanel();
             this.dtp_do = new SytaVo.Controls.DateTimePicker();

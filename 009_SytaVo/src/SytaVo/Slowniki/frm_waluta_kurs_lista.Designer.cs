@@ -23,9 +23,9 @@ namespace SytaVo.Slowniki
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
             VisualSettings.VisualColors visualColors2 = new VisualSettings.VisualColors();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_close = new ZenriBex.SoftinPanelButton();
-            this.btn_pobierz_aktu = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_close = new ZenriBex.RalberiaPanelButton();
+            this.btn_pobierz_aktu = new ZenriBex.RalberiaPanelButton();
             this.dtp_data = new SytaVo.Controls.DateTimePicker();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.lbl_usr_ins = new System.Windows.Forms.Label();
@@ -75,7 +75,7 @@ namespace SytaVo.Slowniki
             this.btn_close.TabIndex = 1;
             this.btn_close.Text = "Zamknij";
             this.btn_close.TextDescription = null;
-            this.btn_close.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij;
+            this.btn_close.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij;
             this.btn_close.Click += new System.EventHandler(this.btn_close_Click);
             // 
             // btn_pobierz_aktu
@@ -92,7 +92,7 @@ namespace SytaVo.Slowniki
             this.btn_pobierz_aktu.TabIndex = 11;
             this.btn_pobierz_aktu.Text = "Pobierz";
             this.btn_pobierz_aktu.TextDescription = null;
-            this.btn_pobierz_aktu.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Undefinied;
+            this.btn_pobierz_aktu.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Undefinied;
             this.btn_pobierz_aktu.Click += new System.EventHandler(this.btn_pobierz_Click);
             // 
             // dtp_data
@@ -348,10 +348,10 @@ namespace SytaVo.Slowniki
         }
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_close;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_close;
         private System.Windows.Forms.DataGridView dtg_kurs;
-        private ZenriBex.SoftinPanelButton btn_pobierz_aktu;
+        private ZenriBex.RalberiaPanelButton btn_pobierz_aktu;
         private SytaVo.Controls.DateTimePicker dtp_data;
         private System.Windows.Forms.Label lbl_usr_ins;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_kurs_kurs_id;

@@ -36,17 +36,17 @@ namespace SytaVo.Slowniki
 
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.GroupBox groupBox1;
-		private ZenriBex.SoftinPanel glassPanel1;
-		private ZenriBex.SoftinPanelButton btn_anuluj;
-		private ZenriBex.SoftinPanelButton btn_ok;
+		private ZenriBex.RalberiaPanel glassPanel1;
+		private ZenriBex.RalberiaPanelButton btn_anuluj;
+		private ZenriBex.RalberiaPanelButton btn_ok;
 		private System.Windows.Forms.Label label2;
 		private SytaVo.Controls.DateTimePicker dtp_data_pub;
-		private ZenriBex.SoftinCombo cmb_waluta_kurs_data;
+		private ZenriBex.RalberiaCombo cmb_waluta_kurs_data;
 		private System.Windows.Forms.Label label40;
 		private SytaVo.Controls.NumericUpDownWithoutLimit num_waluta_kurs;
 		private System.Windows.Forms.Label label20;
-		private ZenriBex.SoftinCombo cmb_kasa_bank;
-		private ZenriBex.SoftinCombo cmb_bank;
+		private ZenriBex.RalberiaCombo cmb_kasa_bank;
+		private ZenriBex.RalberiaCombo cmb_bank;
 		private SytaVo.Controls.NumericUpDownWithoutLimit num_ilosc;
 		private System.Windows.Forms.Label label1;
 		private SytaVo.Controls.NumericUpDownWithoutLimit num_ilosc_blk;
@@ -437,17 +437,17 @@ namespace SytaVo.Slowniki
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_waluta_partia_edit));
 			VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
-			this.glassPanel1 = new ZenriBex.SoftinPanel();
-			this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-			this.btn_ok = new ZenriBex.SoftinPanelButton();
+			this.glassPanel1 = new ZenriBex.RalberiaPanel();
+			this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+			this.btn_ok = new ZenriBex.RalberiaPanelButton();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.num_ilosc_blk = new SytaVo.Controls.NumericUpDownWithoutLimit();
 			this.label3 = new System.Windows.Forms.Label();
 			this.num_ilosc = new SytaVo.Controls.NumericUpDownWithoutLimit();
 			this.label1 = new System.Windows.Forms.Label();
-			this.cmb_bank = new ZenriBex.SoftinCombo();
-			this.cmb_kasa_bank = new ZenriBex.SoftinCombo();
-			this.cmb_waluta_kurs_data = new ZenriBex.SoftinCombo();
+			this.cmb_bank = new ZenriBex.RalberiaCombo();
+			this.cmb_kasa_bank = new ZenriBex.RalberiaCombo();
+			this.cmb_waluta_kurs_data = new ZenriBex.RalberiaCombo();
 			this.label40 = new System.Windows.Forms.Label();
 			this.num_waluta_kurs = new SytaVo.Controls.NumericUpDownWithoutLimit();
 			this.label20 = new System.Windows.Forms.Label();
@@ -481,7 +481,7 @@ namespace SytaVo.Slowniki
 			this.btn_anuluj.TabIndex = 1;
 			this.btn_anuluj.Text = "Anuluj";
 			this.btn_anuluj.TextDescription = null;
-			this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+			this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
 			this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
 			// 
 			// btn_ok
@@ -496,7 +496,7 @@ namespace SytaVo.Slowniki
 			this.btn_ok.TabIndex = 0;
 			this.btn_ok.Text = "OK";
 			this.btn_ok.TextDescription = null;
-			this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+			this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
 			this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
 			// 
 			// groupBox1

@@ -286,19 +286,19 @@ namespace SytaVo.Towary
             this.label6 = new System.Windows.Forms.Label();
             this.num_zaokr = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.num_marza = new SytaVo.Controls.NumericUpDownWithoutLimit();
-            this.cmb_zaokr_typ = new ZenriBex.SoftinCombo();
+            this.cmb_zaokr_typ = new ZenriBex.RalberiaCombo();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.cmb_rodzaj = new ZenriBex.SoftinCombo();
+            this.cmb_rodzaj = new ZenriBex.RalberiaCombo();
             this.chb_poz_czy_detal = new SytaVo.Controls.BiznesCheckBox();
             this.chb_poz_czy_brutto = new SytaVo.Controls.BiznesCheckBox();
             this.txt_nazwa = new SytaVo.Controls.GlassTextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_zaokr)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_marza)).BeginInit();
@@ -562,7 +562,7 @@ namespace SytaVo.Towary
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -577,7 +577,7 @@ namespace SytaVo.Towary
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_towar_cennik_poz_edit
@@ -622,18 +622,18 @@ namespace SytaVo.Towary
         private System.Windows.Forms.GroupBox groupBox1;
         private SytaVo.Controls.GlassTextBox txt_nazwa;
         private System.Windows.Forms.Label label3;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.BiznesCheckBox chb_poz_czy_detal;
         private SytaVo.Controls.BiznesCheckBox chb_poz_czy_brutto;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinCombo cmb_rodzaj;
+        private ZenriBex.RalberiaCombo cmb_rodzaj;
         private Controls.NumericUpDownWithoutLimit num_zaokr;
         private Controls.NumericUpDownWithoutLimit num_marza;
-        private ZenriBex.SoftinCombo cmb_zaokr_typ;
+        private ZenriBex.RalberiaCombo cmb_zaokr_typ;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label6;

@@ -37,13 +37,13 @@ namespace SytaVo.Towary
             this.dtp_okres_od = new SytaVo.Controls.DataPickerHiden();
             this.label2 = new System.Windows.Forms.Label();
             this.chb_czy_promocja = new SytaVo.Controls.BiznesCheckBox();
-            this.cmb_rodzaj = new ZenriBex.SoftinCombo();
+            this.cmb_rodzaj = new ZenriBex.RalberiaCombo();
             this.chb_czy_detal = new SytaVo.Controls.BiznesCheckBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             this.glassPanel1.SuspendLayout();
             this.SuspendLayout();
@@ -198,7 +198,7 @@ namespace SytaVo.Towary
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -213,7 +213,7 @@ namespace SytaVo.Towary
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_towar_ceny_edit
@@ -256,11 +256,11 @@ namespace SytaVo.Towary
         private SytaVo.Controls.GlassTextBox txt_nazwa;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.BiznesCheckBox chb_czy_detal;
-        private ZenriBex.SoftinCombo cmb_rodzaj;
+        private ZenriBex.RalberiaCombo cmb_rodzaj;
         private SytaVo.Controls.DataPickerHiden dtp_okres_do;
         private SytaVo.Controls.DataPickerHiden dtp_okres_od;
         private System.Windows.Forms.Label label2;

@@ -40,11 +40,11 @@ namespace SytaVo.Towary
             this.dtp_okres_do = new SytaVo.Controls.DataPickerHiden();
             this.dtp_okres_od = new SytaVo.Controls.DateTimePicker();
             this.label2 = new System.Windows.Forms.Label();
-            this.cmb_rodzaj = new ZenriBex.SoftinCombo();
+            this.cmb_rodzaj = new ZenriBex.RalberiaCombo();
             this.chb_czy_brutto = new SytaVo.Controls.BiznesCheckBox();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_zaokr)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_wartosc)).BeginInit();
@@ -229,7 +229,7 @@ namespace SytaVo.Towary
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -244,7 +244,7 @@ namespace SytaVo.Towary
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_towar_ceny_zmiana
@@ -284,11 +284,11 @@ namespace SytaVo.Towary
         #endregion
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.BiznesCheckBox chb_czy_brutto;
-        private ZenriBex.SoftinCombo cmb_rodzaj;
+        private ZenriBex.RalberiaCombo cmb_rodzaj;
         private SytaVo.Controls.DataPickerHiden dtp_okres_do;
         private SytaVo.Controls.DateTimePicker dtp_okres_od;
         private System.Windows.Forms.Label label2;

@@ -20,16 +20,16 @@ namespace SytaVo.Towary
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.num_sort = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.label4 = new System.Windows.Forms.Label();
-            this.cmb_jm = new ZenriBex.SoftinCombo();
+            this.cmb_jm = new ZenriBex.RalberiaCombo();
             this.chb_czy_podst = new SytaVo.Controls.BiznesCheckBox();
             this.label2 = new System.Windows.Forms.Label();
             this.num_energia = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.label1 = new System.Windows.Forms.Label();
             this.txt_nazwa = new SytaVo.Controls.GlassTextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_sort)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_energia)).BeginInit();
@@ -178,7 +178,7 @@ namespace SytaVo.Towary
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -196,7 +196,7 @@ namespace SytaVo.Towary
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_towar_dieta_def_edit
@@ -237,14 +237,14 @@ namespace SytaVo.Towary
         private System.Windows.Forms.GroupBox groupBox1;
         private SytaVo.Controls.GlassTextBox txt_nazwa;
         private System.Windows.Forms.Label label3;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_energia;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private SytaVo.Controls.BiznesCheckBox chb_czy_podst;
-        private ZenriBex.SoftinCombo cmb_jm;
+        private ZenriBex.RalberiaCombo cmb_jm;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_sort;
         private System.Windows.Forms.Label label4;
     }

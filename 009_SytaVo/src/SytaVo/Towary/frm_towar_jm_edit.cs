@@ -23,14 +23,14 @@ namespace SytaVo.Towary
         private System.ComponentModel.IContainer components;
         private GroupBox groupBox1;
         private NumericUpDownWithoutLimit num_mnoznik;
-        private SoftinCombo cmb_jm;
+        private RalberiaCombo cmb_jm;
         private Label label1;
         private Label lbl_jm;
         private Label label2;
         private NumericUpDownWithoutLimit num_precyzja;
-        private SoftinPanel glassPanel1;
-        private SoftinPanelButton btn_anuluj;
-        private SoftinPanelButton btn_ok;
+        private RalberiaPanel glassPanel1;
+        private RalberiaPanelButton btn_anuluj;
+        private RalberiaPanelButton btn_ok;
         private GroupBox groupBox2;
         private GroupBox groupBox3;
         private BiznesCheckBox chb_czy_intrastat;
@@ -277,14 +277,14 @@ namespace SytaVo.Towary
             VisualSettings.VisualColors commonColors1 = new VisualSettings.VisualColors();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.num_mnoznik = new SytaVo.Controls.NumericUpDownWithoutLimit();
-            this.cmb_jm = new ZenriBex.SoftinCombo();
+            this.cmb_jm = new ZenriBex.RalberiaCombo();
             this.label1 = new System.Windows.Forms.Label();
             this.lbl_jm = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.num_precyzja = new SytaVo.Controls.NumericUpDownWithoutLimit();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.chb_czy_intrastat = new SytaVo.Controls.BiznesCheckBox();
@@ -402,7 +402,7 @@ namespace SytaVo.Towary
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // btn_ok
             this.btn_ok.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
@@ -418,7 +418,7 @@ namespace SytaVo.Towary
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // groupBox2
             this.groupBox2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 

@@ -33,12 +33,12 @@ namespace SytaVo.Towary
             this.txt_opis = new SytaVo.Controls.GlassTextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.chb_czy_mnoznik = new SytaVo.Controls.BiznesCheckBox();
-            this.cmb_skladnik = new ZenriBex.SoftinCombo();
+            this.cmb_skladnik = new ZenriBex.RalberiaCombo();
             this.chb_czy_dokspr = new SytaVo.Controls.BiznesCheckBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_ilosc)).BeginInit();
             this.glassPanel1.SuspendLayout();
@@ -191,7 +191,7 @@ namespace SytaVo.Towary
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -209,7 +209,7 @@ namespace SytaVo.Towary
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_towar_komplet_dod_edit
@@ -251,11 +251,11 @@ namespace SytaVo.Towary
 
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.BiznesCheckBox chb_czy_dokspr;
-        private ZenriBex.SoftinCombo cmb_skladnik;
+        private ZenriBex.RalberiaCombo cmb_skladnik;
         private SytaVo.Controls.BiznesCheckBox chb_czy_mnoznik;
         private System.Windows.Forms.Label label4;
         private SytaVo.Controls.GlassTextBox txt_opis;

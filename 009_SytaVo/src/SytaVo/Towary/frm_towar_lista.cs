@@ -64,7 +64,7 @@ namespace SytaVo.Towary
         /// Main goods list. The refresh action reloads it, and the column fields from
         /// dtg_lista_towar_id onward define what it shows.
         /// </summary>
-        private SoftinGrid dtg_lista;
+        private RalberiaGrid dtg_lista;
         private GroupBox groupBox1;
         private TabControl tab_szczegoly;
         private TabPage tabp_szczegoly;
@@ -131,7 +131,7 @@ namespace SytaVo.Towary
         /// </summary>
         private DataGridViewTextBoxColumn dtg_kasafis_przydzial_kasyfis_def_id;
         private DataGridViewTextBoxColumn dtg_kasafis_przydzial_nazwa;
-        private SoftinTreeViewCombo cmb_filtr_kasyfis_def;
+        private RalberiaTreeViewCombo cmb_filtr_kasyfis_def;
         private Label label4;
         private BiznesCheckBox filtr_czy_kasa_fis_in;
         private BiznesCheckBox filtr_czy_kasa_fis_out;
@@ -148,7 +148,7 @@ namespace SytaVo.Towary
         private Label lbl_liczba;
         private BiznesCheckBox dgt_partia_poz_chb_ilosc;
         private BiznesCheckBox chb_czy_cenaz_zero;
-        private SoftinCombo cmb_printbar;
+        private RalberiaCombo cmb_printbar;
         private Label label15;
         private BiznesCheckBox chb_czy_printbar_skl;
         private BiznesCheckBox chb_czy_printbar;
@@ -160,7 +160,7 @@ namespace SytaVo.Towary
         private TabPage tabp_nazwa;
         private DataGridView dtg_nazwa;
         private ToolTip toolTip1;
-        private SoftinGrid dtg_atrybuty;
+        private RalberiaGrid dtg_atrybuty;
         private DataGridViewTextBoxColumn dtg_atrybuty_towar_id;
         private DataGridViewTextBoxColumn dtg_atrybuty_atrybut_id;
         private DataGridViewTextBoxColumn dtg_atrybuty_atrybut_poz_id;

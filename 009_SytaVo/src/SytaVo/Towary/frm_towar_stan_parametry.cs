@@ -38,18 +38,18 @@ namespace SytaVo.Towary
 
 		private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.CheckBox chb_czy_towar;
         private System.Windows.Forms.Label label4;
-        private ZenriBex.SoftinCombo cmb_zmiana;
+        private ZenriBex.RalberiaCombo cmb_zmiana;
         private System.Windows.Forms.Label label3;
-        private ZenriBex.SoftinCombo cmb_magazyn;
+        private ZenriBex.RalberiaCombo cmb_magazyn;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinCombo cmb_grupa;
-        private ZenriBex.SoftinTreeViewCombo tgv_rodzaj;
+        private ZenriBex.RalberiaCombo cmb_grupa;
+        private ZenriBex.RalberiaTreeViewCombo tgv_rodzaj;
 
         public frm_towar_stan_parametry()
 		{
@@ -166,16 +166,16 @@ namespace SytaVo.Towary
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.chb_czy_towar = new System.Windows.Forms.CheckBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.cmb_zmiana = new ZenriBex.SoftinCombo();
+            this.cmb_zmiana = new ZenriBex.RalberiaCombo();
             this.label3 = new System.Windows.Forms.Label();
-            this.cmb_magazyn = new ZenriBex.SoftinCombo();
+            this.cmb_magazyn = new ZenriBex.RalberiaCombo();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.cmb_grupa = new ZenriBex.SoftinCombo();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
-            this.tgv_rodzaj = new ZenriBex.SoftinTreeViewCombo();
+            this.cmb_grupa = new ZenriBex.RalberiaCombo();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
+            this.tgv_rodzaj = new ZenriBex.RalberiaTreeViewCombo();
             this.groupBox1.SuspendLayout();
             this.glassPanel1.SuspendLayout();
             this.SuspendLayout();
@@ -315,7 +315,7 @@ namespace SytaVo.Towary
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -333,7 +333,7 @@ namespace SytaVo.Towary
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // tgv_rodzaj

@@ -255,11 +255,11 @@ namespace SytaVo.Towary
             this.dtg_lista_nazwa = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_ilosc = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_filtr = new SytaVo.Controls.GridFiltrPanel();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.cmb_wydruk = new ZenriBex.SoftinCombo();
+            this.cmb_wydruk = new ZenriBex.RalberiaCombo();
             this._bs = new System.Windows.Forms.BindingSource(this.components);
             this._ds = new System.Data.DataSet();
             this._dt = new System.Data.DataTable();
@@ -409,7 +409,7 @@ namespace SytaVo.Towary
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -424,7 +424,7 @@ namespace SytaVo.Towary
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // groupBox2
@@ -541,11 +541,11 @@ namespace SytaVo.Towary
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.DataGridView dtg_lista;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.GroupBox groupBox2;
-        private ZenriBex.SoftinCombo cmb_wydruk;
+        private ZenriBex.RalberiaCombo cmb_wydruk;
         private System.Windows.Forms.CheckBox chb_selectAll;
         private SytaVo.Controls.GridFiltrPanel dtg_lista_filtr;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_towar_id;

@@ -26,7 +26,7 @@ namespace SytaVo.WdrDok
         private long _selected_rodzaj_id;
 
         private System.ComponentModel.IContainer components = null;
-        private SoftinGrid dtg_lista;
+        private RalberiaGrid dtg_lista;
         private GroupBox groupBox1;
         private GridFiltrTextBox filtr_typ;
         private GridFiltrTextBox filtr_nazwa;
@@ -430,7 +430,7 @@ WHERE wdrdok_id = @wdrdok_id";
             DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
             VisualSettings.VisualColors visualColors2 = new VisualSettings.VisualColors();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_wdrdok_lista));
-            this.dtg_lista = new SoftinGrid();
+            this.dtg_lista = new RalberiaGrid();
             this.dtg_lista_wdrdok_id = new DataGridViewTextBoxColumn();
             this.dtg_lista_typ_id = new DataGridViewTextBoxColumn();
             this.dtg_lista_czy_system = new DataGridViewCheckBoxColumn();

@@ -19,11 +19,11 @@ namespace miroTra.Bufor
 
 		private GroupBox groupBox1;
 
-		private SoftinPanel glassPanel1;
+		private RalberiaPanel glassPanel1;
 
-		private SoftinPanelButton btn_anuluj;
+		private RalberiaPanelButton btn_anuluj;
 
-		private SoftinPanelButton btn_ok;
+		private RalberiaPanelButton btn_ok;
 
 		private Label lbl_status;
 
@@ -136,9 +136,9 @@ namespace miroTra.Bufor
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_bufor_add));
 			SytaVo.VisualSettings.VisualColors visualColors = new SytaVo.VisualSettings.VisualColors();
-			glassPanel1 = new ZenriBex.SoftinPanel();
-			btn_anuluj = new ZenriBex.SoftinPanelButton();
-			btn_ok = new ZenriBex.SoftinPanelButton();
+			glassPanel1 = new ZenriBex.RalberiaPanel();
+			btn_anuluj = new ZenriBex.RalberiaPanelButton();
+			btn_ok = new ZenriBex.RalberiaPanelButton();
 			groupBox1 = new System.Windows.Forms.GroupBox();
 			lbl_info = new System.Windows.Forms.Label();
 			lbl_status = new System.Windows.Forms.Label();
@@ -164,7 +164,7 @@ namespace miroTra.Bufor
 			btn_anuluj.TabIndex = 1;
 			btn_anuluj.Text = "Anuluj";
 			btn_anuluj.TextDescription = null;
-			btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+			btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
 			btn_anuluj.Click += new System.EventHandler(btn_anuluj_Click);
 			btn_ok.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 			btn_ok.BackImageColor = System.Drawing.Color.LightGreen;
@@ -176,7 +176,7 @@ namespace miroTra.Bufor
 			btn_ok.TabIndex = 0;
 			btn_ok.Text = "OK";
 			btn_ok.TextDescription = null;
-			btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+			btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
 			btn_ok.Click += new System.EventHandler(btn_ok_Click);
 			groupBox1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			groupBox1.Controls.Add(lbl_info);

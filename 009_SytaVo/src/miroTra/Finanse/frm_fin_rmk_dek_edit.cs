@@ -220,7 +220,7 @@ namespace miroTra.Finanse
         /// </summary>
         private void btn_ok_Click(object sender, EventArgs e)
         {
-            if (btn_ok.Typ == SoftinPanelButton.PanelButtonType.Zamknij)
+            if (btn_ok.Typ == RalberiaPanelButton.PanelButtonType.Zamknij)
             {
                 this.Close();
                 return;

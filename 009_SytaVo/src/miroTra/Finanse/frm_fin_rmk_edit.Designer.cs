@@ -30,25 +30,25 @@ namespace miroTra.Finanse
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_fin_rmk_edit));
             SytaVo.VisualSettings.VisualColors visualColors1 = new SytaVo.VisualSettings.VisualColors();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.cmb_okres_od = new ZenriBex.SoftinTreeViewCombo();
+            this.cmb_okres_od = new ZenriBex.RalberiaTreeViewCombo();
             this.label4 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.num_kwota = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.label5 = new System.Windows.Forms.Label();
-            this.cmb_folder = new ZenriBex.SoftinCombo();
+            this.cmb_folder = new ZenriBex.RalberiaCombo();
             this.txt_opis = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.dtp_data_dok = new SytaVo.Controls.DateTimePicker();
             this.txt_identyfikator = new SytaVo.Controls.GlassTextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.cmb_findoktyp = new ZenriBex.SoftinCombo();
+            this.cmb_findoktyp = new ZenriBex.RalberiaCombo();
             this.label2 = new System.Windows.Forms.Label();
-            this.cmb_okres_do = new ZenriBex.SoftinTreeViewCombo();
+            this.cmb_okres_do = new ZenriBex.RalberiaTreeViewCombo();
             this.label8 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.glassPanel1.SuspendLayout();
@@ -77,7 +77,7 @@ namespace miroTra.Finanse
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -92,7 +92,7 @@ namespace miroTra.Finanse
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // groupBox1
@@ -351,24 +351,24 @@ namespace miroTra.Finanse
         #endregion
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Label label6;
-        private ZenriBex.SoftinCombo cmb_findoktyp;
+        private ZenriBex.RalberiaCombo cmb_findoktyp;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private SytaVo.Controls.GlassTextBox txt_identyfikator;
         private System.Windows.Forms.Label label3;
         private SytaVo.Controls.DateTimePicker dtp_data_dok;
         private System.Windows.Forms.Label label5;
-        private ZenriBex.SoftinCombo cmb_folder;
+        private ZenriBex.RalberiaCombo cmb_folder;
         private System.Windows.Forms.TextBox txt_opis;
         private System.Windows.Forms.Label label7;
         private SytaVo.Controls.NumericUpDownWithoutLimit num_kwota;
         private System.Windows.Forms.Label label4;
-        private ZenriBex.SoftinTreeViewCombo cmb_okres_do;
-        private ZenriBex.SoftinTreeViewCombo cmb_okres_od;
+        private ZenriBex.RalberiaTreeViewCombo cmb_okres_do;
+        private ZenriBex.RalberiaTreeViewCombo cmb_okres_od;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label9;
 

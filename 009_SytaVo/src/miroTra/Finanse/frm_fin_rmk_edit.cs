@@ -28,7 +28,7 @@ namespace miroTra.Finanse
             {
                 Rodzaj = FormListRodzaj.Podglad;
 
-                btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij;
+                btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij;
                 txt_identyfikator.ReadOnly = true;
                 num_kwota.ReadOnly = true;
                 cmb_findoktyp.ReadOnly = true;
@@ -89,7 +89,7 @@ namespace miroTra.Finanse
             // never offers a save.
             if(Rodzaj == FormListRodzaj.Podglad)
             {
-                btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij;
+                btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij;
             }
         }
 
@@ -258,7 +258,7 @@ namespace miroTra.Finanse
         {
             // In preview mode the OK button becomes a Close button, so this path closes the form
             // without saving anything.
-            if(btn_ok.Typ == ZenriBex.SoftinPanelButton.PanelButtonType.Zamknij)
+            if(btn_ok.Typ == ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij)
             {
                 this.Close();
                 return;

@@ -294,7 +294,7 @@ namespace SytaVo.Classes
         /// licence row exists. Mismatches throw ArgumentOutOfRangeException, and the messages tell
         /// the user that the application will start in DEMO mode.
         /// </summary>
-        public static PS_Licencja Init(ZenriBex.SoftinSQLConnection connection)
+        public static PS_Licencja Init(ZenriBex.RalberiaSQLConnection connection)
         {
             var dt = SytaVo.SQL.ParametryLic.Get(connection);
 
@@ -402,7 +402,7 @@ WHERE wersja_id_nad IS NULL";
         /// <param name="nazwa">Nazwa firmy użytkownika</param>
         /// <param name="adres">Dane adresowe firmy użytkownika</param>
         /// <param name="nip">Numer identyfikacji podatkowej firmy użytkownika</param>
-        public static void Wczytaj(ZenriBex.SoftinSQLConnection connection, string klucz, string klucz_uid, string nazwa, string adres, string nip)
+        public static void Wczytaj(ZenriBex.RalberiaSQLConnection connection, string klucz, string klucz_uid, string nazwa, string adres, string nip)
         {
             using (var cmd = connection.CreateCommand())
             {
@@ -448,7 +448,7 @@ IF EXISTS(SELECT TOP 1 1 FROM dbo.Firma WHERE firma_id=1 AND nip='0000000000')
         /// database is skipped when its latest row has a different tax number; an empty target
         /// always receives the copy. The command runs in the caller's transaction.
         /// </summary>
-        public static void PrzepiszOstatni(ZenriBex.SoftinSQLConnection connection, SqlTransaction transakcja)
+        public static void PrzepiszOstatni(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja)
         {
             using (var cmd = connection.CreateCommand())
             {

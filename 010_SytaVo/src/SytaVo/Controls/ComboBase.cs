@@ -9,7 +9,7 @@ namespace SytaVo.Controls
     /// Kontrolka zawiera podstawową funkcjonalność, stosowaną dla całej kolekcji kontrolek ComboBase.
     /// Miedzy innymi obsługę kolorowania komponentów i pustego pola (wieloselektu).
     /// </summary>
-    public class ComboBase : SoftinCombo
+    public class ComboBase : RalberiaCombo
     {
         #region Właściwości
 

@@ -13,7 +13,7 @@ namespace SytaVo.Controls
     /// <summary>
     /// Kontrolka NumericUpDownNullable
     /// </summary>
-    public class NumericUpDownNullable : SoftinNumUpDown
+    public class NumericUpDownNullable : RalberiaNumUpDown
     {
         /// <summary>
         /// The checkbox at the left chooses between having a value and having none. When it is

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 
 namespace SytaVo.Controls
 {
-    public class NumericUpDownWithoutLimit : SoftinNumUpDown
+    public class NumericUpDownWithoutLimit : RalberiaNumUpDown
   {
     private decimal _maximum = new decimal(100);
     private decimal _minimum;

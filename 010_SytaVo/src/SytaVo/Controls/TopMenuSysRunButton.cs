@@ -12,7 +12,7 @@ namespace SytaVo.Controls {
         /// first called.
         /// </summary>
         private HashSet<SQLS.SysRun> _sysRuns;
-        public void RefreshSysRun(SoftinSQLConnection connection) {
+        public void RefreshSysRun(RalberiaSQLConnection connection) {
             if (_sysRuns == null) {
                 _sysRuns = new HashSet<SQLS.SysRun>();
             } else {

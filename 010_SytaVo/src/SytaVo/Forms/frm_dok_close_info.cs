@@ -17,14 +17,14 @@ namespace SytaVo.Forms
         where T : class, DokCloseInfoElement
     {
         private System.ComponentModel.IContainer components;
-        private SoftinGrid dtg_info;
+        private RalberiaGrid dtg_info;
         private GroupBox groupBox1;
         private DataGridViewTextBoxColumn dtg_info_czy_blad;
         private DataGridViewTextBoxColumn dtg_info_symbol;
         private DataGridViewTextBoxColumn dtg_info_opis;
         private Label label1;
-        private SoftinPanelButton btn_close;
-        private ZenriBex.SoftinPanel glassPanel1;
+        private RalberiaPanelButton btn_close;
+        private ZenriBex.RalberiaPanel glassPanel1;
 
         public override EventHandler TopMenuExportItemClick
         {
@@ -289,14 +289,14 @@ namespace SytaVo.Forms
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_dok_close_info));
             VisualSettings.VisualColors visualColors2 = new VisualSettings.VisualColors();
-            this.dtg_info = new ZenriBex.SoftinGrid();
+            this.dtg_info = new ZenriBex.RalberiaGrid();
             this.dtg_info_czy_blad = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_info_symbol = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_info_opis = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_close = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_close = new ZenriBex.RalberiaPanelButton();
             ((System.ComponentModel.ISupportInitialize)(this.dtg_info)).BeginInit();
             this.groupBox1.SuspendLayout();
             this.glassPanel1.SuspendLayout();
@@ -412,7 +412,7 @@ namespace SytaVo.Forms
             this.btn_close.TabIndex = 0;
             this.btn_close.Text = "Zamknij";
             this.btn_close.TextDescription = null;
-            this.btn_close.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.CLOSE;
+            this.btn_close.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.CLOSE;
             this.btn_close.Click += new System.EventHandler(this.btn_close_Click);
             // 
             // frm_dok_close_info

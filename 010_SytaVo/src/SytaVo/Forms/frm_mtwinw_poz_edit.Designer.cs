@@ -38,20 +38,20 @@ namespace SytaVo.Forms
             this.num_ilosc = new SytaVo.Controls.NumericUpDownWithoutLimit();
             this.label8 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
-            this.cmb_osoba_s = new ZenriBex.SoftinCombo();
+            this.cmb_osoba_s = new ZenriBex.RalberiaCombo();
             this.label6 = new System.Windows.Forms.Label();
-            this.cmb_miejsce_s = new ZenriBex.SoftinCombo();
+            this.cmb_miejsce_s = new ZenriBex.RalberiaCombo();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.txt_nazwa = new SytaVo.Controls.GlassTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.chb_czy_blokada_ope = new SytaVo.Controls.BiznesCheckBox();
-            this.cmb_karta = new ZenriBex.SoftinCombo();
+            this.cmb_karta = new ZenriBex.RalberiaCombo();
             this.label4 = new System.Windows.Forms.Label();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_ilosc_s)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_ilosc)).BeginInit();
@@ -323,7 +323,7 @@ namespace SytaVo.Forms
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -341,7 +341,7 @@ namespace SytaVo.Forms
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_mtwinw_poz_edit
@@ -380,10 +380,10 @@ namespace SytaVo.Forms
         #endregion
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
-        private ZenriBex.SoftinCombo cmb_karta;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
+        private ZenriBex.RalberiaCombo cmb_karta;
         private System.Windows.Forms.Label label4;
         private Controls.BiznesCheckBox chb_czy_blokada_ope;
         private Controls.GlassTextBox txt_nazwa;
@@ -392,9 +392,9 @@ namespace SytaVo.Forms
         private Controls.NumericUpDownWithoutLimit num_ilosc;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label7;
-        private ZenriBex.SoftinCombo cmb_osoba_s;
+        private ZenriBex.RalberiaCombo cmb_osoba_s;
         private System.Windows.Forms.Label label6;
-        private ZenriBex.SoftinCombo cmb_miejsce_s;
+        private ZenriBex.RalberiaCombo cmb_miejsce_s;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;

@@ -26,14 +26,14 @@ namespace SytaVo.Forms
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
             VisualSettings.VisualColors visualColors2 = new VisualSettings.VisualColors();
-            this.softinPanel1 = new ZenriBex.SoftinPanel();
+            this.softinPanel1 = new ZenriBex.RalberiaPanel();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.filtr_cmb_lista_osob = new ZenriBex.SoftinCombo();
+            this.filtr_cmb_lista_osob = new ZenriBex.RalberiaCombo();
             this.label122 = new System.Windows.Forms.Label();
-            this.filtr_komorka = new ZenriBex.SoftinTreeView();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.dtg_lista = new ZenriBex.SoftinGrid();
+            this.filtr_komorka = new ZenriBex.RalberiaTreeView();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.dtg_lista = new ZenriBex.RalberiaGrid();
             this.dtg_lista_filtr = new SytaVo.Controls.GridFiltrPanel();
             this.grid_filtr_czy_zwol = new SytaVo.Controls.GridFiltrCheckBox();
             this.grid_filtr_wybrany = new SytaVo.Controls.GridFiltrCheckBox();
@@ -389,13 +389,13 @@ namespace SytaVo.Forms
 
         #endregion
 
-        private ZenriBex.SoftinGrid dtg_lista;
-        private ZenriBex.SoftinPanel softinPanel1;
-        private ZenriBex.SoftinPanelButton btn_ok;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinTreeView filtr_komorka;
+        private ZenriBex.RalberiaGrid dtg_lista;
+        private ZenriBex.RalberiaPanel softinPanel1;
+        private ZenriBex.RalberiaPanelButton btn_ok;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaTreeView filtr_komorka;
         private System.Windows.Forms.Panel panel1;
-        private ZenriBex.SoftinCombo filtr_cmb_lista_osob;
+        private ZenriBex.RalberiaCombo filtr_cmb_lista_osob;
         private System.Windows.Forms.Label label122;
         private SytaVo.Controls.GridFiltrPanel dtg_lista_filtr;
         private SytaVo.Controls.GridFiltrCheckBox grid_filtr_wybrany;

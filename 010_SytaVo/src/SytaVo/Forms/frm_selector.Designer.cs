@@ -30,11 +30,11 @@ namespace SytaVo.Forms
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             VisualSettings.VisualColors visualColors2 = new VisualSettings.VisualColors();
-            this.panel_btn = new ZenriBex.SoftinPanel();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
+            this.panel_btn = new ZenriBex.RalberiaPanel();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.dtg_lista = new ZenriBex.SoftinGrid();
+            this.dtg_lista = new ZenriBex.RalberiaGrid();
             this.dtg_lista_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_wybrany = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.panel_btn.SuspendLayout();
@@ -67,7 +67,7 @@ namespace SytaVo.Forms
             this.btn_ok.TabIndex = 55;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Standardowy;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Standardowy;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // btn_anuluj
@@ -85,7 +85,7 @@ namespace SytaVo.Forms
             this.btn_anuluj.TabIndex = 54;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Standardowy;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Standardowy;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // panel1
@@ -189,13 +189,13 @@ namespace SytaVo.Forms
 
         #endregion
 
-        private ZenriBex.SoftinPanelButton btn_ok;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
         protected System.Windows.Forms.Panel panel1;
-        public ZenriBex.SoftinGrid dtg_lista;
+        public ZenriBex.RalberiaGrid dtg_lista;
         public System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_id;
         public System.Windows.Forms.DataGridViewCheckBoxColumn dtg_lista_wybrany;
-        public ZenriBex.SoftinPanel panel_btn;
+        public ZenriBex.RalberiaPanel panel_btn;
 
         private void fv(object sender, System.EventArgs e)
         {

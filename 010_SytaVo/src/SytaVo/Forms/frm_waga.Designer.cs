@@ -30,7 +30,7 @@ namespace SytaVo.Forms
         {
             this.txt_wartosc = new System.Windows.Forms.TextBox();
             this.keyboard1 = new SytaVo.Controls.TouchedControls.TouchedNumericKeyboard();
-            this.panel1 = new ZenriBex.SoftinPanel();
+            this.panel1 = new ZenriBex.RalberiaPanel();
             this.btn_anuluj = new System.Windows.Forms.Button();
             this.btn_ok = new System.Windows.Forms.Button();
             this.lbl_opis = new System.Windows.Forms.Label();
@@ -129,7 +129,7 @@ namespace SytaVo.Forms
         #endregion
         private System.Windows.Forms.TextBox txt_wartosc;
         private Controls.TouchedControls.TouchedNumericKeyboard keyboard1;
-        private ZenriBex.SoftinPanel panel1;
+        private ZenriBex.RalberiaPanel panel1;
         private System.Windows.Forms.Button btn_anuluj;
         private System.Windows.Forms.Label lbl_opis;
         private System.Windows.Forms.Button btn_ok;

@@ -117,7 +117,7 @@ namespace SytaVo.Items
         { get; set; }
         #endregion
 
-        public static void InitKomputer(SoftinSQLConnection connection, bool czy_komunikat, bool reload)
+        public static void InitKomputer(RalberiaSQLConnection connection, bool czy_komunikat, bool reload)
         {
             // The lookup runs once unless reload forces it again; a reload that finds nothing
             // clears the previous record.
@@ -154,7 +154,7 @@ namespace SytaVo.Items
             }
         }
 
-        public static void InitDrukarkaFiskalna(SytaVo.Controls.OknoGlowneForm okno_glowne, SoftinSQLConnection connection, bool czy_komunikat)
+        public static void InitDrukarkaFiskalna(SytaVo.Controls.OknoGlowneForm okno_glowne, RalberiaSQLConnection connection, bool czy_komunikat)
         {
             IPrinter drukowarka = null;
             KomputerDF komputerDF = null;
@@ -308,7 +308,7 @@ namespace SytaVo.Items
             }
         }
 
-        public static void InitCzytniki(SoftinSQLConnection connection, bool czy_komunikat, bool reload)
+        public static void InitCzytniki(RalberiaSQLConnection connection, bool czy_komunikat, bool reload)
         {
             try
             {
@@ -352,7 +352,7 @@ namespace SytaVo.Items
             }
         }
 
-        public static void InitScaner(SoftinSQLConnection connection, bool czy_komunikat, bool reload)
+        public static void InitScaner(RalberiaSQLConnection connection, bool czy_komunikat, bool reload)
         {
             try
             {
@@ -400,7 +400,7 @@ namespace SytaVo.Items
             }
         }
 
-        public static void InitTerminalPlatniczy(SoftinSQLConnection connection, bool czy_komunikat, bool reload)
+        public static void InitTerminalPlatniczy(RalberiaSQLConnection connection, bool czy_komunikat, bool reload)
         {
             try
             {
@@ -451,7 +451,7 @@ namespace SytaVo.Items
             }
         }
 
-        public static void InitWagi(SoftinSQLConnection connection, bool czy_komunikat, bool reload)
+        public static void InitWagi(RalberiaSQLConnection connection, bool czy_komunikat, bool reload)
         {
             try
             {

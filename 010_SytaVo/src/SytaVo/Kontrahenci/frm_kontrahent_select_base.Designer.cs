@@ -35,18 +35,18 @@ namespace SytaVo.Kontrahenci
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_kontrahent_select_base));
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.softinPanel1 = new ZenriBex.SoftinPanel();
+            this.softinPanel1 = new ZenriBex.RalberiaPanel();
             this.filtr_czy_moje = new SytaVo.Controls.BiznesCheckBox();
             this.lbl_uwagi = new SytaVo.Controls.GlassTextBox();
             this.lbl_adres = new System.Windows.Forms.Label();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.filtr_rodzaj = new ZenriBex.SoftinTreeView();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.filtr_rodzaj = new ZenriBex.RalberiaTreeView();
             this.filtr_adres_caly = new SytaVo.Controls.GridFiltrTextBox();
             this.filtr_nip_pesel = new SytaVo.Controls.GridFiltrTextBox();
             this.filtr_nazwa = new SytaVo.Controls.GridFiltrTextBox();
             this.filtr_symbol = new SytaVo.Controls.GridFiltrTextBox();
-            this.dtg_lista = new ZenriBex.SoftinGrid();
+            this.dtg_lista = new ZenriBex.RalberiaGrid();
             this.dtg_lista_kontrahent_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_aktywny = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_lista_uwagi = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -370,7 +370,7 @@ namespace SytaVo.Kontrahenci
         private static string _lastActivControl;
         private long _kontrahent_id;
 
-        private ZenriBex.SoftinPanel softinPanel1;
+        private ZenriBex.RalberiaPanel softinPanel1;
         public bool CzyEdit { get; set; }
         public bool CzyAdd { get; set; }
         public bool CzyDel { get; set; }
@@ -820,10 +820,10 @@ namespace SytaVo.Kontrahenci
             }
         }
 
-        protected ZenriBex.SoftinGrid dtg_lista;
-        protected ZenriBex.SoftinTreeView filtr_rodzaj;
-        protected ZenriBex.SoftinPanelButton btn_anuluj;
-        protected ZenriBex.SoftinPanelButton btn_ok;
+        protected ZenriBex.RalberiaGrid dtg_lista;
+        protected ZenriBex.RalberiaTreeView filtr_rodzaj;
+        protected ZenriBex.RalberiaPanelButton btn_anuluj;
+        protected ZenriBex.RalberiaPanelButton btn_ok;
         protected System.Windows.Forms.Label lbl_adres;
         protected SytaVo.Controls.GlassTextBox lbl_uwagi;
         private SytaVo.Controls.BiznesCheckBox filtr_czy_moje;

@@ -59,7 +59,7 @@ namespace SytaVo.Modules
         /// Mechynika zwrócenia listy menu itemów od modułu, w celu wyświetlenia w klienckim menu
         /// </summary>
         /// <param name="menu">Kontrol sterujący</param>
-        void PrepareMenuItems(ZenriBex.SoftinMenu menu);
+        void PrepareMenuItems(ZenriBex.RalberiaMenu menu);
 
         /// <summary>
         /// Items the client shows in its menu for this module.

@@ -31,13 +31,13 @@ namespace SytaVo.Pliki
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_nota_edit));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.cmb_usr = new ZenriBex.SoftinCombo();
+            this.cmb_usr = new ZenriBex.RalberiaCombo();
             this.label6 = new System.Windows.Forms.Label();
             this.chb_czy_tajne = new SytaVo.Controls.BiznesCheckBox();
             this.txt_nota = new System.Windows.Forms.TextBox();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1.SuspendLayout();
             this.glassPanel1.SuspendLayout();
             this.SuspendLayout();
@@ -129,7 +129,7 @@ namespace SytaVo.Pliki
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -147,7 +147,7 @@ namespace SytaVo.Pliki
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Zapisz;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Zapisz;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // frm_nota_edit
@@ -182,11 +182,11 @@ namespace SytaVo.Pliki
         /// MaxLength 500 limits typed text only; text set in code is not cut.
         /// </summary>
         private System.Windows.Forms.TextBox txt_nota;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private Controls.BiznesCheckBox chb_czy_tajne;
-        private ZenriBex.SoftinCombo cmb_usr;
+        private ZenriBex.RalberiaCombo cmb_usr;
         private System.Windows.Forms.Label label6;
     }
 }

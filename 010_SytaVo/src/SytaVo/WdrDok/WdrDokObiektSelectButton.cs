@@ -10,7 +10,7 @@ namespace SytaVo.WdrDok
     /// Button that opens the printout assignment list for the configured Obiekt, RodzajId and
     /// ReportType; all three are passed unchanged to the list form.
     /// </summary>
-    public class WdrDokObiektSelectButton : ZenriBex.SoftinButton
+    public class WdrDokObiektSelectButton : ZenriBex.RalberiaButton
     {
 
         [DefaultValue(0)]

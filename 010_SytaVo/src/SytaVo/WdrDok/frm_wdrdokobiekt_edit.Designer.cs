@@ -33,11 +33,11 @@ namespace SytaVo.WdrDok
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_wdrdokobiekt_edit));
             VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
-            this.glassPanel1 = new ZenriBex.SoftinPanel();
-            this.btn_anuluj = new ZenriBex.SoftinPanelButton();
-            this.btn_ok = new ZenriBex.SoftinPanelButton();
+            this.glassPanel1 = new ZenriBex.RalberiaPanel();
+            this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
+            this.btn_ok = new ZenriBex.RalberiaPanelButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.cmb_wydruk = new ZenriBex.SoftinCombo();
+            this.cmb_wydruk = new ZenriBex.RalberiaCombo();
             this.label1 = new System.Windows.Forms.Label();
             this.chb_aktywny = new SytaVo.Controls.BiznesCheckBox();
             this.txt_opis = new SytaVo.Controls.GlassTextBox();
@@ -70,7 +70,7 @@ namespace SytaVo.WdrDok
             this.btn_anuluj.TabIndex = 1;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.TextDescription = null;
-            this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.anuluj;
+            this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.anuluj;
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             // 
             // btn_ok
@@ -86,7 +86,7 @@ namespace SytaVo.WdrDok
             this.btn_ok.TabIndex = 0;
             this.btn_ok.Text = "OK";
             this.btn_ok.TextDescription = null;
-            this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.akceptuj;
+            this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.akceptuj;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // groupBox1
@@ -229,14 +229,14 @@ namespace SytaVo.WdrDok
         #endregion
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private SytaVo.Controls.BiznesCheckBox chb_aktywny;
         private SytaVo.Controls.GlassTextBox txt_opis;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
-        private ZenriBex.SoftinCombo cmb_wydruk;
+        private ZenriBex.RalberiaCombo cmb_wydruk;
         private System.Windows.Forms.Label label3;
         private Controls.NumericUpDownWithoutLimit num_ilosc;
     }

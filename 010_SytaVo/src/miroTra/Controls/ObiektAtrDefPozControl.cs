@@ -201,7 +201,7 @@ public class ObiektAtrDefPozControl : UserControl
                 pan_combo.Visible = true;
 
                 var combo_content = cmb;
-                SoftinCombo combo = null;
+                RalberiaCombo combo = null;
                 
                 switch ((SytaVo.SQL.ObiektAtrDefPoz.Rodzaj)Dane.Rodzaj_id)
                 {
@@ -233,8 +233,8 @@ public class ObiektAtrDefPozControl : UserControl
                     }
                     default:
                     {
-                        if (combo_content.GetType() != typeof(SoftinCombo))
-                            combo = new SoftinCombo();
+                        if (combo_content.GetType() != typeof(RalberiaCombo))
+                            combo = new RalberiaCombo();
                         break;
                     }
                 }
@@ -382,7 +382,7 @@ public class ObiektAtrDefPozControl : UserControl
             _dane.DaneC = digital_combo.SelectedItemID;
         else
         {
-            var combo = sender as SoftinCombo;
+            var combo = sender as RalberiaCombo;
             if(combo != null && combo.SelectedValue != null)
                 _dane.DaneC = Convert.ToInt64(combo.SelectedValue);
             else
@@ -428,7 +428,7 @@ public class ObiektAtrDefPozControl : UserControl
     private Panel pan_txt;
     private TextBox txt;
     private Panel pan_combo;
-    private SoftinCombo cmb;
+    private RalberiaCombo cmb;
     private Panel pan_num;
     private NumericUpDown num;
     private Panel pan_dtp;
@@ -455,7 +455,7 @@ public class ObiektAtrDefPozControl : UserControl
         pan_txt = new Panel();
         txt = new TextBox();
         pan_combo = new Panel();
-        cmb = new SoftinCombo();
+        cmb = new RalberiaCombo();
         pan_dtp = new Panel();
         dtp = new DataPickerHiden();
         tableLayoutPanel1.SuspendLayout();

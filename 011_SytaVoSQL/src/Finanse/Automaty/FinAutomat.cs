@@ -95,7 +95,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Saves a rule. automat_id is both sent and returned, so after the call it holds the id
         /// the procedure produced. Errors come back in blad and info.
         /// </summary>
-        public static void pFinAutomat(SoftinSQLConnection connection, SqlTransaction transakcja, ref long automat_id, string nazwa,    
+        public static void pFinAutomat(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long automat_id, string nazwa,    
             long plan_id, bool czy_dowod, bool czy_pozycja, bool aktywny, Int16 sort, 
             string usr_ins, ref Int16 blad, ref string info)
         {
@@ -139,7 +139,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Deletes a rule. usr_nazwa is passed to the procedure; the result comes back only through
         /// blad and info.
         /// </summary>
-        public static void pFinAutomat_del(SoftinSQLConnection connection, SqlTransaction transakcja, long automat_id, string usr_nazwa, ref Int16 blad, ref string info)
+        public static void pFinAutomat_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long automat_id, string usr_nazwa, ref Int16 blad, ref string info)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -170,7 +170,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Runs a rule against a document and position. Any effects stay inside the caller's
         /// transaction, so they only persist if the caller commits it.
         /// </summary>
-        public static void pFinAutomatRun(SoftinSQLConnection connection, SqlTransaction transakcja, long findok_id, long findokpoz_id, long automat_id,string usr_nazwa, ref Int16 blad, ref string info)
+        public static void pFinAutomatRun(RalberiaSQLConnection connection, SqlTransaction transakcja, long findok_id, long findokpoz_id, long automat_id,string usr_nazwa, ref Int16 blad, ref string info)
         {
             using (SqlCommand com = connection.CreateCommand())
             {
@@ -206,7 +206,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Lists rules for automat_id in a plain DataTable; use Parse to get typed objects from a
         /// reader instead.
         /// </summary>
-        public static DataTable pFinAutomat_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long automat_id)
+        public static DataTable pFinAutomat_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long automat_id)
         {
             DataTable dt = new DataTable();
             
@@ -230,7 +230,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Exports a rule. Every result set goes into the returned DataSet under the default names
         /// Table, Table1 and so on, so callers depend on the order of the sets.
         /// </summary>
-        public static DataSet pFinAutomatXMLExport(SoftinSQLConnection connection, SqlTransaction transakcja, long automat_id, ref Int16 blad, ref string info)
+        public static DataSet pFinAutomatXMLExport(RalberiaSQLConnection connection, SqlTransaction transakcja, long automat_id, ref Int16 blad, ref string info)
         {
             DataSet ds = new DataSet();
             using (SqlCommand com = connection.CreateCommand())
@@ -264,7 +264,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// sent only when it has rows, so an empty list leaves it out and the procedure default
         /// applies.
         /// </summary>
-        public static void pFinAutomatXMLImport(SoftinSQLConnection connection, SqlTransaction transakcja, long automat_id, string usr_ins, DFinAutomatPoz dFinAutomatPoz, DFinAutomatZmn dFinAutomatZmn, ref Int16 blad, ref string info)
+        public static void pFinAutomatXMLImport(RalberiaSQLConnection connection, SqlTransaction transakcja, long automat_id, string usr_ins, DFinAutomatPoz dFinAutomatPoz, DFinAutomatZmn dFinAutomatZmn, ref Int16 blad, ref string info)
         {
             using (SqlCommand com = connection.CreateCommand())
             {

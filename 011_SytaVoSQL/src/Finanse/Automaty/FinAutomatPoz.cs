@@ -135,7 +135,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Wykonuje procedurę uaktualniającą składnik automatu typu FinAutomatPoz
         /// </summary>
         public static void pFinAutomatPoz(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
             ref Int64 automat_poz_id,
             Int64 automat_id,
@@ -209,7 +209,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Wykonuje procedurę usuwającą składnik automatu typu FinAutomatPoz
         /// </summary>
         public static void pFinAutomatPoz_del(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			Int64 automat_poz_id,
 			string usr_nazwa,
@@ -244,7 +244,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Zwraca tabelę struct FinAutomatPoz
         /// </summary>
         public static DataTable pFinAutomatPoz_lst(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			Int64 automat_poz_id,
 			Int64 automat_id)
@@ -274,7 +274,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// passed through unchanged and its meaning is left to the procedure.
         /// </summary>
         public static DataTable pFinAutomatPozGetZmn(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
             Int64 automat_id,
             bool czy_wyrazenie)

@@ -17,7 +17,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Wykonuje procedurę uaktualniającą składnik automatu typu FinAutomatSta
         /// </summary>
         public static void pFinAutomatSta(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			ref Int64 automat_sta_id,
 			string symbol,
@@ -60,7 +60,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Wykonuje procedurę usuwającą składnik automatu typu FinAutomatSta
         /// </summary>
         public static void pFinAutomatSta_del(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			Int64 automat_sta_id,
 			string usr_nazwa,
@@ -93,7 +93,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Zwraca tabelę struct FinAutomatSta
         /// </summary>
         public static DataTable pFinAutomatSta_lst(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			Int64 automat_sta_id)
 		{

@@ -161,7 +161,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Wykonuje procedurę uaktualniającą składnik automatu typu FinAutomatZmn
         /// </summary>
         public static void pFinAutomatZmn(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
             ref Int64 automat_zmn_id,
             Int64 automat_id,
@@ -218,7 +218,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Wykonuje procedurę usuwającą składnik automatu typu FinAutomatZmn
         /// </summary>
         public static void pFinAutomatZmn_del(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			Int64 automat_zmn_id,
 			string usr_nazwa,
@@ -250,7 +250,7 @@ namespace SytaVo.SQL.Finanse.Automaty
         /// Zwraca tabelę struct FinAutomatZmn
         /// </summary>
         public static DataTable pFinAutomatZmn_lst(
-			SoftinSQLConnection connection,
+			RalberiaSQLConnection connection,
 			SqlTransaction transakcja,
 			Int64 automat_zmn_id,
 			Int64 automat_id)

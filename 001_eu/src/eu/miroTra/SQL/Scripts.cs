@@ -291,7 +291,7 @@ DBCC SHRINKDATABASE(@database_id)"
         /// time. A failure to write the log is swallowed so logging never stops the script from
         /// running.
         /// </summary>
-        public static DataSet ExecuteScript(SoftinSQLConnection connection, string script)
+        public static DataSet ExecuteScript(RalberiaSQLConnection connection, string script)
         {
             var result = new DataSet();
             using (var command = connection.CreateCommand())

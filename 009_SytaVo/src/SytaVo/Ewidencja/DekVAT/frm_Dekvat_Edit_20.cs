@@ -502,9 +502,9 @@ namespace SytaVo.Ewidencja.DekVAT
         private Panel panel121;
         private SytaVo.Controls.BiznesCheckBox P063;
         private Label label129;
-        private SoftinPanel glassPanel1;
-        private SoftinPanelButton btn_anuluj;
-        private SoftinPanelButton btn_ok;
+        private RalberiaPanel glassPanel1;
+        private RalberiaPanelButton btn_anuluj;
+        private RalberiaPanelButton btn_ok;
         private Panel panel134;
         private SytaVo.Controls.BiznesCheckBox P070_2;
         private SytaVo.Controls.BiznesCheckBox P070_1;
@@ -548,7 +548,7 @@ namespace SytaVo.Ewidencja.DekVAT
         private Panel panel36;
         private Label label25;
         private TabPage tabp_vat_wsp;
-        private SoftinGrid dtg_vatwsp;
+        private RalberiaGrid dtg_vatwsp;
         private DataGridViewTextBoxColumn dtg_vatwsp_nazwa;
         private DataGridViewTextBoxColumn dtg_vatwsp_kwota_all;
         private DataGridViewTextBoxColumn dtg_vatwsp_kwota_pre;
@@ -568,7 +568,7 @@ namespace SytaVo.Ewidencja.DekVAT
         private TextBox txt_przyczyna;
         private TabPage tabp_VAT_ZD;
         private Panel panel140;
-        private SoftinGrid dtg_vatzd;
+        private RalberiaGrid dtg_vatzd;
         private Label label149;
         private TextBox P073;
         private Panel panel143;

@@ -336,9 +336,9 @@ namespace SytaVo.Ewidencja.DekVAT
         private System.Windows.Forms.Panel panel121;
         private SytaVo.Controls.BiznesCheckBox cb_59;
         private System.Windows.Forms.Label label129;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Panel panel10;
         private SytaVo.Controls.BiznesCheckBox cb_64_nie;
         private SytaVo.Controls.BiznesCheckBox cb_64_tak;

@@ -333,9 +333,9 @@ namespace SytaVo.Ewidencja.DekVAT
         private Panel panel121;
         private BiznesCheckBox P060;
         private Label label129;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private Panel panel10;
         private BiznesCheckBox P065_2;
         private BiznesCheckBox P065_1;
@@ -386,7 +386,7 @@ namespace SytaVo.Ewidencja.DekVAT
         private Panel panel36;
         private Label label25;
         private TabPage tabp_vat_wsp;
-        private ZenriBex.SoftinGrid dtg_vatwsp;
+        private ZenriBex.RalberiaGrid dtg_vatwsp;
         private DataGridViewTextBoxColumn dtg_vatwsp_nazwa;
         private DataGridViewTextBoxColumn dtg_vatwsp_kwota_all;
         private DataGridViewTextBoxColumn dtg_vatwsp_kwota_pre;

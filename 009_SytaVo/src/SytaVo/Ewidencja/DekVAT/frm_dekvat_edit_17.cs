@@ -357,9 +357,9 @@ namespace SytaVo.Ewidencja.DekVAT
         private System.Windows.Forms.Panel panel121;
         private SytaVo.Controls.BiznesCheckBox P062;
         private System.Windows.Forms.Label label129;
-        private ZenriBex.SoftinPanel glassPanel1;
-        private ZenriBex.SoftinPanelButton btn_anuluj;
-        private ZenriBex.SoftinPanelButton btn_ok;
+        private ZenriBex.RalberiaPanel glassPanel1;
+        private ZenriBex.RalberiaPanelButton btn_anuluj;
+        private ZenriBex.RalberiaPanelButton btn_ok;
         private System.Windows.Forms.Panel panel10;
         private SytaVo.Controls.BiznesCheckBox P066_2;
         private SytaVo.Controls.BiznesCheckBox P066_1;
@@ -410,7 +410,7 @@ namespace SytaVo.Ewidencja.DekVAT
         private System.Windows.Forms.Panel panel36;
         private System.Windows.Forms.Label label25;
         private System.Windows.Forms.TabPage tabp_vat_wsp;
-        private ZenriBex.SoftinGrid dtg_vatwsp;
+        private ZenriBex.RalberiaGrid dtg_vatwsp;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_vatwsp_nazwa;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_vatwsp_kwota_all;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_vatwsp_kwota_pre;
@@ -454,7 +454,7 @@ namespace SytaVo.Ewidencja.DekVAT
         private System.Windows.Forms.Label label147;
         private System.Windows.Forms.TabPage tabp_VAT_ZD;
         private System.Windows.Forms.Panel panel140;
-        private ZenriBex.SoftinGrid dtg_vatzd;
+        private ZenriBex.RalberiaGrid dtg_vatzd;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_vatzd_lp;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_vatzd_nazwa;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_vatzd_nip;

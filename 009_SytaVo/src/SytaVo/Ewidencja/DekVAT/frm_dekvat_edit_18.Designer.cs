@@ -585,7 +585,7 @@ this.btn_anuluj.Size = new System.Drawing.Size(120, 30);
 this.btn_anuluj.TabIndex = 1;
 this.btn_anuluj.Text = "Anuluj";
 this.btn_anuluj.TextDescription = null;
-this.btn_anuluj.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.Anuluj;
+this.btn_anuluj.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.Anuluj;
 this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
 // 
 // btn_ok
@@ -600,7 +600,7 @@ this.btn_ok.Size = new System.Drawing.Size(120, 30);
 this.btn_ok.TabIndex = 0;
 this.btn_ok.Text = "OK";
 this.btn_ok.TextDescription = null;
-this.btn_ok.Typ = ZenriBex.SoftinPanelButton.PanelButtonType.OK;
+this.btn_ok.Typ = ZenriBex.RalberiaPanelButton.PanelButtonType.OK;
 this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
 // 
 // frm_dekvat_edit_18

@@ -322,9 +322,9 @@ namespace SytaVo.Ewidencja.DekVAT
         private Panel panel121;
         private BiznesCheckBox P063;
         private Label label129;
-        private SoftinPanel glassPanel1;
-        private SoftinPanelButton btn_anuluj;
-        private SoftinPanelButton btn_ok;
+        private RalberiaPanel glassPanel1;
+        private RalberiaPanelButton btn_anuluj;
+        private RalberiaPanelButton btn_ok;
         private Panel panel17;
         private TextBox P035;
         private Label label20;
@@ -404,7 +404,7 @@ namespace SytaVo.Ewidencja.DekVAT
         private Panel panel67;
         private Label label133;
         private TabPage tabp_vat_wsp;
-        private SoftinGrid dtg_vatwsp;
+        private RalberiaGrid dtg_vatwsp;
         private DataGridViewTextBoxColumn dtg_vatwsp_nazwa;
         private DataGridViewTextBoxColumn dtg_vatwsp_kwota_all;
         private DataGridViewTextBoxColumn dtg_vatwsp_kwota_pre;

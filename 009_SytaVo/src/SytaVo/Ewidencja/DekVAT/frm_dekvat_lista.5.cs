@@ -13,7 +13,7 @@ using System.Net;
 
 namespace SytaVo.Ewidencja.DekVAT {
     public partial class frm_dekvat_lista : FormList {
-        private ZenriBex.SoftinGrid dtg_dekvat_xml;
+        private ZenriBex.RalberiaGrid dtg_dekvat_xml;
         private Label lbl_dekvat_xml_wysylka;
         private Label lbl_dekvat_xml_podpis;
         private TextBox lbl_dekvat_xml_nrref;

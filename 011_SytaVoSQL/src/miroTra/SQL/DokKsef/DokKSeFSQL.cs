@@ -16,7 +16,7 @@ namespace miroTra.SQL.DokKsef
         /// Each setting is picked by numer and typ, with its value given as a number, a date or
         /// text.
         /// </summary>
-        public static void pParametryKSeF(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static void pParametryKSeF(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long numer,
             Int16 typ,
             decimal? wartosc,
@@ -63,7 +63,7 @@ namespace miroTra.SQL.DokKsef
             }
         }
 
-        public static DataTable pParametryKSeF_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long numer, long usr_id)
+        public static DataTable pParametryKSeF_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long numer, long usr_id)
         {
             DataTable table = new DataTable();
             using (SqlCommand select = connection.CreateCommand())
@@ -92,7 +92,7 @@ namespace miroTra.SQL.DokKsef
         /// <summary>
         /// Passing null for okres_od or okres_do sends SQL NULL to the procedure.
         /// </summary>
-        public static DataTable pDokKSeFZak_lst(SoftinSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable pDokKSeFZak_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
             string ksefnr,
             DateTime? okres_od,
             DateTime? okres_do,
@@ -132,7 +132,7 @@ namespace miroTra.SQL.DokKsef
         /// Stores the e-invoice number ksefnr on the purchase document dokzak_id.
         /// </summary>
         public static void pDokKSeFZakNrKsef(
-            SoftinSQLConnection connection, SqlTransaction transakcja,
+            RalberiaSQLConnection connection, SqlTransaction transakcja,
             string ksefnr,
             long dokzak_id,
             long usr_id,
@@ -193,7 +193,7 @@ namespace miroTra.SQL.DokKsef
         /// <summary>
         /// The UPDATE has no WHERE clause, so it changes every row in dbo.DokKSeFPrm.
         /// </summary>
-        public static void Update(SoftinSQLConnection connection, SqlTransaction transakcja, Int16 tryb_wys_sys, bool czy_wysylka, DateTime? data_start_spr)
+        public static void Update(RalberiaSQLConnection connection, SqlTransaction transakcja, Int16 tryb_wys_sys, bool czy_wysylka, DateTime? data_start_spr)
         {
             using (SqlCommand select = connection.CreateCommand())
             {
@@ -218,7 +218,7 @@ SET
         /// <summary>
         /// Reads the first row only; if the table is empty, Rows[0] throws.
         /// </summary>
-        public static DokKSeFPrm Get(SoftinSQLConnection connection)
+        public static DokKSeFPrm Get(RalberiaSQLConnection connection)
         {
             DataTable dt = new DataTable();
             using (SqlCommand select = connection.CreateCommand())

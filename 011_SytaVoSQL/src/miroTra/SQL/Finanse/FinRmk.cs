@@ -16,7 +16,7 @@ namespace miroTra.SQL.Finanse
         /// Saves a header: rmk_id is sent in and replaced by the value the procedure returns;
         /// okres_id_od and okres_id_do give the span of periods.
         /// </summary>
-        public static void pFinRmk(SoftinSQLConnection connection, SqlTransaction transakcja, ref long rmk_id, string symbol, DateTime data_dok, decimal kwota, string opis, long findoktyp_id, long folder_id, long okres_id_od, long okres_id_do, string usr_ins, ref Int16 blad, ref string info)
+        public static void pFinRmk(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long rmk_id, string symbol, DateTime data_dok, decimal kwota, string opis, long findoktyp_id, long folder_id, long okres_id_od, long okres_id_do, string usr_ins, ref Int16 blad, ref string info)
         {
             using (SqlCommand select = connection.CreateCommand())
             {
@@ -57,7 +57,7 @@ namespace miroTra.SQL.Finanse
         /// Deletes a header; the result is reported only through blad and info, so a failure does
         /// not throw here.
         /// </summary>
-        public static void pFinRmk_del(SoftinSQLConnection connection, SqlTransaction transakcja, long rmk_id, string usr_nazwa, ref Int16 blad, ref string info)
+        public static void pFinRmk_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long rmk_id, string usr_nazwa, ref Int16 blad, ref string info)
         {
             using (SqlCommand select = connection.CreateCommand())
             {
@@ -82,7 +82,7 @@ namespace miroTra.SQL.Finanse
         /// <summary>
         /// Returns the rows for rmk_id; an empty table is a valid result when nothing matches.
         /// </summary>
-        public static DataTable pFinRmk_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long rmk_id)
+        public static DataTable pFinRmk_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long rmk_id)
         {
             DataTable table = new DataTable();
             using (SqlCommand select = connection.CreateCommand())

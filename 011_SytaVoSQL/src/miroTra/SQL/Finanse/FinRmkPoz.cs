@@ -17,7 +17,7 @@ namespace miroTra.SQL.Finanse
         /// Saves one entry: rmk_poz_id goes in and the value the procedure returns is written back,
         /// so the caller reads the key from the same variable.
         /// </summary>
-        public static void pFinRmkPoz(SoftinSQLConnection connection, SqlTransaction transakcja, ref long rmk_poz_id, long rmk_id, long okres_id, decimal kwota, string usr_nazwa, ref Int16 blad, ref string info)
+        public static void pFinRmkPoz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long rmk_poz_id, long rmk_id, long okres_id, decimal kwota, string usr_nazwa, ref Int16 blad, ref string info)
         {
             using (SqlCommand select = connection.CreateCommand())
             {
@@ -54,7 +54,7 @@ namespace miroTra.SQL.Finanse
         /// Deletes one entry; the outcome comes back only through blad and info, so the caller must
         /// check them.
         /// </summary>
-        public static void pFinRmkPoz_del(SoftinSQLConnection connection, SqlTransaction transakcja, long rmk_poz_id, string usr_nazwa, ref Int16 blad, ref string info)
+        public static void pFinRmkPoz_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long rmk_poz_id, string usr_nazwa, ref Int16 blad, ref string info)
         {
             using (SqlCommand select = connection.CreateCommand())
             {
@@ -79,7 +79,7 @@ namespace miroTra.SQL.Finanse
         /// <summary>
         /// Both keys go to the procedure unchanged; how each one narrows the rows is decided there.
         /// </summary>
-        public static DataTable pFinRmkPoz_lst(SoftinSQLConnection connection, SqlTransaction transakcja, long rmk_id, long rmk_poz_id)
+        public static DataTable pFinRmkPoz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long rmk_id, long rmk_poz_id)
         {
             DataTable table = new DataTable();
             using (SqlCommand select = connection.CreateCommand())
