@@ -14,11 +14,6 @@ using SytaVo.SQL.Typy;
 
 #region Odwołania do tabel - wygenerowano automatycznie
 
-using SytaVo.SQL.Base;
-using SytaVo.SQL.Obr;
-using SytaVo.SQL.Rzt;
-using SytaVo.SQL.Zak;
-using SytaVo.SQL.Mag;
 
 #endregion
 

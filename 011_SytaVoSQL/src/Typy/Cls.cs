@@ -8,9 +8,6 @@ using System.IO.Compression;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using SytaVo.SQL.Funkcje;
-using SytaVo.SQL.Interface.Operacje;
-using ZenriBex.DBTypes;
 
 using StringReader = System.IO.StringReader;
 using StringWriter = System.IO.StringWriter;
