@@ -4,7 +4,8 @@ namespace SytaVo.SQL
     /// Kind of object (card or document) that a row, a printout, a file or a form belongs to; the
     /// number is stored in the obiekt_id / doktyp columns. Several names stand for one kind: the
     /// program uses them side by side (for example DokumentSprzedazy and DokSpr), so they share a
-    /// value. The numbers written in the forms (1020, 2010) keep their meaning here.
+    /// value. The numbers that the forms write (1020 for a contractor, 2010 for a sales
+    /// document) keep their meaning here.
     /// </summary>
     public enum Obiekt
     {
@@ -17,12 +18,12 @@ namespace SytaVo.SQL
         Error = Unknown,
 
         // Kartoteki
-        Kontrahent = 1010,
+        Fin = 1010,
+        Kontrahent = 1020,
         Kontrahenci = Kontrahent,
-        kontrahent_kontakt = 1011,
-        Koperta = 1012,
-        wzkh = 1013,
-        Fin = 1020,
+        kontrahent_kontakt = 1021,
+        Koperta = 1022,
+        wzkh = 1023,
         Indeksy = 1030,
         Towar_foto = 1031,
         TowarEtykieta = 1032,
