@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using Microsoft.SqlServer.Server;
+using SytaVo.SQL;
+using SytaVo.SQL.Typy;
+using Xunit;
+using ZenriBex;
+
+namespace Tests.SytaVoSQL
+{
+    public class SytaVoSqlTests
+    {
+        class Przerwij : Exception { }
+
+        // The command is caught just before it would reach the server, which does not run here.
+        static SqlCommand Przechwyc(Action<RalberiaSQLConnection> wywolanie)
+        {
+            SqlCommand cmd = null;
+            var conn = new RalberiaSQLConnection();
+            conn.SQLCommandBeforeExecuted += (s, e) => { cmd = e.Command; throw new Przerwij(); };
+            Assert.Throws<Przerwij>(() => wywolanie(conn));
+            return cmd;
+        }
+
+        [Fact]
+        public void ObiektPlik_Save_MapsArgumentsToProcedureParameters()
+        {
+            long id = 5; string plik = "a.pdf"; short blad = 0; string info = "";
+            var cmd = Przechwyc(c => ObiektPlik.pObiektPlik(c, null, ref id, ref plik, ".pdf", (int)Obiekt.DokSpr, 7, "n", null, new byte[] { 1 }, "usr", ref blad, ref info));
+
+            Assert.Equal("pObiektPlik", cmd.CommandText);
+            Assert.Equal(CommandType.StoredProcedure, cmd.CommandType);
+            Assert.Equal(ParameterDirection.InputOutput, cmd.Parameters["@plik_id"].Direction);
+            Assert.Equal(5L, cmd.Parameters["@plik_id"].Value);
+            Assert.Equal(2010, cmd.Parameters["@obiekt_id"].Value);
+            Assert.Equal(DBNull.Value, cmd.Parameters["@opis"].Value);
+            Assert.Equal(ParameterDirection.Output, cmd.Parameters["@blad"].Direction);
+            Assert.Equal(ParameterDirection.Output, cmd.Parameters["@info"].Direction);
+        }
+
+        [Fact]
+        public void DokDok_EmptyDocumentSet_IsLeftOutOfTheCall()
+        {
+            var pusty = Przechwyc(c => SytaVo.SQL.Dok.DokDok.pDok_Dok_lst(c, null, 0, 1, 2, 2010, 2030, new DDane()));
+            Assert.False(pusty.Parameters.Contains("@doknag"));
+
+            var dane = new DDane();
+            dane.Add(new DDane.Poz(3, "FV 1"));
+            var pelny = Przechwyc(c => SytaVo.SQL.Dok.DokDok.pDok_Dok_lst(c, null, 0, 1, 2, 2010, 2030, dane));
+            Assert.Equal(SqlDbType.Structured, pelny.Parameters["@doknag"].SqlDbType);
+            Assert.Equal("dbo.dDane", pelny.Parameters["@doknag"].TypeName);
+        }
+
+        [Fact]
+        public void Procedura_StatusWithNullValues_KeepsCallersValues()
+        {
+            var cmd = new SqlCommand();
+            Procedura.DodajBlad(cmd);
+            short blad = -255; string info = "x";
+            Procedura.CzytajBlad(cmd, ref blad, ref info);
+            Assert.Equal(-255, blad);
+            Assert.Equal("x", info);
+
+            cmd.Parameters["@blad"].Value = (short)-100;
+            cmd.Parameters["@info"].Value = "błąd";
+            Procedura.CzytajBlad(cmd, ref blad, ref info);
+            Assert.Equal(-100, blad);
+            Assert.Equal("błąd", info);
+        }
+
+        [Fact]
+        public void Obiekt_NamesOfOneKind_ShareTheirValue()
+        {
+            // The main window registers its forms under one name, the lists ask under another.
+            Assert.Equal(Obiekt.DokSpr, Obiekt.DokumentSprzedazy);
+            Assert.Equal(Obiekt.DokZak, Obiekt.DokumentZakupu);
+            Assert.Equal(Obiekt.EwdZak, Obiekt.DokEwidencjaZakupu);
+            Assert.Equal(Obiekt.FinDok, Obiekt.DokFinansowy);
+            Assert.Equal(Obiekt.DokZao, Obiekt.DokZak2);
+            Assert.Equal(Obiekt.DokBank, Obiekt.DokBan);
+            Assert.Equal(Obiekt.Unknown, (Obiekt)0);
+            Assert.Equal(Obiekt.Unknown, Obiekt.Error);
+            Assert.NotEqual(Obiekt.DokZao, Obiekt.WycDokZao);
+            Assert.Equal(Obiekt.Kontrahent, (Obiekt)1020);
+        }
+
+        [Fact]
+        public void DDokPlat_SendsEachPaymentAsOneRecord()
+        {
+            var plat = new DDokPlat();
+            plat.Add(new DDokPlat.Poz { Platnosc_typ_id = 4, Kasa_id = 2, Kwota = 12.50m, Data = new DateTime(2024, 3, 1), Opis = null });
+            var rekordy = new List<SqlDataRecord>();
+            foreach (SqlDataRecord r in (IEnumerable<SqlDataRecord>)plat)
+                rekordy.Add(r);
+
+            Assert.Single(rekordy);
+            Assert.Equal(4L, rekordy[0]["platnosc_typ_id"]);
+            Assert.Equal(2L, rekordy[0]["kasa_id"]);
+            Assert.Equal(12.50m, rekordy[0]["kwota"]);
+            Assert.Equal("", rekordy[0]["opis"]);
+        }
+
+        [Fact]
+        public void DFinKonto_Parse_ReadsTheTenPartsOfAnAccount()
+        {
+            var t = new DataTable();
+            t.Columns.Add("konto", typeof(string));
+            for (int i = 0; i < 10; i++) t.Columns.Add("konto" + i + "_id", typeof(long));
+            var row = t.Rows.Add("201-1", 11L, 12L);
+
+            var p = DFinKonto.Poz.Parse(row);
+
+            Assert.Equal("201-1", p.Konto);
+            Assert.Equal(11L, p.Konto0_id);
+            Assert.Equal(12L, p[1]);
+            Assert.Equal(0L, p.Konto9_id);
+        }
+
+        [Fact]
+        public void DokumentLine_VatRate_ComesFromTheLoadedRates()
+        {
+            var t = new DataTable();
+            t.Columns.Add("vat_id", typeof(long));
+            t.Columns.Add("kod", typeof(string));
+            t.Columns.Add("vat_prc", typeof(short));
+            t.Rows.Add(1L, "23", (short)23);
+            t.Rows.Add(2L, "8", (short)8);
+            t.Rows.Add(3L, "0", (short)0);
+            StawkiVAT.Load(t);
+
+            var poz = new DDokPoz.Poz();
+            poz.Vat_id = 2;
+            Assert.Equal(8m, poz.Vat_prc);
+            Assert.Equal(23, StawkiVAT.Default.Procent);
+            Assert.Equal(3L, StawkiVAT.DefaultStawkaEksport.Vat_id);
+            Assert.Equal(3L, StawkiVAT.DefaultStawkaEksportUsluga.Vat_id);
+            Assert.Throws<ArgumentOutOfRangeException>(() => poz.Vat_id = 99);
+        }
+    }
+}
