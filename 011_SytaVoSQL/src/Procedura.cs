@@ -10,9 +10,9 @@ namespace SytaVo.SQL
 {
     /// <summary>
     /// Calls of stored procedures in one shape: the parameters come as "@name", value pairs (or as
-    /// ready SqlParameter objects), null goes as DBNull, a table-valued parameter with no rows is
-    /// left out so that the procedure uses its default, and @blad / @info come back as the
-    /// procedure's status and message.
+    /// ready SqlParameter objects), null goes as DBNull, a collection of records goes as the table
+    /// type named after its class and is left out with no rows, so that the procedure uses its
+    /// default, and @blad / @info come back as the procedure's status and message.
     /// </summary>
     public static class Procedura
     {
@@ -28,8 +28,16 @@ namespace SytaVo.SQL
                     cmd.Parameters.Add((SqlParameter)parametry[i]);
                 else if (parametry[i] is string && i + 1 < parametry.Length)
                 {
-                    cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1] ?? DBNull.Value);
-                    i++;
+                    object wartosc = parametry[++i];
+                    if (wartosc is IEnumerable<SqlDataRecord>)
+                    {
+                        // The table types are named after the classes: DDane is dbo.dDane.
+                        SqlParameter tabela = Tabela((string)parametry[i - 1], (IEnumerable<SqlDataRecord>)wartosc, "dbo.d" + wartosc.GetType().Name.Substring(1));
+                        if (tabela != null)
+                            cmd.Parameters.Add(tabela);
+                    }
+                    else
+                        cmd.Parameters.AddWithValue((string)parametry[i - 1], wartosc ?? DBNull.Value);
                 }
                 else if (parametry[i] != null)
                     throw new ArgumentException("Parametr " + i + " procedury " + nazwa + " nie ma nazwy");
