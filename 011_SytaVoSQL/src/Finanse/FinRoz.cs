@@ -1,0 +1,109 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using SytaVo.SQL.Typy;
+using ZenriBex;
+
+namespace SytaVo.SQL.Finanse
+{
+    /// <summary>
+    /// The stored procedures of FinRoz that the windows call: lists come back as tables, changes
+    /// report their status in blad and info.
+    /// </summary>
+    public class FinRoz
+    {
+        public static void pFinRozRozRKursDok(RalberiaSQLConnection connection, SqlTransaction transakcja,
+            long finrozr_id, long tmp_findok, ref short blad, ref string info)
+        {
+            Procedura.Wykonaj(connection, transakcja, "pFinRozRozRKursDok", ref blad, ref info,
+                "@finrozr_id", finrozr_id, "@tmp_findok", tmp_findok).Dispose();
+        }
+
+        public static DataTable pFinRoz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
+            long finroz_id_zap, object plan_id, long p4, bool czy_robocze, object sqlfinkonto, bool tab_kontrahenci,
+            bool? checked8, DateTime? filtr_data_ksi_od, DateTime? filtr_data_ksi_do, DateTime? filtr_data_dok_od,
+            DateTime? filtr_data_dok_do, DateTime? filtr_data_pla_od, DateTime? filtr_data_pla_do,
+            bool filtr_findok_rkurs_brak)
+        {
+            return Procedura.Lista(connection, transakcja, "pFinRoz_lst", "@finroz_id_zap", finroz_id_zap,
+                "@plan_id", plan_id, "@p4", p4, "@czy_robocze", czy_robocze, "@sqlfinkonto", sqlfinkonto,
+                "@tab_kontrahenci", tab_kontrahenci, "@checked8", checked8, "@filtr_data_ksi_od", filtr_data_ksi_od,
+                "@filtr_data_ksi_do", filtr_data_ksi_do, "@filtr_data_dok_od", filtr_data_dok_od,
+                "@filtr_data_dok_do", filtr_data_dok_do, "@filtr_data_pla_od", filtr_data_pla_od,
+                "@filtr_data_pla_do", filtr_data_pla_do, "@filtr_findok_rkurs_brak", filtr_findok_rkurs_brak);
+        }
+
+        public static void pFinRoz_lst_clear(RalberiaSQLConnection connection, SqlTransaction transakcja)
+        {
+            using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "pFinRoz_lst_clear"))
+            {
+                connection.ExecuteScalar(cmd);
+            }
+        }
+
+        public static DataTable pFinRoz_lst_get_poz(RalberiaSQLConnection connection, SqlTransaction transakcja,
+            string filter)
+        {
+            return Procedura.Lista(connection, transakcja, "pFinRoz_lst_get_poz", "@filter", filter);
+        }
+
+        public static void rFinOdsetki(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane,
+            long plan_id, DateTime data, bool p5, DateTime? data_ksi_od, DateTime? data_ksi_do,
+            DateTime? data_dok_od, DateTime? data_dok_do, DateTime? data_pla_od, DateTime? data_pla_do,
+            DataSet dataset)
+        {
+            using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rFinOdsetki", "@dane", dane,
+                "@plan_id", plan_id, "@data", data, "@p5", p5, "@data_ksi_od", data_ksi_od,
+                "@data_ksi_do", data_ksi_do, "@data_dok_od", data_dok_od, "@data_dok_do", data_dok_do,
+                "@data_pla_od", data_pla_od, "@data_pla_do", data_pla_do))
+            {
+                connection.Fill(cmd, dataset);
+            }
+        }
+
+        public static DataSet rFinPotwSald(RalberiaSQLConnection connection, SqlTransaction transakcja,
+            DDane dkontrahent, DDane dkonto, long plan_id, DateTime data, bool czy_zerowe)
+        {
+            return Procedura.Zestaw(connection, transakcja, "rFinPotwSald", "@dkontrahent", dkontrahent,
+                "@dkonto", dkonto, "@plan_id", plan_id, "@data", data, "@czy_zerowe", czy_zerowe);
+        }
+
+        public static void rFinRozRoz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
+            DateTime data_roz_od, DateTime data_roz_do, DateTime data_ins_od, DateTime data_ins_do, string konto_od,
+            string konto_do, bool? czy_rkurs, DataSet dataset)
+        {
+            using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rFinRozRoz_lst",
+                "@data_roz_od", data_roz_od, "@data_roz_do", data_roz_do, "@data_ins_od", data_ins_od,
+                "@data_ins_do", data_ins_do, "@konto_od", konto_od, "@konto_do", konto_do, "@czy_rkurs", czy_rkurs))
+            {
+                connection.Fill(cmd, dataset);
+            }
+        }
+
+        public static void rFinRoz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
+            long finroz_id_zap, long plan_id, long p4, bool czy_robocze, DFinKonto filtr_konto, bool czy_kontrahent,
+            bool? czy_rozliczone, DateTime? data_ksi_od, DateTime? data_ksi_do, DateTime? data_dok_od,
+            DateTime? data_dok_do, DateTime? data_pla_od, DateTime? data_pla_do, DataSet dataset)
+        {
+            using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rFinRoz_lst",
+                "@finroz_id_zap", finroz_id_zap, "@plan_id", plan_id, "@p4", p4, "@czy_robocze", czy_robocze,
+                "@filtr_konto", filtr_konto, "@czy_kontrahent", czy_kontrahent, "@czy_rozliczone", czy_rozliczone,
+                "@data_ksi_od", data_ksi_od, "@data_ksi_do", data_ksi_do, "@data_dok_od", data_dok_od,
+                "@data_dok_do", data_dok_do, "@data_pla_od", data_pla_od, "@data_pla_do", data_pla_do))
+            {
+                connection.Fill(cmd, dataset);
+            }
+        }
+
+        public static void rFinRoz_lst_dzien(RalberiaSQLConnection connection, SqlTransaction transakcja,
+            DateTime data, bool czy_syntetyka, bool czy_dokumenty, string konto_od, string konto_do, DataSet dataset)
+        {
+            using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rFinRoz_lst_dzien", "@data", data,
+                "@czy_syntetyka", czy_syntetyka, "@czy_dokumenty", czy_dokumenty, "@konto_od", konto_od,
+                "@konto_do", konto_do))
+            {
+                connection.Fill(cmd, dataset);
+            }
+        }
+    }
+}

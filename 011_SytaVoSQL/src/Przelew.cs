@@ -1,0 +1,20 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using SytaVo.SQL.Typy;
+using ZenriBex;
+
+namespace SytaVo.SQL
+{
+    /// <summary>
+    /// The stored procedures of Przelew that the windows call: lists come back as tables, changes
+    /// report their status in blad and info.
+    /// </summary>
+    public class Przelew
+    {
+        public static DataTable rPrzelewLista(RalberiaSQLConnection connection, DDane przelewy, bool isgrup)
+        {
+            return Procedura.Lista(connection, null, "rPrzelewLista", "@przelewy", przelewy, "@isgrup", isgrup);
+        }
+    }
+}

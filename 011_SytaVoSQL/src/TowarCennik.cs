@@ -1,0 +1,42 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using SytaVo.SQL.Typy;
+using ZenriBex;
+
+namespace SytaVo.SQL
+{
+    /// <summary>
+    /// The stored procedures of TowarCennik that the windows call: lists come back as tables, changes
+    /// report their status in blad and info.
+    /// </summary>
+    public class TowarCennik
+    {
+        public static void pTowarCennikPoz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long id,
+            long cennik_id, long rodzaj_id, string nazwa, decimal marza, decimal zaokr, short zaokr_typ,
+            bool poz_czy_brutto, bool poz_czy_detal, bool czy_aktywny, DateTime data_od, DateTime data_do,
+            long usr_id, string usr_ins, ref short blad, ref string info)
+        {
+            using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pTowarCennikPoz", ref blad, ref info,
+                Procedura.WeWy("@id", id), "@cennik_id", cennik_id, "@rodzaj_id", rodzaj_id, "@nazwa", nazwa,
+                "@marza", marza, "@zaokr", zaokr, "@zaokr_typ", zaokr_typ, "@poz_czy_brutto", poz_czy_brutto,
+                "@poz_czy_detal", poz_czy_detal, "@czy_aktywny", czy_aktywny, "@data_od", data_od,
+                "@data_do", data_do, "@usr_id", usr_id, "@usr_ins", usr_ins))
+            {
+                id = Convert.ToInt64(cmd.Parameters["@id"].Value);
+            }
+        }
+
+        public static DataTable pTowarCennik_lst_poz(RalberiaSQLConnection connection, SqlTransaction transakcja,
+            long towarcennik_id, long cennik_poz_id)
+        {
+            return Procedura.Lista(connection, transakcja, "pTowarCennik_lst_poz", "@towarcennik_id", towarcennik_id,
+                "@cennik_poz_id", cennik_poz_id);
+        }
+
+        public static DataTable rTowarCennik(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dtowar)
+        {
+            return Procedura.Lista(connection, transakcja, "rTowarCennik", "@dtowar", dtowar);
+        }
+    }
+}
