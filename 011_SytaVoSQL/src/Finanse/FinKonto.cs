@@ -47,15 +47,17 @@ namespace SytaVo.SQL.Finanse
         public static void pFinKontoStringDekret(RalberiaSQLConnection connection, long konto_get_plan_id,
             string konto_get, bool p3, ref short dekret_ile, ref string wiel_wyst, ref long l1_id, ref long l2_id,
             ref long l3_id, ref long l4_id, ref long l5_id, ref long l6_id, ref long l7_id, ref long l8_id,
-            ref short blad, ref string info)
+            ref long l9_id, ref long l10_id)
         {
-            using (SqlCommand cmd = Procedura.Wykonaj(connection, null, "pFinKontoStringDekret", ref blad, ref info,
+            using (SqlCommand cmd = Procedura.Utworz(connection, null, "pFinKontoStringDekret",
                 "@konto_get_plan_id", konto_get_plan_id, "@konto_get", konto_get, "@p3", p3,
                 Procedura.WeWy("@dekret_ile", dekret_ile), Procedura.WeWy("@wiel_wyst", wiel_wyst),
                 Procedura.WeWy("@l1_id", l1_id), Procedura.WeWy("@l2_id", l2_id), Procedura.WeWy("@l3_id", l3_id),
                 Procedura.WeWy("@l4_id", l4_id), Procedura.WeWy("@l5_id", l5_id), Procedura.WeWy("@l6_id", l6_id),
-                Procedura.WeWy("@l7_id", l7_id), Procedura.WeWy("@l8_id", l8_id)))
+                Procedura.WeWy("@l7_id", l7_id), Procedura.WeWy("@l8_id", l8_id), Procedura.WeWy("@l9_id", l9_id),
+                Procedura.WeWy("@l10_id", l10_id)))
             {
+                connection.ExecuteScalar(cmd);
                 dekret_ile = Convert.ToInt16(cmd.Parameters["@dekret_ile"].Value);
                 wiel_wyst = Convert.ToString(cmd.Parameters["@wiel_wyst"].Value);
                 l1_id = Convert.ToInt64(cmd.Parameters["@l1_id"].Value);
@@ -66,6 +68,8 @@ namespace SytaVo.SQL.Finanse
                 l6_id = Convert.ToInt64(cmd.Parameters["@l6_id"].Value);
                 l7_id = Convert.ToInt64(cmd.Parameters["@l7_id"].Value);
                 l8_id = Convert.ToInt64(cmd.Parameters["@l8_id"].Value);
+                l9_id = Convert.ToInt64(cmd.Parameters["@l9_id"].Value);
+                l10_id = Convert.ToInt64(cmd.Parameters["@l10_id"].Value);
             }
         }
 
@@ -96,6 +100,29 @@ namespace SytaVo.SQL.Finanse
             {
                 connection.Fill(cmd, dataset);
             }
+        }
+
+        /// <summary>
+        /// The account of the given text in the plan, as one row holding konto and the ids of its
+        /// ten parts konto0_id..konto9_id (0 for a part the account lacks).
+        /// </summary>
+        public static DataTable GetKontoByKonto(RalberiaSQLConnection connection, long plan_id, string konto)
+        {
+            short ile = 0;
+            string wiel_wyst = "";
+            long[] l = new long[10];
+            pFinKontoStringDekret(connection, plan_id, konto, false, ref ile, ref wiel_wyst, ref l[0], ref l[1], ref l[2], ref l[3],
+                ref l[4], ref l[5], ref l[6], ref l[7], ref l[8], ref l[9]);
+            DataTable t = new DataTable();
+            t.Columns.Add("konto", typeof(string));
+            for (int i = 0; i < 10; i++)
+                t.Columns.Add("konto" + i + "_id", typeof(long));
+            DataRow r = t.NewRow();
+            r["konto"] = konto;
+            for (int i = 0; i < 10; i++)
+                r["konto" + i + "_id"] = l[i];
+            t.Rows.Add(r);
+            return t;
         }
     }
 }

@@ -175,5 +175,44 @@ namespace SytaVo.SQL.Typy
         }
         #endregion
 
+
+        #region Procedury słownika jednostek miary
+        public static DataTable pJm_lst(RalberiaSQLConnection connection, long jm_id)
+        {
+            return Procedura.Lista(connection, null, "pJm_lst", "@jm_id", jm_id);
+        }
+
+        public static void pJm_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long jm_id, string symbol,
+            string usr_ins, ref short blad, ref string info)
+        {
+            Procedura.Wykonaj(connection, transakcja, "pJm_del", ref blad, ref info, "@jm_id", jm_id, "@symbol", symbol,
+                "@usr_ins", usr_ins).Dispose();
+        }
+
+        /// <summary>Sets the precision of the unit on the products that use it.</summary>
+        public static void pJmPrecyzja2Towar(RalberiaSQLConnection connection, SqlTransaction transakcja, long jm_id,
+            short precyzja, string usr_ins, ref short blad, ref string info)
+        {
+            Procedura.Wykonaj(connection, transakcja, "pJmPrecyzja2Towar", ref blad, ref info, "@jm_id", jm_id,
+                "@precyzja", precyzja, "@usr_ins", usr_ins).Dispose();
+        }
+
+        /// <summary>Saves a conversion between two units; a negative przelicznik_id deletes it.</summary>
+        public static void pJmPrzelicz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long przelicznik_id,
+            long jm_id_z, long jm_id_na, decimal mnoznik, ref short blad, ref string info)
+        {
+            using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pJmPrzelicz", ref blad, ref info,
+                Procedura.WeWy("@przelicznik_id", przelicznik_id), "@jm_id_z", jm_id_z, "@jm_id_na", jm_id_na, "@mnoznik", mnoznik))
+            {
+                przelicznik_id = Convert.ToInt64(cmd.Parameters["@przelicznik_id"].Value);
+            }
+        }
+
+        public static DataTable pJmPrzelicz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long jm_id, long przelicznik_id)
+        {
+            return Procedura.Lista(connection, transakcja, "pJmPrzelicz_lst", "@jm_id", jm_id, "@przelicznik_id", przelicznik_id);
+        }
+        #endregion
+
     }    
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
+using ZenriBex;
 
 namespace SytaVo.SQL.Typy
 {
@@ -28,13 +30,24 @@ namespace SytaVo.SQL.Typy
     }
 
     /// <summary>
-    /// The VAT rates of the database, kept in memory once the program has read them (Load, from a
-    /// table with the columns vat_id, kod, nazwa and vat_prc).
+    /// The VAT rates of the database (dbo.Vat: vat_id, kod, nazwa, vat_prc), kept in memory once
+    /// the program has read them, as Jm keeps the units of measure.
     /// </summary>
     public static class StawkiVAT
     {
         private static readonly Dictionary<long, StawkaVAT> _stawki = new Dictionary<long, StawkaVAT>();
         private static readonly StawkaVAT _brak = new StawkaVAT(0, "", "", 0, "", "");
+
+        public static void Load(RalberiaSQLConnection connection)
+        {
+            DataTable table = new DataTable();
+            using (SqlCommand command = connection.CreateCommand())
+            {
+                command.CommandText = "SELECT * FROM dbo.Vat";
+                connection.Fill(command, table);
+            }
+            Load(table);
+        }
 
         public static void Load(DataTable table)
         {

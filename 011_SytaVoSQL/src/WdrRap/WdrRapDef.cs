@@ -111,6 +111,16 @@ namespace SytaVo.SQL.WdrRap
             }
         }
 
+        /// <summary>Imports one parameter of an imported report (check: the import's running status).</summary>
+        public static void pWdrRapDefPrmImport(RalberiaSQLConnection connection, SqlTransaction transakcja, long rapdefprm_id, long rapdef_id,
+            short typ_id, short sort, string label, string param1, string param2, string combo, short combo_typ,
+            ref short blad, ref string info, short check)
+        {
+            Procedura.Wykonaj(connection, transakcja, "pWdrRapDefPrmImport", ref blad, ref info, "@rapdefprm_id", rapdefprm_id,
+                "@rapdef_id", rapdef_id, "@typ_id", typ_id, "@sort", sort, "@label", label, "@param1", param1, "@param2", param2,
+                "@combo", combo, "@combo_typ", combo_typ, "@check", check).Dispose();
+        }
+
         /// <summary>
         /// Runs the source query of a report, with the parameters the user filled in appended
         /// (the query text is the report definition's own).
