@@ -607,8 +607,8 @@ namespace SytaVo.SQL
         /// Funkcja zwraca pozycje dla wskazanego dokumentu bankowego
         /// </summary>
         /// <param name="connection">Aktywne połączenie z bazą danych</param>
-        public static DataTable pDokBanRap_lst_poz(RalberiaSQLConnection connection, long dokban_id, long raport_id, long bank_id, 
-            long kontrahent_id, string kontrahent, decimal? kwota_od, decimal? kwota_do, bool? czy_kwota_blk)
+        public static DataTable pDokBanRap_lst_poz(RalberiaSQLConnection connection, long dokban_id, long raport_id = 0, long bank_id = 0, 
+            long kontrahent_id = 0, string kontrahent = "", decimal? kwota_od = null, decimal? kwota_do = null, bool? czy_kwota_blk = null)
         {
             // Same pattern as the report list: nullable filters go as SQL NULL, and the query runs
             // without a transaction.

@@ -966,20 +966,20 @@ WHERE dokzak_id = @dokzak_id";
         /// This call sets no transaction, so it needs a connection with no pending local
         /// transaction.
         /// </summary>
-        public static DataTable pDokZak_lst(RalberiaSQLConnection connection, long dokzak_id, long usr_id, 
-            long kontrahent_id, long okres_id_pod, long okres_id_vat, 
-            long rodzaj_id, long grupa_id, 
-            bool? czy_korekta, bool? czy_nota, 
-            DateTime? data_prz_od, DateTime? data_prz_do, 
-            DateTime? data_wys_od, DateTime? data_wys_do, 
-            DateTime? data_dok_od, DateTime? data_dok_do, 
-            DateTime? data_pla_od, DateTime? data_pla_do, 
-            long towar_id, string towar, 
-            long typ_id, long typ_ksi_id, long typ_vat_id, long typ_rej_id, 
-            long magazyn_id, bool? czy_vat_wsp_pre, bool? czy_vat_wsp, bool? czy_vat_marza, 
-            bool? czy_mpp, bool? czy_imp, long? odn, 
-            bool? czy_ksefozn, bool? czy_ksefnr, 
-            bool czy_refresh)
+        public static DataTable pDokZak_lst(RalberiaSQLConnection connection, long dokzak_id, long usr_id = 0, 
+            long kontrahent_id = 0, long okres_id_pod = 0, long okres_id_vat = 0, 
+            long rodzaj_id = 0, long grupa_id = 0, 
+            bool? czy_korekta = null, bool? czy_nota = null, 
+            DateTime? data_prz_od = null, DateTime? data_prz_do = null, 
+            DateTime? data_wys_od = null, DateTime? data_wys_do = null, 
+            DateTime? data_dok_od = null, DateTime? data_dok_do = null, 
+            DateTime? data_pla_od = null, DateTime? data_pla_do = null, 
+            long towar_id = 0, string towar = "", 
+            long typ_id = 0, long typ_ksi_id = 0, long typ_vat_id = 0, long typ_rej_id = 0, 
+            long magazyn_id = 0, bool? czy_vat_wsp_pre = null, bool? czy_vat_wsp = null, bool? czy_vat_marza = null, 
+            bool? czy_mpp = null, bool? czy_imp = null, long? odn = null, 
+            bool? czy_ksefozn = null, bool? czy_ksefnr = null, 
+            bool czy_refresh = false)
         {
             DataTable dataTable = new DataTable();
             using (SqlCommand polecenie = connection.CreateCommand())

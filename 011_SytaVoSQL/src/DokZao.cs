@@ -1346,10 +1346,10 @@ namespace SytaVo.SQL
     /// Pobiera listę dokzao
     /// </summary>    
     public static DataTable pDokZao_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-      Int64 dokzao_id, Int64 usr_id, Int64 kontrahent_id, Int64 rodzaj_id, DDane dStatus,
-      DateTime? data_dok_od, DateTime? data_dok_do, DateTime? data_kon_od, DateTime? data_kon_do, DateTime? data_zak_od, DateTime? data_zak_do,
-      DateTime? data_pla_od, DateTime? data_pla_do, bool? czy_material, Int64 towar_id, string towar, bool? czy_rozliczone, string opis,
-      Int64 etap_id, Int32 etap_warunek, bool czy_refresh = false)
+      Int64 dokzao_id, Int64 usr_id = 0, Int64 kontrahent_id = 0, Int64 rodzaj_id = 0, DDane dStatus = null,
+      DateTime? data_dok_od = null, DateTime? data_dok_do = null, DateTime? data_kon_od = null, DateTime? data_kon_do = null, DateTime? data_zak_od = null, DateTime? data_zak_do = null,
+      DateTime? data_pla_od = null, DateTime? data_pla_do = null, bool? czy_material = null, Int64 towar_id = 0, string towar = "", bool? czy_rozliczone = null, string opis = "",
+      Int64 etap_id = 0, Int32 etap_warunek = 0, bool czy_refresh = false)
     {
       DataTable dt = new DataTable();
       using (SqlCommand cmdSql = connection.CreateCommand())

@@ -829,12 +829,12 @@ namespace SytaVo.SQL
         public static DataTable pDokZaoWyc_lst(
             RalberiaSQLConnection connection, SqlTransaction transakcja,
             long zaowyc_id,
-            long usr_id,
-            long dokzao_id,
-            long kontrahent_id,
-            DateTime? data_od, DateTime? data_do,
-            long towar_id, string towar,
-            string opis)
+            long usr_id = 0,
+            long dokzao_id = 0,
+            long kontrahent_id = 0,
+            DateTime? data_od = null, DateTime? data_do = null,
+            long towar_id = 0, string towar = "",
+            string opis = "")
         {
             DataTable dt = new DataTable();
             using (SqlCommand cmd = connection.CreateCommand())

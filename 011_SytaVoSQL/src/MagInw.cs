@@ -382,7 +382,7 @@ WHERE maginw_poz_id=@maginw_poz_id";
         /// pMagInw_lst.
         /// </summary>
         public static DataTable pMagInw_lst_poz(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long maginw_id, long maginw_poz_id, long wycena_id, bool czy_partia, bool? czy_dokmag_pw, bool? czy_dokmag_rw, bool? czy_dokmag_bo)
+            long maginw_id, long maginw_poz_id, long wycena_id, bool czy_partia, bool? czy_dokmag_pw = null, bool? czy_dokmag_rw = null, bool? czy_dokmag_bo = null)
         {
 
             DataTable table = new DataTable();

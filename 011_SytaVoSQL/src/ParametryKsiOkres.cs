@@ -142,7 +142,7 @@ namespace SytaVo.SQL
         }
 
         public static DataTable pParametryKsiOkres_lst(RalberiaSQLConnection connection, SqlTransaction transakcja
-            , long dane_id, DateTime? data)
+            , long dane_id, DateTime? data = null)
         {
             DataTable ret = new DataTable();
             using (SqlCommand comm = connection.CreateCommand())

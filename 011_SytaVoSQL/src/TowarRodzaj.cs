@@ -389,7 +389,7 @@ namespace SytaVo.SQL
         /// <summary>
         /// Pobierz listę grup i szczegóły wybranej grupy towarów
         /// </summary>
-        public static DataTable pTowarRodzaj_lst(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja, long rodzaj_id)
+        public static DataTable pTowarRodzaj_lst(ZenriBex.RalberiaSQLConnection connection, SqlTransaction transakcja = null, long rodzaj_id = 0)
         {
             DataTable dataTable = new DataTable();
 

@@ -148,7 +148,7 @@ namespace SytaVo.SQL
         /// <param name="r_data_od"></param>
         /// <param name="r_data_do"></param>
         /// <returns></returns>
-        public static DataSet pWalutaPartia_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long usr_id, long partia_id, long waluta_id, bool czy_kasa, bool czy_bank, bool? czy_rozliczone, long kasa_id, long bank_id, DateTime? p_data_od, DateTime? p_data_do, DateTime? r_data_od, DateTime? r_data_do)
+        public static DataSet pWalutaPartia_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long usr_id, long partia_id, long waluta_id, bool czy_kasa, bool czy_bank, bool? czy_rozliczone = null, long kasa_id = 0, long bank_id = 0, DateTime? p_data_od = null, DateTime? p_data_do = null, DateTime? r_data_od = null, DateTime? r_data_do = null)
         {
             // jako wynik przyjmujemy DataSet
             DataSet res = new DataSet();
