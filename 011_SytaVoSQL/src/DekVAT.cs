@@ -119,5 +119,24 @@ namespace SytaVo.SQL
         {
             return Procedura.Lista(connection, null, "rDekVat_7_23", "@dek_id", dek_id);
         }
+
+        /// <summary>The data of a VAT-14 declaration.</summary>
+        public static DataTable VAT_14_lst(RalberiaSQLConnection connection, long dekvat_id)
+        {
+            return Procedura.Lista(connection, null, "VAT_14_lst", "@dekvat_id", dekvat_id);
+        }
+
+        /// <summary>The data of a VAT-15 declaration.</summary>
+        public static DataTable VAT_15_lst(RalberiaSQLConnection connection, long dekvat_id)
+        {
+            return Procedura.Lista(connection, null, "VAT_15_lst", "@dekvat_id", dekvat_id);
+        }
+
+        /// <summary>The data of a VAT-16 declaration.</summary>
+        public static DataTable VAT_16_lst(RalberiaSQLConnection connection, long dekvat_id)
+        {
+            return Procedura.Lista(connection, null, "VAT_16_lst", "@dekvat_id", dekvat_id);
+        }
+
     }
 }

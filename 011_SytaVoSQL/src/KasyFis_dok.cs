@@ -13,11 +13,11 @@ namespace SytaVo.SQL
     public class KasyFis_dok
     {
         public static void pKasyFisDok(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            ref long kf_dok_id, bool p3, long kasyfis_def_id, string usr_ins, object pozycje, ref short blad,
+            ref long kf_dok_id, bool czy_import, long kasyfis_def_id, string usr_ins, dKasyFisPoz pozycje, ref short blad,
             ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pKasyFisDok", ref blad, ref info,
-                Procedura.WeWy("@kf_dok_id", kf_dok_id), "@p3", p3, "@kasyfis_def_id", kasyfis_def_id,
+                Procedura.WeWy("@kf_dok_id", kf_dok_id), "@czy_import", czy_import, "@kasyfis_def_id", kasyfis_def_id,
                 "@usr_ins", usr_ins, "@pozycje", pozycje))
             {
                 kf_dok_id = Convert.ToInt64(cmd.Parameters["@kf_dok_id"].Value);

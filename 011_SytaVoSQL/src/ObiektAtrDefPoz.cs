@@ -59,6 +59,15 @@ namespace SytaVo.SQL
             /// </summary>
             ComboPracownik = 1030,
 
+            // The same kinds under the names that the attribute editor uses.
+            Liczba = Wartosc,
+            Logiczny = Logiczna,
+            Słownik = Combo,
+            Kontrahent = ComboKontrahent,
+            Towar = ComboTowar,
+            MtwKarta = ComboKartaMTW,
+            Pracownik = ComboPracownik,
+
         }
 
         private long _obiektatrpoz_id;

@@ -566,6 +566,9 @@ namespace SytaVo.SQL
         #endregion
         public enum SysRunPrmComboTyp
         {
+            /// <summary>The list comes from the parameter's own query (Combo).</summary>
+            lista = 0,
+            user = lista,
             Towar = 1,
             Kontrahent = 2,
             MtwKarta = 3,

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using SytaVo.SQL.Typy;
@@ -38,5 +39,14 @@ namespace SytaVo.SQL
         {
             return Procedura.Lista(connection, transakcja, "rTowarCennik", "@dtowar", dtowar);
         }
+
+        /// <summary>Ways of rounding a price of a price list (zaokr_typ), as key and name for a list.</summary>
+        public static readonly List<KeyValuePair<short, string>> Typ_zaokr = new List<KeyValuePair<short, string>>()
+        {
+            new KeyValuePair<short, string>(0, "matematycznie"),
+            new KeyValuePair<short, string>(1, "w górę"),
+            new KeyValuePair<short, string>(2, "w dół"),
+        };
+
     }
 }

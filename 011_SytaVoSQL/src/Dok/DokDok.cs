@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using SytaVo.SQL.Typy;
@@ -11,6 +12,13 @@ namespace SytaVo.SQL.Dok
     /// </summary>
     public static class DokDok
     {
+        /// <summary>Orders that pDok_Poz_Sort puts the lines of a document in (typ and its name).</summary>
+        public static readonly Dictionary<int, string> TypySortowania = new Dictionary<int, string>()
+        {
+            { 1, "wg symbolu" },
+            { 2, "wg nazwy" },
+        };
+
         /// <summary>
         /// Headers of documents of type obiekt_id that may be linked to a document of type
         /// obiekt_id_nad (doknag_id 0: all of them, else one); doknag marks those already linked.
