@@ -41,16 +41,16 @@ namespace Tests.SytaVoSQL
         }
 
         [Fact]
-        public void DokDok_EmptyDocumentSet_IsLeftOutOfTheCall()
+        public void DocumentSet_GoesAsItsTableType_AndIsLeftOutWhenEmpty()
         {
-            var pusty = Przechwyc(c => SytaVo.SQL.Dok.DokDok.pDok_Dok_lst(c, null, 0, 1, 2, 2010, 2030, new DDane()));
-            Assert.False(pusty.Parameters.Contains("@doknag"));
+            var pusty = Przechwyc(c => SytaVo.SQL.Finanse.FinDok.rFinDok(c, null, new DDane()));
+            Assert.False(pusty.Parameters.Contains("@dane"));
 
             var dane = new DDane();
             dane.Add(new DDane.Poz(3, "FV 1"));
-            var pelny = Przechwyc(c => SytaVo.SQL.Dok.DokDok.pDok_Dok_lst(c, null, 0, 1, 2, 2010, 2030, dane));
-            Assert.Equal(SqlDbType.Structured, pelny.Parameters["@doknag"].SqlDbType);
-            Assert.Equal("dbo.dDane", pelny.Parameters["@doknag"].TypeName);
+            var pelny = Przechwyc(c => SytaVo.SQL.Finanse.FinDok.rFinDok(c, null, dane));
+            Assert.Equal(SqlDbType.Structured, pelny.Parameters["@dane"].SqlDbType);
+            Assert.Equal("dbo.dDane", pelny.Parameters["@dane"].TypeName);
         }
 
         [Fact]
