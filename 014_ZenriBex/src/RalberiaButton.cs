@@ -1,0 +1,56 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ZenriBex
+{
+    /// <summary>
+    /// Button with a coloured band behind its image and an inner border.
+    /// </summary>
+    public class RalberiaButton : Button
+    {
+        [Category("Appearance"), DefaultValue(typeof(Color), "Empty")]
+        public Color BackImageColor { get; set; }
+
+        [Category("Appearance"), DefaultValue(typeof(Color), "Empty")]
+        public Color InnerBorderColor { get; set; }
+
+        /// <summary>
+        /// Second line of text, shown as the button's tool tip.
+        /// </summary>
+        [Category("Appearance"), DefaultValue((string)null)]
+        public string TextDescription
+        {
+            get { return _textDescription; }
+            set
+            {
+                _textDescription = value;
+                if (_toolTip == null && !string.IsNullOrEmpty(value))
+                    _toolTip = new ToolTip();
+                if (_toolTip != null)
+                    _toolTip.SetToolTip(this, value);
+            }
+        }
+        private string _textDescription;
+        private ToolTip _toolTip;
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            // The band marks the image side of the button; the inner border sits one pixel in.
+            if (!BackImageColor.IsEmpty && Image != null)
+                using (Brush b = new SolidBrush(BackImageColor))
+                    e.Graphics.FillRectangle(b, 2, 2, 4, Height - 4);
+            if (!InnerBorderColor.IsEmpty)
+                using (Pen p = new Pen(InnerBorderColor))
+                    e.Graphics.DrawRectangle(p, 2, 2, Width - 5, Height - 5);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _toolTip != null)
+                _toolTip.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

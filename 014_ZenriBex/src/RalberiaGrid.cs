@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace ZenriBex
+{
+    /// <summary>
+    /// The program's list grid.
+    /// </summary>
+    public class RalberiaGrid : DataGridView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace ZenriBex
+{
+    public class RalberiaTreeViewCombo : ComboBox
+    {
+    }
+}
