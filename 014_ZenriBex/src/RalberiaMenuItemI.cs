@@ -28,6 +28,14 @@ namespace ZenriBex
         [Category("Appearance"), DefaultValue((string)null)]
         public string TextDescription { get; set; }
 
+        [Category("Appearance"), DefaultValue(null)]
+        public Image Image
+        {
+            get { return _image; }
+            set { _image = value; Invalidate(); }
+        }
+        private Image _image;
+
         protected override void OnMouseEnter(EventArgs e) { _hot = true; Invalidate(); base.OnMouseEnter(e); }
         protected override void OnMouseLeave(EventArgs e) { _hot = false; Invalidate(); base.OnMouseLeave(e); }
 
@@ -38,7 +46,13 @@ namespace ZenriBex
             if (_hot && !BackImageColor.IsEmpty)
                 using (Brush b = new SolidBrush(BackImageColor))
                     e.Graphics.FillRectangle(b, r);
-            TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(4, 0, Width - 4, Height),
+            int x = 4;
+            if (_image != null)
+            {
+                e.Graphics.DrawImage(_image, x, (Height - _image.Height) / 2, _image.Width, _image.Height);
+                x += _image.Width + 4;
+            }
+            TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(x, 0, Width - x, Height),
                 Enabled ? ForeColor : SystemColors.GrayText,
                 TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             if (_hot && !InnerBorderColor.IsEmpty)
