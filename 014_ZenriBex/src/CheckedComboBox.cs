@@ -6,5 +6,10 @@ namespace ZenriBex
     /// </summary>
     public class CheckedComboBox : GridFiltr.GridFiltrComboBox
     {
+        public CheckedComboBox()
+        {
+            // No column: the filter expression that checking builds is left unused.
+            DataColumn = "";
+        }
     }
 }
