@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using Konfigurator.Exceptions;
 using System.Security.Cryptography;
 
 namespace Konfigurator.Objects

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.IO;
 using System.Reflection;
+using Konfigurator.Exceptions;
 using System.Security.Cryptography;
 
 namespace Konfigurator.Objects
@@ -9,7 +10,7 @@ namespace Konfigurator.Objects
     /// <summary>
     /// Licencja. Abonament dla omiroTra.NET Legacy dla modułu księgowo-kadrowego/firmowego.
     /// </summary>
-    public class omiroTraLicencjaV2
+    public class osBiznesLicencjaV2
     {
 
         //FUNKCJONALNOŚCI
@@ -339,7 +340,7 @@ namespace Konfigurator.Objects
 
         private Encryptor hash = new Encryptor();
 
-        public omiroTraLicencjaV2()
+        public osBiznesLicencjaV2()
         {
             //Ustawienia domyślne
             this.Nazwa = "";
@@ -391,7 +392,7 @@ namespace Konfigurator.Objects
         /// </summary>
         public void Zapisz()
         {
-            this.Zapisz(omiroTraLicencjaV2.DefaultFileName);
+            this.Zapisz(osBiznesLicencjaV2.DefaultFileName);
         }
         /// <summary>
         /// Zapisuje informacje o licencji do pliku.
@@ -457,14 +458,14 @@ namespace Konfigurator.Objects
         /// <summary>
         /// Wczytuje licencję z domyślnego katalogu z domyślną nazwą. DefaultFileName.
         /// </summary>
-        public static omiroTraLicencjaV2 Load()
+        public static osBiznesLicencjaV2 Load()
         {
-            return Load(omiroTraLicencjaV2.DefaultFileName);
+            return Load(osBiznesLicencjaV2.DefaultFileName);
         }
         /// <summary>
         /// Wczytuje licencję z nazwy pliku.
         /// </summary>
-        public static omiroTraLicencjaV2 Load(string nazwaPliku)
+        public static osBiznesLicencjaV2 Load(string nazwaPliku)
         {
             if (System.IO.File.Exists(nazwaPliku))
                 return Parse(System.IO.File.ReadAllText(nazwaPliku));
@@ -475,9 +476,9 @@ namespace Konfigurator.Objects
         /// <summary>
         /// Wczytuje licencję z treści zakodowanej.
         /// </summary>
-        public static omiroTraLicencjaV2 Parse(string text)
+        public static osBiznesLicencjaV2 Parse(string text)
         {
-            omiroTraLicencjaV2 lic = null;
+            osBiznesLicencjaV2 lic = null;
 
             string[] parse = text.Split(new []{ Environment.NewLine }, StringSplitOptions.None);
             Encryptor hash = new Encryptor();
@@ -494,7 +495,7 @@ namespace Konfigurator.Objects
                 //Przynajmniej projekt działa tylko gdy plik jest poprawny.
                 try
                 {
-                    lic = new omiroTraLicencjaV2();
+                    lic = new osBiznesLicencjaV2();
                     lic.Nazwa = parse[0];
                     lic.Adres = parse[1];
 
