@@ -8,7 +8,7 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using pl.gov.Utils.Xades;
-using pl.gov.Utils.Xmldsig;
+using pl.gov.Utils.XmlDSig;
 using System.Globalization;
 using System.IO;
 using System.Reflection;

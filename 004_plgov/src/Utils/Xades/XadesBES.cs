@@ -11,6 +11,7 @@ namespace pl.gov.Utils.Xades
     using System.Xml;
     using System.Xml.Serialization;
     using pl.gov.Utils.XmlDSig;
+    using Signature = System.Security.Cryptography.Xml.Signature;
 
     public class XadesBES : SignedXml
     {

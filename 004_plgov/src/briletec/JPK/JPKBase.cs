@@ -1,0 +1,267 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace pl.gov.briletec.JPK
+{
+    /// <summary>
+    /// Kody formularzy JPK (element Naglowek/KodFormularza)
+    /// </summary>
+    public enum EKodFormularza
+    {
+        JPK_VAT,
+        JPK_FA,
+        JPK_MAG,
+        JPK_EWP,
+        JPK_PKPIR,
+        JPK_KR_PD,
+        JPK_ST,
+        JPK_ST_KR,
+    }
+
+    /// <summary>
+    /// Dane nagłówka pliku JPK, wspólne dla wszystkich rodzajów
+    /// </summary>
+    public class JPKNaglowekInfo
+    {
+        public TNaglowekKodFormularza KodFormularza { get; set; }
+        public sbyte WariantFormularza { get; set; }
+        public sbyte CelZlozenia { get; set; }
+        public DateTime DataOd { get; set; }
+        public DateTime DataDo { get; set; }
+        public string Podmiot1NIP { get; set; }
+    }
+
+    /// <summary>
+    /// Podstawowa klasa każdego pliku JPK
+    /// </summary>
+    public abstract class JPKBase
+    {
+        private List<ShemaNamespaceInfo> _xmlShemaNamespaces = new List<ShemaNamespaceInfo>();
+
+        [XmlIgnore]
+        public List<ShemaNamespaceInfo> XmlShemaNamespaces { get { return _xmlShemaNamespaces; } }
+
+        [XmlIgnore]
+        public abstract JPKNaglowekInfo NaglowekInfo { get; }
+
+        public abstract bool LoadData(DataSet data);
+
+        public virtual void RecalculateSummary()
+        {
+        }
+
+        public virtual void Merge(JPKBase jpk)
+        {
+            throw new NotSupportedException("Pliku " + GetType().Name + " nie można łączyć");
+        }
+
+        /// <summary>
+        /// Tworzy plik JPK danego rodzaju i wariantu (klasa JPK_{rodzaj}_v{wersja})
+        /// </summary>
+        public static JPKBase Create(string rodzaj, int wersja, string wersjaSchemy)
+        {
+            Type t = typeof(JPKBase).Assembly.GetType(typeof(JPKBase).Namespace + ".JPK_" + rodzaj + "_v" + wersja);
+            if (t == null || t.IsAbstract || !typeof(JPKBase).IsAssignableFrom(t))
+                throw new Exception("Nieobsługiwany plik JPK_" + rodzaj + " (" + wersja + ")");
+            return (JPKBase)Activator.CreateInstance(t);
+        }
+
+        public static bool IsMergable(string rodzaj, int wersja)
+        {
+            try
+            {
+                return Create(rodzaj, wersja, null).GetType().GetMethod("Merge").DeclaringType != typeof(JPKBase);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Odczytuje nagłówek pliku JPK bez znajomości jego rodzaju
+        /// </summary>
+        public static JPKNaglowekInfo Parse(byte[] data)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            using (MemoryStream ms = new MemoryStream(data))
+                doc.Load(ms);
+            XmlNamespaceManager nm = new XmlNamespaceManager(doc.NameTable);
+            nm.AddNamespace("j", doc.DocumentElement.NamespaceURI);
+            XmlElement kod = (XmlElement)doc.SelectSingleNode("/j:JPK/j:Naglowek/j:KodFormularza", nm);
+            if (kod == null)
+                throw new Exception("Plik nie jest plikiem JPK");
+            JPKNaglowekInfo info = new JPKNaglowekInfo();
+            info.KodFormularza = new TNaglowekKodFormularza();
+            info.KodFormularza.Value = (EKodFormularza)Enum.Parse(typeof(EKodFormularza), kod.InnerText.Trim());
+            info.KodFormularza.kodSystemowy = kod.GetAttribute("kodSystemowy");
+            info.KodFormularza.wersjaSchemy = kod.GetAttribute("wersjaSchemy");
+            info.WariantFormularza = sbyte.Parse(doc.SelectSingleNode("/j:JPK/j:Naglowek/j:WariantFormularza", nm).InnerText);
+            info.CelZlozenia = sbyte.Parse(doc.SelectSingleNode("/j:JPK/j:Naglowek/j:CelZlozenia", nm).InnerText);
+            info.DataOd = XmlConvert.ToDateTime(doc.SelectSingleNode("/j:JPK/j:Naglowek/j:DataOd", nm).InnerText, XmlDateTimeSerializationMode.Unspecified);
+            info.DataDo = XmlConvert.ToDateTime(doc.SelectSingleNode("/j:JPK/j:Naglowek/j:DataDo", nm).InnerText, XmlDateTimeSerializationMode.Unspecified);
+            XmlNode nip = doc.SelectSingleNode("/j:JPK/j:Podmiot1//*[local-name()='NIP']", nm);
+            if (nip != null)
+                info.Podmiot1NIP = nip.InnerText;
+            return info;
+        }
+
+        public virtual string Serialize()
+        {
+            XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
+            foreach (ShemaNamespaceInfo si in XmlShemaNamespaces)
+                if (!String.IsNullOrEmpty(si.Prefix))
+                    namespaces.Add(si.Prefix, si.Namespaces);
+            XmlSerializer ser = new XmlSerializer(GetType());
+            using (MemoryStream s = new MemoryStream())
+            {
+                using (XmlWriter w = XmlWriter.Create(s, new XmlWriterSettings { Encoding = new UTF8Encoding(false), Indent = true }))
+                    ser.Serialize(w, this, namespaces);
+                return Encoding.UTF8.GetString(s.ToArray());
+            }
+        }
+
+        public virtual JPKBase DeSerialize(byte[] data)
+        {
+            XmlSerializer ser = new XmlSerializer(GetType());
+            using (MemoryStream s = new MemoryStream(data))
+                return (JPKBase)ser.Deserialize(s);
+        }
+
+        /// <summary>
+        /// Sprawdza plik ze schematami XSD tego rodzaju JPK; przy błędach rzuca wyjątek
+        /// </summary>
+        public virtual void Validate(string xml)
+        {
+            new DocXmlValidator(new SchemaInfo(this)).Validate(xml);
+        }
+
+        public void Validate()
+        {
+            Validate(Serialize());
+        }
+
+        private class SchemaInfo : IDocXmlValidationObject
+        {
+            private readonly JPKBase _jpk;
+            public SchemaInfo(JPKBase jpk) { _jpk = jpk; }
+            public List<ShemaNamespaceInfo> XmlShemaNamespaces { get { return _jpk.XmlShemaNamespaces; } }
+            public string GetXmlNodeIdentifier(XmlNode node)
+            {
+                IDocXmlValidationObject o = _jpk as IDocXmlValidationObject;
+                return o != null ? o.GetXmlNodeIdentifier(node) : node.LocalName;
+            }
+        }
+
+        protected static string GetValueString(DataRow row, string name) { return JPKValueConverter.GetValueString(row, name); }
+        protected static decimal GetValueDecimal(DataRow row, string name) { return new JPKValueConverter(row).GetValueDecimal(name); }
+        protected static DateTime GetValueDateTime(DataRow row, string name) { return JPKValueConverter.GetValueDateTime(row, name); }
+        protected static bool GetValueBoolean(DataRow row, string name) { return new JPKValueConverter(row).GetValueBoolean(name); }
+    }
+
+    /// <summary>
+    /// Odczyt pól wiersza danych JPK (wyniku procedury) jako wartości struktur XML
+    /// </summary>
+    public class JPKValueConverter
+    {
+        private readonly DataRow _row;
+
+        public JPKValueConverter(DataRow row)
+        {
+            _row = row;
+        }
+
+        private object Value(string name)
+        {
+            try
+            {
+                return _row[name];
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Brak pola " + name + ".", ex);
+            }
+        }
+
+        public bool IsNull(string name)
+        {
+            return Value(name) == DBNull.Value;
+        }
+
+        public bool IsNullOrEmpty(string name)
+        {
+            return IsNull(name) || Value(name).ToString() == "";
+        }
+
+        public string GetValueString(string name)
+        {
+            return IsNull(name) ? null : Value(name).ToString();
+        }
+
+        public decimal GetValueDecimal(string name)
+        {
+            try
+            {
+                return decimal.Round(Convert.ToDecimal(Value(name), CultureInfo.InvariantCulture), 2);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Error converting fields " + name + " to decimal.", ex);
+            }
+        }
+
+        public DateTime GetValueDateTime(string name)
+        {
+            try
+            {
+                return Convert.ToDateTime(Value(name), CultureInfo.InvariantCulture);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Error converting fields " + name + " to DateTime.", ex);
+            }
+        }
+
+        public string GetValueDateTimeString(string name)
+        {
+            return IsNull(name) ? null : GetValueDateTime(name).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+        }
+
+        public sbyte GetValueSByte(string name)
+        {
+            try
+            {
+                return Convert.ToSByte(Value(name), CultureInfo.InvariantCulture);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Error converting fields " + name + " to SByte.", ex);
+            }
+        }
+
+        public bool GetValueBoolean(string name)
+        {
+            object v = Value(name);
+            return v is string ? (string)v == "1" || ((string)v).ToLower() == "true" : Convert.ToBoolean(v);
+        }
+
+        /// <summary>
+        /// Wartość jako element wyliczenia; prefix poprzedza wartość w nazwie elementu, np. "Item" + "1471"
+        /// </summary>
+        public T GetValueEnum<T>(string name, string prefix = "")
+        {
+            return (T)Enum.Parse(typeof(T), prefix + Value(name).ToString().Trim());
+        }
+
+        public static string GetValueString(DataRow row, string name) { return new JPKValueConverter(row).GetValueString(name); }
+        public static sbyte GetValueSByte(DataRow row, string name) { return new JPKValueConverter(row).GetValueSByte(name); }
+        public static DateTime GetValueDateTime(DataRow row, string name) { return new JPKValueConverter(row).GetValueDateTime(name); }
+    }
+}
