@@ -160,10 +160,41 @@ namespace pl.gov.briletec.JPK
             }
         }
 
-        protected static string GetValueString(DataRow row, string name) { return JPKValueConverter.GetValueString(row, name); }
-        protected static decimal GetValueDecimal(DataRow row, string name) { return new JPKValueConverter(row).GetValueDecimal(name); }
-        protected static DateTime GetValueDateTime(DataRow row, string name) { return JPKValueConverter.GetValueDateTime(row, name); }
-        protected static bool GetValueBoolean(DataRow row, string name) { return new JPKValueConverter(row).GetValueBoolean(name); }
+        /// <summary>
+        /// Adres podmiotu z wiersza danych (pola jak w Podmiot1 procedury JPK)
+        /// </summary>
+        protected StrukturyDanych_v5.TAdresPolski1 LoadAdresPolski1v5(DataTable dt)
+        {
+            StrukturyDanych_v5.TAdresPolski1 adres = new StrukturyDanych_v5.TAdresPolski1();
+            foreach (DataRow row in dt.Rows)
+            {
+                JPKValueConverter v = new JPKValueConverter(row);
+                try
+                {
+                    adres.KodKraju = v.GetValueEnum<StrukturyDanych_v5.TKodKraju>("KodKraju");
+                }
+                catch (Exception e)
+                {
+                    throw new Exception("Błąd dekodowania kodu kraju.", e);
+                }
+                adres.Wojewodztwo = v.GetValueString("Wojewodztwo");
+                adres.Powiat = v.GetValueString("Powiat");
+                adres.Gmina = v.GetValueString("Gmina");
+                if (!v.IsNullOrEmpty("Ulica"))
+                    adres.Ulica = v.GetValueString("Ulica");
+                adres.NrDomu = v.GetValueString("NrDomu");
+                if (!v.IsNullOrEmpty("NrLokalu"))
+                    adres.NrLokalu = v.GetValueString("NrLokalu");
+                adres.Miejscowosc = v.GetValueString("Miejscowosc");
+                adres.KodPocztowy = v.GetValueString("KodPocztowy");
+            }
+            return adres;
+        }
+
+        protected string GetValueString(DataRow row, string name) { return JPKValueConverter.GetValueString(row, name); }
+        protected decimal GetValueDecimal(DataRow row, string name) { return new JPKValueConverter(row).GetValueDecimal(name); }
+        protected DateTime GetValueDateTime(DataRow row, string name) { return JPKValueConverter.GetValueDateTime(row, name); }
+        protected bool GetValueBoolean(DataRow row, string name) { return new JPKValueConverter(row).GetValueBoolean(name); }
     }
 
     /// <summary>

@@ -164,4 +164,39 @@ namespace pl.gov.briletec.KodyCechKrajow_v3
         ZMW,
         ZWL,
     }
+
+    /// <summary>
+    /// Kody państw członkowskich UE
+    /// </summary>
+    public enum MSCountryCode_Type
+    {
+        AT,
+        BE,
+        BG,
+        CY,
+        CZ,
+        DK,
+        EE,
+        FI,
+        FR,
+        DE,
+        EL,
+        HR,
+        HU,
+        IE,
+        IT,
+        LV,
+        LT,
+        LU,
+        MT,
+        NL,
+        PT,
+        RO,
+        SK,
+        SI,
+        ES,
+        SE,
+        GB,
+        XI,
+    }
 }

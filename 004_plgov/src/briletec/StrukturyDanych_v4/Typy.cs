@@ -2,6 +2,17 @@ using System.Xml.Serialization;
 
 namespace pl.gov.briletec.StrukturyDanych_v4
 {
+    [XmlType(Namespace = "http://briletec.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+    public class TIdentyfikatorOsobyNiefizycznej
+    {
+        [XmlElement(DataType = "token")]
+        public string NIP { get; set; }
+        [XmlElement(DataType = "token")]
+        public string PelnaNazwa { get; set; }
+        [XmlElement(DataType = "token")]
+        public string REGON { get; set; }
+    }
+
     /// <summary>
     /// Kody krajów (ISO 3166-1 alfa-2)
     /// </summary>
