@@ -30,7 +30,7 @@ namespace pl.gov.ksef
         public enum Tryb
         {
             Prod,
-            DEMO,
+            Demo,
             Test
         }
 
@@ -134,7 +134,7 @@ namespace pl.gov.ksef
                 case Tryb.Prod:
                     bazaDanychURL = URL_PROD;
                     break;
-                case Tryb.DEMO:
+                case Tryb.Demo:
                     bazaDanychURL = URL_DEMO;
                     break;
                 case Tryb.Test:
@@ -1100,7 +1100,7 @@ namespace pl.gov.ksef
         {
             var legacyProvider = tokenKey ? PublicKeyTokenEncryption : PublicKeyEncryption;
             CngKey key = RsaKey.New(legacyProvider.ExportParameters(false));
-            return RsaOaep.Encrypt(content, key, CngAlgorithm.Sha256);
+            return RsaPss.Encrypt(content, key, CngAlgorithm.Sha256);
         }
 
         public RSACryptoServiceProvider PublicKeyTokenEncryption
