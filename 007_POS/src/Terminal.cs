@@ -916,7 +916,7 @@ namespace POS
             #endregion
 
             #region private
-            protected static TerminalConnectionInfo _defaultConnectionInfo = new TerminalConnectionInfo(TerminalConnectionInfo.ConnectionType.RS232_USB, 3000);
+            protected static TerminalConnectionInfo _defaultConnectionInfo = new TerminalConnectionInfo(TerminalConnectionInfo.ConnectionType.COM, 3000);
             /// <summary>
             /// Wątek dla komunikatów użytkownika
             /// </summary>

@@ -27,7 +27,7 @@ namespace POS.BaseClasses
         public CardData Card { get; private set; }
         public object OrginalResponseData { get; private set; }
         
-        public DoPaymentResult(int autorizationResult, int transactionStatus, TLVTag[] TLVTags, object response)
+        public DoPaymentResult(int autorizationResult, int transactionStatus, TLVTag[] TLVTags = null, object response = null)
         {
             _autorizationResult = autorizationResult;
             TransactionStatus = transactionStatus;
@@ -63,7 +63,7 @@ namespace POS.BaseClasses
         /// <summary>
         /// Values given here replace those derived from the tags. The tags are still kept.
         /// </summary>
-        public DoPaymentResult(int autorizationResult, string autorizationCode, int transactionStatus, DateTime transactionDate, string cardName, string cardNumer, object response, TLVTag[] TLVTags)
+        public DoPaymentResult(int autorizationResult, string autorizationCode, int transactionStatus, DateTime transactionDate, string cardName, string cardNumer, object response, TLVTag[] TLVTags = null)
         : this(autorizationResult, transactionStatus, TLVTags, response)
         {
             AutorizationCode = autorizationCode;

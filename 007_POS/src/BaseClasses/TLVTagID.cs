@@ -65,6 +65,14 @@ namespace POS.BaseClasses
         /// </summary>
         _4F = 79,
         /// <summary>
+        /// ApplicationID (terminal)
+        /// </summary>
+        _9F06 = 0x9f06,
+        /// <summary>
+        /// TerminalVerificationResult
+        /// </summary>
+        _95 = 0x95,
+        /// <summary>
         /// ApplCryptogramm
         /// </summary>
         _9F26 = 40742,

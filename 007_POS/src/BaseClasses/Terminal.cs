@@ -2,8 +2,6 @@ using System.IO.Ports;
 
 namespace POS.BaseClasses
 {
-    public delegate void TerminalReadWriteEventHandler(Terminal sender, TerminalReadWriteEventArgs e);
-    
     /// <summary>
     /// Provides communication methods of various types with the POS terminals (COM / TCP-IP)
     /// </summary>

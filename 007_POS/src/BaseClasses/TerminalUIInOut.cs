@@ -16,6 +16,7 @@ namespace POS.BaseClasses
     /// </summary>
     public enum TerminalUserMessageType
     {
+        None = 0x00,
         Info = 0x01,
         YesNo = 0x02,
         Amount = 0x03,

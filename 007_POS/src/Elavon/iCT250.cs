@@ -250,7 +250,7 @@ namespace POS.Elavon
                 if(getStatus().Value[0] != (byte)EftPedState.IDLE)
                 {
 					NetworkStream stream_eft = _client_eft.GetStream();
-                    EFTFrame ramka_status = new EFTFrame(EFTMessageID.GetEFTStatus);
+                    EFTFrame ramka_status = new EFTFrame(EFTMessageID.GetLastTransaction);
                     _client_eft.ReceiveTimeout = 5000;
 					var odpowiedz_status = PortSendRead(stream_eft, ramka_status);
 
@@ -339,7 +339,7 @@ namespace POS.Elavon
                     {
                         if(status == EftPedState.IDLE)
                         {
-							ramka = new EFTFrame(EFTMessageID.GetEFTStatus);
+							ramka = new EFTFrame(EFTMessageID.GetLastTransaction);
                             _client_eft.ReceiveTimeout = 5000;
                             odpowiedz = PortSendRead(stream, ramka);
 
@@ -399,7 +399,7 @@ namespace POS.Elavon
 					{
 						if(status == EftPedState.IDLE)
 						{
-							ramka = new EFTFrame(EFTMessageID.GetEFTStatus);
+							ramka = new EFTFrame(EFTMessageID.GetLastTransaction);
 							_client_eft.ReceiveTimeout = 5000;
 							odpowiedz = PortSendRead(stream, ramka);
 	
@@ -471,7 +471,7 @@ namespace POS.Elavon
 				getStatus();
 				_client_eft.ReceiveTimeout = 5000;
 				NetworkStream stream_eft = _client_eft.GetStream();
-				EFTFrame ramka_status = new EFTFrame(EFTMessageID.GetEFTStatus);
+				EFTFrame ramka_status = new EFTFrame(EFTMessageID.GetLastTransaction);
 				EFTFrame odpowiedz_status = PortSendRead(stream_eft, ramka_status);
 
 				EftTransactionStatus tranStatus = EftTransactionStatus.AUTHORISED;
@@ -550,7 +550,7 @@ namespace POS.Elavon
         {
             
             _client_ped.ReceiveTimeout = 10000;
-			EFTFrame ramka = new EFTFrame(EFTMessageID.GetPEDStatus);
+			EFTFrame ramka = new EFTFrame(EFTMessageID.GetPEDState);
 			ramka = PortSendRead(_client_ped.GetStream(), ramka);
              // The first parameter carries the PED state. Callers read Value[0] from it.
              if (ramka.Parametry.Length < 1)

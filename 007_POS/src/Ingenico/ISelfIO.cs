@@ -26,7 +26,12 @@ namespace POS.Ingenico
         /// 43 + 25 evaluates to 68, the code for 'D'.
         /// </summary>
         DLL = 43 + 25,
-        LastPaymentResult = 72
+        LastPaymentResult = 72,
+        /// <summary>
+        /// Text shown by the terminal, sent unasked during an operation ('M').
+        /// </summary>
+        Message = 77,
+        Unknow = 0
     }
 
     /// <summary>

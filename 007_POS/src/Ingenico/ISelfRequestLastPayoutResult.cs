@@ -6,7 +6,7 @@ namespace POS.Ingenico
     public class ISelfRequestLastPayoutResult : ISelfRequest
     {
         public ISelfRequestLastPayoutResult(string tid)
-            : base(tid, ISelfMessageID.ExtendedCommand)
+            : base(tid, ISelfMessageID.LastPaymentResult)
         {
             
         }

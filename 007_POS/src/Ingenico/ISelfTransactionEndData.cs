@@ -44,10 +44,10 @@ namespace POS.Ingenico
         {
             return new List<POS.BaseClasses.TLVTag>
             {
-                new TLVTag(TLVTagID.ApplicationIdentifierTerminal, EmvData.Substring(106, 16)),
-                new TLVTag(TLVTagID.TerminalVerificationResult, EmvData.Substring(122, 4)),
-                new TLVTag(TLVTagID.TerminalCountryCode, EmvData.Substring(126, 3)),
-                new TLVTag(TLVTagID.ApplicationIdentifierCard, EmvData.Substring(243, 32)),
+                new TLVTag(TLVTagID._9F06, EmvData.Substring(106, 16)),
+                new TLVTag(TLVTagID._95, EmvData.Substring(122, 4)),
+                new TLVTag(TLVTagID._9F1A, EmvData.Substring(126, 3)),
+                new TLVTag(TLVTagID._4F, EmvData.Substring(243, 32)),
             }.ToArray();
         }
 

@@ -343,7 +343,7 @@ namespace POS.Ingenico
 
         public override bool CloseDay()
         {
-            ISelfRequestStartOperation ramka = new ISelfRequestStartOperation(TID, ISelfMessageID.CloseDay , ISelfLanguage.pl);
+            ISelfRequestStartOperation ramka = new ISelfRequestStartOperation(TID, ISelfMessageID.CloseSession, ISelfLanguage.Polish);
             ISelfResponse odpowiedz = PortSendRead(ramka);
             return true;
         }
@@ -363,7 +363,7 @@ namespace POS.Ingenico
 
                 Thread.Sleep(100);
 
-                ISelfRequestStartOperation ramka = new ISelfRequestStartOperation(TID, ISelfMessageID.POS , transaction_amount,true, ISelfLanguage.pl);
+                ISelfRequestStartOperation ramka = new ISelfRequestStartOperation(TID, ISelfMessageID.Payment, transaction_amount,true, ISelfLanguage.Polish);
                 PortWrite(ramka);
                             
                 if (!readACK())
@@ -418,7 +418,7 @@ namespace POS.Ingenico
         } 
         protected ISelfResponse ecr_hello()
         {
-            ISelfRequestStartOperation ramka = new ISelfRequestStartOperation(TID, ISelfMessageID.hello , ISelfLanguage.pl);
+            ISelfRequestStartOperation ramka = new ISelfRequestStartOperation(TID, ISelfMessageID.Status, ISelfLanguage.Polish);
             return PortSendRead(ramka);
         }
 

@@ -389,7 +389,7 @@ namespace POS.Ingenico
         /// <returns></returns>
         public override bool CloseDay()
         {
-            PortSendRead(new ISelfRequestStartOperation(TID, ISelfMessageID.Raport_F, _language));
+            PortSendRead(new ISelfRequestStartOperation(TID, ISelfMessageID.CloseSession, _language));
             return true;
         }
 
@@ -411,7 +411,7 @@ namespace POS.Ingenico
                 // here, before the sale is started.
                 Status();
                 Thread.Sleep(100);
-                ISelfRequestStartOperation msg = new ISelfRequestStartOperation(TID, ISelfMessageID.Sale, transaction_amount, true, _language);
+                ISelfRequestStartOperation msg = new ISelfRequestStartOperation(TID, ISelfMessageID.Payment, transaction_amount, true, _language);
                 PortWrite(msg);
 
                 if (!readACK())
@@ -541,14 +541,14 @@ namespace POS.Ingenico
         /// </summary>
         public ISelfResponse FirstDll()
         {
-            ISelfRequestStartOperation req = new ISelfRequestStartOperation(TID, ISelfMessageID.Dll_after_connection, _language);
+            ISelfRequestStartOperation req = new ISelfRequestStartOperation(TID, ISelfMessageID.FirstDll, _language);
             ISelfResponse resp = PortSendRead(req);
             return resp;
         }
 
         public ISelfResponse GetAcquirerTotalAmounds()
         {
-            ISelfRequestStartOperation req = new ISelfRequestStartOperation(TID, ISelfMessageID.Total, _language);
+            ISelfRequestStartOperation req = new ISelfRequestStartOperation(TID, ISelfMessageID.GetAcquirerTotalAmounts, _language);
             ISelfResponse resp = PortSendRead(req);
             return resp;
         }
@@ -597,7 +597,7 @@ namespace POS.Ingenico
 
         public override decimal GetTotalAmount()
         {
-            ISelfRequestStartOperation req = new ISelfRequestStartOperation(TID, ISelfMessageID.Total, _language);
+            ISelfRequestStartOperation req = new ISelfRequestStartOperation(TID, ISelfMessageID.GetAcquirerTotalAmounts, _language);
             ISelfResponse resp = PortSendRead(req);
             // The net total is payments minus reversals. Any other reply type ends in a plain
             // exception.

@@ -19,7 +19,7 @@ namespace POS.PEKAO
 		/// <summary>
 		/// One shared default for every instance: LAN connection on port 5023.
 		/// </summary>
-		protected static TerminalConnectionInfo _defaultConnectionInfo = new TerminalConnectionInfo(TerminalConnectionInfo.ConnectionType.LAN, 5023);
+		protected static TerminalConnectionInfo _defaultConnectionInfo = new TerminalConnectionInfo(TerminalConnectionInfo.ConnectionType.TCPIP, 5023);
 		public override TerminalConnectionInfo DefaultConnectionInfo
 		{
 			get

@@ -85,7 +85,7 @@ namespace POS.PEP
         /// <summary>
         /// Default connection info is shared by all instances and uses a 3000 ms timeout.
         /// </summary>
-        protected static TerminalConnectionInfo _defaultConnectionInfo = new TerminalConnectionInfo(TerminalConnectionInfo.ConnectionType.TCPDHCP | TerminalConnectionInfo.ConnectionType.UDP, 3000);
+        protected static TerminalConnectionInfo _defaultConnectionInfo = new TerminalConnectionInfo(TerminalConnectionInfo.ConnectionType.TCPIP, 3000);
 
         public override TerminalConnectionInfo DefaultConnectionInfo
         {
@@ -281,7 +281,7 @@ namespace POS.PEP
 
                                 var dateResult = PEP.Tag.TagDF07DateTime(dStr);
 
-                                result = new DoPaymentResult(0, PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(PAN)[2]), 0, dateResult, PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(AcquirerID)[2]), PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(AUTH)[2]), resp);
+                                result = new DoPaymentResult(0, PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(AUTH)[2]), 0, dateResult, PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(AcquirerID)[2]), PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(PAN)[2]), resp);
                             }
                             else
                             {
@@ -399,7 +399,7 @@ namespace POS.PEP
 
                                     var dateResult = PEP.Tag.TagDF07DateTime(dStr);
 
-                                    result = new DoPaymentResult(0, PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(PAN)[2]), 0, dateResult, PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(AcquirerID)[2]), PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(AUTH)[2]), resp);
+                                    result = new DoPaymentResult(0, PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(AUTH)[2]), 0, dateResult, PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(AcquirerID)[2]), PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(PAN)[2]), resp);
 
                                 }
                                 else
@@ -482,7 +482,7 @@ namespace POS.PEP
 
                             var dateResult = PEP.Tag.TagDF07DateTime(dStr);
 
-                            result = new DoPaymentResult(0, PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(PAN)[2]), 0, dateResult, PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(AcquirerID)[2]), PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(AUTH)[2]), resp);
+                            result = new DoPaymentResult(0, PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(AUTH)[2]), 0, dateResult, PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(AcquirerID)[2]), PEP.Tag.TranslateFromBitToHuman(Tag.SplitTagAndCode(PAN)[2]), resp);
                         }
                         else if (resp.operationType == OperationTypes.ENDTRANSACTION)
                         {

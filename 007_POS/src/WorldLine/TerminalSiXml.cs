@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.ServiceModel;
 using POS.BaseClasses;
 using POS.WorldLine.SiXml;
+using POS.DataExchange;
 
 namespace POS.WorldLine
 {
@@ -258,12 +259,12 @@ namespace POS.WorldLine
                 {
                     var trx_cc_date = response.ConvertTimeStamp();
                     result = new DoPaymentResult(0,
-                        authorizationCode: response.TransactionInformation.AuthCode,
-                        rrn: 0,
-                        trxDate: trx_cc_date != null ? trx_cc_date.Value : DateTime.Now,
-                        cardBrandName: response.CardData.BrandName,
-                        cardMaskedPan: response.CardData.CardNumberPrintable,
-                        transactionRef: response);
+                        response.TransactionInformation.AuthCode,
+                        0,
+                        trx_cc_date != null ? trx_cc_date.Value : DateTime.Now,
+                        response.CardData.BrandName,
+                        response.CardData.CardNumberPrintable,
+                        response);
                 }
                 
                 if(!UseShortest) {

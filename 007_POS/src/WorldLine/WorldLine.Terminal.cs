@@ -22,7 +22,7 @@ namespace POS.WorldLine
 
         public static string NAME = "WorldLine API v." + TimApi.Terminal.TimApiVersion;
 
-        protected static TerminalConnectionInfo _defaultConnectionInfo = new TerminalConnectionInfo(TerminalConnectionInfo.ConnectionType.Network, 7784);
+        protected static TerminalConnectionInfo _defaultConnectionInfo = new TerminalConnectionInfo(TerminalConnectionInfo.ConnectionType.TCPIP, 7784);
 
         private TerminalSettings _settings;
         private TimApi.Terminal _terminal = null;

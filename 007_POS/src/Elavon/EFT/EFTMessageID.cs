@@ -12,6 +12,7 @@ namespace POS.Elavon.EFT
         SetPEDDateTime        = 0x1D00,
         DoTransaction         = 0x0200, // Sale - debit, credit, etc. 
         DoSettlement          = 0x0800,
-        GetLastTransaction    = 0x0500
+        GetLastTransaction    = 0x0500,
+        AbortTransaction      = 0x0600
     }
 }

@@ -5,6 +5,7 @@ namespace POS.FirstData.ECR_POS_4_33
         /// </summary>
         public enum MessageID
         {
+            NONE = 0,
             ecr_hello = 2841011,
             pos_hello = 2840000,
             ecr_hello_extended = 2841111,

@@ -73,7 +73,7 @@ namespace POS.FirstData.ECR_POS_4_33
             _baseStream = port_stream;
         }
 
-        protected static TerminalConnectionInfo _defaultConnectionInfo = new TerminalConnectionInfo(TerminalConnectionInfo.ConnectionType.TCPIP_AT, 8282);
+        protected static TerminalConnectionInfo _defaultConnectionInfo = new TerminalConnectionInfo(TerminalConnectionInfo.ConnectionType.TCPIP, 8282);
         public override TerminalConnectionInfo DefaultConnectionInfo { get { return Terminal._defaultConnectionInfo; } }
 
         public override string Name { get { return "Teminal POLCARD v4.33"; } }

@@ -14,7 +14,7 @@ namespace POS.Protocols.ECR_EFT_1_6
     {
         public const string NAME = "ECR-EFT";
 
-        protected static BaseClasses.TerminalConnectionInfo _defaultConnectionInfo = new BaseClasses.TerminalConnectionInfo(BaseClasses.TerminalConnectionInfo.ConnectionType.CONNECTION_NET, 5002);
+        protected static BaseClasses.TerminalConnectionInfo _defaultConnectionInfo = new BaseClasses.TerminalConnectionInfo(BaseClasses.TerminalConnectionInfo.ConnectionType.TCPIP, 5002);
         public override BaseClasses.TerminalConnectionInfo DefaultConnectionInfo { get { return _defaultConnectionInfo; } }
 
 
