@@ -485,7 +485,7 @@ namespace PrintClient
                 #endregion
 
                 #region Dodanie opusta do produktów
-                if (pozycja.Rabat != null && pozycja.Rabat.Kind != PrintClient.Receipt.RebateKind.NONE)
+                if (pozycja.Rabat != null && pozycja.Rabat.Kind != PrintClient.Receipt.DiscountKind.None)
                 {
                     // The discount is sent as an amount, not a percentage: gross before rebate
                     // minus gross after rebate. For example, 10.00 - 8.50 gives 850 grosze.

@@ -82,7 +82,7 @@ namespace PrintClient
 
                 // The flag is '1' only when a Rabat is present and its Kind is not DISCOUNT. A
                 // missing Rabat gives '0'.
-                message_tmp[i++] = pozycja.Rabat != null && pozycja.Rabat.Kind != PrintClient.Receipt.ReceiptDiscountSurchargeType.DISCOUNT ? (byte)0x31 : (byte)0x30;
+                message_tmp[i++] = pozycja.Rabat != null && pozycja.Rabat.Kind != PrintClient.Receipt.DiscountKind.None ? (byte)0x31 : (byte)0x30;
 
                 for (int j = 0; j < data_text2.Length; j++)
                 {
@@ -142,11 +142,11 @@ namespace PrintClient
                 // reported for that line.
                 Status stat = getStatus();
 
-                if (((ushort)stat & (ushort)Status.ST_TOWAR_ZABLOKOWANY) > 0)
+                if (((ushort)stat & (ushort)Status.TowarBlocked) > 0)
                 {
                     throw new ProtokolKomunikacyjny.ProtokolException("Towar " + pozycja.Nazwa + " jest zablokowany !");
                 }
-                else if (((ushort)stat & (ushort)Status.ST_PARAGON_UNIEWAZNIONY) > 0)
+                else if (((ushort)stat & (ushort)Status.DokumentCancel) > 0)
                 {
                     throw new ProtokolKomunikacyjny.ProtokolException("Drukarka unieważniła paragon !");
                 }

@@ -1,9 +1,5 @@
-using AppLib;
 using Microsoft.Win32;
-using PrintClient.Exceptions;
 using PrintClient.Receipt;
-using PrintClient.Utils;
-using ProtokolKomunikacyjny;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;

@@ -749,7 +749,7 @@ namespace PrintClient
 
         public override void paragon_dane_nabywcy(Receipt.Dokument paragon)
         {
-            if (paragon.DaneNabywcy.Identifier != null && paragon.DaneNabywcy.Identifier.Typ == Receipt.PayerIdentifier.TypIdentyfikatora.NIP)
+            if (paragon.DaneNabywcy.Identifier != null && paragon.DaneNabywcy.Identifier.Typ == Receipt.BuyerIdentifierTyp.NIP)
             {
                 ExecuteCommand(new Polecenie("trnipset",
                 new PolecenieParametr("ni", paragon.DaneNabywcy.Identifier.Identifier)));
@@ -895,7 +895,7 @@ namespace PrintClient
         {
             List<PolecenieParametr> parametry = new List<PolecenieParametr>();
             parametry.Add(new PolecenieParametr("nb", faktura.DokumenSymbol));
-            if (faktura.DaneNabywcy != null && faktura.DaneNabywcy.Identifier != null && faktura.DaneNabywcy.Identifier.Typ == Receipt.PayerIdentifier.TypIdentyfikatora.NIP)
+            if (faktura.DaneNabywcy != null && faktura.DaneNabywcy.Identifier != null && faktura.DaneNabywcy.Identifier.Typ == Receipt.BuyerIdentifierTyp.NIP)
                 parametry.Add(new PolecenieParametr("ni", faktura.DaneNabywcy.Identifier.Identifier));
 
             if (faktura.DaneNabywcy != null)

@@ -57,7 +57,8 @@ namespace PrintClient
             /// </summary>
             Online = 0x04,
             ERRORPapierBateria = 0x02,
-            ERRORMechanizmSterownika = 0x01
+            ERRORMechanizmSterownika = 0x01,
+            None = 0x00
         }
 
         /// <summary>
@@ -509,7 +510,7 @@ namespace PrintClient
         {
             // The checksum covers only the encoded command bytes, not START or STOP. X2 gives
             // uppercase hex padded to two digits, so 10 becomes "0A".
-            return START + command + CRC.XOR.Calculate(Encoder.GetBytes(command)).ToString("X2") + STOP;
+            return START + command + Protokol.CRC.XOR.Calculate(Encoder.GetBytes(command)).ToString("X2") + STOP;
         }
 
         protected virtual void SendFrame(string frame)

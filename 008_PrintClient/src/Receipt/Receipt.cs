@@ -26,13 +26,15 @@ namespace PrintClient.Receipt{
         KREDYT,
         KONTO_KLIENTA,
         VOUCHER,
-        WALUTA
+        WALUTA,
+        GOTOWKA
     }
 
     /// <summary>
     /// Sposób potraktowania rabatów/narzutów.
     /// </summary>
     public enum DiscountKind {
+        None = 0,
         /// <summary>
         /// Dzielone proporcjonalnie na wszystkie pozycje paragonu
         /// </summary>

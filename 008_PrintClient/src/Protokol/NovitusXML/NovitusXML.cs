@@ -525,7 +525,7 @@ namespace PrintClient.Protokol.NovitusXML
 			throw new ProtokolKomunikacyjny.ProtokolException(kod);
 		}
 
-		public override PrintClient.Protokol.ProtokolKomunikacyjny.Status StatusGet()
+		public override PrintClient.ProtokolKomunikacyjny.Status StatusGet()
 		{
 			XML.DlePl polecenie = new PrintClient.Protokol.NovitusXML.XML.DlePl();
 			SendFrame(polecenie);
@@ -538,8 +538,8 @@ namespace PrintClient.Protokol.NovitusXML
 				{
 					var stat = odpowiedz.dane[0] as PrintClient.Protokol.NovitusXML.XML.DlePl;
 					if (StringToBool(stat.Online)) status |= ProtokolKomunikacyjny.Status.Online;
-					if (StringToBool(stat.BrakPapieru)) status |= PrintClient.Protokol.ProtokolKomunikacyjny.Status.ERRORPapierBateria;
-					if (StringToBool(stat.BladUrzadzenia)) status |= PrintClient.Protokol.ProtokolKomunikacyjny.Status.ERRORMechanizmSterownika;
+					if (StringToBool(stat.BrakPapieru)) status |= PrintClient.ProtokolKomunikacyjny.Status.ERRORPapierBateria;
+					if (StringToBool(stat.BladUrzadzenia)) status |= PrintClient.ProtokolKomunikacyjny.Status.ERRORMechanizmSterownika;
 				}
 			return status;
 		}

@@ -15,8 +15,8 @@ namespace PrintClient.Protokol.NovitusXML
 
 		public override void faktura_otworz(Receipt.Dokument faktura)
 		{
-			NovitusXML.XML.Faktura faktura1 = new NovitusXML.XML.Faktura();
-			faktura1.Akcja = NovitusXML.XML.Faktura.akcja.poczatek;
+			XML.Faktura faktura1 = new XML.Faktura();
+			faktura1.Akcja = XML.Faktura.akcja.poczatek;
 			faktura1.NazwaPlatnosci = faktura.NazwaFormyPlatnosci;
 			if (!String.IsNullOrEmpty(faktura.TerminPlatnosci))
 			{
@@ -74,8 +74,8 @@ namespace PrintClient.Protokol.NovitusXML
 			int defaultTimeout = ReadTimeout;
 			try
 			{
-				Protokol.NovitusXML.XML.Faktura faktura1 = new NovitusXML.XML.Faktura();
-				faktura1.Akcja = NovitusXML.XML.Faktura.akcja.zamknij;
+				Protokol.NovitusXML.XML.Faktura faktura1 = new XML.Faktura();
+				faktura1.Akcja = XML.Faktura.akcja.zamknij;
 				faktura1.NumerSystemowy = faktura.NumerSystemowy;
 				faktura1.NumerKasy = faktura.Kasa;
 				faktura1.Kasjer = faktura.Kasjer;

@@ -88,6 +88,8 @@ namespace PrintClient.Protokol.NovitusXML.XML
 			waluta_obca,
 			
 			gotowka,
+			
+			inne,
 		}
 
 	}
