@@ -288,7 +288,15 @@ namespace pl.gov.briletec.JPK
         /// </summary>
         public T GetValueEnum<T>(string name, string prefix = "")
         {
-            return (T)Enum.Parse(typeof(T), prefix + Value(name).ToString().Trim());
+            string value = Value(name).ToString().Trim();
+            // Elementy o nazwie innej niż wartość w XML (np. "8.5" -> Item85) znajduje ich XmlEnum.
+            foreach (System.Reflection.FieldInfo f in typeof(T).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+            {
+                XmlEnumAttribute a = (XmlEnumAttribute)Attribute.GetCustomAttribute(f, typeof(XmlEnumAttribute));
+                if (a != null && a.Name == value)
+                    return (T)f.GetValue(null);
+            }
+            return (T)Enum.Parse(typeof(T), prefix + value);
         }
 
         public static string GetValueString(DataRow row, string name) { return new JPKValueConverter(row).GetValueString(name); }
