@@ -2,6 +2,33 @@ using System.Xml.Serialization;
 
 namespace pl.gov.briletec.StrukturyDanych_v4
 {
+    /// <summary>
+    /// Identyfikator osoby fizycznej
+    /// </summary>
+    [XmlType(Namespace = "http://briletec.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+    public class TIdentyfikatorOsobyFizycznej2
+    {
+        [XmlElement(DataType = "token")]
+        public string NIP { get; set; }
+        [XmlElement(DataType = "token")]
+        public string ImiePierwsze { get; set; }
+        [XmlElement(DataType = "token")]
+        public string Nazwisko { get; set; }
+        [XmlElement(DataType = "date")]
+        public System.DateTime DataUrodzenia { get; set; }
+    }
+
+    /// <summary>
+    /// Podmiot: osoba fizyczna albo niefizyczna
+    /// </summary>
+    [XmlType(Namespace = "http://briletec.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+    public class TPodmiotDowolnyBezAdresu2
+    {
+        [XmlElement("OsobaFizyczna", typeof(TIdentyfikatorOsobyFizycznej2))]
+        [XmlElement("OsobaNiefizyczna", typeof(TIdentyfikatorOsobyNiefizycznej))]
+        public object Item { get; set; }
+    }
+
     [XmlType(Namespace = "http://briletec.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
     public class TIdentyfikatorOsobyNiefizycznej
     {
