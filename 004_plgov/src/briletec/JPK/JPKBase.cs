@@ -191,6 +191,44 @@ namespace pl.gov.briletec.JPK
             return adres;
         }
 
+        /// <summary>
+        /// Podmiot pliku JPK (identyfikator i adres) z danych procedury
+        /// </summary>
+        protected XSD.TPodmiot1 LoadDataPodmiot1(DataTable dt)
+        {
+            XSD.TPodmiot1 podmiot = new XSD.TPodmiot1();
+            foreach (DataRow row in dt.Rows)
+            {
+                JPKValueConverter v = new JPKValueConverter(row);
+                podmiot.IdentyfikatorPodmiotu = new StrukturyDanych_v4.TIdentyfikatorOsobyNiefizycznej();
+                podmiot.IdentyfikatorPodmiotu.NIP = v.GetValueString("NIP");
+                podmiot.IdentyfikatorPodmiotu.PelnaNazwa = v.GetValueString("PelnaNazwa");
+                if (!v.IsNullOrEmpty("REGON"))
+                    podmiot.IdentyfikatorPodmiotu.REGON = v.GetValueString("REGON");
+                podmiot.AdresPodmiotu = new StrukturyDanych_v4.TAdresPolski();
+                try
+                {
+                    podmiot.AdresPodmiotu.KodKraju = v.GetValueEnum<StrukturyDanych_v4.TKodKraju>("KodKraju");
+                }
+                catch (Exception e)
+                {
+                    throw new Exception("Błąd dekodowania kodu kraju.", e);
+                }
+                podmiot.AdresPodmiotu.Wojewodztwo = v.GetValueString("Wojewodztwo");
+                podmiot.AdresPodmiotu.Powiat = v.GetValueString("Powiat");
+                podmiot.AdresPodmiotu.Gmina = v.GetValueString("Gmina");
+                if (!v.IsNullOrEmpty("Ulica"))
+                    podmiot.AdresPodmiotu.Ulica = v.GetValueString("Ulica");
+                podmiot.AdresPodmiotu.NrDomu = v.GetValueString("NrDomu");
+                if (!v.IsNullOrEmpty("NrLokalu"))
+                    podmiot.AdresPodmiotu.NrLokalu = v.GetValueString("NrLokalu");
+                podmiot.AdresPodmiotu.Miejscowosc = v.GetValueString("Miejscowosc");
+                podmiot.AdresPodmiotu.KodPocztowy = v.GetValueString("KodPocztowy");
+                podmiot.AdresPodmiotu.Poczta = v.GetValueString("Poczta");
+            }
+            return podmiot;
+        }
+
         protected string GetValueString(DataRow row, string name) { return JPKValueConverter.GetValueString(row, name); }
         protected decimal GetValueDecimal(DataRow row, string name) { return new JPKValueConverter(row).GetValueDecimal(name); }
         protected DateTime GetValueDateTime(DataRow row, string name) { return JPKValueConverter.GetValueDateTime(row, name); }
