@@ -14,5 +14,13 @@ namespace pl.gov.ksef
         public abstract string SprzedawcaNIP { get; }
 
         public static string DefaultXSDNamespace { get { return "pl.gov.ksef.XSD"; } }
+
+        /// <summary>
+        /// Validates invoice bytes (UTF-8) against the schema.
+        /// </summary>
+        public void Validate(byte[] xml)
+        {
+            Validate(System.Text.Encoding.UTF8.GetString(xml));
+        }
     }
 }
