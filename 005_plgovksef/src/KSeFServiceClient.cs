@@ -4,7 +4,6 @@ using pl.gov.Classes.Crypto;
 using pl.gov.briletec;
 using pl.gov.ksef.WebServiceV2;
 using Ralberia.Crypto.Asn1Parser;
-using Ralberia.Crypto.Asn1Parser.IO;
 using System;
 using System.Collections.Generic;
 using System.IO;
