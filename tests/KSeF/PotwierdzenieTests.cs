@@ -29,6 +29,8 @@ namespace Tests.KSeF
             Assert.Equal("1234567890", ds.Potwierdzenie.Rows[0]["IdKontekstu"]);
             Assert.Equal(2, ds.Dokument.Rows.Count);
             Assert.Equal("Offline", ds.Dokument.Rows[0]["TrybWysylki"]);
+            // IReport finds the report definition in the assembly of the first table's type.
+            Assert.NotNull(ds.Tables[0].GetType().Assembly.GetManifestResourceStream(Potwierdzenie.RaportName));
             Assert.Equal("1234567890-20250101-0A0A0A-0A", Potwierdzenie.Deserialize(Upo("http://upo.schematy.mf.gov.pl/KSeF/v3")).FirstDocKsefNr);
         }
 
