@@ -35,7 +35,10 @@ namespace PrintClient
         public static TcpFrame DeserializeFromXML(byte[] bufor)
         {
             XmlSerializer xs = new XmlSerializer(typeof(TcpFrame));
-            MemoryStream stream = new MemoryStream(bufor);
+            // The zero bytes that pad a frame (SerializeToXML, the reply buffer) are left out.
+            int length = bufor.Length;
+            while (length > 0 && bufor[length - 1] == 0) length--;
+            MemoryStream stream = new MemoryStream(bufor, 0, length);
             // DTDs are rejected and no resolver is set, so external references in the input are
             // never fetched.
             XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null };
