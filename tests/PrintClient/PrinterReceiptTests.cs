@@ -14,10 +14,10 @@ namespace Tests.PrintClient
     public class PrinterReceiptTests
     {
         /// <summary>
-        /// Printer stand-in on loopback: collects each frame up to its last byte and answers it
+        /// Printer stand-in on loopback: collects each frame up to its end mark and answers it
         /// through the given reply; a lone DLE (status request) gets the byte 0x04 (online).
         /// </summary>
-        static List<string> RunPeer(TcpListener listener, byte last, Func<string, string> reply)
+        static List<string> RunPeer(TcpListener listener, string end, Func<string, string> reply)
         {
             var frames = new List<string>();
             new Thread(() =>
@@ -30,8 +30,8 @@ namespace Tests.PrintClient
                     {
                         if (b == 0x10 && frame.Count == 0) { s.WriteByte(0x04); continue; }
                         frame.Add((byte)b);
-                        if (b != last) continue;
-                        string f = Encoding.ASCII.GetString(frame.ToArray());
+                        string f = Encoding.UTF8.GetString(frame.ToArray());
+                        if (!f.EndsWith(end)) continue;
                         lock (frames) frames.Add(f);
                         var answer = Encoding.ASCII.GetBytes(reply(f));
                         s.Write(answer, 0, answer.Length);
@@ -62,7 +62,7 @@ namespace Tests.PrintClient
         {
             var listener = Listen();
             // Each frame is echoed back: a frame whose CRC does not check out fails the read.
-            var frames = RunPeer(listener, 0x03, f => f);
+            var frames = RunPeer(listener, "\u0003", f => f);
             var printer = new Printer(new ProtocolPortTCPIP("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port), Printer.Protokoly.Posnet);
 
             printer.DrukujParagon(Receipt());
@@ -77,7 +77,7 @@ namespace Tests.PrintClient
         public void NovitusOnline_ReceiptLinesCarryXorCheckSum()
         {
             var listener = Listen();
-            var frames = RunPeer(listener, (byte)'\\', f => "\u001BP1#X\u001B\\");
+            var frames = RunPeer(listener, "\u001B\\", f => "\u001BP1#X\u001B\\");
             var printer = new Printer(new ProtocolPortTCPIP("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port), Printer.Protokoly.NovitusOnline);
 
             printer.DrukujParagon(Receipt());
@@ -88,6 +88,28 @@ namespace Tests.PrintClient
             Assert.Equal(4, frames.Count);
             Assert.Equal("\u001BP" + line + xor.ToString("X2") + "\u001B\\", frames[1]);
             Assert.StartsWith("\u001BP4;0;1;0;0;1;0;0;0;0;0$x1\rAnna\r#PA/7\r", frames[3]);
+        }
+
+        [Fact]
+        public void NovitusXmlOnline_PrinterErrorOnALineCancelsTheReceipt()
+        {
+            var listener = Listen();
+            bool mleko = false;
+            // The error register reads 0 until the second line has come, then 20 (bad amount).
+            var frames = RunPeer(listener, "</pakiet>", f =>
+            {
+                mleko |= f.Contains("Mleko");
+                return f.Contains("odczytaj") ? "<pakiet><blad wartosc=\"" + (mleko ? "20" : "0") + "\"/></pakiet>" : "";
+            });
+            var printer = new Printer(new ProtocolPortTCPIP("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port), Printer.Protokoly.NovitusXmlOnline);
+
+            var e = Assert.Throws<ProtokolKomunikacyjny.ProtokolException>(() => printer.DrukujParagon(Receipt()));
+            listener.Stop();
+
+            Assert.Equal("Błąd dodania pozycji nr 2", e.Message);
+            Assert.Equal(20, ((ProtokolKomunikacyjny.ProtokolException)e.InnerException).Number);
+            Assert.Contains(frames, f => f.Contains("nazwa=\"Chleb\"") && f.Contains("ilosc=\"2\""));
+            Assert.Contains("anuluj", frames[frames.Count - 2]);
         }
     }
 }
