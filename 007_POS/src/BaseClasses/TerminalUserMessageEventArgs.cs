@@ -21,7 +21,7 @@ namespace POS.BaseClasses
         /// <summary>
         /// A null options array is replaced with an empty one, so Options is never null.
         /// </summary>
-        public TerminalUserMessageEventArgs(TerminalUserMessageType messageType, string message, object orginalMessage, params String[] options)
+        public TerminalUserMessageEventArgs(TerminalUserMessageType messageType, string message, object orginalMessage = null, params String[] options)
         {
             MessageType = messageType;
             Message = message;
