@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace SytaVo.Controls
+{
+    /// <summary>
+    /// Base of the program's windows. The main window reads the handlers below to fill its top
+    /// menu for the active window; a null handler leaves that button disabled.
+    /// </summary>
+    public partial class BaseForm : Form
+    {
+        public enum FormListRodzaj
+        {
+            Lista,
+            Edycja,
+            Podglad
+        }
+
+        public BaseForm()
+        {
+            ControlsExcludedFromDataChanged = new List<Control>();
+        }
+
+        /// <summary>
+        /// Lista, Edycja or Podglad (read-only preview); set by the window itself.
+        /// </summary>
+        public FormListRodzaj Rodzaj { get; set; } = FormListRodzaj.Lista;
+
+        #region DataChenged
+
+        private bool _dataChenged;
+
+        /// <summary>
+        /// Set by an edit window when its data changes and cleared after loading or saving;
+        /// OnDataChangedChenged runs on each change of the flag.
+        /// </summary>
+        public bool DataChenged
+        {
+            get { return _dataChenged; }
+            set
+            {
+                _dataChenged = value;
+                OnDataChangedChenged();
+            }
+        }
+
+        /// <summary>
+        /// Controls whose changes must not mark the data as changed.
+        /// </summary>
+        public List<Control> ControlsExcludedFromDataChanged { get; private set; }
+
+        protected virtual void OnDataChangedChenged()
+        {
+        }
+
+        #endregion
+
+        #region top menu
+
+        public event EventHandler TopMenuItemsChanged;
+
+        public virtual EventHandler RefreshItemClick { get { return null; } }
+        public virtual EventHandler AddItemClick { get { return null; } }
+        public virtual EventHandler EditItemClick { get { return null; } }
+        public virtual EventHandler DellItemClick { get { return null; } }
+        public virtual EventHandler PreViewItemClick { get { return null; } }
+        public virtual EventHandler SelectItemClick { get { return null; } }
+        public virtual EventHandler PrintItemClick { get { return null; } }
+        public virtual EventHandler CloseItemClick { get { return null; } }
+        public virtual EventHandler CloseUndoItemClick { get { return null; } }
+        public virtual EventHandler KsiItemClick { get { return null; } }
+        public virtual EventHandler KsiUndoItemClick { get { return null; } }
+        public virtual EventHandler TopMenuAllokacjaItemClick { get { return null; } }
+        public virtual EventHandler TopMenuDekretItemClick { get { return null; } }
+        public virtual EventHandler TopMenuSkorowidzItemClick { get { return null; } }
+        public virtual EventHandler TopMenuMetrykaItemClick { get { return null; } }
+        public virtual EventHandler TopMenuExportItemClick { get { return null; } }
+        public virtual EventHandler TopMenuFilesItemClik { get { return null; } }
+        public virtual EventHandler TopMenuNotesItemClik { get { return null; } }
+        public virtual EventHandler AddPodItemClick { get { return null; } }
+        public virtual string AddPodItemText { get { return "Dodaj podrzędny"; } }
+
+        public virtual bool CanClose { get { return false; } }
+        public virtual bool CanKsi { get { return false; } }
+        public virtual bool CanAlokacja { get { return false; } }
+        public virtual bool TopMenuCanDekret { get { return false; } }
+        public virtual bool TopMenuCanSkorowidz { get { return false; } }
+        public virtual bool TopMenuCanMetryka { get { return false; } }
+
+        /// <summary>
+        /// Tells the main window to read the top menu handlers again.
+        /// </summary>
+        public void OnTopMenuItemsChanged()
+        {
+            if (TopMenuItemsChanged != null)
+                TopMenuItemsChanged(this, EventArgs.Empty);
+        }
+
+        protected override void OnActivated(EventArgs e)
+        {
+            base.OnActivated(e);
+            OnTopMenuItemsChanged();
+        }
+
+        #endregion
+
+        #region context menu
+
+        /// <summary>
+        /// The context menu holds the same commands as the top menu for this window.
+        /// </summary>
+        public virtual ContextMenuStrip PrepareContextMenu()
+        {
+            ContextMenuStrip menu = new ContextMenuStrip();
+            AddContextMenuItem(menu, "Odśwież", RefreshItemClick);
+            AddContextMenuItem(menu, "Dodaj", AddItemClick);
+            AddContextMenuItem(menu, AddPodItemText, AddPodItemClick);
+            AddContextMenuItem(menu, "Popraw", EditItemClick);
+            AddContextMenuItem(menu, "Usuń", DellItemClick);
+            AddContextMenuItem(menu, "Podgląd", PreViewItemClick);
+            AddContextMenuItem(menu, "Wybierz", SelectItemClick);
+            AddContextMenuItem(menu, "Drukuj", PrintItemClick);
+            if (CanClose)
+            {
+                AddContextMenuItem(menu, "Zamknij", CloseItemClick);
+                AddContextMenuItem(menu, "Otwórz", CloseUndoItemClick);
+            }
+            if (CanKsi)
+            {
+                AddContextMenuItem(menu, "Księguj", KsiItemClick);
+                AddContextMenuItem(menu, "Usuń z księgi", KsiUndoItemClick);
+            }
+            if (CanAlokacja)
+                AddContextMenuItem(menu, "Alokacja", TopMenuAllokacjaItemClick);
+            AddContextMenuItem(menu, "Eksport", TopMenuExportItemClick);
+            AddContextMenuItem(menu, "Pliki", TopMenuFilesItemClik);
+            AddContextMenuItem(menu, "Notatki", TopMenuNotesItemClik);
+            return menu;
+        }
+
+        private static void AddContextMenuItem(ContextMenuStrip menu, string text, EventHandler click)
+        {
+            if (click != null)
+                menu.Items.Add(text, null, click);
+        }
+
+        public void ShowContextMenu(Control control, Point location)
+        {
+            ContextMenuStrip menu = PrepareContextMenu();
+            if (menu != null && menu.Items.Count > 0)
+                menu.Show(control, location);
+        }
+
+        /// <summary>
+        /// Under the clicked control when there is one, otherwise at the mouse.
+        /// </summary>
+        public static Point GetPrintContextMenuShowPoint(Form form, object sender, ContextMenuStrip contextMenu)
+        {
+            Control c = sender as Control;
+            if (c != null && !c.IsDisposed)
+                return c.PointToScreen(new Point(0, c.Height));
+            return Cursor.Position;
+        }
+
+        #endregion
+
+        /// <summary>
+        /// The control that has the focus, looked for through nested containers.
+        /// </summary>
+        public Control GetActiveControl()
+        {
+            Control c = ActiveControl;
+            while (c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
+                c = ((ContainerControl)c).ActiveControl;
+            return c;
+        }
+
+        public Control GetControlByName(string name, Control.ControlCollection controls)
+        {
+            foreach (Control c in controls)
+            {
+                if (c.Name == name)
+                    return c;
+                Control found = GetControlByName(name, c.Controls);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Keeps the label showing the number of rows of the grid, e.g. "12 dokumentów".
+        /// </summary>
+        public void LinkLabelToDatagridview(DataGridView grid, Label label, string opis)
+        {
+            EventHandler update = (s, e) => label.Text = grid.Rows.Count.ToString() + " " + opis;
+            grid.RowsAdded += (s, e) => update(s, e);
+            grid.RowsRemoved += (s, e) => update(s, e);
+            grid.DataSourceChanged += update;
+            update(grid, EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace SytaVo.Controls
+{
+    /// <summary>
+    /// Base of the main window: an MDI container that places and shows the program's windows.
+    /// The main window overrides the placement to leave room for its menus.
+    /// </summary>
+    public partial class OknoGlowneForm : Form
+    {
+        public enum ShowMdiChildFormTryb
+        {
+            /// <summary>An open window of the same type stays open.</summary>
+            LeaveOld,
+            /// <summary>An open window of the same type is closed first.</summary>
+            CloseOld
+        }
+
+        public OknoGlowneForm()
+        {
+            IsMdiContainer = true;
+        }
+
+        /// <summary>
+        /// Where a child window opens when no position is asked for.
+        /// </summary>
+        public virtual Point DefaultMdiFormLocation
+        {
+            get { return new Point(10, 10); }
+        }
+
+        /// <summary>
+        /// Closes the window at once, without asking; the main window first ends its own work.
+        /// </summary>
+        public virtual void CloseImediality()
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// Makes form a child window at the given point of the client area; an empty point leaves
+        /// the form where it is.
+        /// </summary>
+        public virtual void UstawForme(Form form, Point punkt)
+        {
+            form.StartPosition = FormStartPosition.Manual;
+            if (form.TopLevel)
+                form.MdiParent = this;
+            if (!punkt.IsEmpty)
+                form.Location = punkt;
+        }
+
+        /// <summary>
+        /// Centres form over form_center.
+        /// </summary>
+        public virtual void UstawForme(Form form, Form form_center)
+        {
+            Point punkt = form_center == null || form_center == this
+                ? DefaultMdiFormLocation
+                : form_center.PointToScreen(Point.Empty);
+            punkt.X += Math.Max(((form_center ?? this).Width - form.Width) / 2, 0);
+            UstawForme(form, punkt);
+        }
+
+        /// <summary>
+        /// The size of the area that child windows can use.
+        /// </summary>
+        public virtual Size GetMdiChildMaxSize()
+        {
+            foreach (Control c in Controls)
+                if (c is MdiClient)
+                    return c.ClientSize;
+            return ClientSize;
+        }
+
+        /// <summary>
+        /// The contractor picker, which the main window supplies.
+        /// </summary>
+        public virtual Form CreateFormWyborKontrahenta(long kontrahent_id, string filtr)
+        {
+            return null;
+        }
+
+        public T ShowMdiChildForm<T>(T form, Form parent = null, ShowMdiChildFormTryb tryb = ShowMdiChildFormTryb.LeaveOld) where T : Form
+        {
+            CloseOld(form, tryb);
+            if (parent != null)
+                UstawForme(form, parent);
+            else
+                UstawForme(form, Point.Empty);
+            form.Show();
+            return form;
+        }
+
+        public T ShowMdiChildForm<T>(T form, Point location, ShowMdiChildFormTryb tryb = ShowMdiChildFormTryb.LeaveOld) where T : Form
+        {
+            CloseOld(form, tryb);
+            UstawForme(form, location);
+            form.Show();
+            return form;
+        }
+
+        private void CloseOld(Form form, ShowMdiChildFormTryb tryb)
+        {
+            if (tryb != ShowMdiChildFormTryb.CloseOld)
+                return;
+            foreach (Form f in MdiChildren)
+                if (f != form && f.GetType() == form.GetType())
+                    f.Close();
+        }
+
+        /// <summary>
+        /// The first open child window of exactly this type, or null.
+        /// </summary>
+        public Form GetMdiChild(Type typ)
+        {
+            foreach (Form f in MdiChildren)
+                if (f.GetType() == typ && !f.IsDisposed)
+                    return f;
+            return null;
+        }
+
+        public T GetMdiChild<T>() where T : Form
+        {
+            return (T)GetMdiChild(typeof(T));
+        }
+    }
+}
