@@ -5,13 +5,6 @@ namespace SytaVo
 {
     public partial class frm__okno_glowne : SytaVo.Controls.OknoGlowneForm
     {
-        private ZenriBex.RalberiaMenuItemI mi_administracja_backup;
-        private SytaVo.Controls.TopMenuItemButton btn_szybka_sprzedaz;
-        private SytaVo.Controls.TopMenuItemButton btn_szybki_raport_dobowy;
-        private SytaVo.Controls.TopMenuSysRunButton topMenuStandard_SYSRUN;
-        private ZenriBex.RalberiaMenuItem mi_dokspr;
-        private ZenriBex.RalberiaMenu menu;
-
         #region UserEvents
         // topMenuStandard_SYSRUN_Click
         private void topMenuStandard_SYSRUN_Click(object sender, EventArgs e)

@@ -1423,14 +1423,14 @@ namespace SytaVo
 		#endregion
 
 		#region Moduł - Ustawienia
-		private static Parametry _parametry = null;
+		private static Items.Parametry _parametry = null;
 
-		public static Parametry Parametry
+		public static Items.Parametry Parametry
 		{
 			get
 			{
 				if (_parametry == null)
-					_parametry = new Parametry();
+					_parametry = new Items.Parametry();
 				return _parametry;
 			}
 		}

@@ -14,7 +14,7 @@ namespace SytaVo {
     public class PS_Usr {
         public static event EventHandler KasaChanged;
 
-        private static Usr _dusr;
+        private static SQL.User.Usr _dusr;
         public static long UsrId {
             get { return _dusr == null ? 0 : _dusr.Usr_id; }
         }
@@ -59,7 +59,7 @@ namespace SytaVo {
                 // only logged.
                 if (value != _dusr.Podpis) {
                     try {
-                        Usr.UpdatePodpis(App.SQLConnection, null, _dusr.Usr_id, value);
+                        SQL.User.Usr.UpdatePodpis(App.SQLConnection, null, _dusr.Usr_id, value);
                         _dusr.Podpis = value;
                     } catch (Exception ex) {
                         App.Debug("Błąd zapisu podpisu użytkownika", ex, DebugLevel.Debug);
@@ -123,7 +123,7 @@ namespace SytaVo {
         /// </summary>
         public static void init(RalberiaSQLConnection connection, string symbol, string haslo, bool outOfLicense) {
             _outOfLicense = outOfLicense;
-            _dusr = Usr.GetUsr(connection, symbol, App.HashAlgoritm.Encrypt(haslo), "", "", false);
+            _dusr = SQL.User.Usr.GetUsr(connection, symbol, App.HashAlgoritm.Encrypt(haslo), "", "", false);
             if (_dusr != null && _dusr.Usr_id > 0) {
                 _parametry = ParametryUsr.Get(connection, _dusr.Usr_id);
             }
@@ -134,13 +134,13 @@ namespace SytaVo {
         /// installed, so accessors return blanks instead of throwing.
         /// </summary>
         public static void init(RalberiaSQLConnection connection, long usr_id) {
-            _dusr = Usr.GetUsr(connection, usr_id);
+            _dusr = SQL.User.Usr.GetUsr(connection, usr_id);
             ParametryKSeFReload();
             if (_dusr != null && _dusr.Usr_id > 0) {
                 _dusr.ReloadPrawa(connection);
                 ReloadParametry(connection);
             } else {
-                _dusr = new Usr(0, "", "", 0, "", DateTime.MinValue, "", false, "", "", 0, 0, "", 0, "");
+                _dusr = new SQL.User.Usr(0, "", "", 0, "", DateTime.MinValue, "", false, "", "", 0, 0, "", 0, "");
                 _parametry = new ParametryUsr(0, "Black");
             }
         }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using SytaVo.SQL;
 using miroTra.SQL.DokKsef;
 
-namespace SytaVo
+namespace SytaVo.Items
 {
     /// <summary>
     /// Lazily loaded cache of parameter groups, each read from App.SQLConnection on first access
