@@ -15,24 +15,8 @@ namespace ZenriBex
         [Category("Appearance"), DefaultValue(typeof(Color), "Empty")]
         public Color InnerBorderColor { get; set; }
 
-        /// <summary>
-        /// Second line of text, shown as the button's tool tip.
-        /// </summary>
         [Category("Appearance"), DefaultValue((string)null)]
-        public string TextDescription
-        {
-            get { return _textDescription; }
-            set
-            {
-                _textDescription = value;
-                if (_toolTip == null && !string.IsNullOrEmpty(value))
-                    _toolTip = new ToolTip();
-                if (_toolTip != null)
-                    _toolTip.SetToolTip(this, value);
-            }
-        }
-        private string _textDescription;
-        private ToolTip _toolTip;
+        public string TextDescription { get; set; }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -44,13 +28,6 @@ namespace ZenriBex
             if (!InnerBorderColor.IsEmpty)
                 using (Pen p = new Pen(InnerBorderColor))
                     e.Graphics.DrawRectangle(p, 2, 2, Width - 5, Height - 5);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && _toolTip != null)
-                _toolTip.Dispose();
-            base.Dispose(disposing);
         }
     }
 }
