@@ -11,7 +11,7 @@ namespace Tests.PlGov
     public class WykazVatTests
     {
         // Answers one request on loopback with the given status and JSON body; returns the path asked for.
-        static Task<string> Serve(string prefix, int status, string json)
+        internal static Task<string> Serve(string prefix, int status, string json)
         {
             var http = new HttpListener();
             http.Prefixes.Add(prefix);
@@ -28,13 +28,19 @@ namespace Tests.PlGov
             });
         }
 
-        [Fact]
-        public void Nip_ReadsStatus_AndServiceErrorBecomesApiException()
+        internal static string Prefix()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             string prefix = "http://localhost:" + ((IPEndPoint)l.LocalEndpoint).Port + "/";
             l.Stop();
+            return prefix;
+        }
+
+        [Fact]
+        public void Nip_ReadsStatus_AndServiceErrorBecomesApiException()
+        {
+            string prefix = Prefix();
             Bramka.Adres = prefix;
 
             var asked = Serve(prefix, 200, "{\"result\":{\"subject\":{\"name\":\"Firma\",\"nip\":\"5260001246\",\"statusVat\":\"Czynny\"},\"requestId\":\"r1\"}}");

@@ -5,7 +5,6 @@ using System.Net.Security;
 using System.Reflection;
 using System.Runtime.Serialization.Json;
 using System.Security.Cryptography;
-using pl.gov.briletec.schemat;
 using System.Linq;
 using Microsoft.WindowsAzure.StorageClient.Protocol;
 using Microsoft.WindowsAzure.StorageClient;
@@ -42,6 +41,11 @@ namespace pl.gov.eDokumenty
 
         public string BaseUri { get; private set; }
 
+        /// <summary>
+        /// Adres bramki z ustawień aplikacji; pusty oznacza adres produkcyjny albo testowy MF
+        /// </summary>
+        public static string Adres = System.Configuration.ConfigurationManager.AppSettings["pl.gov.eDokumenty.Adres"];
+
         public Bramka(bool test)
         {
             this._test = test;
@@ -49,6 +53,8 @@ namespace pl.gov.eDokumenty
                 BaseUri = BRAMKA_URI_TEST;
             else
                 BaseUri = BRAMKA_URI;
+            if (!String.IsNullOrEmpty(Adres))
+                BaseUri = Adres;
         }
 
         /// <summary>

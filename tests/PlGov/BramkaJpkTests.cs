@@ -1,0 +1,27 @@
+using pl.gov.eDokumenty;
+using Xunit;
+
+namespace Tests.PlGov
+{
+    public class BramkaJpkTests
+    {
+        [Fact]
+        public void StatusAndInitUpload_ReadGatewayReplies()
+        {
+            string prefix = WykazVatTests.Prefix();
+            Bramka.Adres = prefix + "api/Storage";
+            var br = new Bramka(true);
+
+            var asked = WykazVatTests.Serve(prefix, 200, "{\"Code\":200,\"Description\":\"Przetwarzanie zakończone\",\"Upo\":\"<Potwierdzenie/>\"}");
+            StatusResponse s = br.Status("abc123");
+            Assert.Equal("/api/Storage/Status/abc123", asked.Result);
+            Assert.Equal(200, s.Code);
+            Assert.Equal("<Potwierdzenie/>", s.Upo);
+
+            WykazVatTests.Serve(prefix, 400, "{\"Code\":\"120\",\"Message\":\"Podpis niepoprawny\"}");
+            var ex = Assert.ThrowsAny<System.Exception>(() => br.InitUploadSigned("<InitUpload/>"));
+            Assert.StartsWith("120 Podpis niepoprawny", ex.Message);
+            Assert.Equal(System.Net.HttpStatusCode.BadRequest, br.LastResponseStatusCode);
+        }
+    }
+}
