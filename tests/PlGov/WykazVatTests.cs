@@ -21,6 +21,8 @@ namespace Tests.PlGov
                 var ctx = http.GetContext();
                 byte[] b = Encoding.UTF8.GetBytes(json);
                 ctx.Response.StatusCode = status;
+                ctx.Response.ContentLength64 = b.Length;
+                ctx.Response.KeepAlive = false;
                 ctx.Response.OutputStream.Write(b, 0, b.Length);
                 ctx.Response.Close();
                 http.Stop();
