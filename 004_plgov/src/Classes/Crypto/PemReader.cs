@@ -3,8 +3,8 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using Medo.Security.Cryptography;
-using Softin.Crypto.Asn1Parser;
-using Softin.Crypto.Asn1Parser.Universal;
+using Ralberia.Crypto.Asn1Parser;
+using Ralberia.Crypto.Asn1Parser.Universal;
 
 namespace pl.gov.Classes.Crypto
 {
