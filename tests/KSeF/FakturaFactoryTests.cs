@@ -33,6 +33,20 @@ namespace Tests.KSeF
             Assert.Equal("1234567890", read.SprzedawcaNIP);
         }
 
+        private static byte[] Invoice(string kodSystemowy)
+        {
+            return Encoding.UTF8.GetBytes("<Faktura xmlns=\"" + FA3.Faktura.NS + "\"><Naglowek><KodFormularza kodSystemowy=\"" + kodSystemowy + "\" wersjaSchemy=\"1-0E\">FA</KodFormularza>"
+                + "<WariantFormularza>3</WariantFormularza><DataWytworzeniaFa>2025-03-05T10:00:00Z</DataWytworzeniaFa></Naglowek>"
+                + "<Podmiot1><DaneIdentyfikacyjne><NIP>1234567890</NIP></DaneIdentyfikacyjne></Podmiot1><Podmiot2/><Fa><P_1>2025-03-05</P_1></Fa></Faktura>");
+        }
+
+        [Fact]
+        public void Validation_before_sending_accepts_an_FA3_invoice_and_refuses_another_form()
+        {
+            new FA3.Faktura().Validate(Invoice("FA (3)"));
+            Assert.StartsWith("Błąd weryfikacji", Assert.Throws<Exception>(() => new FA3.Faktura().Validate(Invoice("FA (2)"))).Message);
+        }
+
         [Fact]
         public void Unknown_forms_and_versions_are_refused()
         {
