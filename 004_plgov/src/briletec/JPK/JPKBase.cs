@@ -191,6 +191,44 @@ namespace pl.gov.briletec.JPK
             return adres;
         }
 
+        /// <summary>
+        /// Podmiot pliku JPK (identyfikator i adres) z danych procedury
+        /// </summary>
+        protected XSD.TPodmiot1 LoadDataPodmiot1(DataTable dt)
+        {
+            XSD.TPodmiot1 podmiot = new XSD.TPodmiot1();
+            foreach (DataRow row in dt.Rows)
+            {
+                JPKValueConverter v = new JPKValueConverter(row);
+                podmiot.IdentyfikatorPodmiotu = new StrukturyDanych_v4.TIdentyfikatorOsobyNiefizycznej();
+                podmiot.IdentyfikatorPodmiotu.NIP = v.GetValueString("NIP");
+                podmiot.IdentyfikatorPodmiotu.PelnaNazwa = v.GetValueString("PelnaNazwa");
+                if (!v.IsNullOrEmpty("REGON"))
+                    podmiot.IdentyfikatorPodmiotu.REGON = v.GetValueString("REGON");
+                podmiot.AdresPodmiotu = new StrukturyDanych_v4.TAdresPolski();
+                try
+                {
+                    podmiot.AdresPodmiotu.KodKraju = v.GetValueEnum<StrukturyDanych_v4.TKodKraju>("KodKraju");
+                }
+                catch (Exception e)
+                {
+                    throw new Exception("Błąd dekodowania kodu kraju.", e);
+                }
+                podmiot.AdresPodmiotu.Wojewodztwo = v.GetValueString("Wojewodztwo");
+                podmiot.AdresPodmiotu.Powiat = v.GetValueString("Powiat");
+                podmiot.AdresPodmiotu.Gmina = v.GetValueString("Gmina");
+                if (!v.IsNullOrEmpty("Ulica"))
+                    podmiot.AdresPodmiotu.Ulica = v.GetValueString("Ulica");
+                podmiot.AdresPodmiotu.NrDomu = v.GetValueString("NrDomu");
+                if (!v.IsNullOrEmpty("NrLokalu"))
+                    podmiot.AdresPodmiotu.NrLokalu = v.GetValueString("NrLokalu");
+                podmiot.AdresPodmiotu.Miejscowosc = v.GetValueString("Miejscowosc");
+                podmiot.AdresPodmiotu.KodPocztowy = v.GetValueString("KodPocztowy");
+                podmiot.AdresPodmiotu.Poczta = v.GetValueString("Poczta");
+            }
+            return podmiot;
+        }
+
         protected string GetValueString(DataRow row, string name) { return JPKValueConverter.GetValueString(row, name); }
         protected decimal GetValueDecimal(DataRow row, string name) { return new JPKValueConverter(row).GetValueDecimal(name); }
         protected DateTime GetValueDateTime(DataRow row, string name) { return JPKValueConverter.GetValueDateTime(row, name); }
@@ -288,7 +326,15 @@ namespace pl.gov.briletec.JPK
         /// </summary>
         public T GetValueEnum<T>(string name, string prefix = "")
         {
-            return (T)Enum.Parse(typeof(T), prefix + Value(name).ToString().Trim());
+            string value = Value(name).ToString().Trim();
+            // Elementy o nazwie innej niż wartość w XML (np. "8.5" -> Item85) znajduje ich XmlEnum.
+            foreach (System.Reflection.FieldInfo f in typeof(T).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+            {
+                XmlEnumAttribute a = (XmlEnumAttribute)Attribute.GetCustomAttribute(f, typeof(XmlEnumAttribute));
+                if (a != null && a.Name == value)
+                    return (T)f.GetValue(null);
+            }
+            return (T)Enum.Parse(typeof(T), prefix + value);
         }
 
         public static string GetValueString(DataRow row, string name) { return new JPKValueConverter(row).GetValueString(name); }
