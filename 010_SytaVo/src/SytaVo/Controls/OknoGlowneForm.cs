@@ -122,6 +122,24 @@ namespace SytaVo.Controls
             return null;
         }
 
+        /// <summary>
+        /// Shows the wait window with the message; mdi places it among the child windows,
+        /// otherwise it is owned by the main window. The caller disposes it.
+        /// </summary>
+        public frm_wait Show_frm_wait(string napis, bool mdi)
+        {
+            frm_wait okno = new frm_wait(napis);
+            if (mdi)
+            {
+                UstawForme(okno, Point.Empty);
+                okno.Show();
+            }
+            else
+                okno.Show(this);
+            okno.Refresh();
+            return okno;
+        }
+
         public T GetMdiChild<T>() where T : Form
         {
             return (T)GetMdiChild(typeof(T));
