@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
-using solsaZa.pl.gov.Shared_NET45.Classes;
 using System.Globalization;
 using System.Reflection;
 using System.IO;
