@@ -1,6 +1,6 @@
 namespace SytaVo.Classes
 {
-    public delegate void WalutaKursSetDelegate(WalutaKurs kurs);
+    public delegate void WalutaKursSetDelegate(SytaVo.SQL.WalutaKurs kurs);
 
     /// <summary>
     /// Terminal mode is the touch layout; modules check it in SupportOwnLogon.

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using SytaVo.Icons;
 using System.Windows.Forms;
 using ZenriBex;
-using KonfiguratorControls;
 using SytaVo.Classes;
 using System.Drawing;
 
