@@ -28,6 +28,11 @@ namespace SytaVo.Controls
         /// </summary>
         public FormListRodzaj Rodzaj { get; set; } = FormListRodzaj.Lista;
 
+        /// <summary>
+        /// The kind of record the window shows; reports, attributes, files and notes are chosen by it.
+        /// </summary>
+        public SytaVo.SQL.Obiekt DokTyp { get; set; } = SytaVo.SQL.Obiekt.Unknown;
+
         #region DataChenged
 
         private bool _dataChenged;

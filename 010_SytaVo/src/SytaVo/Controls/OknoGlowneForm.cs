@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -8,8 +9,24 @@ namespace SytaVo.Controls
     /// Base of the main window: an MDI container that places and shows the program's windows.
     /// The main window overrides the placement to leave room for its menus.
     /// </summary>
+    public class SupportedFormEventArgs : EventArgs
+    {
+        /// <summary>The record to open.</summary>
+        public long Doknag_id { get; set; }
+        /// <summary>The window that asks, or null.</summary>
+        public BaseForm BaseForm { get; set; }
+    }
+
+    /// <summary>
+    /// Opens the window of one kind of record; returns it, or null for a report shown on its own.
+    /// </summary>
+    public delegate Form SupportedFormEventHandler(object sender, SupportedFormEventArgs e);
+
     public partial class OknoGlowneForm : Form
     {
+        private readonly Dictionary<SytaVo.SQL.Obiekt, SupportedFormEventHandler> _editForms = new Dictionary<SytaVo.SQL.Obiekt, SupportedFormEventHandler>();
+        private readonly Dictionary<SytaVo.SQL.Obiekt, SupportedFormEventHandler> _previewForms = new Dictionary<SytaVo.SQL.Obiekt, SupportedFormEventHandler>();
+
         public enum ShowMdiChildFormTryb
         {
             /// <summary>An open window of the same type stays open.</summary>
@@ -109,6 +126,71 @@ namespace SytaVo.Controls
             foreach (Form f in MdiChildren)
                 if (f != form && f.GetType() == form.GetType())
                     f.Close();
+        }
+
+        #region windows of the kinds of records
+
+        /// <summary>
+        /// Registers the window that edits records of the kind obiekt; a later one replaces it.
+        /// </summary>
+        public void AddSupportedEditFormsHandler(SytaVo.SQL.Obiekt obiekt, SupportedFormEventHandler handler)
+        {
+            _editForms[obiekt] = handler;
+        }
+
+        public void AddSupportedPreviewFormsHandler(SytaVo.SQL.Obiekt obiekt, SupportedFormEventHandler handler)
+        {
+            _previewForms[obiekt] = handler;
+        }
+
+        public bool IsSupportedEditForm(SytaVo.SQL.Obiekt obiekt)
+        {
+            return _editForms.ContainsKey(obiekt);
+        }
+
+        public bool IsSupportedPreviewForm(SytaVo.SQL.Obiekt obiekt)
+        {
+            return _previewForms.ContainsKey(obiekt);
+        }
+
+        public Form ShowSupportedEditForm(SytaVo.SQL.Obiekt obiekt, long id)
+        {
+            return ShowSupportedEditForm(null, obiekt, id);
+        }
+
+        /// <summary>
+        /// Opens record id of the kind obiekt for editing; null when no window edits that kind.
+        /// </summary>
+        public Form ShowSupportedEditForm(BaseForm form, SytaVo.SQL.Obiekt obiekt, long id)
+        {
+            return ShowSupportedForm(_editForms, form, obiekt, id);
+        }
+
+        public Form ShowSupportedPreviewForm(SytaVo.SQL.Obiekt obiekt, long id)
+        {
+            return ShowSupportedPreviewForm(null, obiekt, id);
+        }
+
+        public Form ShowSupportedPreviewForm(BaseForm form, SytaVo.SQL.Obiekt obiekt, long id)
+        {
+            return ShowSupportedForm(_previewForms, form, obiekt, id);
+        }
+
+        private Form ShowSupportedForm(Dictionary<SytaVo.SQL.Obiekt, SupportedFormEventHandler> handlers, BaseForm form, SytaVo.SQL.Obiekt obiekt, long id)
+        {
+            SupportedFormEventHandler handler;
+            if (!handlers.TryGetValue(obiekt, out handler))
+                return null;
+            return handler(this, new SupportedFormEventArgs { Doknag_id = id, BaseForm = form });
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Loads the program again for the user who has just logged on.
+        /// </summary>
+        public virtual void ReloadApp()
+        {
         }
 
         /// <summary>
