@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -206,5 +207,72 @@ namespace SytaVo.Controls
             grid.DataSourceChanged += update;
             update(grid, EventArgs.Empty);
         }
+
+        #region ustawienia siatki
+
+        /// <summary>
+        /// The main grid of the window, whose columns the user can arrange (frm_appgrid).
+        /// </summary>
+        public DataGridView AppGrid { get; set; }
+
+        /// <summary>
+        /// Applies the user's saved column settings (name, width, fill, visibility, order) to AppGrid.
+        /// </summary>
+        public void AppGridSetColumns()
+        {
+            if (AppGrid == null || App.SQLConnection == null)
+                return;
+            try
+            {
+                var ustawienia = SytaVo.SQL.AppGrid.Parse(SytaVo.SQL.AppGrid.pAppGrid_lst(App.SQLConnection, null, PS_Usr.UsrId, Name, AppGrid.Name).CreateDataReader());
+                foreach (SytaVo.SQL.AppGrid ag in ustawienia)
+                    foreach (DataGridViewColumn c in AppGrid.Columns)
+                        if (c.DataPropertyName == ag.Pole)
+                        {
+                            if (!string.IsNullOrEmpty(ag.Nazwa))
+                                c.HeaderText = ag.Nazwa;
+                            c.Visible = ag.Visible;
+                            if (ag.Czy_resize)
+                            {
+                                c.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                                if (ag.Resize > 0)
+                                    c.FillWeight = ag.Resize;
+                            }
+                            else
+                            {
+                                c.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                                if (ag.Width > 0)
+                                    c.Width = ag.Width;
+                            }
+                            if (ag.Sort >= 0 && ag.Sort < AppGrid.Columns.Count)
+                                c.DisplayIndex = ag.Sort;
+                        }
+            }
+            catch (Exception ex)
+            {
+                App.Debug("Ustawienia kolumn " + Name, ex, DebugLevel.Debug);
+            }
+        }
+
+        #endregion
+
+        #region KSeF
+
+        /// <summary>
+        /// The selected record's KSeF number changed; a window with a KSeF preview shows it.
+        /// </summary>
+        protected virtual void OnKsefNumberForPreviewChanged(string ksefNumber, bool force)
+        {
+        }
+
+        /// <summary>
+        /// True when this window shows the invoice preview itself, so no PDF is asked for.
+        /// </summary>
+        public virtual bool OnKsefNumberForPreviewChanged(string ksefNumber, DateTime? acquisitionDate, byte[] xml, string qrCode, string qrCodeOffline)
+        {
+            return false;
+        }
+
+        #endregion
     }
 }
