@@ -1063,17 +1063,17 @@ namespace miroTra.Tools
                 _connector.Init();
                 setStepDetails("Weryfikacja aktualnej wersji");
 
-                if (_connector.MaxAbnVersion.Short > _connector.DbMinVersion.Short)
+                if (_connector.GetMaxAbnVersion().Short > _connector.DbMinVersion.Short)
                 {
-                    setStepDetails("Znaleziono nową wersję systemu (" + _connector.MaxAbnVersion.ToStringShort() + ")");
+                    setStepDetails("Znaleziono nową wersję systemu (" + _connector.GetMaxAbnVersion().ToStringShort() + ")");
                     DialogResult r = DialogResult.Cancel;
                     this.Invoke(new MethodInvoker(()
                         =>
                         {
                             r = MessageBox.Show(this,
-                                "Znaleziono nową wersję bazy danych " + _connector.MaxAbnVersion.ToStringShort() + " !" + Environment.NewLine +
-                                (_connector.MaxAbnVersion.Short != _connector.MaxSupportedVersion.Short ?
-                                    "Wersja przysługująca " + _connector.MaxAbnVersion.ToStringShort() + Environment.NewLine + "Wersja najnowsza " + _connector.MaxSupportedVersion.ToStringShort()
+                                "Znaleziono nową wersję bazy danych " + _connector.GetMaxAbnVersion().ToStringShort() + " !" + Environment.NewLine +
+                                (_connector.GetMaxAbnVersion().Short != _connector.MaxSupportedVersion.Short ?
+                                    "Wersja przysługująca " + _connector.GetMaxAbnVersion().ToStringShort() + Environment.NewLine + "Wersja najnowsza " + _connector.MaxSupportedVersion.ToStringShort()
                                     : ""
                                 ) + Environment.NewLine + "Czy chcesz dokonać aktualizacji teraz ?",
                                 "Wersja bazy danych",
@@ -1106,14 +1106,14 @@ namespace miroTra.Tools
                                 }
                             }
                         }
-                        _topversion = _connector.MaxAbnVersion.Short;
+                        _topversion = _connector.GetMaxAbnVersion().Short;
                         setSubStepsVisible("2", true);
                         GoToNextStep();
                     }
                     else
                     {
                         _topversion = null;
-                        setStepDetails("Pominięto aktualizację bazy danych do wersji " + _connector.MaxAbnVersion.ToStringShort());
+                        setStepDetails("Pominięto aktualizację bazy danych do wersji " + _connector.GetMaxAbnVersion().ToStringShort());
 
                         this.BeginInvoke(new MethodInvoker(() => { btn_next.Select(); }));
                     }
@@ -1983,7 +1983,7 @@ namespace miroTra.Tools
                 foreach (ModuleID _id in ModuleID.KnownModules)
                 {
                     if (f.Equals(Path.GetFileNameWithoutExtension(_id.AssemblyName)))
-                        return ModuleID.IsInLicense(omiroTraLicencjaV2.Parse(b.Licencja.klucz), _id.ID);
+                        return ModuleID.IsInLicense(osBiznesLicencjaV2.Parse(b.Licencja.klucz), _id.ID);
                 }
             }
             return false;
