@@ -43,12 +43,12 @@ namespace Tests.SytaVoSQL
         [Fact]
         public void DokDok_EmptyDocumentSet_IsLeftOutOfTheCall()
         {
-            var pusty = Przechwyc(c => SytaVo.SQL.Dok.DokDok.pDok_Dok_lst(c, null, 0, 1, 2, 2010, 2030, new DDane()));
+            var pusty = Przechwyc(c => global::SytaVo.SQL.Dok.DokDok.pDok_Dok_lst(c, null, 0, 1, 2, 2010, 2030, new DDane()));
             Assert.False(pusty.Parameters.Contains("@doknag"));
 
             var dane = new DDane();
             dane.Add(new DDane.Poz(3, "FV 1"));
-            var pelny = Przechwyc(c => SytaVo.SQL.Dok.DokDok.pDok_Dok_lst(c, null, 0, 1, 2, 2010, 2030, dane));
+            var pelny = Przechwyc(c => global::SytaVo.SQL.Dok.DokDok.pDok_Dok_lst(c, null, 0, 1, 2, 2010, 2030, dane));
             Assert.Equal(SqlDbType.Structured, pelny.Parameters["@doknag"].SqlDbType);
             Assert.Equal("dbo.dDane", pelny.Parameters["@doknag"].TypeName);
         }
