@@ -3,9 +3,7 @@ using Microsoft.Reporting.WinForms;
 using SytaVo.Items;
 using SytaVo.Peryferia;
 using SytaVo.Properties;
-using SytaVo.Resources;
 using SytaVo.SQL;
-using sBiznesCustomerPanel.Radoskop;
 using System.Linq;
 using System;
 using System.Collections.Generic;
@@ -1210,14 +1208,14 @@ namespace SytaVo.Controls
 
                     rectBtn.Inflate(-1, -1);
 
-                    e.Graphics.DrawImage(global::SytaVo.Resources.Images.Up, rectBtn);
+                    e.Graphics.DrawImage(global::SytaVo.Controls.Images.Up, rectBtn);
 
                     rect.Offset(0, rect.Height + 2);
 
                     rectBtn = rect;
                     rectBtn.Inflate(-1, -1);
 
-                    e.Graphics.DrawImage(global::SytaVo.Resources.Images.Down, rectBtn);
+                    e.Graphics.DrawImage(global::SytaVo.Controls.Images.Down, rectBtn);
                 }
             }
         }
