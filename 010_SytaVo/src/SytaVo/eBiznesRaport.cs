@@ -1,55 +1,62 @@
 using System.Windows.Forms;
-using SytaVo.Controls;
 
 namespace SytaVo
 {
     /// <summary>
-    /// A report of the program. Typ tells which printouts stored in the database (WdrDokObiekt)
-    /// the print menu offers for it; TypEnum.Raport is a report without stored printouts.
+    /// Raport programu (wydruk Wdr*). Typ wskazuje rodzaj wydruku, pod którym w bazie
+    /// zapisane są jego wzory (WdrDokObiekt); wydruk bez własnego typu jest zwykłym raportem.
     /// </summary>
-    public abstract class eBiznesRaport : RaportBase
+    public abstract class eBiznesRaport : Controls.RaportBase
     {
-        /// <summary>
-        /// The kind of printout, as stored with the printouts in the database.
-        /// </summary>
         public enum TypEnum
         {
             Nieokr = 0,
             Raport,
-            Mag,
-            DokMagazynowy,
             DokSprzedazy,
             DokZakupu,
             DokZakupuKorekta,
-            DokWydania,
+            DokMagazynowy,
+            Mag,
             DokPrzyjecia,
-            ZamowienieOdbiorcy,
+            DokWydania,
             ZamowienieDostawcy,
+            ZamowienieOdbiorcy,
             WycZamOdbiorcy,
             DokZaoEtykietaWysylki,
+            FinanseKompensata,
+            FinanseNotaOdsetkowa,
+            FinansePotwierdzenieSald,
+            FinanseWezwanieDoZaplaty,
             KontrahentKoperta,
             TowarCennik,
             TowarEtykieta,
-            TowarGwarancja,
-            FinanseWezwanieDoZaplaty,
-            FinansePotwierdzenieSald,
-            FinanseNotaOdsetkowa,
-            FinanseKompensata
+            TowarGwarancja
         }
 
-        public eBiznesRaport(Form okno)
+        /// <summary>
+        /// Typ wydruku w systemie.
+        /// </summary>
+        public virtual TypEnum Typ
+        {
+            get { return TypEnum.Raport; }
+        }
+
+        /// <summary>
+        /// Użytkownik, dla którego pobierane są dane wydruku.
+        /// </summary>
+        public long Usr_id
+        {
+            get { return PS_Usr.UsrId; }
+        }
+
+        protected eBiznesRaport(Form okno)
             : base(okno)
         {
         }
 
-        public eBiznesRaport(Form okno, long rodzaj_id)
+        protected eBiznesRaport(Form okno, long rodzaj_id)
             : base(okno, rodzaj_id)
         {
-        }
-
-        public virtual TypEnum Typ
-        {
-            get { return TypEnum.Raport; }
         }
     }
 }
