@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using SytaVo.SQL.Typy;
-using SytaVo.Finanse.dataset.ds_finanse;
 using System.Data;
 using SytaVo.SQL.Finanse;
 using ZenriBex;
