@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SytaVo.Controls;
 using SytaVo.SQL;
-using SytaVo.SQL.Dok;
 using SytaVo.SQL.Typy;
 using ZenriBex;
 

@@ -58,7 +58,7 @@ namespace miroTra
             }
         }
 
-        public Kontrahent Kontrahent { get; private set; }
+        public SytaVo.Classes.Kontrahent Kontrahent { get; private set; }
         public frm_dok_platnosc(decimal suma, object platnosc, string gotowka, bool czy_fisk = false)
         {
             InitializeComponent();

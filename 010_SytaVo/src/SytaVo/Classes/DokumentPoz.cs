@@ -10,7 +10,6 @@ using ZenriBex;
 
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
-using SytaVo.SQL.Dok;
 
 namespace SytaVo.Classes
 {

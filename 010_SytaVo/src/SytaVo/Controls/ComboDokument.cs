@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using SytaVo.SQL;
-using SytaVo.SQL.Dok;
 using SytaVo.SQL.Typy;
-using SytaVo.Commons;
 using SytaVo.Classes;
 
 namespace SytaVo.Controls
@@ -125,7 +123,7 @@ namespace SytaVo.Controls
             public string SymbolZew { get; private set; }
             public string KSeFNr { get; private set; }
             public long Rodzaj_id { get; private set; }
-            public Kontrahent Kontrahent { get; private set; }
+            public SytaVo.SQL.Kontrahent Kontrahent { get; private set; }
             public object BaseDokument { get; private set; }
 
             /// <summary>
@@ -143,7 +141,7 @@ namespace SytaVo.Controls
                     Symbol = dok.Symbol;
                     KSeFNr = dok.KSeFNr;
                     Rodzaj_id = dok.Rodzaj_id;
-                    Kontrahent = new Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
+                    Kontrahent = new SytaVo.SQL.Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
                 } else if (BaseDokument is DokZak)
                 {
                     var dok = BaseDokument as DokZak;
@@ -152,14 +150,14 @@ namespace SytaVo.Controls
                     SymbolZew = dok.Symbol_zew;
                     KSeFNr = dok.KSeFNr;
                     Rodzaj_id = dok.Rodzaj_id;
-                    Kontrahent = new Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
+                    Kontrahent = new SytaVo.SQL.Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
                 } else if (BaseDokument is DokZao)
                 {
                     var dok = BaseDokument as DokZao;
                     _id = dok.Dokzao_id;
                     Symbol = dok.Symbol;
                     Rodzaj_id = dok.Rodzaj_id;
-                    Kontrahent = new Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
+                    Kontrahent = new SytaVo.SQL.Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
                 } else if (BaseDokument is DokZaoWyc)
                 {
                     var dok = BaseDokument as DokZaoWyc;
@@ -167,7 +165,7 @@ namespace SytaVo.Controls
                     Symbol = dok.Symbol;
                     // This document type carries no kind id, so 0 is stored.
                     Rodzaj_id = 0;
-                    Kontrahent = new Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
+                    Kontrahent = new SytaVo.SQL.Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
                 } else if (BaseDokument is DokKas)
                 {
                     var dok = BaseDokument as DokKas;
@@ -199,7 +197,7 @@ namespace SytaVo.Controls
                     Kontrahent = cd.Kontrahent;
                 }
             }
-            public ComboDokumentItem(object dokument, long id, string symbol, long rodzaj_id, Kontrahent kontrahent)
+            public ComboDokumentItem(object dokument, long id, string symbol, long rodzaj_id, SytaVo.SQL.Kontrahent kontrahent)
             {
                 this.BaseDokument = dokument;
                 _id = id;
@@ -207,7 +205,7 @@ namespace SytaVo.Controls
                 Rodzaj_id = rodzaj_id;
                 Kontrahent = kontrahent;
             }
-            public ComboDokumentItem(object dokument, long id, string symbol, string symbol_zew, long rodzaj_id, Kontrahent kontrahent)
+            public ComboDokumentItem(object dokument, long id, string symbol, string symbol_zew, long rodzaj_id, SytaVo.SQL.Kontrahent kontrahent)
                 : this(dokument, id, symbol, rodzaj_id, kontrahent)
             {
                 SymbolZew = symbol_zew;

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using SytaVo.Classes;
-using SytaVo.SQL.Dok;
 using SytaVo.Forms;
 using SytaVo.SQL.Typy;
-using SytaVo.Commons;
 
 namespace SytaVo.Controls
 {

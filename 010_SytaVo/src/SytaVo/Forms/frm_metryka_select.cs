@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.Classes;
-using SytaVo.SQL.Dok;
 
 namespace SytaVo.Forms
 {

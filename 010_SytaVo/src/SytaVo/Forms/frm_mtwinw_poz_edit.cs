@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using VisualSettings;
 using System.Data;
 using System.Data.SqlClient;
 using SytaVo.Controls;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using SytaVo.Controls;
-using SytaVo.Forms.Grids;
 using SytaVo.SQL;
 using ZenriBex;
 

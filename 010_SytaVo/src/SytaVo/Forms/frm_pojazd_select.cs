@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Data;
 using SytaVo.Controls;
 using SytaVo.SQL;
-using SytaVo.SQL.Kartoteki;
 using SytaVo.SQL.Pojazdy;
 using SytaVo.Classes;
 

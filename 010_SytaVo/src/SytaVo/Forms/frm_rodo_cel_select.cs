@@ -4,7 +4,6 @@ using SytaVo.Controls;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using VisualSettings;
 
 namespace SytaVo.Forms
 {

@@ -5,13 +5,8 @@ using System.Data;
 using System.Deployment.Application;
 using System.Linq;
 using System.Windows.Forms;
-using SytaVo.Class;
 using SytaVo.Classes;
 using SytaVo.Controls;
-using SytaVo.Model;
-using sBiznes.UpdateDatabase;
-using VisualSettings;
-using sBiznesBaseSQL;
 
 namespace SytaVo.Forms
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using SytaVo.Controls;
 using SytaVo.SQL;
-using SytaVo.SQL.Kartoteki;
 using SytaVo.Classes;
 
 namespace SytaVo.Forms

@@ -13,6 +13,8 @@ namespace SytaVo.Modules
     /// </summary>
     public enum LoginResult
     {
+        /// <summary>No logon yet: the standard logon window decides.</summary>
+        Reset = 0,
         LogedIn = 1,
         Cancel = 9
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using SytaVo.RapidsDevices;
 using System.Runtime.InteropServices;
 
 namespace SytaVo.Peryferia {

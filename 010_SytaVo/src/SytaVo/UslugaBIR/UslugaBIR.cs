@@ -528,7 +528,6 @@ namespace SytaVo.UslugaBIR {
         }
     }
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://CIS/BIR/PUBL/2012/06", ConfigurationName="UslugaBIR.IUslugaBIRzewnPubl")]
     public interface IUslugaBIRzewnPubl {

@@ -1,5 +1,4 @@
 using System;
-using VisualSettings;
 namespace SytaVo.WdrDok
 {
 

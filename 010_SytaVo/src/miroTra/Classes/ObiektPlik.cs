@@ -1,4 +1,3 @@
-using miroTra.Dlls;
 using SytaVo;
 using System;
 using System.IO;
