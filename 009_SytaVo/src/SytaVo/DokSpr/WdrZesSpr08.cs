@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using Microsoft.Reporting.WinForms;
 using App = SytaVo.App;
 using DataBase = SytaVo.SQL;
-using Helpers = SytaVo.Helpers;
 using Typy = SytaVo.SQL.Typy;
 
 namespace SytaVo.DokSpr

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using SytaVo.Classes;
 using SytaVo.Controls;
 using SytaVo.SQL;
-using SytaVo.SQL.Atrybut;
 using SytaVo.SQL.User;
 using ZenriBex;
 

@@ -1,17 +1,10 @@
-using Microsoft.SqlServer.Management.Smo;
 using SytaVo;
-using SytaVo.Ccen;
 using SytaVo.Classes;
 using SytaVo.Controls;
-using SytaVo.Datasety;
-using SytaVo.Dziennik;
 using SytaVo.Kontrahenci;
-using SytaVo.Mag;
 using SytaVo.Properties;
-using SytaVo.Sklepy;
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
-using SytaVo.TMP;
 using ZenriBex;
 using System;
 using System.Data;

@@ -13,7 +13,6 @@ using SytaVo.Classes;
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
 using SytaVo.Peryferia;
-using pl.gov.mf.JPK;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using sBiznes.Payments;
 namespace SytaVo.DokSpr
 {
     using SytaVo.Classes;
@@ -10,25 +9,9 @@ namespace SytaVo.DokSpr
     using System.Data.SqlClient;
     using System.Windows.Forms;
     using SytaVo.Towary;
-    using SytaVo.Banki;
-    using SytaVo.DokData;
-    using SytaVo.Referencje;
     using SytaVo.SQL;
     using SytaVo.Controls;
-    using SytaVo.Magazyn;
-    using SytaVo.Logistyka;
-    using SytaVo.Waluta;
-    using SytaVo.Dziennik;
     using System.Collections.Concurrent;
-    using Formularze;
-    using SytaVo.Towar;
-    using SytaVo.Controls.Images;
-    using SytaVo.Sprz_Sklep;
-    using SytaVo.Sprz_Sklep.Models;
-    using SytaVo.DokSpr.Koszty;
-    using SytaVo.Dokumenty;
-    using SytaVo.Ksiega;
-    using SytaVo.Ksiega.Ewidencja;
     using System.Security.Cryptography;
 
     public partial class frm_dok_spr_edit : FormList, IKalkulatorCen, IFormPlatnoscKartaPlatnicza

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SytaVo.Classes;
 using SytaVo.Controls;
-using SytaVo.DokPlat;
 using SytaVo.Forms;
 using SytaVo.Kontrahenci;
 using SytaVo.Peryferia;

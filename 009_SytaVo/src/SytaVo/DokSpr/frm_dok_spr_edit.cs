@@ -7,22 +7,13 @@ using System.Windows.Forms;
 using PrintClient;
 using SytaVo.Classes;
 using SytaVo.Controls;
-using SytaVo.DataSet;
-using SytaVo.EFaktura;
 using SytaVo.Items;
-using SytaVo.Journal;
-using SytaVo.Kasa;
-using SytaVo.Konfigurator;
-using SytaVo.POS;
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
 using ZenriBex;
 using ZenriBex.Areas;
-using pl.gov.briletec.schematy_dokumenty_xsd;
-using pl.gov.mf.JPK;
 using pl.gov.ksef;
 using solsaZa.pl.gov;
-using pl.gov.strukturydanych;
 
 namespace SytaVo.DokSpr
 {

@@ -3,23 +3,13 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using IReports;
-using IReports.IBaza;
 using SytaVo;
-using SytaVo.Akcesoria.Akcesoria;
-using SytaVo.Akcesoria.Klient;
-using SytaVo.Aktywnosc;
-using SytaVo.Glowny;
-using SytaVo.Klient;
 using SytaVo.Kontrahenci;
 using SytaVo.Controls;
-using SytaVo.Opcje;
 using ZenriBex;
-using KonfiguratorControls;
 using SytaVo.SQL;
 using SytaVo.Towary;
-using SytaVo.Dokumenty;
 using SytaVo.SQL.Typy;
-using SytaVo.Obliczenia;
 using miroTra.Classes;
 
 namespace SytaVo.DokSpr {

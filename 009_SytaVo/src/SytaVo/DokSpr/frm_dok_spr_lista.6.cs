@@ -4,15 +4,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using SytaVo.Controls;
 using SytaVo.SQL;
-using SytaVo.Klasy;
 using ZenriBex;
 using IReports;
 using SytaVo.SQL.Typy;
-using SytaVo.Bazy;
-using eu.sbiznes.JPK;
-using SytaVo.Klasy.Repozytoria;
-using SytaVo.Klasy.Uslugi;
-using SytaVo.Klasy.EntityService;
 
 
 namespace SytaVo.DokSpr

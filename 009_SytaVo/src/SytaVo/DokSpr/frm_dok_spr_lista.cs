@@ -16,22 +16,12 @@ using ZenriBex;
 using System.Data.SqlClient;
 using IReports;
 using miroTra.SQL;
-using sBiznes.Dziennik;
-using sBiznes.Klient;
-using sBiznes.Sklep;
-using eu.sbiznes;
-using SytaVo.Kontrahent;
-using BiznesPayments.SQL;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using pl.gov.strukturydanych;
 using solsaZa.pl.gov.Shared_NET45;
-using Microsoft.SqlServer.Management.Smo;
 using System.Security.Cryptography.X509Certificates;
-using sBiznes.Serialize;
 using System.Security.Cryptography;
 using miroTra.Classes;
-using solsaZa.Shared;
 
 
 namespace SytaVo.DokSpr

@@ -4,11 +4,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using SytaVo.Controls;
-using SytaVo.Reports;
 using SytaVo.SQL;
 using SytaVo.Items;
-using SytaVo.Preferences.Items;
-using SytaVo.Items.Stanowisko;
 
 
 namespace SytaVo.DokSprFast

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Microsoft.SqlServer.Management.Smo;
 
 namespace SytaVo.DokZak
 {

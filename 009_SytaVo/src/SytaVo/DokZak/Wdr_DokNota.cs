@@ -3,7 +3,6 @@ using System.Data.SqlTypes;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Microsoft.SqlServer.Management.Smo;
 using SytaVo.SQL.Typy;
 
 

@@ -5,9 +5,7 @@ using Microsoft.Reporting.WinForms;
 using System.Drawing.Printing;
 using System.Drawing.Text;
 
-using RalbeRia_Kadry.Base;
 using SytaVo.Items;
-using querySimple = RalbeRia_Kadry.Base.simpleQuery;
 using System.Data;
 
 using stdSQL = SytaVo.SQL;

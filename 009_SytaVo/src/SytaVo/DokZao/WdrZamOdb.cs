@@ -9,7 +9,6 @@ using SytaVo;
 using SytaVo.Items;
 using SytaVo.SQL;
 
-using sBiznes.Items;
 using SytaVo.Peryferia;
 
 namespace SytaVo.DokZao

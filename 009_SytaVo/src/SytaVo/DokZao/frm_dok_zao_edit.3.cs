@@ -6,20 +6,9 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
-using SytaVo.Sprzedaz;
-using SytaVo.Sprzedaz.Dostawa;
 using SytaVo.Kontrahenci;
-using SytaVo.Sprzedaz.Cennik;
-using SytaVo.Sprzedaz.Waluta;
-using SytaVo.Sprzedaz.Platnosc;
-using SytaVo.Co;
 using SytaVo.Controls;
-using SytaVo.Magazyn.Towar;
 using SytaVo.Classes;
-using SytaVo.Fk.PlanKont;
-using SytaVo.Fk.DekretTyp;
-using SytaVo.DokBase;
-using SytaVo.Dziennik;
 using ZenriBex;
 
 namespace SytaVo.DokZao

@@ -10,8 +10,6 @@ using SytaVo.Towary;
 using SytaVo.Classes;
 using System.ComponentModel;
 using SytaVo.Kontrahenci;
-using SytaVo.Sklep;
-using SytaVo.ZewDokument.Variations.SK;
 
 
 

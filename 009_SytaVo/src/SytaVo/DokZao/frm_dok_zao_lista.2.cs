@@ -7,20 +7,7 @@ using SytaVo.Classes;
 using SytaVo.Controls;
 
 using IReports;
-using sMail;
 using SytaVo.ModuleHelpers;
-using sBiznes.Items.ModuleHelpers.Signature;
-using sBiznes.Dziennik;
-using sBiznes.Dziennik.DAL;
-using sBiznes.Http;
-using sBiznes.Http.DTO;
-using sBiznes.Http.DTO.Mag;
-using sBiznes.Http.DTO.Dziennik;
-using sBiznes.Http.DTO.Zao;
-using sBiznes.Http.DTO.Sel;
-using sBiznes.Http.DTO.Pos;
-using sBiznes.Items.Konfigurator.BaseClasses;
-using sBiznes.Http.DTO.Sys;
 
 namespace SytaVo.DokZao
 {

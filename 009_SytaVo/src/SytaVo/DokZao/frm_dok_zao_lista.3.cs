@@ -6,8 +6,6 @@ using SytaVo.Classes;
 using SytaVo.Controls;
 using SytaVo.Properties;
 using IReports;
-using SytaVo.Interfaces;
-using SytaVo.Comunication.Classes;
 using System.Collections.Generic;
 using miroTra.ModuleHelpers.Zlecenia;
 using System.Data.SqlClient;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ZenriBex;
 using System.Net.Http;
 using SytaVo.SQL.Typy;
-using SytaVo.SQL.Dict;
 using SytaVo.Controls;
 using IReports;
 using System.Data.SqlClient;

@@ -8,7 +8,6 @@ using SytaVo.Controls;
 using SytaVo.DokZad;
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
-using sBiznes.Items;
 using miroTra.ModuleHelpers.Zlecenia;
 
 namespace SytaVo.DokZao {

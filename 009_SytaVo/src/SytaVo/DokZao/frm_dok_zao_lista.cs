@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenriBex;
 using SytaVo.Controls;
-using SytaVo.Controls.ImportExport;
 using IReports;
 using SytaVo.SQL;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using SytaVo.Controls;
-using VisualSettings;
 using SytaVo.SQL;
 using ZenriBex;
 

@@ -3,11 +3,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using VisualSettings;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using ZenriBex;
-using eBiznesRaport;
 
 namespace SytaVo.DokZao
 {

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using SytaVo.Classes;
 using SytaVo.Towary;
 
-using VisualSettings;
 
 namespace SytaVo.DokZao
 {

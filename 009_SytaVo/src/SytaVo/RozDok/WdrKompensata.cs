@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Data;
-using SytaVo.Raporty;
 using SytaVo.SQL;
 
 namespace SytaVo.RozDok

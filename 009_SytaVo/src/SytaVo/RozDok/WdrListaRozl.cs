@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Net.Mail;
 using Microsoft.Reporting.WinForms;
-using TradePartners;
 using System.IO.Compression;
 using System.Data.SqlClient;
-using SQL_BazaDanych;
 
 namespace SytaVo.RozDok
 {
