@@ -76,7 +76,7 @@ namespace SytaVo.DokSpr
         /// Values to be applied once the form has loaded: a starting quantity or EAN, and which of
         /// the two gets focus.
         /// </summary>
-        private struct StartInfo
+        private struct StartInfoPoz
         {
             public Decimal Poz_Ilosc;
             public Boolean Poz_Ilosc_Focus;
@@ -84,7 +84,7 @@ namespace SytaVo.DokSpr
             public Boolean Towar_Ean_Focus;
             public Boolean BeforeLoadInvokeCalculateExecute;
         }
-        private StartInfo _startInfo = new StartInfo();
+        private StartInfoPoz _startInfo = new StartInfoPoz();
 
         public Int64 DokSpr_id { get { return _dokspr_id; } }
 
