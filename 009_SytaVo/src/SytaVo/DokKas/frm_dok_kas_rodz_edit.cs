@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using SytaVo.SQL;
-using VisualSettings;
+using static VisualSettings;
 using SytaVo.Controls;
 using SytaVo.SQL.Finanse;
 using SytaVo.SQL.Typy;

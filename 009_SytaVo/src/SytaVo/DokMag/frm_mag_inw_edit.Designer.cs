@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenriBex;
 using SytaVo.Controls;
-using VisualSettings;
+using static VisualSettings;
 using SytaVo.SQL;
 
 namespace SytaVo.DokMag {

@@ -62,7 +62,7 @@ namespace SytaVo.Finanse
             {
                 _okno.Cursor = Cursors.WaitCursor;
 
-                DataTable _dt = SytaVo.SQL.Finanse.FinDekretDef.rFinDekretDefCopy(App.App.SQLConnection, null, _plan_id);
+                DataTable _dt = SytaVo.SQL.Finanse.FinDekretDef.rFinDekretDefCopy(App.SQLConnection, null, _plan_id);
                 // Merged without MissingSchemaAction, so unlike the other reports, extra columns
                 // from the query are added to the table.
                 _dataSet.FinDekretDefCopy.Merge(_dt);

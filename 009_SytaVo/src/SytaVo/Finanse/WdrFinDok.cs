@@ -3,7 +3,6 @@ using SytaVo.SQL.Typy;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SytaVo.App;
 using SytaVo.SQL;
 
 namespace SytaVo.Finanse
@@ -88,7 +87,7 @@ namespace SytaVo.Finanse
             {
                 _okno.Cursor = Cursors.WaitCursor;
 
-                DataSet _ds = SytaVo.SQL.Finanse.FinDok.rFinDok(App.App.SQLConnection, null, _dane);
+                DataSet _ds = SytaVo.SQL.Finanse.FinDok.rFinDok(App.SQLConnection, null, _dane);
 
                 // Only the header table from the first returned table is loaded; unknown columns
                 // are ignored.

@@ -81,7 +81,7 @@ namespace SytaVo.Finanse
                 // Starts at an error value, so if the call leaves it untouched it is still treated
                 // as a failure.
                 Int16 _err_int = -255; // Wartosc błędu
-                _dataSet.FinDokBOTest.Merge(SytaVo.SQL.Finanse.FinDok.pFinDokBOTest(App.App.SQLConnection, null, _plan_id, _plan_id_get, _data_bo, _czy_robocze, ref _err_int, ref _err_str), false, MissingSchemaAction.Ignore);
+                _dataSet.FinDokBOTest.Merge(SytaVo.SQL.Finanse.FinDok.pFinDokBOTest(App.SQLConnection, null, _plan_id, _plan_id_get, _data_bo, _czy_robocze, ref _err_int, ref _err_str), false, MissingSchemaAction.Ignore);
                 _okno.Cursor = Cursors.Default;
                 // Codes of -100 or below count as errors; any text returned with a higher code is
                 // shown only as information and the report still goes ahead.
@@ -107,7 +107,7 @@ namespace SytaVo.Finanse
             catch (Exception err)
             {
                 _okno.Cursor = Cursors.Default;
-                App.App.OnError(_okno, "pobierania danych raportu ", err);
+                App.OnError(_okno, "pobierania danych raportu ", err);
                 return;
             }
 

@@ -2,7 +2,6 @@ using SytaVo.SQL.Typy;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SytaVo.App;
 using SytaVo.SQL;
 
 namespace SytaVo.Finanse
@@ -98,7 +97,7 @@ namespace SytaVo.Finanse
 
                 // Only data_od goes to the query; data_do is used solely for the printed filter
                 // line.
-                SytaVo.SQL.Finanse.FinDziennik.rFinDziennik2(App.App.SQLConnection, null, _dane, data_od, false, this.DataSet);
+                SytaVo.SQL.Finanse.FinDziennik.rFinDziennik2(App.SQLConnection, null, _dane, data_od, false, this.DataSet);
 
                 // One filter row per call, so a second preparation adds a second header row.
                 _dataSet.dziennik_filtry.Adddziennik_filtryRow(data_od, this.data_do, this.Plan_kont);

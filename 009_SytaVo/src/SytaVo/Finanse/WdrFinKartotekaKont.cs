@@ -3,7 +3,6 @@ using SytaVo.SQL.Typy;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SytaVo.App;
 using SytaVo.SQL;
 
 namespace SytaVo.Finanse
@@ -200,7 +199,7 @@ namespace SytaVo.Finanse
 
                 // The query fills the data set directly; Dane and the account range must be set
                 // before this call.
-                SytaVo.SQL.Finanse.FinZapisy.rFinKartotekaKont(App.App.SQLConnection, null, _dane, _konto_od, _konto_do, this.DataSet);
+                SytaVo.SQL.Finanse.FinZapisy.rFinKartotekaKont(App.SQLConnection, null, _dane, _konto_od, _konto_do, this.DataSet);
 
                 // One filter row per call, so a second preparation adds a second header row.
                 _dataSet.filtry.AddfiltryRow(this._plan_kont, _data_ksi_od, _data_ksi_do, _data_dok_od, _data_dok_do, _data_ope_od, _data_ope_do, _konto_od, _konto_do, _zapis_wn, _zapis_ma, _czy_robocze, _kwota_od, _kwota_do);

@@ -72,7 +72,7 @@ namespace SytaVo.Finanse
             {
                 _okno.Cursor = Cursors.WaitCursor;
 
-                SytaVo.SQL.Finanse.FinKonto.rFinKontoR(App.App.SQLConnection, null, _plan_id, _plan_poz_id, this.DataSet);
+                SytaVo.SQL.Finanse.FinKonto.rFinKontoR(App.SQLConnection, null, _plan_id, _plan_poz_id, this.DataSet);
 
                 // The header row holds only the plan name, so Plan_kont must be set before
                 // preparing.

@@ -3,7 +3,6 @@ using SytaVo.SQL.Typy;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SytaVo.App;
 using SytaVo.SQL;
 
 namespace SytaVo.Finanse
@@ -93,7 +92,7 @@ namespace SytaVo.Finanse
                 DataSet _ds = null;
                 // The period range is passed as ids, while the period names are used only for the
                 // printed filters.
-                _ds = SytaVo.SQL.Finanse.Obroty.rFinObroty(App.App.SQLConnection, null, this.Plan_id, this.Poziom, _okres_id_od, _okres_id_do, this.Czy_bo_in_suma, this.Czy_pomin_obnar_zero, this.Czy_pomin_saldo_zero, this.Czy_wdr_waluta, this.Czy_wdr_bo, this.Czy_wdr_bz, this.Czy_suma_psald, this.Czy_saldo_nierozrach, this.Konto_od, this.Konto_do, this.CzyRobocze);
+                _ds = SytaVo.SQL.Finanse.Obroty.rFinObroty(App.SQLConnection, null, this.Plan_id, this.Poziom, _okres_id_od, _okres_id_do, this.Czy_bo_in_suma, this.Czy_pomin_obnar_zero, this.Czy_pomin_saldo_zero, this.Czy_wdr_waluta, this.Czy_wdr_bo, this.Czy_wdr_bz, this.Czy_suma_psald, this.Czy_saldo_nierozrach, this.Konto_od, this.Konto_do, this.CzyRobocze);
 
                 // Merged without MissingSchemaAction, so extra query columns are added to
                 // fin_obroty.

@@ -3,7 +3,6 @@ using SytaVo.SQL.Typy;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SytaVo.App;
 using SytaVo.SQL;
 
 namespace SytaVo.Finanse
@@ -140,17 +139,17 @@ namespace SytaVo.Finanse
                 // The two plain types read settlements for the plan with the date filters; the
                 // flag selects interest note mode.
                 if (_typ == WezwanieTyp.WezwanieDoZaplaty)
-                    SytaVo.SQL.Finanse.FinRoz.rFinOdsetki(App.App.SQLConnection, null, _dane, _plan_id, _data, false, _data_ksi_od, _data_ksi_do, _data_dok_od, _data_dok_do, _data_pla_od, _data_pla_do, this.DataSet);
+                    SytaVo.SQL.Finanse.FinRoz.rFinOdsetki(App.SQLConnection, null, _dane, _plan_id, _data, false, _data_ksi_od, _data_ksi_do, _data_dok_od, _data_dok_do, _data_pla_od, _data_pla_do, this.DataSet);
                 else if (_typ == WezwanieTyp.NotaOdsetkowa)
-                    SytaVo.SQL.Finanse.FinRoz.rFinOdsetki(App.App.SQLConnection, null, _dane, _plan_id, _data, true, _data_ksi_od, _data_ksi_do, _data_dok_od, _data_dok_do, _data_pla_od, _data_pla_do, this.DataSet);
+                    SytaVo.SQL.Finanse.FinRoz.rFinOdsetki(App.SQLConnection, null, _dane, _plan_id, _data, true, _data_ksi_od, _data_ksi_do, _data_dok_od, _data_dok_do, _data_pla_od, _data_pla_do, this.DataSet);
                 else if (_typ == WezwanieTyp.NotaOdsetkowaRozDok)
-                    _dataSet.dane.Merge(SytaVo.SQL.RozDok.rRozDokWezwanie(App.App.SQLConnection, null, this._dane, this._data, true), false, MissingSchemaAction.Ignore);
+                    _dataSet.dane.Merge(SytaVo.SQL.RozDok.rRozDokWezwanie(App.SQLConnection, null, this._dane, this._data, true), false, MissingSchemaAction.Ignore);
                 else
-                    _dataSet.dane.Merge(SytaVo.SQL.RozDok.rRozDokWezwanie(App.App.SQLConnection, null, this._dane, this._data, false), false, MissingSchemaAction.Ignore);
+                    _dataSet.dane.Merge(SytaVo.SQL.RozDok.rRozDokWezwanie(App.SQLConnection, null, this._dane, this._data, false), false, MissingSchemaAction.Ignore);
 
                 // Company details are added even when no data rows came back; IsReadyToShow checks
                 // only dane.
-                _dataSet.firma.AddfirmaRow(App.App.Firma.Adres_pelny, App.App.Firma.Nazwa, App.App.Firma.Nip);
+                _dataSet.firma.AddfirmaRow(App.Firma.Adres_pelny, App.Firma.Nazwa, App.Firma.Nip);
                 _okno.Cursor = Cursors.Default;
             }
             catch (Exception err)

@@ -3,7 +3,6 @@ using SytaVo.SQL.Typy;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SytaVo.App;
 using SytaVo.SQL;
 
 namespace SytaVo.Finanse
@@ -100,8 +99,8 @@ namespace SytaVo.Finanse
 
                 // Only the first returned table is used; columns the report schema lacks are
                 // dropped by MissingSchemaAction.Ignore.
-                _dataSet.dane.Merge(SytaVo.SQL.Finanse.FinRoz.rFinPotwSald(App.App.SQLConnection, null, _dKontrahent, _dKonto, _plan_id, _data, _czy_zerowe).Tables[0], false, MissingSchemaAction.Ignore);
-                _dataSet.firma.AddfirmaRow(App.App.Firma.Adres_pelny, App.App.Firma.Nazwa, App.App.Firma.Nip);
+                _dataSet.dane.Merge(SytaVo.SQL.Finanse.FinRoz.rFinPotwSald(App.SQLConnection, null, _dKontrahent, _dKonto, _plan_id, _data, _czy_zerowe).Tables[0], false, MissingSchemaAction.Ignore);
+                _dataSet.firma.AddfirmaRow(App.Firma.Adres_pelny, App.Firma.Nazwa, App.Firma.Nip);
                 _okno.Cursor = Cursors.Default;
             }
             catch (Exception err)

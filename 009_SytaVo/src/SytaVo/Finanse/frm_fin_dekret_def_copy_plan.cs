@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using VisualSettings;
+using static VisualSettings;
 
 using System.Data.SqlClient;
 using System.Data.SqlTypes;

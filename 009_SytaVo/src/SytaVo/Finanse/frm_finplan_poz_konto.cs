@@ -1,6 +1,6 @@
 using System;
 using SytaVo.Controls;
-using VisualSettings;
+using static VisualSettings;
 using System.Windows.Forms;
 using System.Data;
 using SytaVo.Properties;
