@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZenriBex;
 using System.Data;
 using System.Data.SqlClient;
-using eu.sbiznes;
 using System.Drawing.Printing;
 
 namespace SytaVo.DokMag

@@ -1,16 +1,13 @@
 using System;
 using SytaVo.SQL;
+using Typy = SytaVo.SQL.Typy;
 using System.Windows.Forms;
 using ZenriBex;
 using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Reporting.WinForms;
-using eu.sbiznes;
-using KonfiguratorControls;
-using eu.sbiznes.IReports;
 using System.Xml.Serialization;
 using System.Drawing.Printing;
-using SytaVo.SQL.IReports;
 
 namespace SytaVo.DokMag
 {

@@ -1,10 +1,8 @@
 using System.Windows.Forms;
-using sBiznes.Items;
 using SytaVo.SQL;
 using SQL = SytaVo.SQL;
 using DB = ZenriBex;
 using System.Data;
-using eu.sbiznes;
 using System.Drawing.Printing;
 
 namespace SytaVo.DokMag

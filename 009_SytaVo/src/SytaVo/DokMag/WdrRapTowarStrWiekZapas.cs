@@ -1,5 +1,6 @@
 using System;
 using SytaVo.SQL;
+using Typy = SytaVo.SQL.Typy;
 using System.Data;
 using System.Windows.Forms;
 

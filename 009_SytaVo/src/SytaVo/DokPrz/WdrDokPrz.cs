@@ -1,12 +1,11 @@
 using System;
 using System.Windows.Forms;
-using eBiznesRaport;
 using SytaVo.SQL;
 using SytaVo.DocDataSets;
 
 namespace SytaVo.DokPrz
 {
-    public class WdrDokPrz : eBiznesRaport.eBiznesRaport
+    public class WdrDokPrz : eBiznesRaport
     {
         public override TypEnum Typ { get { return TypEnum.DokPrzyjecia; } }
         public override string Nazwa { get { return "Dokument przyjęcia"; } }

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
 using SytaVo.Controls;
-using SytaVo.WebAPI;
 
 namespace SytaVo.DokPrz
 {

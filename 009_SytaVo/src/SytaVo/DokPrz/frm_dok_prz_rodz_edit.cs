@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.WdrDok;
-using eBiznesRaport;
 using SytaVo.Properties;
 
 namespace SytaVo.DokPrz
@@ -386,7 +385,7 @@ namespace SytaVo.DokPrz
             this.btn_dokwdrobiekt.Location = new Point(132, 4);
             this.btn_dokwdrobiekt.Name = "btn_dokwdrobiekt";
             this.btn_dokwdrobiekt.Obiekt = SytaVo.SQL.Obiekt.DokPrz;
-            this.btn_dokwdrobiekt.ReportType = eBiznesRaport.eBiznesRaport.TypEnum.DokPrzyjecia;
+            this.btn_dokwdrobiekt.ReportType = eBiznesRaport.TypEnum.DokPrzyjecia;
             this.btn_dokwdrobiekt.Size = new Size(141, 30);
             this.btn_dokwdrobiekt.TabIndex = 3;
             this.btn_dokwdrobiekt.Text = "Menu wydruków";

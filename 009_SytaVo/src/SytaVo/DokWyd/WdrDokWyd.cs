@@ -1,4 +1,3 @@
-using SytaVo.Klasy;
 using SytaVo.SQL;
 using System;
 using System.Data;

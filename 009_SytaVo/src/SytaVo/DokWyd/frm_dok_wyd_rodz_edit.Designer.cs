@@ -2,7 +2,6 @@ using SytaVo.Properties;
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using SytaVo.Klasy;
 
 namespace SytaVo.DokWyd
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SytaVo.Klasy;
 using System.Data;
 using System.Data.SqlClient;
 

@@ -4,7 +4,6 @@ using System.Data;
 using SytaVo.SQL.Finanse;
 using ZenriBex;
 using SytaVo.SQL;
-using eBiznes;
 using System;
 
 namespace SytaVo.Finanse

@@ -2,7 +2,6 @@ namespace SytaVo.Finanse
 {
     using IReports;
     using SytaVo.Controls;
-    using SytaVo.Reports;
     using SytaVo.SQL;
     using SytaVo.SQL.Typy;
     using ZenriBex;

@@ -9,7 +9,6 @@ using IReports;
 using SytaVo.SQL.Finanse;
 using ZenriBex;
 using System.Diagnostics;
-using SytaVo.SQL.Banki;
 using SytaVo.SQL.Typy;
 using System.Data.SqlClient;
 

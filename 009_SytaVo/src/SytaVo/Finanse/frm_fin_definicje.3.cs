@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SytaVo.Controls;
 using App = SytaVo.Controls.App;
 using SytaVo.SQL.Finanse;
-using SytaVo.SQL.Reports;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Data.SqlClient;

@@ -7,7 +7,6 @@ using SytaVo;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using ZenriBex;
-using SytaVo.Controls.SoftinExtensions;
 
 namespace SytaVo.Finanse
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using IReports;
 using SytaVo.Controls;
-using SytaVo.Handel;
 using SytaVo.SQL;
 using SytaVo.SQL.Finanse;
 using SytaVo.SQL.Typy;

@@ -9,7 +9,6 @@ using SytaVo.Controls;
 using IReports;
 using SytaVo.SQL.Finanse;
 using System.Drawing;
-using SytaVo.SQL.Finanse.AutoPlatnosci;
 
 namespace SytaVo.Finanse
 {

@@ -7,14 +7,12 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using IReports;
-using POS.Components.ToolUI;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.SQL.Finanse;
 using SytaVo.SQL.User;
 using ZenriBex;
 using ZenriBex.Controls;
-using SQLib;
 
 namespace SytaVo.Finanse
 {

@@ -6,7 +6,6 @@ using SytaVo.SQL.Typy;
 using System.Data.SqlClient;
 using System.IO;
 
-using Ralberia.PodatkiSchema;
 
 
 namespace SytaVo.Finanse

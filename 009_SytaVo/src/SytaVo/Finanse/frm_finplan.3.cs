@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using SytaVo.Controls;
-using SytaVo.Rejestr;
 using System.Data.SqlClient;
 using SortOrder = System.Windows.Forms.SortOrder;
 using ZenriBex;

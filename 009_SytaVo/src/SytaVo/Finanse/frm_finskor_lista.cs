@@ -1,14 +1,10 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SytaVo.SQL.Sklep;
-using SytaVo.Dziennik;
 using System.Data.SqlClient;
 using SytaVo.SQL;
 using SytaVo.Controls;
-using SytaVo.SQL.Ogolne;
 using SytaVo.SQL.Finanse;
-using SytaVo.SQL.Handlowe;
 
 namespace SytaVo.Finanse
 {
