@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using SytaVo.Finanse;
 
@@ -29,6 +30,7 @@ namespace SytaVo.DokZad
         public class naglowekDataTable : ds_Tabela
         {
             public naglowekDataTable() : base("naglowek", "prefiks") { }
+            public IEnumerator<naglowekRow> GetEnumerator() { foreach (naglowekRow row in Rows) yield return row; }
             protected override Type GetRowType() { return typeof(naglowekRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new naglowekRow(builder); }
         }

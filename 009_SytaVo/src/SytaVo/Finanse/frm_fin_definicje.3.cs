@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using SytaVo.Controls;
-using App = SytaVo.Controls.App;
 using SytaVo.SQL.Finanse;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
