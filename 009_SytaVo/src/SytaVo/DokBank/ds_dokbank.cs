@@ -1,10 +1,9 @@
 using System.Data;
-using SytaVo.Finanse;
 
 namespace SytaVo.DokBank
 {
     /// <summary>
-    /// Typed DataSet of the bank statement printout (Wdr_RaportBankowy), in its plainest working
+    /// Typed DataSet of the bank statement printout (Wdr_RaportBankowy) in its plainest working
     /// form: its query fills its own tables.
     /// </summary>
     public class ds_dokbank : DataSet
@@ -17,12 +16,12 @@ namespace SytaVo.DokBank
     /// </summary>
     public class ds_lista_bank : DataSet
     {
-        public ds_Tabela lista { get { return (ds_Tabela)Tables["lista"]; } }
+        public DataTable lista { get { return Tables["lista"]; } }
 
         public ds_lista_bank()
         {
             DataSetName = "ds_lista_bank";
-            Tables.Add(new ds_Tabela("lista"));
+            Tables.Add("lista");
         }
     }
 }

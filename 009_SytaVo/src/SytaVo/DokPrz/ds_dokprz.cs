@@ -1,26 +1,29 @@
 using System.Data;
-using SytaVo.Finanse;
 
 namespace SytaVo.DocDataSets
 {
     /// <summary>
-    /// Typed DataSets of the receipt and issue document printouts (WdrDokPrz, WdrDokWyd), in
-    /// their plainest working form: the header and the lines that the code merges in.
+    /// Typed DataSet of the receipt document printout (WdrDokPrz) in its plainest working form:
+    /// the header and the lines that the code merges in.
     /// </summary>
     public class ds_dokprz : DataSet
     {
-        public ds_Tabela naglowek { get { return (ds_Tabela)Tables["naglowek"]; } }
-        public ds_Tabela pozycje { get { return (ds_Tabela)Tables["pozycje"]; } }
+        public DataTable naglowek { get { return Tables["naglowek"]; } }
+        public DataTable pozycje { get { return Tables["pozycje"]; } }
 
         public ds_dokprz()
         {
             DataSetName = GetType().Name;
-            Tables.AddRange(new DataTable[] { new ds_Tabela("naglowek"), new ds_Tabela("pozycje") });
+            Tables.Add("naglowek");
+            Tables.Add("pozycje");
         }
     }
 }
 
 namespace SytaVo.DokWyd
 {
+    /// <summary>
+    /// Typed DataSet of the issue document printout (WdrDokWyd): a header and lines as in ds_dokprz.
+    /// </summary>
     public class ds_dokwyd : DocDataSets.ds_dokprz { }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 
 namespace SytaVo.Finanse
@@ -5,8 +6,8 @@ namespace SytaVo.Finanse
     /// <summary>
     /// Typed DataSets of the ledger entry, account card, plan, index, ageing and interest
     /// printouts (WdrFinZapisy, WdrFinKartotekaKont, WdrPlanFin_poz, WdrFinPlan_skorowidz,
-    /// WdrFinStrWiek, WdrFinOdsetki, WdrFinPotwSald), in their plainest working form: the tables
-    /// that the code fills or adds rows to; the queries' own tables come in by their Fill.
+    /// WdrFinStrWiek, WdrFinOdsetki, WdrFinPotwSald) in their plainest working form: the header
+    /// and filter rows that the code adds; the queries fill their own tables.
     /// </summary>
     public class ds_FinZapisy : DataSet
     {
@@ -15,14 +16,20 @@ namespace SytaVo.Finanse
         public ds_FinZapisy()
         {
             DataSetName = "ds_FinZapisy";
-            Tables.Add(new Tabela("filtry", "plan_kont", "data_ksi_od", "data_ksi_do", "data_dok_od", "data_dok_do", "data_ope_od", "data_ope_do",
-                "konto_od", "konto_do", "zapis_wn", "zapis_ma", "czy_robocze", "kwota_od", "kwota_do"));
+            Tables.Add(new Tabela());
         }
 
-        public class Tabela : ds_Tabela
+        public class Tabela : DsTable<DataRow>
         {
-            public Tabela(string nazwa, params string[] kolumny) : base(nazwa, kolumny) { }
-            public DataRow AddfiltryRow(params object[] wartosci) { return Dodaj(wartosci); }
+            public Tabela() : base("filtry", "plan_kont", typeof(string), "data_ksi_od", typeof(DateTime), "data_ksi_do", typeof(DateTime), "data_dok_od", typeof(DateTime),
+                "data_dok_do", typeof(DateTime), "data_ope_od", typeof(DateTime), "data_ope_do", typeof(DateTime), "konto_od", typeof(string), "konto_do", typeof(string),
+                "zapis_wn", typeof(string), "zapis_ma", typeof(string), "czy_robocze", typeof(string), "kwota_od", typeof(string), "kwota_do", typeof(string)) { }
+
+            public DataRow AddfiltryRow(string plan_kont, DateTime data_ksi_od, DateTime data_ksi_do, DateTime data_dok_od, DateTime data_dok_do, DateTime data_ope_od, DateTime data_ope_do,
+                string konto_od, string konto_do, string zapis_wn, string zapis_ma, string czy_robocze, string kwota_od, string kwota_do)
+            {
+                return AddRow(plan_kont, data_ksi_od, data_ksi_do, data_dok_od, data_dok_do, data_ope_od, data_ope_do, konto_od, konto_do, zapis_wn, zapis_ma, czy_robocze, kwota_od, kwota_do);
+            }
         }
     }
 
@@ -33,61 +40,64 @@ namespace SytaVo.Finanse
         public ds_planFin_poz()
         {
             DataSetName = "ds_planFin_poz";
-            Tables.Add(new Tabela("naglowek", "plan"));
+            Tables.Add(new Tabela("plan"));
         }
 
-        public class Tabela : ds_Tabela
+        public class Tabela : DsTable<DataRow>
         {
-            public Tabela(string nazwa, params string[] kolumny) : base(nazwa, kolumny) { }
-            public DataRow AddnaglowekRow(string plan) { return Dodaj(plan); }
+            public Tabela(string kolumna) : base("naglowek", kolumna, typeof(string)) { }
+            public DataRow AddnaglowekRow(string wartosc) { return AddRow(wartosc); }
         }
     }
 
     public class ds_finSkor_poz : DataSet
     {
-        public ds_Tabela dane { get { return (ds_Tabela)Tables["dane"]; } }
+        public DataTable dane { get { return Tables["dane"]; } }
         public ds_planFin_poz.Tabela naglowek { get { return (ds_planFin_poz.Tabela)Tables["naglowek"]; } }
 
         public ds_finSkor_poz()
         {
             DataSetName = "ds_finSkor_poz";
-            Tables.AddRange(new DataTable[] { new ds_Tabela("dane"), new ds_planFin_poz.Tabela("naglowek", "skorowidz") });
+            Tables.Add("dane");
+            Tables.Add(new ds_planFin_poz.Tabela("skorowidz"));
         }
     }
 
     public class ds_str_wiekowa : DataSet
     {
-        public ds_Tabela naleznosci { get { return (ds_Tabela)Tables["naleznosci"]; } }
+        public DataTable naleznosci { get { return Tables["naleznosci"]; } }
         public Tabela filtr { get { return (Tabela)Tables["filtr"]; } }
 
         public ds_str_wiekowa()
         {
             DataSetName = "ds_str_wiekowa";
-            Tables.AddRange(new DataTable[] { new ds_Tabela("naleznosci"), new Tabela("filtr", "data") });
+            Tables.Add("naleznosci");
+            Tables.Add(new Tabela());
         }
 
-        public class Tabela : ds_Tabela
+        public class Tabela : DsTable<DataRow>
         {
-            public Tabela(string nazwa, params string[] kolumny) : base(nazwa, kolumny) { }
-            public DataRow AddfiltrRow(System.DateTime data) { return Dodaj(data); }
+            public Tabela() : base("filtr", "data", typeof(DateTime)) { }
+            public DataRow AddfiltrRow(DateTime data) { return AddRow(data); }
         }
     }
 
     public class ds_odsetki : DataSet
     {
-        public ds_Tabela dane { get { return (ds_Tabela)Tables["dane"]; } }
+        public DataTable dane { get { return Tables["dane"]; } }
         public Tabela firma { get { return (Tabela)Tables["firma"]; } }
 
         public ds_odsetki()
         {
             DataSetName = "ds_odsetki";
-            Tables.AddRange(new DataTable[] { new ds_Tabela("dane"), new Tabela("firma", "adres", "nazwa", "nip") });
+            Tables.Add("dane");
+            Tables.Add(new Tabela());
         }
 
-        public class Tabela : ds_Tabela
+        public class Tabela : DsTable<DataRow>
         {
-            public Tabela(string nazwa, params string[] kolumny) : base(nazwa, kolumny) { }
-            public DataRow AddfirmaRow(string adres, string nazwa, string nip) { return Dodaj(adres, nazwa, nip); }
+            public Tabela() : base("firma", "adres", typeof(string), "nazwa", typeof(string), "nip", typeof(string)) { }
+            public DataRow AddfirmaRow(string adres, string nazwa, string nip) { return AddRow(adres, nazwa, nip); }
         }
     }
 }
