@@ -242,7 +242,7 @@ namespace SytaVo.DokMag
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-                DataTable dt = MagInw.pMagInw_lst_poz(App.SQLConnection, null, _maginw_id, _maginw_poz_id, 1, true);
+                DataTable dt = MagInw.pMagInw_lst_poz(App.SQLConnection, null, _maginw_id, _maginw_poz_id, 1, true, null, null, null);
 
                 // Exactly one row is expected. Zero rows or several rows are reported as a load
                 // error and leave the fields empty.
