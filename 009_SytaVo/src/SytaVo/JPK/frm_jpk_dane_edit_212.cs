@@ -10,7 +10,6 @@ namespace SytaVo.JPK
     using SytaVo.Controls;
     using System.Linq;
     using System.Windows.Forms;
-    using VisualSettings;
     using System.Xml;
     using System.Xml.Schema;
 
