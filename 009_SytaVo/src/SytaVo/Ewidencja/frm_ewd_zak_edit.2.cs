@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using SytaVo.SQL;
-using SytaVo.SQL.Enums;
 using SytaVo.SQL.Typy;
 using SytaVo.Classes;
 using ZenriBex.Efektywnie;

@@ -8,7 +8,6 @@ using SytaVo.Classes;
 using System.Data.SqlClient;
 using SytaVo.Controls;
 using SytaVo.Kontrahenci;
-using Template;
 using ZenriBex.Val;
 
 namespace SytaVo.Ewidencja

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using SytaVo.Controls;
 using SytaVo.SQL;
-using Equin.ApplicationFramework;
 using SytaVo.Kontrahenci;
 using SytaVo.Classes;
 

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using SytaVo.Settings;
-using SytaVo.SQL.Items;
 using SytaVo.SQL;
 
 

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using pl.gov.Reports.ZALACZNIKI;
-using pl.gov.Reports_Net;
 using pl.gov.briletec.VAT;
 using pl.gov.briletec.ZAL.ORDZUv3_1_0;
 using SytaVo.SQL;

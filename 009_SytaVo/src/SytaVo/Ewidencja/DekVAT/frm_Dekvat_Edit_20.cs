@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Rapids.Ksiega;
-using SytaVo.DataSetDekVATTableAdapters;
 using ZenriBex;
 using pl.gov.briletec.ZAL;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SytaVo.SQL;
-using SytaVo.Klasy;
 
 namespace SytaVo.Ewidencja.DekVAT
 {

@@ -6,13 +6,10 @@ using SytaVo.Controls;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
-using SytaVo.PostalCode;
 using ZenriBex;
 using ZenriBex.TextBoxes;
-using pl.gov.mf.Edeklaracja;
 using pl.gov.briletec;
 using System.Xml.Serialization;
-using SytaVo.Ewidencja.VAT;
 using pl.gov.briletec.ZAL;
 
 namespace SytaVo.Ewidencja.DekVAT

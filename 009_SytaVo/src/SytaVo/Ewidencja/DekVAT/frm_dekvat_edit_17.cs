@@ -7,29 +7,16 @@ using System.Windows.Forms;
 using System.ServiceModel;
 using System.Xml.Schema;
 using System.Xml.Xsl;
-using SytaVo.Wspolne;
 using SytaVo.Controls;
-using SytaVo.WspolneForms;
-using SytaVo.WspolneForms.DokGlowny;
 
-using TaxEProxyClient;
 
 using pl.gov.briletec.ZAL; // schematy xsd JPK
 
 using System.IO.Compression;
 using System.Security.Cryptography.X509Certificates; 
-using SytaVo.ePodatki.JPK;
 using System.Reflection.Emit;
 using Microsoft.Reporting.WinForms;
-using SytaVo.Items.Items; 
 
-using SytaVo.Programy.SolsaZa.pl.gov.ksef.online.server_test._2021._09._01._0001.invoicesynchronous.top;
-using SytaVo.Programy.SolsaZa.pl.gov.ksef.online.server_test._2021._09._01._0001.invoicesynchronous.request; 
-using SytaVo.Programy.SolsaZa.pl.gov.ksef.online.server_test._2021._09._01._0001.processed.session.request; 
-using SytaVo.Programy.SolsaZa.pl.gov.ksef.online.server_test._2021._09._01._0001.status.request; 
-using SytaVo.Programy.SolsaZa.pl.gov.ksef.online.server_test._2021._09._01._0001.invoicesynchronous.response; 
-using SytaVo.Programy.SolsaZa.pl.gov.ksef.online.server_test._2021._09._01._0001.processed.session.response; 
-using SytaVo.Programy.SolsaZa.pl.gov.ksef.online.server_test._2021._09._01._0001.status.response; 
 
 namespace SytaVo.Ewidencja.DekVAT
 {

@@ -7,14 +7,9 @@ namespace SytaVo.Ewidencja.DekVAT
     using System.Windows.Forms;
     using System.Data;
 
-    using Ralberia.FormControls;
-    using Ralberia.Utils;
 
     using SytaVo.Controls;
-    using SytaVo.Common;
-    using SytaVo.CrossApplication;
 
-    using SBSqlSelect;
     using System.Drawing;
     #endregion
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ModelBaza = eIut;
 using ZenriBex;
 using SytaVo.Controls;
-using SytaVo.Dokumenty;
 using eDeklaracje;
 
 using pl.gov.briletec;

@@ -1,12 +1,6 @@
 using SytaVo.Controls;
-using SytaVo.DataSet;
-using SytaVo.Ewidencja.DekVAT.BaseClasses;
-using SytaVo.Ewidencja.DekVAT.Lexicons;
-using SytaVo.Ewidencja.DekVAT.Models;
 using SytaVo.Items;
-using SytaVo.LangResources;
 using SytaVo.SQL;
-using SytaVo.Toolbox;
 using ZenriBex;
 using System;
 using System.Drawing;

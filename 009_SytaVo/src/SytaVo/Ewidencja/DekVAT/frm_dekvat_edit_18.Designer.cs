@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenriBex;
-using VisualSettings;
 
 
 namespace SytaVo.Ewidencja.DekVAT

@@ -6,11 +6,7 @@ using System.ComponentModel;
 using include = sBiznes.Items.Include;
 using SytaVo.Controls;
 using Controls = SytaVo.Controls;
-using SBiznes;
 using ZenriBex;
-using sBiznes.Items;
-using SytaVo.Konfigurator;
-using solsaZa.plNET;
 using solsaZa.pl;
 namespace SytaVo.Ewidencja.DekVAT
 {

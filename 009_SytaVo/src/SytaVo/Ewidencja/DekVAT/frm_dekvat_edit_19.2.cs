@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.IO;
 using SytaVo.SQL;
-using SytaVo.Integracje.Deklaracje;
-using SytaVo.Ksiegi_banki_inne;
 using eDeklaracje;
 using v1 = pl.gov.briletec.ZAL.VAT_ZD_1_v2;
 using v2 = pl.gov.briletec.ZAL.VAT_ZD_1_v3;

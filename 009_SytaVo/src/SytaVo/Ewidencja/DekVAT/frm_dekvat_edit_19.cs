@@ -2,11 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using sBiznes.Helpers;
-using SqlControls;
-using RapidsEvents;
 using SytaVo.Controls;
-using SytaVo.Release;
 
 namespace SytaVo.Ewidencja.DekVAT
 {

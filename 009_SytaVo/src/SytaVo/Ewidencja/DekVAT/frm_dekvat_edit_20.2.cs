@@ -5,8 +5,6 @@ using SytaVo;
 using SytaVo.Controls;
 using SytaVo.Ewidencja.DekVAT;
 using SytaVo.SQL;
-using sBiznes.Items;
-using sBiznes.Typy;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,8 +7,6 @@ using System.Xml.Serialization;
 
 using SytaVo.Controls;
 using SytaVo.Items;
-using SqlBiznes.Core;
-using SytaVo.Ewidencja.KdrFiles;
 using ZenriBex;
 
 using eDeklaracje;
@@ -16,9 +14,7 @@ using eDeklaracje.Dekvat;
 using eDeklaracje.Dekvat.Walidator;
 
 using pl.gov.mf;
-using SytaVo.Sklep.Enums;
 using System.Data.SqlClient;
-using SytaVo.Ewidencja.JPK;
 
 namespace SytaVo.Ewidencja.DekVAT
 {

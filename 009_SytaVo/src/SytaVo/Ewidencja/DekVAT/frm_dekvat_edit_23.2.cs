@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using SytaVo.SQL;
-using SytaVo.Items.Interface;
 using SytaVo.Controls;
 using pl.gov.briletec;
 using pl.gov.briletec.JPK;

@@ -5,9 +5,7 @@ namespace SytaVo.Ewidencja.DekVAT
     using System.Data.SqlClient;
     using System.Drawing;
     using System.Windows.Forms;
-    using Ewidencja.Report;
     using SytaVo.Controls;
-    using SytaVo.Report;
     using SytaVo.SQL;
     using SytaVo.SQL.Typy;
 
