@@ -9,7 +9,7 @@ namespace SytaVo.Parametry
     /// Form class carrying the ParametryTab enum; the class declares no members of its own besides
     /// it.
     /// </summary>
-    public class frm_parametry : FormList
+    public partial class frm_parametry : FormList
     {
         public enum ParametryTab
         {
