@@ -1,18 +1,15 @@
 using System;
 using System.Collections.Generic;
+using BindingFiltering;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using SytaVo.Items;
 using SytaVo;
 using SytaVo.Controls.TouchedControls;
-using SytaVo.Items.Konfigurator;
 using SytaVo.SQL;
 using SytaVo.SQL.NFirma;
-using SytaVo.SQL.NRaporty;
 using SytaVo.SQL.Typy;
-using SytaVo.Tekst;
-using SytaVo.Typy;
 using SytaVo.Peryferia;
 
 
@@ -480,10 +477,6 @@ namespace SytaVo.Parametry
 			}
 		}
 
-		private FilteredBindingList<Komputer> komputery;
-		private FilteredBindingList<KomputerDF> drukarki;
-		private FilteredBindingList<KomputerCzytnik> czytniki;
-		private FilteredBindingList<KomputerWaga> wagi;
 
 
 		/// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using BindingFiltering;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;

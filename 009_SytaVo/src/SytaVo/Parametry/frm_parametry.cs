@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using BindingFiltering;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SytaVo.Controls;
