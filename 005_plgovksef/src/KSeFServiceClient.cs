@@ -3,12 +3,7 @@ using Newtonsoft.Json;
 using pl.gov.Classes.Crypto;
 using pl.gov.briletec;
 using pl.gov.ksef.WebServiceV2;
-using pl.gov.strukturydanych.e_gov;
-using pl.gov.strukturydanych.etd;
-using pl.gov.strukturydanych.xades;
-using pl.gov.strukturydanych.xmlmime;
 using Ralberia.Crypto.Asn1Parser;
-using Ralberia.Crypto.Asn1Parser.IO;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -30,7 +25,7 @@ namespace pl.gov.ksef
         public enum Tryb
         {
             Prod,
-            DEMO,
+            Demo,
             Test
         }
 
@@ -134,7 +129,7 @@ namespace pl.gov.ksef
                 case Tryb.Prod:
                     bazaDanychURL = URL_PROD;
                     break;
-                case Tryb.DEMO:
+                case Tryb.Demo:
                     bazaDanychURL = URL_DEMO;
                     break;
                 case Tryb.Test:
@@ -1100,7 +1095,7 @@ namespace pl.gov.ksef
         {
             var legacyProvider = tokenKey ? PublicKeyTokenEncryption : PublicKeyEncryption;
             CngKey key = RsaKey.New(legacyProvider.ExportParameters(false));
-            return RsaOaep.Encrypt(content, key, CngAlgorithm.Sha256);
+            return RsaPss.Encrypt(content, key, CngAlgorithm.Sha256);
         }
 
         public RSACryptoServiceProvider PublicKeyTokenEncryption

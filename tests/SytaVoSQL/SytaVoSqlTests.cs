@@ -43,12 +43,12 @@ namespace Tests.SytaVoSQL
         [Fact]
         public void DocumentSet_GoesAsItsTableType_AndIsLeftOutWhenEmpty()
         {
-            var pusty = Przechwyc(c => SytaVo.SQL.Finanse.FinDok.rFinDok(c, null, new DDane()));
+            var pusty = Przechwyc(c => global::SytaVo.SQL.Finanse.FinDok.rFinDok(c, null, new DDane()));
             Assert.False(pusty.Parameters.Contains("@dane"));
 
             var dane = new DDane();
             dane.Add(new DDane.Poz(3, "FV 1"));
-            var pelny = Przechwyc(c => SytaVo.SQL.Finanse.FinDok.rFinDok(c, null, dane));
+            var pelny = Przechwyc(c => global::SytaVo.SQL.Finanse.FinDok.rFinDok(c, null, dane));
             Assert.Equal(SqlDbType.Structured, pelny.Parameters["@dane"].SqlDbType);
             Assert.Equal("dbo.dDane", pelny.Parameters["@dane"].TypeName);
         }
