@@ -55,9 +55,9 @@ namespace SytaVo.SQL
             return Procedura.Lista(connection, null, "pDekVat_lst", "@dane_id", dane_id);
         }
 
-        public static DataSet pDekVat_lst_wsp(RalberiaSQLConnection connection, long dane_id)
+        public static DataTable pDekVat_lst_wsp(RalberiaSQLConnection connection, long dane_id)
         {
-            return Procedura.Zestaw(connection, null, "pDekVat_lst_wsp", "@dane_id", dane_id);
+            return Procedura.Lista(connection, null, "pDekVat_lst_wsp", "@dane_id", dane_id);
         }
 
         public static DataTable rDekVat_7_12(RalberiaSQLConnection connection, long dek_id)

@@ -6,10 +6,7 @@ using ZenriBex;
 
 namespace SytaVo.SQL
 {
-    /// <summary>
-    /// The stored procedures of KPiR that the windows call: lists come back as tables, changes
-    /// report their status in blad and info.
-    /// </summary>
+    /// <summary>Księga przychodów i rozchodów: the ledger of a period, its yearly summary and totals.</summary>
     public class KPiR
     {
         public static DataTable pKsiKPiR_lst_sum(RalberiaSQLConnection connection, int rok)
@@ -20,12 +17,12 @@ namespace SytaVo.SQL
         public static DataTable rKsiKPiR_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
             long okres_id, DDane dane)
         {
-            return Procedura.Lista(connection, transakcja, "rKsiKPiR_lst", "@okres_id", okres_id, "@dane", dane);
+            return Procedura.Lista(connection, transakcja, "rKsiKPiR_lst", "@okres_id", okres_id, "@dDane", dane);
         }
 
-        public static DataSet rKsiKPiR_rok(RalberiaSQLConnection connection, SqlTransaction transakcja, int rok)
+        public static DataTable rKsiKPiR_rok(RalberiaSQLConnection connection, SqlTransaction transakcja, int rok)
         {
-            return Procedura.Zestaw(connection, transakcja, "rKsiKPiR_rok", "@rok", rok);
+            return Procedura.Lista(connection, transakcja, "rKsiKPiR_rok", "@rok", rok);
         }
     }
 }

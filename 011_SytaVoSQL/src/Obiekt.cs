@@ -69,6 +69,7 @@ namespace SytaVo.SQL
         ZLC = 2060,
         DokMag = 2070,
         DokumentMagazynowy = DokMag,
+        DokMagazynowy = DokMag,
         DokMagPoz = 2071,
         WZ = 2072,
         DokKas = 2080,
@@ -106,5 +107,18 @@ namespace SytaVo.SQL
         ListaPlac = 6010,
         PlcLista = ListaPlac,
         RozliczenieDzialalnosciGospodarczej = 7010,
+    }
+}
+
+namespace SytaVo
+{
+    /// <summary>In namespace SytaVo, so that every window of the program reaches it.</summary>
+    public static class ObiektRozszerzenia
+    {
+        /// <summary>The number that the obiekt_id columns hold for the kind.</summary>
+        public static short Id(this SytaVo.SQL.Obiekt obiekt)
+        {
+            return (short)obiekt;
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace SytaVo.SQL
     {
         public static void pTowarCennikPoz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long id,
             long cennik_id, long rodzaj_id, string nazwa, decimal marza, decimal zaokr, short zaokr_typ,
-            bool poz_czy_brutto, bool poz_czy_detal, bool czy_aktywny, DateTime data_od, DateTime data_do,
+            bool poz_czy_brutto, bool poz_czy_detal, bool czy_aktywny, DateTime? data_od, DateTime? data_do,
             long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pTowarCennikPoz", ref blad, ref info,

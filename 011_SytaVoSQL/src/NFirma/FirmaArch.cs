@@ -14,7 +14,7 @@ namespace SytaVo.SQL.NFirma
     {
         public static void pFirmaArch(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long firmaid,
             bool czy_osobafizyczna, bool czy_zpchr, string symbol,
-            string nazwa, string nazwisko, string imie, DateTime data_ur,
+            string nazwa, string nazwisko, string imie, DateTime? data_ur,
             string kraj, string wojewodztwo, string powiat, string gmina,
             string ulica, string firma_nrdomu, string firma_nrlokalu, string miejscowosc,
             string kodpoczt, string poczta, string nip, string pesel,

@@ -29,6 +29,16 @@ namespace SytaVo.SQL.Typy
             }
         }
 
+        /// <summary>One account where a set is asked for: a set of that account (none for null).</summary>
+        public static implicit operator DFinKonto(Poz poz)
+        {
+            if (poz == null)
+                return null;
+            DFinKonto ret = new DFinKonto();
+            ret.Add(poz);
+            return ret;
+        }
+
         public class Poz
         {
             private readonly long[] _czesci = new long[10];

@@ -334,7 +334,7 @@ ORDER BY blokada, komputer_df_id";
         /// <param name="komputer_df_id">ID relacji</param>
         /// <param name="blad">Error w procedurze składowanej biznesu</param>
         /// <param name="info">Informacja o przebiegu procedury składowanej</param>	
-        public static void pKomputerDF_del(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 komputer_df_id, ref short blad, ref string info)
+        public static void pKomputerDF_del(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 komputer_df_id, out short blad, out string info)
         {
             SqlCommand cmd = connection.CreateCommand();
             cmd.CommandType = System.Data.CommandType.StoredProcedure;
@@ -342,8 +342,8 @@ ORDER BY blokada, komputer_df_id";
             cmd.Transaction = transakcja;
 
             cmd.Parameters.AddWithValue("@komputer_df_id", komputer_df_id);
-            cmd.Parameters.AddWithValue("@blad", blad).Direction = System.Data.ParameterDirection.Output;
-            cmd.Parameters.AddWithValue("@info", info).Direction = System.Data.ParameterDirection.Output;
+            cmd.Parameters.Add("@blad", System.Data.SqlDbType.SmallInt).Direction = System.Data.ParameterDirection.Output;
+            cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250).Direction = System.Data.ParameterDirection.Output;
 
             // Same order as in pKomputerDF: close the reader first, then read blad and info.
             using (SqlDataReader r = cmd.ExecuteReader())
@@ -618,7 +618,7 @@ ORDER BY blokada, komputer_czytnik_id";
         /// <param name="komputer_czytnik_id">ID relacji</param>
         /// <param name="blad">Error w procedurze składowanej biznesu</param>
         /// <param name="info">Informacja o przebiegu procedury składowanej</param>	
-        public static void pKomputerCzytnik_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long komputer_czytnik_id, ref short blad, ref string info)
+        public static void pKomputerCzytnik_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long komputer_czytnik_id, out short blad, out string info)
         {
             SqlCommand cmd = connection.CreateCommand();
             cmd.CommandType = System.Data.CommandType.StoredProcedure;
@@ -626,8 +626,8 @@ ORDER BY blokada, komputer_czytnik_id";
             cmd.Transaction = transakcja;
 
             cmd.Parameters.AddWithValue("@komputer_czytnik_id", komputer_czytnik_id);
-            cmd.Parameters.AddWithValue("@blad", blad).Direction = System.Data.ParameterDirection.Output;
-            cmd.Parameters.AddWithValue("@info", info).Direction = System.Data.ParameterDirection.Output;
+            cmd.Parameters.Add("@blad", System.Data.SqlDbType.SmallInt).Direction = System.Data.ParameterDirection.Output;
+            cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250).Direction = System.Data.ParameterDirection.Output;
 
             using (SqlDataReader r = cmd.ExecuteReader())
             {
@@ -861,7 +861,7 @@ ORDER BY blokada, komputer_waga_id";
         /// <param name="blad">Error w procedurze składowanej biznesu</param>
         /// <param name="info">Informacja o przebiegu procedury składowanej</param>	
         public static void pKomputerWaga_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long komputer_waga_id,
-            ref short blad, ref string info)
+            out short blad, out string info)
         {
             SqlCommand cmd = connection.CreateCommand();
             cmd.CommandType = System.Data.CommandType.StoredProcedure;
@@ -869,8 +869,8 @@ ORDER BY blokada, komputer_waga_id";
             cmd.Transaction = transakcja;
 
             cmd.Parameters.AddWithValue("@komputer_waga_id", komputer_waga_id);
-            cmd.Parameters.AddWithValue("@blad", blad).Direction = System.Data.ParameterDirection.Output;
-            cmd.Parameters.AddWithValue("@info", info).Direction = System.Data.ParameterDirection.Output;
+            cmd.Parameters.Add("@blad", System.Data.SqlDbType.SmallInt).Direction = System.Data.ParameterDirection.Output;
+            cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250).Direction = System.Data.ParameterDirection.Output;
 
             using (SqlDataReader r = cmd.ExecuteReader())
             {

@@ -68,7 +68,7 @@ namespace SytaVo.SQL.Typy
 
         }
 
-        public static void pKomputerTP_del(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 komputer_tp_id, ref Int16 blad, ref String info)
+        public static void pKomputerTP_del(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 komputer_tp_id, out Int16 blad, out String info)
         {
             SqlCommand command = connection.CreateCommand();
 
@@ -76,7 +76,7 @@ namespace SytaVo.SQL.Typy
             command.CommandText = "pKomputerTP_del";
             command.Transaction = transakcja;
             command.Parameters.AddWithValue("@komputer_tp_id", komputer_tp_id);
-            command.Parameters.AddWithValue("@blad", blad).Direction = ParameterDirection.Output;
+            command.Parameters.Add("@blad", SqlDbType.SmallInt).Direction = ParameterDirection.Output;
             command.Parameters.Add("@info", SqlDbType.VarChar, 250).Direction = ParameterDirection.Output;
 
             using (SqlDataReader reader = command.ExecuteReader())

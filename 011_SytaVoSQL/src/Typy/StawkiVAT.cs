@@ -7,9 +7,22 @@ using ZenriBex;
 namespace SytaVo.SQL.Typy
 {
     /// <summary>
-    /// One VAT rate: its id, code (23, 8, 0, zw, np ...), name and percentage.
+    /// One VAT rate: its id, code (23, 8, 0, zw, np ...), name and percentage. The program names
+    /// a rate both StawkaVAT and StawkiVAT.
     /// </summary>
-    public class StawkaVAT
+    public class StawkaVAT : StawkiVAT
+    {
+        public StawkaVAT(long vat_id, string kod, string nazwa, short procent, string kod_fis, string kod_ksef)
+            : base(vat_id, kod, nazwa, procent, kod_fis, kod_ksef)
+        {
+        }
+    }
+
+    /// <summary>
+    /// A VAT rate's data, and the rates of the database (dbo.Vat: vat_id, kod, nazwa, vat_prc),
+    /// kept in memory once the program has read them, as Jm keeps the units of measure.
+    /// </summary>
+    public class StawkiVAT
     {
         public long Vat_id { get; private set; }
         public string Kod { get; private set; }
@@ -18,7 +31,7 @@ namespace SytaVo.SQL.Typy
         public string Kod_fis { get; private set; }
         public string Kod_ksef { get; private set; }
 
-        public StawkaVAT(long vat_id, string kod, string nazwa, short procent, string kod_fis, string kod_ksef)
+        protected StawkiVAT(long vat_id, string kod, string nazwa, short procent, string kod_fis, string kod_ksef)
         {
             Vat_id = vat_id;
             Kod = kod;
@@ -27,14 +40,7 @@ namespace SytaVo.SQL.Typy
             Kod_fis = kod_fis;
             Kod_ksef = kod_ksef;
         }
-    }
 
-    /// <summary>
-    /// The VAT rates of the database (dbo.Vat: vat_id, kod, nazwa, vat_prc), kept in memory once
-    /// the program has read them, as Jm keeps the units of measure.
-    /// </summary>
-    public static class StawkiVAT
-    {
         private static readonly Dictionary<long, StawkaVAT> _stawki = new Dictionary<long, StawkaVAT>();
         private static readonly StawkaVAT _brak = new StawkaVAT(0, "", "", 0, "", "");
 
