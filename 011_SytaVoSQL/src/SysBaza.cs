@@ -35,9 +35,9 @@ namespace SytaVo.SQL
         }
 
         public static DataTable pSysBaza_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long sysbaza_id)
+            long baza_id)
         {
-            return Procedura.Lista(connection, transakcja, "pSysBaza_lst", "@sysbaza_id", sysbaza_id);
+            return Procedura.Lista(connection, transakcja, "pSysBaza_lst", "@baza_id", baza_id);
         }
 
         public static DataSet rSysBazaRozl(RalberiaSQLConnection connection, SqlTransaction transakcja,
