@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace SytaVo.Controls
@@ -220,6 +223,25 @@ namespace SytaVo.Controls
                 okno.Show(this);
             okno.Refresh();
             return okno;
+        }
+
+        /// <summary>
+        /// Shows the report (a report definition over the data) as a PDF in the system's viewer.
+        /// </summary>
+        public void Show_frm_raport(IEnumerable<DataSet> dane, string raport, string nazwa, bool resource, string[] subraporty)
+        {
+            byte[] pdf = IReports.IReport.ExportToPDF(dane, raport, nazwa, resource, subraporty);
+            string plik = Path.Combine(Path.GetTempPath(), (string.IsNullOrEmpty(nazwa) ? "raport" : nazwa) + "_" + Guid.NewGuid().ToString("N") + ".pdf");
+            File.WriteAllBytes(plik, pdf);
+            Process.Start(plik);
+        }
+
+        /// <summary>
+        /// As above, for one data set; opis, when given, is the window's title (the report's name).
+        /// </summary>
+        public void Show_frm_raport(string opis, DataSet dane, string raport, string nazwa, bool resource, string[] subraporty, Form okno)
+        {
+            Show_frm_raport(new[] { dane }, raport, string.IsNullOrEmpty(opis) ? nazwa : opis, resource, subraporty);
         }
 
         public T GetMdiChild<T>() where T : Form
