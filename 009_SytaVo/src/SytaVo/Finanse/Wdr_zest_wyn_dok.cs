@@ -1,11 +1,9 @@
 using System.Windows.Forms;
 using SytaVo.SQL.Typy;
-using SytaVo.Finanse.dataset.ds_finanse;
 using System.Data;
 using SytaVo.SQL.Finanse;
 using ZenriBex;
 using SytaVo.SQL;
-using eBiznes;
 using System;
 
 namespace SytaVo.Finanse
