@@ -19,7 +19,7 @@ namespace SytaVo.Classes
 
         public decimal Kwota { get; }
         public Platnosc Platnosc_typ { get; }
-        public Typy.KomputerTP Terminal { get; }
+        public SQL.Typy.KomputerTP Terminal { get; }
         public DoPaymentResult POSResult { get; }
         public ResultTyp Result { get; }
 
@@ -27,7 +27,7 @@ namespace SytaVo.Classes
         /// Use this constructor when the terminal returned a POS result; Result is then always
         /// Terminal.
         /// </summary>
-        public FormPlatnoscKartaPlatniczaResult(decimal kwota, Platnosc platnosc_typ, Typy.KomputerTP terminal, DoPaymentResult pOSResult)
+        public FormPlatnoscKartaPlatniczaResult(decimal kwota, Platnosc platnosc_typ, SQL.Typy.KomputerTP terminal, DoPaymentResult pOSResult)
         {
             this.Kwota = kwota;
             this.Platnosc_typ = platnosc_typ;
@@ -40,7 +40,7 @@ namespace SytaVo.Classes
         /// POSResult stays null here, so Update stores an empty card string for manual and
         /// non-terminal results.
         /// </summary>
-        public FormPlatnoscKartaPlatniczaResult(decimal kwota, Platnosc platnosc_typ, Typy.KomputerTP terminal, ResultTyp result)
+        public FormPlatnoscKartaPlatniczaResult(decimal kwota, Platnosc platnosc_typ, SQL.Typy.KomputerTP terminal, ResultTyp result)
         {
             this.Kwota = kwota;
             this.Platnosc_typ = platnosc_typ;
