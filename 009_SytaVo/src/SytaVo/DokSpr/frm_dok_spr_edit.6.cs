@@ -10,6 +10,7 @@ namespace SytaVo.DokSpr
     using System.Windows.Forms;
     using SytaVo.Towary;
     using SytaVo.SQL;
+    using Kontrahent = SytaVo.Classes.Kontrahent;
     using SytaVo.Controls;
     using System.Collections.Concurrent;
     using System.Security.Cryptography;

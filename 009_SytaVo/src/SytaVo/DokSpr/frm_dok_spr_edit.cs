@@ -9,6 +9,7 @@ using SytaVo.Classes;
 using SytaVo.Controls;
 using SytaVo.Items;
 using SytaVo.SQL;
+using Kontrahent = SytaVo.Classes.Kontrahent;
 using SytaVo.SQL.Typy;
 using ZenriBex;
 using ZenriBex.Areas;
