@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using VisualSettings = KonfiguratorControls.VisualSettings;
 using SytaVo.Controls;
 using ZenriBex;
 using miroTra;
 using SytaVo.SQL;
-using SytaVo.SQL.Pola;
 using SytaVo.Parametry;
-using eu.sbiznes.SQL;
-using DataGridViewComboBoxHelper.Data;
 
 
 namespace SytaVo
