@@ -7,22 +7,13 @@ using System.Windows.Forms;
 using PrintClient;
 using SytaVo.Classes;
 using SytaVo.Controls;
-using SytaVo.DataSet;
-using SytaVo.EFaktura;
 using SytaVo.Items;
-using SytaVo.Journal;
-using SytaVo.Kasa;
-using SytaVo.Konfigurator;
-using SytaVo.POS;
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
 using ZenriBex;
 using ZenriBex.Areas;
-using pl.gov.briletec.schematy_dokumenty_xsd;
-using pl.gov.mf.JPK;
 using pl.gov.ksef;
 using solsaZa.pl.gov;
-using pl.gov.strukturydanych;
 
 namespace SytaVo.DokSpr
 {
@@ -85,7 +76,7 @@ namespace SytaVo.DokSpr
         /// Values to be applied once the form has loaded: a starting quantity or EAN, and which of
         /// the two gets focus.
         /// </summary>
-        private struct StartInfo
+        private struct StartInfoPoz
         {
             public Decimal Poz_Ilosc;
             public Boolean Poz_Ilosc_Focus;
@@ -93,7 +84,7 @@ namespace SytaVo.DokSpr
             public Boolean Towar_Ean_Focus;
             public Boolean BeforeLoadInvokeCalculateExecute;
         }
-        private StartInfo _startInfo = new StartInfo();
+        private StartInfoPoz _startInfo = new StartInfoPoz();
 
         public Int64 DokSpr_id { get { return _dokspr_id; } }
 
