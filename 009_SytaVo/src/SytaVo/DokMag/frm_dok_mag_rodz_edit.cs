@@ -391,7 +391,7 @@ namespace SytaVo.DokMag
 
         private void btn_dokwdrobiekt_Click(object sender, EventArgs e)
         {
-            Form frm_glowne = App.OknoGlowne.ShowWdrDokObiektLista(Obiekt.DokMagazynowy, _rodzaj_id, eBiznesRaport.TypEnum.DokMagazynowy);
+            Form frm_glowne = App.OknoGlowne.ShowWdrDokObiektLista(Obiekt.DokumentMagazynowy, _rodzaj_id, eBiznesRaport.TypEnum.DokMagazynowy);
 
             // Removing before adding keeps one handler even if the same list window is returned
             // again. This form stays disabled until that window closes.

@@ -63,9 +63,9 @@ namespace SytaVo.DokPrz
         {
             // Only the first letter or digit typed into an empty field opens the picker with that
             // character as the filter. The key is swallowed so it does not also reach the combo.
-            if (cmb_towar.Enabled && !cmb_towar.ReadOnly && e.IsDigitOrLetter() && string.IsNullOrEmpty(cmb_towar.Text))
+            if (cmb_towar.Enabled && !cmb_towar.ReadOnly && VisualSettings.IsDigitOrLetter(e) && string.IsNullOrEmpty(cmb_towar.Text))
             {
-                showWyborTowaru(e.KeysToChar().ToString() ?? "");
+                showWyborTowaru(VisualSettings.KeysToChar(e).ToString() ?? "");
                 e.Handled = true;
                 e.SuppressKeyPress = true;
             }

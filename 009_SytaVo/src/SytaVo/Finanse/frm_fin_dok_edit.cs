@@ -264,8 +264,8 @@ namespace SytaVo.Finanse
 				// Widen the range before narrowing it. Setting a new MinDate that is later than
 				// the current MaxDate, or a new MaxDate earlier than the current MinDate, would
 				// throw.
-				dtp_data_ksi.MinDate = DateTimePicker.MinimumDateTime;
-				dtp_data_ksi.MaxDate = DateTimePicker.MaximumDateTime;
+				dtp_data_ksi.MinDate = System.Windows.Forms.DateTimePicker.MinimumDateTime;
+				dtp_data_ksi.MaxDate = System.Windows.Forms.DateTimePicker.MaximumDateTime;
 				dtp_data_ksi.MinDate = (DateTime)dr["data_od"];
 				dtp_data_ksi.MaxDate = (DateTime)dr["data_do"];
 			}
