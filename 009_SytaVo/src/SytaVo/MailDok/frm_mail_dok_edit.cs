@@ -194,7 +194,7 @@ namespace SytaVo.MailDok
             DataChenged = true;
         }
 
-        private void SetKontrahent(Kontrahent kontrahent)
+        private void SetKontrahent(Classes.Kontrahent kontrahent)
         {
             txt_kontrahent_email.Text = kontrahent.Konemail;
         }
