@@ -34,7 +34,7 @@ namespace SytaVo.Kontrahenci
             okno_towar_wybor.CzyDel = CzyDel;
             okno_towar_wybor.NIPFiltr = NIPFiltr;
 
-            okno_towar_wybor = App.OknoGlowne.ShowMdiChildForm(okno_towar_wybor, this.PointToScreen(Point.Empty), Controls.OknoGlowneForm.ShowMdiChildFormTryb.CloseOld);
+            okno_towar_wybor = App.OknoGlowne.ShowMdiChildForm(okno_towar_wybor, this.PointToScreen(Point.Empty), SytaVo.Controls.OknoGlowneForm.ShowMdiChildFormTryb.CloseOld);
 
             // The handler runs after the window closes, so it re-enables the owning form that was
             // disabled when the window was shown and closes the drop-down.

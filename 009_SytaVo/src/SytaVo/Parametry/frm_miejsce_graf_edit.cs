@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.Controls.TouchedControls;
+using DateTimePicker = SytaVo.Controls.DateTimePicker;
 
 namespace SytaVo.Parametry
 {

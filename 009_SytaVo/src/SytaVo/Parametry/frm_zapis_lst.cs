@@ -127,7 +127,7 @@ namespace SytaVo.Parametry
 			DataGridViewCellStyle dataGridViewCellStyle4 = new DataGridViewCellStyle();
 			DataGridViewCellStyle dataGridViewCellStyle5 = new DataGridViewCellStyle();
 			DataGridViewCellStyle dataGridViewCellStyle6 = new DataGridViewCellStyle();
-			VisualSettings.VisualColors visualColors3 = new SytaVo.VisualSettings.VisualColors();
+			VisualSettings.VisualColors visualColors3 = new VisualSettings.VisualColors();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_zapis_lst));
 			this.dtg_lista = new ZenriBex.RalberiaGrid();
 			this.dtg_lista_dane_id = new DataGridViewTextBoxColumn();

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using SytaVo.Controls;
 using SytaVo.Forms;
 using SytaVo.SQL;
-using VisualSettings;
 namespace SytaVo.Slowniki
 {
     public class frm_waluta_partia_edit : FormList

@@ -3,7 +3,6 @@ using ZenriBex;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.Classes;
-using SytaVo.Komunikaty;
 using SytaVo.Forms;
 
 namespace SytaVo.Towary

@@ -10,10 +10,8 @@ using ZenriBex;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.Classes;
-using SytaVo.Komunikaty;
 using SytaVo.Forms;
 using System.Data.SqlClient;
-using Microsoft.SqlServer.Management.Smo;
 namespace SytaVo.Towary
 {
     public partial class frm_towar_komplet_dod_edit : FormList

@@ -1,4 +1,3 @@
-using Rapids;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using System;
