@@ -158,7 +158,7 @@ namespace SytaVo.Parametry
         /// </summary>
         private void zak_cmb_typ_SelectedValueChanged(object sender, EventArgs e)
         {
-            StawkiVAT stawkaVAT = StawkiVAT.Default;
+            StawkaVAT stawkaVAT = StawkiVAT.Default;
 
             if (zak_cmb_typ.SelectedItem is DataRowView)
             {

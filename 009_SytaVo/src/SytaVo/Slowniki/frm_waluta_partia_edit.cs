@@ -292,7 +292,7 @@ namespace SytaVo.Slowniki
 			{
 				Cursor = Cursors.WaitCursor;
 
-				DataSet _ds = WalutaPartia.pWalutaPartia_lst(App.SQLConnection, null, PS_Usr.UsrId, partia_id, 0, true, true);
+				DataSet _ds = WalutaPartia.pWalutaPartia_lst(App.SQLConnection, null, PS_Usr.UsrId, partia_id, 0, true, true, null, 0, 0, null, null, null, null);
 
 				// Exactly one row must come back for the edited lot; any other count is reported
 				// as an error.
