@@ -26,6 +26,8 @@ namespace SytaVo.Towary
             public decimal Ilosc { get; set; }
         }
 
+        private Obiekt _obiekt;
+
         public frm_towar_wdr_etykieta(Obiekt obiekt, List<TowarIloscDane> dTowar)
         {
             InitializeComponent();
@@ -153,7 +155,7 @@ namespace SytaVo.Towary
                     try
                     {
                         Cursor = Cursors.WaitCursor;
-                        DataTable dt = WdrDok.pWdrDok_lst(App.SQLConnection, wdrdok_id, true);
+                        DataTable dt = SQL.WdrDok.pWdrDok_lst(App.SQLConnection, wdrdok_id, true);
 
                         // Exactly one definition row is expected for the chosen template id; zero
                         // or several rows are reported as an error and the dialog stays open.
@@ -170,7 +172,7 @@ namespace SytaVo.Towary
                         return;
                     }
 
-                    Typy.DDaneDod dane = new Typy.DDaneDod();
+                    SQL.Typy.DDaneDod dane = new SQL.Typy.DDaneDod();
 
                     // Only rows that are ticked, have a quantity above zero and carry both ids
                     // become print positions; unticked rows, zero or negative quantities and
@@ -194,7 +196,7 @@ namespace SytaVo.Towary
                                     {
                                         if (dataRow[_dt_towar_id] is long towar_id)
                                         {
-                                            Typy.DDaneDod.Poz p = dane.AddNew();
+                                            SQL.Typy.DDaneDod.Poz p = dane.AddNew();
                                             // Each position carries the object kind in Dane1, the
                                             // sub-object id in Dane2, the product id in Dane3, the
                                             // name in Opis1 and the label count in Wart1. For
