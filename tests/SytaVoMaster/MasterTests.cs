@@ -1,0 +1,61 @@
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using BindingFiltering;
+using global::SytaVo.SQL.Typy;
+using global::SytaVo.Towary;
+using Xunit;
+
+namespace Tests.SytaVoMaster
+{
+    public class MasterTests
+    {
+        private static T Pole<T>(object o, string nazwa)
+        {
+            return (T)o.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        // Stan towaru w innych jednostkach miary: ilość i mnożnik z precyzją jednostki, panel
+        // bez jednostek chowa się.
+        [Fact]
+        public void JednostkiMiary_IloscZPrecyzjaJednostki()
+        {
+            using (var panel = new TowarJmStan(1, 2.5m))
+            {
+                var dt = new DataTable();
+                dt.Columns.Add("precyzja", typeof(short));
+                dt.Columns.Add("mnoznik", typeof(decimal));
+                dt.Columns.Add("ilosc", typeof(decimal));
+                dt.Rows.Add((short)3, 1m, 2.5m);
+                dt.Rows.Add((short)0, 0.5m, 5m);
+                var grid = Pole<DataGridView>(panel, "dtg_jm");
+                panel.BindingContext = new BindingContext();
+                grid.DataSource = dt;
+                Assert.Equal(2.5m.ToString("N3"), grid.Rows[0].Cells["dtg_jm_ilosc"].FormattedValue);
+                Assert.Equal(5m.ToString("N0"), grid.Rows[1].Cells["dtg_jm_ilosc"].FormattedValue);
+                Assert.Equal(0.5m.ToString("N0"), grid.Rows[1].Cells["dtg_jm_mnoznik"].FormattedValue);
+                dt.Clear();
+                panel.Visible = true;
+                panel.Show();
+                Assert.False(panel.Visible);
+            }
+        }
+
+        // Drukarki stanowisk: lista drukarek filtrowana po komputerze (BindingSource.Filter),
+        // a drukarka dodana do OriginalList widać po zdjęciu i ponownym nałożeniu filtra.
+        [Fact]
+        public void Drukarki_FiltrPoKomputerze()
+        {
+            var drukarki = new FilteredBindingList<KomputerDF>(new[] { new KomputerDF { Komputer_id = 1 }, new KomputerDF { Komputer_id = 2 } });
+            var bs = new BindingSource(drukarki, null);
+            bs.Filter = "Komputer_id=2";
+            Assert.Single(drukarki);
+            Assert.Equal(2, drukarki[0].Komputer_id);
+            drukarki.OriginalList.Add(new KomputerDF { Komputer_id = 2 });
+            drukarki.RemoveFilter();
+            Assert.Equal(3, drukarki.Count);
+            bs.Filter = "Komputer_id=2";
+            Assert.Equal(2, drukarki.Count);
+        }
+    }
+}
