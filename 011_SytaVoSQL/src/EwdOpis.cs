@@ -13,11 +13,11 @@ namespace SytaVo.SQL
     public class EwdOpis
     {
         public static void pEwdOpis(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long opis_id,
-            bool p3, bool p4, string rowindex, string rowindex6, ref short blad, ref string info)
+            bool czy_spr, bool czy_zak, string opis, string konto, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pEwdOpis", ref blad, ref info,
-                Procedura.WeWy("@opis_id", opis_id), "@p3", p3, "@p4", p4, "@rowindex", rowindex,
-                "@rowindex6", rowindex6))
+                Procedura.WeWy("@opis_id", opis_id), "@czy_spr", czy_spr, "@czy_zak", czy_zak, "@opis", opis,
+                "@konto", konto))
             {
                 opis_id = Convert.ToInt64(cmd.Parameters["@opis_id"].Value);
             }

@@ -87,15 +87,15 @@ namespace SytaVo.SQL.Finanse
         public static void pFinDokPoz(RalberiaSQLConnection connection, SqlTransaction transakcja,
             ref long findokpoz_id, long findok_id, short nrpoz, DFinKonto konto_wn, DFinKonto konto_ma,
             string identyfikator, DateTime data_ksi, DateTime data_dok, DateTime data_ope, bool czy_zaplata,
-            bool czy_rozrch_skip, DateTime data_pla, decimal kwota, decimal kwota15, decimal ilosc, long waluta_id,
-            bool waluta_id18, decimal kurs, string opis, string usr_ins, ref short blad, ref string info)
+            bool czy_rozrch_skip, DateTime data_pla, decimal kwota, decimal kwota_pln, decimal ilosc, long waluta_id,
+            bool czy_waluta, decimal kurs, string opis, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pFinDokPoz", ref blad, ref info,
                 Procedura.WeWy("@findokpoz_id", findokpoz_id), "@findok_id", findok_id, "@nrpoz", nrpoz,
                 "@konto_wn", konto_wn, "@konto_ma", konto_ma, "@identyfikator", identyfikator, "@data_ksi", data_ksi,
                 "@data_dok", data_dok, "@data_ope", data_ope, "@czy_zaplata", czy_zaplata,
-                "@czy_rozrch_skip", czy_rozrch_skip, "@data_pla", data_pla, "@kwota", kwota, "@kwota15", kwota15,
-                "@ilosc", ilosc, "@waluta_id", waluta_id, "@waluta_id18", waluta_id18, "@kurs", kurs, "@opis", opis,
+                "@czy_rozrch_skip", czy_rozrch_skip, "@data_pla", data_pla, "@kwota", kwota, "@kwota_pln", kwota_pln,
+                "@ilosc", ilosc, "@waluta_id", waluta_id, "@czy_waluta", czy_waluta, "@kurs", kurs, "@opis", opis,
                 "@usr_ins", usr_ins))
             {
                 findokpoz_id = Convert.ToInt64(cmd.Parameters["@findokpoz_id"].Value);

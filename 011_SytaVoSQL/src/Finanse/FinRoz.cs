@@ -20,14 +20,14 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static DataTable pFinRoz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long finroz_id_zap, object plan_id, long p4, bool czy_robocze, object sqlfinkonto, bool tab_kontrahenci,
-            bool? checked8, DateTime? filtr_data_ksi_od, DateTime? filtr_data_ksi_do, DateTime? filtr_data_dok_od,
+            long finroz_id_zap, long plan_id, long okres_id, bool czy_robocze, DFinKonto konto, bool czy_kontrahent,
+            bool? czy_rozliczone, DateTime? filtr_data_ksi_od, DateTime? filtr_data_ksi_do, DateTime? filtr_data_dok_od,
             DateTime? filtr_data_dok_do, DateTime? filtr_data_pla_od, DateTime? filtr_data_pla_do,
             bool filtr_findok_rkurs_brak)
         {
             return Procedura.Lista(connection, transakcja, "pFinRoz_lst", "@finroz_id_zap", finroz_id_zap,
-                "@plan_id", plan_id, "@p4", p4, "@czy_robocze", czy_robocze, "@sqlfinkonto", sqlfinkonto,
-                "@tab_kontrahenci", tab_kontrahenci, "@checked8", checked8, "@filtr_data_ksi_od", filtr_data_ksi_od,
+                "@plan_id", plan_id, "@okres_id", okres_id, "@czy_robocze", czy_robocze, "@konto", konto,
+                "@czy_kontrahent", czy_kontrahent, "@czy_rozliczone", czy_rozliczone, "@filtr_data_ksi_od", filtr_data_ksi_od,
                 "@filtr_data_ksi_do", filtr_data_ksi_do, "@filtr_data_dok_od", filtr_data_dok_od,
                 "@filtr_data_dok_do", filtr_data_dok_do, "@filtr_data_pla_od", filtr_data_pla_od,
                 "@filtr_data_pla_do", filtr_data_pla_do, "@filtr_findok_rkurs_brak", filtr_findok_rkurs_brak);
