@@ -90,7 +90,7 @@ namespace SytaVo.SQL
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, null, "rDokKas_lista", "@raport_id", raport_id, "@usr_id", usr_id))
             {
-                connection.Fill(cmd, ds);
+                Procedura.Wypelnij(connection, cmd, ds);
             }
         }
     }

@@ -40,7 +40,7 @@ namespace SytaVo.SQL
                 "@okres_do", okres_do, "@towar_id", towar_id, "@towar_rodzaj_id", towar_rodzaj_id, "@opis_n", opis_n,
                 "@zmiana_id", zmiana_id, "@czy_szczegolowy", czy_szczegolowy))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
 
@@ -50,7 +50,7 @@ namespace SytaVo.SQL
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rDokMag_lst", "@dane", dane,
                 "@wycena_id", wycena_id))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
     }

@@ -18,7 +18,7 @@ namespace SytaVo.SQL
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rDokZad", "@dokzad_id", dokzad_id,
                 "@usr_id", usr_id))
             {
-                connection.Fill(cmd, ds);
+                Procedura.Wypelnij(connection, cmd, ds);
             }
         }
     }

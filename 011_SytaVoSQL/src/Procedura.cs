@@ -77,6 +77,25 @@ namespace SytaVo.SQL
         }
 
         /// <summary>
+        /// Fills a printout's data set: the result sets go into the data set's own tables in their
+        /// order (columns the table lacks are left out); a result set with no table of its own is
+        /// added under its default name.
+        /// </summary>
+        public static void Wypelnij(RalberiaSQLConnection connection, SqlCommand cmd, DataSet ds)
+        {
+            DataSet wynik = new DataSet();
+            connection.Fill(cmd, wynik);
+            int tabel = ds.Tables.Count;
+            for (int i = 0; i < wynik.Tables.Count; i++)
+            {
+                if (i < tabel)
+                    ds.Tables[i].Merge(wynik.Tables[i], false, MissingSchemaAction.Ignore);
+                else
+                    ds.Tables.Add(wynik.Tables[i].Copy());
+            }
+        }
+
+        /// <summary>
         /// Runs the procedure with the outputs @blad (smallint) and @info (varchar 250) added and
         /// read back; the command is returned so that the caller reads its other outputs.
         /// </summary>

@@ -19,7 +19,7 @@ namespace SytaVo.SQL
                 "@rodzaj_id", rodzaj_id, "@grupa_id", grupa_id, "@magazyn_id", magazyn_id, "@zmiana_id", zmiana_id,
                 "@czy_stan", czy_stan))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
 

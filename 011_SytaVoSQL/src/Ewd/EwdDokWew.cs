@@ -18,7 +18,7 @@ namespace SytaVo.SQL.Ewd
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rEwdDokWew_lst",
                 "@ewdzaknag_id", ewdzaknag_id))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
     }

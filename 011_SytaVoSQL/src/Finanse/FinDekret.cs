@@ -70,7 +70,7 @@ namespace SytaVo.SQL.Finanse
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rFinDekret", "@dane", dane))
             {
-                connection.Fill(cmd, ds);
+                Procedura.Wypelnij(connection, cmd, ds);
             }
         }
     }

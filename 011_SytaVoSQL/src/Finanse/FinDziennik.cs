@@ -31,7 +31,7 @@ namespace SytaVo.SQL.Finanse
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rFinDziennik2", "@dane", dane,
                 "@data_od", data_od, "@p4", p4))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
     }

@@ -98,7 +98,7 @@ namespace SytaVo.SQL.Finanse
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rFinKontoR", "@plan_id", plan_id,
                 "@plan_poz_id", plan_poz_id))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
 

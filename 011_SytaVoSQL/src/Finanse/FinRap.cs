@@ -79,7 +79,7 @@ namespace SytaVo.SQL.Finanse
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rFinRap", "@finrap_id", finrap_id))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
     }

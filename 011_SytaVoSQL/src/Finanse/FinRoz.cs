@@ -57,7 +57,7 @@ namespace SytaVo.SQL.Finanse
                 "@data_ksi_do", data_ksi_do, "@data_dok_od", data_dok_od, "@data_dok_do", data_dok_do,
                 "@data_pla_od", data_pla_od, "@data_pla_do", data_pla_do))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
 
@@ -76,7 +76,7 @@ namespace SytaVo.SQL.Finanse
                 "@data_roz_od", data_roz_od, "@data_roz_do", data_roz_do, "@data_ins_od", data_ins_od,
                 "@data_ins_do", data_ins_do, "@konto_od", konto_od, "@konto_do", konto_do, "@czy_rkurs", czy_rkurs))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
 
@@ -91,7 +91,7 @@ namespace SytaVo.SQL.Finanse
                 "@data_ksi_od", data_ksi_od, "@data_ksi_do", data_ksi_do, "@data_dok_od", data_dok_od,
                 "@data_dok_do", data_dok_do, "@data_pla_od", data_pla_od, "@data_pla_do", data_pla_do))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
 
@@ -102,7 +102,7 @@ namespace SytaVo.SQL.Finanse
                 "@czy_syntetyka", czy_syntetyka, "@czy_dokumenty", czy_dokumenty, "@konto_od", konto_od,
                 "@konto_do", konto_do))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
     }

@@ -18,7 +18,7 @@ namespace SytaVo.SQL.Pojazdy
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rSamEwdPrzejazdy",
                 "@pojazd_id", pojazd_id, "@okres_id", okres_id))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
     }
