@@ -45,10 +45,16 @@ namespace SytaVo.SQL
             return cmd;
         }
 
-        /// <summary>A parameter whose value goes in and comes back (ref arguments).</summary>
+        /// <summary>
+        /// A parameter whose value goes in and comes back (ref arguments); text gets room for 4000
+        /// characters, so a longer answer than what went in is not cut.
+        /// </summary>
         public static SqlParameter WeWy(string nazwa, object wartosc)
         {
-            return new SqlParameter(nazwa, wartosc ?? DBNull.Value) { Direction = ParameterDirection.InputOutput };
+            SqlParameter p = new SqlParameter(nazwa, wartosc ?? DBNull.Value) { Direction = ParameterDirection.InputOutput };
+            if (wartosc is string)
+                p.Size = 4000;
+            return p;
         }
 
         /// <summary>A table-valued parameter of the given server type, or null (left out) with no rows.</summary>
