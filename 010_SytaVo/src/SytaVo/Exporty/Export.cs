@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Runtime.InteropServices;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 
 namespace SytaVo.Exporty
