@@ -15,7 +15,7 @@ using System.Windows.Forms;
 
 namespace SytaVo.DokSpr
 {
-    public partial class frm_dok_spr_edit : FormList, SytaVo.Ccen.IKalkulatorCen, SytaVo.Classes.IFormPlatnoscKartaPlatnicza
+    public partial class frm_dok_spr_edit : FormList, IKalkulatorCen, SytaVo.Classes.IFormPlatnoscKartaPlatnicza
     {
         private void dokspr_load(long dokspr_id)
         {

@@ -270,7 +270,7 @@ namespace SytaVo.DokSprFast
         private SytaVo.Controls.NumericUpDownWithoutLimit num_ilosc;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label2;
-        private GlassTextBox txt_nazwa;
+        private SytaVo.Controls.GlassTextBox txt_nazwa;
         private System.Windows.Forms.Label label1;
         private ZenriBex.RalberiaCombo cmb_towar;
     }

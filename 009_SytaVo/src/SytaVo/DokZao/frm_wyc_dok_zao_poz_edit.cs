@@ -11,6 +11,7 @@ using SytaVo.SQL.Typy;
 using System.Collections.Generic;
 using SytaVo.Classes;
 using SytaVo.Towary;
+using SytaVo.Controls;
 
 
 namespace SytaVo.DokZao
