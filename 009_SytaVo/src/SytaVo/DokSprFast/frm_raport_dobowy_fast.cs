@@ -94,7 +94,7 @@ namespace SytaVo.DokSprFast
             {
                 Cursor = Cursors.WaitCursor;
 
-                DataTable dt = DokSpr.pDokSpr_lst_fisk(App.SQLConnection, null, dokspr_id, DateTime.Today);
+                DataTable dt = SQL.DokSpr.pDokSpr_lst_fisk(App.SQLConnection, null, dokspr_id, DateTime.Today);
 
                 DataColumn dc = new DataColumn();
                 dc.ColumnName = "wybrany";

@@ -224,11 +224,11 @@ namespace SytaVo.DokSprFast
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = SytaVo.Controls.VisualSettings.Colors.AppColor;
+            this.BackColor = global::VisualSettings.Colors.AppColor;
             this.ClientSize = new System.Drawing.Size(295, 189);
             this.Controls.Add(this.glassPanel1);
             this.Controls.Add(this.groupBox1);
-            this.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", global::SytaVo.Controls.VisualSettings.Colors, "AppColor", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+            this.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", global::global::VisualSettings.Colors, "AppColor", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

@@ -110,7 +110,7 @@ namespace SytaVo.DokZak
                 Int16 err_num = 0;
                 string err_msg = "";
 
-                sql_trans = App.SQLConnection.BeginTransaction(IsolationLevel.ReadCommitted);
+                sql_trans = App.SQLConnection.BeginTransaction();
 
                 SQL.DokZakTypKsi.pDokZakTypKsi(App.SQLConnection, sql_trans, ref id, this.txt_nazwa_typu.Text, chb_aktywny.Checked, (Int16)num_sort.Value, txt_konto.Text, PS_Usr.Nazwa, ref err_num, ref err_msg);
 

@@ -152,7 +152,7 @@ namespace SytaVo.DokZao {
 		}
 		void dtg_dostawa_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
 		{
-			SytaVo.Controls.VisualSettings.ExtendedGridRowPrePaint(sender, e);
+			global::VisualSettings.ExtendedGridRowPrePaint(sender, e);
 		}
 		void dtg_zwrot_edit(long dokzao_id, long dokzao_poz_id, long dokzao_pozz_id, decimal ilosc){
 			var okno = App.OknoGlowne.ShowMdiChildForm<frm_dok_zao_pozz_edit>(new frm_dok_zao_pozz_edit(dokzao_id, dokzao_poz_id, dokzao_pozz_id, ilosc), this);
@@ -284,7 +284,7 @@ namespace SytaVo.DokZao {
 		}
 		void dtg_zwrot_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
 		{
-			SytaVo.Controls.VisualSettings.ExtendedGridRowPrePaint(sender, e);
+			global::VisualSettings.ExtendedGridRowPrePaint(sender, e);
 		}
 		void dtg_zwrot_VisibleChanged(object sender, EventArgs e)
 		{

@@ -280,7 +280,7 @@ namespace SytaVo.DokZao
         private void btn_dokwdrobiekt_Click(object sender, EventArgs e) {
             // The print menu is tied to _rodzaj_id. For a kind that has not been saved yet, this
             // is still 0.
-            Form frm = App.OknoGlowne.ShowWdrDokObiektLista(Obiekt.ZamowienieOdbiorcyRodzaj, _rodzaj_id, TypEnum.ZamowienieOdbiorcy);
+            Form frm = App.OknoGlowne.ShowWdrDokObiektLista(Obiekt.ZamowienieOdbiorcyRodzaj, _rodzaj_id, eBiznesRaport.TypEnum.ZamowienieOdbiorcy);
             // Removing the handler before adding it keeps exactly one subscription, even if the
             // same window instance comes back again.
             frm.FormClosed -= okno_FormClosed;

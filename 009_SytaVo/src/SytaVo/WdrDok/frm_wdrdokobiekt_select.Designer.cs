@@ -47,7 +47,7 @@ namespace SytaVo.WdrDok
 			this.dtg_lista.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
 						| System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
-			this.dtg_lista.BackgroundColor = SytaVo.Controls.VisualSettings.Colors.AppColor;
+			this.dtg_lista.BackgroundColor = global::VisualSettings.Colors.AppColor;
 			this.dtg_lista.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
@@ -63,7 +63,7 @@ namespace SytaVo.WdrDok
             this.dtg_lista_wdrdokobiekt_id,
             this.dtg_lista_raport,
             this.dtg_lista_nazwa});
-			this.dtg_lista.DataBindings.Add(new System.Windows.Forms.Binding("BackgroundColor", SytaVo.Controls.VisualSettings.Colors, "AppColor", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+			this.dtg_lista.DataBindings.Add(new System.Windows.Forms.Binding("BackgroundColor", global::VisualSettings.Colors, "AppColor", true, System.Windows.Forms.DataSourceUpdateMode.Never));
 			this.dtg_lista.Location = new System.Drawing.Point(7, 15);
 			this.dtg_lista.Name = "dtg_lista";
 			this.dtg_lista.RowHeadersVisible = false;
@@ -120,10 +120,10 @@ namespace SytaVo.WdrDok
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.BackColor = SytaVo.Controls.VisualSettings.Colors.AppColor;
+			this.BackColor = global::VisualSettings.Colors.AppColor;
 			this.ClientSize = new System.Drawing.Size(341, 305);
 			this.Controls.Add(this.groupBox1);
-			this.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", SytaVo.Controls.VisualSettings.Colors, "AppColor", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+			this.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", global::VisualSettings.Colors, "AppColor", true, System.Windows.Forms.DataSourceUpdateMode.Never));
 			this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
