@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
 using SytaVo.SQL;
-using SytaVo.Ksi;
 
 namespace SytaVo.Ewidencja.KPiR
 {
