@@ -501,7 +501,7 @@ namespace SytaVo.Parametry
 			try
 			{
 				this.Cursor = Cursors.WaitCursor;
-				DataTable dane = ParametryKsiOkres.pParametryKsiOkres_lst( App.SQLConnection, null, dane_id );
+				DataTable dane = ParametryKsiOkres.pParametryKsiOkres_lst( App.SQLConnection, null, dane_id, null );
 				// Id 0 means a full reload and rebinds the grid. A non-zero id adds, refreshes or
 				// removes only that row, then refreshes the menu state as if the selection had
 				// changed.
@@ -554,7 +554,7 @@ namespace SytaVo.Parametry
 				}
 				// The menu opens even when the click is outside any row, so its items have to cope
 				// with an empty selection.
-				ContextMenu cm = PrepareContextMenu();
+				ContextMenuStrip cm = PrepareContextMenu();
 				cm.Show( dtg_ksiokres, e.Location );
 			}
 		}

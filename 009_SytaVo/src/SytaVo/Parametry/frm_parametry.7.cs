@@ -294,7 +294,7 @@ namespace SytaVo.Parametry
                     String error_message_out = "";
                     Int16 error_status_out = -255;
 
-                    KomputerCzytnik.pKomputerCzytnik_del(App.SQLConnection, transakcja, id, out error_status_out, out error_message_out);
+                    KomputerCzytnik.pKomputerCzytnik_del(App.SQLConnection, transakcja, id, ref error_status_out, ref error_message_out);
 
                     if (error_status_out <= -100)
                     {
