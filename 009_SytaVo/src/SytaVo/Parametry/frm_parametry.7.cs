@@ -94,7 +94,7 @@ namespace SytaVo.Parametry
                     // failure.
                     Int16 error_status_out = -255;
 
-                    KomputerDF.pKomputerDF_del(App.SQLConnection, transakcja, id, out error_status_out, out error_message_out);
+                    KomputerDF.pKomputerDF_del(App.SQLConnection, transakcja, id, ref error_status_out, ref error_message_out);
 
                     // A status of -100 or lower means the delete failed and is rolled back. Any
                     // higher status is committed, and its message, if there is one, is shown only
@@ -488,7 +488,7 @@ namespace SytaVo.Parametry
                     String error_message_out = "";
                     Int16 error_status_out = -255;
 
-                    KomputerTP.pKomputerTP_del(App.SQLConnection, transakcja, id, out error_status_out, out error_message_out);
+                    KomputerTP.pKomputerTP_del(App.SQLConnection, transakcja, id, ref error_status_out, ref error_message_out);
 
                     if (error_status_out <= -100)
                     {
@@ -664,7 +664,7 @@ namespace SytaVo.Parametry
                     String error_message_out = "";
                     Int16 error_status_out = -255;
 
-                    KomputerWaga.pKomputerWaga_del(App.SQLConnection, transakcja, id, out error_status_out, out error_message_out);
+                    KomputerWaga.pKomputerWaga_del(App.SQLConnection, transakcja, id, ref error_status_out, ref error_message_out);
 
                     if (error_status_out <= -100)
                     {

@@ -10,6 +10,7 @@ using System.IO;
 
 using SytaVo.SQL;
 using SytaVo.Controls;
+using DateTimePicker = System.Windows.Forms.DateTimePicker;
 
 namespace SytaVo.Parametry
 {
