@@ -10,6 +10,7 @@ using ZenriBex;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.Classes;
+using Towar = SytaVo.Classes.Towar;
 using SytaVo.Forms;
 using System.Data.SqlClient;
 namespace SytaVo.Towary

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SytaVo.Classes;
+using Towar = SytaVo.Classes.Towar;
 using System.Data.SqlClient;
 
 namespace SytaVo.Towary
