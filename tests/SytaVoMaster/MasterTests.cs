@@ -41,6 +41,29 @@ namespace Tests.SytaVoMaster
             }
         }
 
+        // Wybór towaru: lista zawężana tekstem w kolumnie wybranej w SymbolCombo (tu kod EAN).
+        [Fact]
+        public void WyborTowaru_FiltrWKolumnieWybranej()
+        {
+            using (var okno = new frm_towar_select_small(default(global::SytaVo.SQL.Obiekt), 0, null))
+            {
+                var dt = new DataTable();
+                dt.Columns.Add("symbol");
+                dt.Columns.Add("ean");
+                dt.Rows.Add("A'1", "590123");
+                dt.Rows.Add("B2", "400777");
+                typeof(frm_towar_select_small).GetField("_dt", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(okno, dt);
+                Pole<frm_towar_select_small.SymbolCombo>(okno, "cmb_column").SelectedIndex = 1;
+                okno.FiltrSymbol = "0777";
+                Assert.Equal("B2", dt.DefaultView[0]["symbol"]);
+                Assert.Equal(1, dt.DefaultView.Count);
+                Pole<frm_towar_select_small.SymbolCombo>(okno, "cmb_column").SelectedIndex = 0;
+                okno.FiltrSymbol = "A'";
+                Assert.Equal("A'1", dt.DefaultView[0]["symbol"]);
+                Assert.Equal(1, dt.DefaultView.Count);
+            }
+        }
+
         // Drukarki stanowisk: lista drukarek filtrowana po komputerze (BindingSource.Filter),
         // a drukarka dodana do OriginalList widać po zdjęciu i ponownym nałożeniu filtra.
         [Fact]
