@@ -20,14 +20,14 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static DataTable pFinRoz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long finroz_id_zap, object plan_id, long p4, bool czy_robocze, object sqlfinkonto, bool tab_kontrahenci,
-            bool? checked8, DateTime? filtr_data_ksi_od, DateTime? filtr_data_ksi_do, DateTime? filtr_data_dok_od,
+            long finroz_id_zap, long plan_id, long okres_id, bool czy_robocze, DFinKonto konto, bool czy_kontrahent,
+            bool? czy_rozliczone, DateTime? filtr_data_ksi_od, DateTime? filtr_data_ksi_do, DateTime? filtr_data_dok_od,
             DateTime? filtr_data_dok_do, DateTime? filtr_data_pla_od, DateTime? filtr_data_pla_do,
             bool filtr_findok_rkurs_brak)
         {
             return Procedura.Lista(connection, transakcja, "pFinRoz_lst", "@finroz_id_zap", finroz_id_zap,
-                "@plan_id", plan_id, "@p4", p4, "@czy_robocze", czy_robocze, "@sqlfinkonto", sqlfinkonto,
-                "@tab_kontrahenci", tab_kontrahenci, "@checked8", checked8, "@filtr_data_ksi_od", filtr_data_ksi_od,
+                "@plan_id", plan_id, "@okres_id", okres_id, "@czy_robocze", czy_robocze, "@konto", konto,
+                "@czy_kontrahent", czy_kontrahent, "@czy_rozliczone", czy_rozliczone, "@filtr_data_ksi_od", filtr_data_ksi_od,
                 "@filtr_data_ksi_do", filtr_data_ksi_do, "@filtr_data_dok_od", filtr_data_dok_od,
                 "@filtr_data_dok_do", filtr_data_dok_do, "@filtr_data_pla_od", filtr_data_pla_od,
                 "@filtr_data_pla_do", filtr_data_pla_do, "@filtr_findok_rkurs_brak", filtr_findok_rkurs_brak);
@@ -57,14 +57,14 @@ namespace SytaVo.SQL.Finanse
                 "@data_ksi_do", data_ksi_do, "@data_dok_od", data_dok_od, "@data_dok_do", data_dok_do,
                 "@data_pla_od", data_pla_od, "@data_pla_do", data_pla_do))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
 
-        public static DataSet rFinPotwSald(RalberiaSQLConnection connection, SqlTransaction transakcja,
+        public static DataTable rFinPotwSald(RalberiaSQLConnection connection, SqlTransaction transakcja,
             DDane dkontrahent, DDane dkonto, long plan_id, DateTime data, bool czy_zerowe)
         {
-            return Procedura.Zestaw(connection, transakcja, "rFinPotwSald", "@dkontrahent", dkontrahent,
+            return Procedura.Lista(connection, transakcja, "rFinPotwSald", "@dkontrahent", dkontrahent,
                 "@dkonto", dkonto, "@plan_id", plan_id, "@data", data, "@czy_zerowe", czy_zerowe);
         }
 
@@ -76,7 +76,7 @@ namespace SytaVo.SQL.Finanse
                 "@data_roz_od", data_roz_od, "@data_roz_do", data_roz_do, "@data_ins_od", data_ins_od,
                 "@data_ins_do", data_ins_do, "@konto_od", konto_od, "@konto_do", konto_do, "@czy_rkurs", czy_rkurs))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
 
@@ -91,7 +91,7 @@ namespace SytaVo.SQL.Finanse
                 "@data_ksi_od", data_ksi_od, "@data_ksi_do", data_ksi_do, "@data_dok_od", data_dok_od,
                 "@data_dok_do", data_dok_do, "@data_pla_od", data_pla_od, "@data_pla_do", data_pla_do))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
 
@@ -102,7 +102,7 @@ namespace SytaVo.SQL.Finanse
                 "@czy_syntetyka", czy_syntetyka, "@czy_dokumenty", czy_dokumenty, "@konto_od", konto_od,
                 "@konto_do", konto_do))
             {
-                connection.Fill(cmd, dataset);
+                Procedura.Wypelnij(connection, cmd, dataset);
             }
         }
     }
