@@ -345,7 +345,7 @@ namespace SytaVo.Forms
         /// </summary>
         protected override bool ProcessKeyPreview(ref Message m)
         {
-            if (m.Msg == (int)Msg.WM_KEYDOWN)
+            if (m.Msg == (int)NativeMethods.WindowsMessages.WM_KEYDOWN)
             {
                 switch (((int)m.WParam & (int)Keys.KeyCode))
                 {
