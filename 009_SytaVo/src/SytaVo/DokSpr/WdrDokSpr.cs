@@ -136,7 +136,7 @@ namespace SytaVo.DokSpr
 
                         if (!string.IsNullOrEmpty(qrlink))
                         {
-                            row.ksefqr = new Items.Classes.sBiznesQRCodeGenerator().CreateBitmap(qrlink, 150);
+                            row.ksefqr = new Items.Classes.miroTraQRCodeGenerator().CreateBitmap(qrlink, 150);
                             row.ksefqropis = row.ksefnr;
                             row.ksefqrlink = qrlink;
                         }
@@ -146,7 +146,7 @@ namespace SytaVo.DokSpr
                         if (string.IsNullOrEmpty(row.ksefnr) && !string.IsNullOrEmpty(row.ksefqrofflinelink))
                         {
                             row.ksefqropis = "OFFLINE";
-                            row.ksefqroffline = new Items.Classes.sBiznesQRCodeGenerator().CreateBitmap(row.ksefqrofflinelink, 150);
+                            row.ksefqroffline = new Items.Classes.miroTraQRCodeGenerator().CreateBitmap(row.ksefqrofflinelink, 150);
                             row.ksefqrofflineopis = "CERTYFIKAT";
                         }
                     }
