@@ -228,7 +228,7 @@ namespace SytaVo.DokSprFast
             this.ClientSize = new System.Drawing.Size(295, 189);
             this.Controls.Add(this.glassPanel1);
             this.Controls.Add(this.groupBox1);
-            this.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", global::global::VisualSettings.Colors, "AppColor", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+            this.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", global::VisualSettings.Colors, "AppColor", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
