@@ -45,10 +45,16 @@ namespace SytaVo.SQL
             return cmd;
         }
 
-        /// <summary>A parameter whose value goes in and comes back (ref arguments).</summary>
+        /// <summary>
+        /// A parameter whose value goes in and comes back (ref arguments); text gets room for 4000
+        /// characters, so a longer answer than what went in is not cut.
+        /// </summary>
         public static SqlParameter WeWy(string nazwa, object wartosc)
         {
-            return new SqlParameter(nazwa, wartosc ?? DBNull.Value) { Direction = ParameterDirection.InputOutput };
+            SqlParameter p = new SqlParameter(nazwa, wartosc ?? DBNull.Value) { Direction = ParameterDirection.InputOutput };
+            if (wartosc is string)
+                p.Size = 4000;
+            return p;
         }
 
         /// <summary>A table-valued parameter of the given server type, or null (left out) with no rows.</summary>
@@ -74,6 +80,25 @@ namespace SytaVo.SQL
             using (SqlCommand cmd = Utworz(connection, transakcja, nazwa, parametry))
                 connection.Fill(cmd, set);
             return set;
+        }
+
+        /// <summary>
+        /// Fills a printout's data set: the result sets go into the data set's own tables in their
+        /// order (columns the table lacks are left out); a result set with no table of its own is
+        /// added under its default name.
+        /// </summary>
+        public static void Wypelnij(RalberiaSQLConnection connection, SqlCommand cmd, DataSet ds)
+        {
+            DataSet wynik = new DataSet();
+            connection.Fill(cmd, wynik);
+            int tabel = ds.Tables.Count;
+            for (int i = 0; i < wynik.Tables.Count; i++)
+            {
+                if (i < tabel)
+                    ds.Tables[i].Merge(wynik.Tables[i], false, MissingSchemaAction.Ignore);
+                else
+                    ds.Tables.Add(wynik.Tables[i].Copy());
+            }
         }
 
         /// <summary>
