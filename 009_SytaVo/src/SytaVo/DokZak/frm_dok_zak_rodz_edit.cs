@@ -937,7 +937,7 @@ namespace SytaVo.DokZak
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frm_dok_zak_rodz_edit";
-            this.Rodzaj = Controls.BaseForm.FormListRodzaj.Edycja;
+            this.Rodzaj = SytaVo.Controls.BaseForm.FormListRodzaj.Edycja;
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
