@@ -103,27 +103,27 @@ namespace miroTra.Peryferia
                 Thread.Sleep(rnd.Next(500, 1000));
                 ReadEvent?.Invoke(this, new TerminalReadWriteEventArgs("OK"));
 
-                MessageShown?.Invoke(this, new TerminalUserMessageEventArgs(TerminalUserMessageType.Display, "Łączenie"));
+                MessageShown?.Invoke(this, new TerminalUserMessageEventArgs(TerminalUserMessageType.Info, "Łączenie"));
                 WriteEvent?.Invoke(this, new TerminalReadWriteEventArgs("Łączenie"));
                 Thread.Sleep(rnd.Next(1000, 2000));
                 ReadEvent?.Invoke(this, new TerminalReadWriteEventArgs("Połączono"));
 
-                MessageShown?.Invoke(this, new TerminalUserMessageEventArgs(TerminalUserMessageType.Display, "Autoryzacja"));
+                MessageShown?.Invoke(this, new TerminalUserMessageEventArgs(TerminalUserMessageType.Info, "Autoryzacja"));
                 WriteEvent?.Invoke(this, new TerminalReadWriteEventArgs("Autoryzacja"));
                 Thread.Sleep(rnd.Next(500, 2000));
                 ReadEvent?.Invoke(this, new TerminalReadWriteEventArgs("Autoryzacja 123456789"));
 
-                MessageShown?.Invoke(this, new TerminalUserMessageEventArgs(TerminalUserMessageType.Display, "Drukowanie potwierdzenia"));
+                MessageShown?.Invoke(this, new TerminalUserMessageEventArgs(TerminalUserMessageType.Info, "Drukowanie potwierdzenia"));
                 WriteEvent?.Invoke(this, new TerminalReadWriteEventArgs("Potwierdznie"));
                 Thread.Sleep(rnd.Next(500, 2000));
                 ReadEvent?.Invoke(this, new TerminalReadWriteEventArgs("Potwierdzenie gotowe"));
 
-                MessageShown?.Invoke(this, new TerminalUserMessageEventArgs(TerminalUserMessageType.Display, "Czy kopia dla klienta"));
+                MessageShown?.Invoke(this, new TerminalUserMessageEventArgs(TerminalUserMessageType.Info, "Czy kopia dla klienta"));
                 // Next(0, 10) returns 0 to 9, so values 5 to 9 print the customer copy, about half
                 // of the seeds.
                 if (rnd.Next(0, 10) >= 5)
                 {
-                    MessageShown?.Invoke(this, new TerminalUserMessageEventArgs(TerminalUserMessageType.Display, "Drukowanie potwierdzenia klienta"));
+                    MessageShown?.Invoke(this, new TerminalUserMessageEventArgs(TerminalUserMessageType.Info, "Drukowanie potwierdzenia klienta"));
                     WriteEvent?.Invoke(this, new TerminalReadWriteEventArgs("Potwierdzenie klienta"));
                     Thread.Sleep(rnd.Next(500, 2000));
                     ReadEvent?.Invoke(this, new TerminalReadWriteEventArgs("Potwierdzenie gotowe"));
