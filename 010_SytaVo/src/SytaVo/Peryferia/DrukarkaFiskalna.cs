@@ -100,7 +100,6 @@ namespace SytaVo.Peryferia
         {
             try
             {
-                string kasjer = PS_Usr.Nazwa;
                 switch (o.Typ)
                 {
                     case DrukarkaFiskalnaOperacjaTyp.PrintParagon:
@@ -111,11 +110,11 @@ namespace SytaVo.Peryferia
                         o.Result = _printer.ExecuteStringCommand(o.Komendy.ToArray());
                         break;
                     case DrukarkaFiskalnaOperacjaTyp.RaportDobowyFiskalny:
-                        _printer.RaportDobowy(KomputerDF.Df_unikat, kasjer, null);
+                        _printer.RaportDobowy(KomputerDF.Df_unikat, PS_Usr.Nazwa, null);
                         o.Result = true;
                         break;
                     case DrukarkaFiskalnaOperacjaTyp.RaportMiesieczny:
-                        _printer.RaportOkresowy(KomputerDF.Df_unikat, kasjer, o.Data_od, o.Data_do, ProtokolKomunikacyjny.RaportOkresowyTyp.MiesiecznyPelny);
+                        _printer.RaportOkresowy(KomputerDF.Df_unikat, PS_Usr.Nazwa, o.Data_od, o.Data_do, ProtokolKomunikacyjny.RaportOkresowyTyp.MiesiecznyPelny);
                         o.Result = true;
                         break;
                     case DrukarkaFiskalnaOperacjaTyp.OtworzSzuflade:
