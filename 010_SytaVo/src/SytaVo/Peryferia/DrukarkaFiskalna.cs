@@ -77,7 +77,7 @@ namespace SytaVo.Peryferia
 
         public bool Connected
         {
-            get { return _printer != null && KomputerDF != null; }
+            get { return _printer != null; }
         }
 
         public DrukarkaFiskalna(SytaVo.Controls.OknoGlowneForm okno_glowne, RalberiaSQLConnection connection, IPrinter printer, KomputerDF komputerDF)
@@ -85,7 +85,9 @@ namespace SytaVo.Peryferia
             _okno = okno_glowne;
             _connection = connection;
             _printer = printer;
-            KomputerDF = komputerDF;
+            // Forms read KomputerDF.Czy_wdr_fv without checking Connected, so a workstation
+            // without a printer gets an empty record.
+            KomputerDF = komputerDF ?? new KomputerDF();
         }
 
         public void WykonajOperacje(DrukarkaFiskalnaOperacja operacja)
