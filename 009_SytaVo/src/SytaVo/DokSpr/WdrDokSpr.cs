@@ -257,7 +257,7 @@ namespace SytaVo.DokSpr
 
                 this._okno.Cursor = Cursors.Default;
 
-                using (frm_wydruk_tekst frm = new frm_wydruk_tekst(txt))
+                using (Items.frm_wydruk_tekst frm = new Items.frm_wydruk_tekst(txt))
                 {
                     frm.ShowDialog();
                 }
@@ -289,7 +289,7 @@ namespace SytaVo.DokSpr
 
                 this._okno.Cursor = Cursors.Default;
 
-                frm_wydruk_tekst.Drukuj(txt, null);
+                Items.frm_wydruk_tekst.Drukuj(txt, null);
             }
             catch (Exception ex)
             {
