@@ -128,7 +128,7 @@ namespace SytaVo
       if (userName == "")
       {
         // Windows authentication
-        System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection("Data Source=" + serverName + "; Integrated Security=True;");
+        Microsoft.Data.SqlClient.SqlConnection sqlConnection = new Microsoft.Data.SqlClient.SqlConnection("Data Source=" + serverName + "; Integrated Security=True;");
         serverConnection = new ServerConnection(sqlConnection);
       }
       else

@@ -9,7 +9,6 @@ using SytaVo.SQL;
 using SytaVo.Classes;
 using SytaVo.Controls;
 using ZenriBex;
-using VisualSettings;
 using SytaVo.Properties;
 
 namespace SytaVo
@@ -215,7 +214,7 @@ namespace SytaVo
 
         private void dtg_lista_RowPrePaint(Object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            VisualSettings.VisualSettings.ExtendedGridRowPrePaint(sender, e, !dtg_lista_isRowReadOnly(e.RowIndex), Color.Blue);
+            VisualSettings.ExtendedGridRowPrePaint(sender, e, !dtg_lista_isRowReadOnly(e.RowIndex), Color.Blue);
         }
 
         private void dtg_lista_CellPainting(Object sender, DataGridViewCellPaintingEventArgs e)
@@ -236,9 +235,9 @@ namespace SytaVo
                     e.Paint(e.CellBounds, DataGridViewPaintParts.All);
 
                     if ((Boolean)dtg_lista[dtg_lista_visible.Index, e.RowIndex].Value)
-                        VisualSettings.VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.OK, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+                        VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.OK, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
                     else
-                        VisualSettings.VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.Del, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+                        VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.Del, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
 
                     // Marking the event handled stops the grid from painting the cell a second
                     // time over the button.
@@ -247,13 +246,13 @@ namespace SytaVo
                 else if (e.ColumnIndex == dtg_lista_down.Index && e.RowIndex < dtg_lista.Rows.Count - 1)
                 {
                     e.Paint(e.CellBounds, DataGridViewPaintParts.All);
-                    VisualSettings.VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.Down, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+                    VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.Down, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
                     e.Handled = true;
                 }
                 else if (e.ColumnIndex == dtg_lista_up.Index && e.RowIndex > 0)
                 {
                     e.Paint(e.CellBounds, DataGridViewPaintParts.All);
-                    VisualSettings.VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.Up, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+                    VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.Up, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
                     e.Handled = true;
                 }
             }

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using ZenriBex;
 using SytaVo.SQL;
 using miroTra;
-using VisualSettings = KonfiguratorControls.VisualSettings;
 using SytaVo.Controls;
-using DataGridViewComboBoxHelper.Data;
 using System.Drawing.Imaging;
 using SytaVo.SQL.Typy;
 

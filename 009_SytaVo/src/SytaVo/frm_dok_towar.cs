@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using VisualSettings;
 using SytaVo.Classes;
 using SytaVo.SQL;
 using SytaVo.SQL.Dok;
@@ -153,7 +152,7 @@ namespace SytaVo
 
         private void dtg_lista_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            VisualSettings.VisualSettings.ExtendedGridRowPrePaint(sender, e);
+            VisualSettings.ExtendedGridRowPrePaint(sender, e);
         }
 
         private void dtg_lista_CellContentClick(object sender, DataGridViewCellEventArgs e)

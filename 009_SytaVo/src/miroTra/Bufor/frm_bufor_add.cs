@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using SytaVo;
 using SytaVo.Classes;
 using SytaVo.Controls;
-using SytaVo.VisualSettings;
 using ZenriBex;
 
 namespace miroTra.Bufor
@@ -135,7 +134,7 @@ namespace miroTra.Bufor
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_bufor_add));
-			SytaVo.VisualSettings.VisualColors visualColors = new SytaVo.VisualSettings.VisualColors();
+			VisualSettings.VisualColors visualColors = new VisualSettings.VisualColors();
 			glassPanel1 = new ZenriBex.RalberiaPanel();
 			btn_anuluj = new ZenriBex.RalberiaPanelButton();
 			btn_ok = new ZenriBex.RalberiaPanelButton();

@@ -18,7 +18,7 @@ namespace miroTra.Finanse
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_fin_rmk_dek_edit));
-            SytaVo.VisualSettings.VisualColors visualColors1 = new SytaVo.VisualSettings.VisualColors();
+            VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
             this.glassPanel1 = new ZenriBex.RalberiaPanel();
             this.btn_anuluj = new ZenriBex.RalberiaPanelButton();
             this.btn_ok = new ZenriBex.RalberiaPanelButton();

@@ -17,7 +17,7 @@ namespace miroTra.Forms.DokKSeF
 
         private void InitializeComponent()
         {
-            SytaVo.VisualSettings.VisualColors visualColors1 = new SytaVo.VisualSettings.VisualColors();
+            VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();

@@ -1179,7 +1179,7 @@ namespace miroTra.Forms.DokKSeF
 
         private void dtg_lista_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            SytaVo.VisualSettings.ExtendedGridRowPrePaint(sender, e);
+            VisualSettings.ExtendedGridRowPrePaint(sender, e);
         }
 
         #endregion
