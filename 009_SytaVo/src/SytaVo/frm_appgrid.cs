@@ -93,7 +93,7 @@ namespace SytaVo
             {
                 // usr_id -1 means "use the current user"; 0 is passed for shared settings, so -1
                 // is the only value that can stand for the default.
-                List<AppGrid> lista = AppGrid.Parse(AppGrid.pAppGrid_lst(App.SQLConnection, null, (usr_id == -1 ? PS_Usr.UsrId : usr_id), _form_name, _grid.Name).CreateDataReader());
+                List<AppGrid> lista = SytaVo.SQL.AppGrid.Parse(SytaVo.SQL.AppGrid.pAppGrid_lst(App.SQLConnection, null, (usr_id == -1 ? PS_Usr.UsrId : usr_id), _form_name, _grid.Name).CreateDataReader());
 
                 _lista.Clear();
 
@@ -477,7 +477,7 @@ namespace SytaVo
                                 {
                                     ListControl list = filtrControl.Control as ListControl;
                                     ComboBox combobox = filtrControl.Control as ComboBox;
-                                    DataTable dt = App.pAppCombo(App.SQLConnection, null, _baseForm.Name, control.Name, PS_Usr.UsrId);
+                                    DataTable dt = SytaVo.SQL.App.pAppCombo(App.SQLConnection, null, _baseForm.Name, control.Name, PS_Usr.UsrId);
                                     Type type = null;
 
                                     if (dt.Columns.Count > 0)
@@ -574,7 +574,7 @@ namespace SytaVo
                 {
                     // The reset uses the selected scope: the current user's id for private
                     // settings, 0 for shared ones.
-                    AppGrid.pAppGridReset(App.SQLConnection, t, rbt_prywatne.Checked ? PS_Usr.UsrId : 0, _form_name, _grid.Name, ref kod, ref err);
+                    SytaVo.SQL.AppGrid.pAppGridReset(App.SQLConnection, t, rbt_prywatne.Checked ? PS_Usr.UsrId : 0, _form_name, _grid.Name, ref kod, ref err);
                 }
                 else if (tabControl1.SelectedTab == tabp_filtry)
                 {
@@ -652,7 +652,7 @@ namespace SytaVo
                         Int16 kod = -255;
                         String err = "";
 
-                        AppGrid.pAppGrid(App.SQLConnection, t, rbt_prywatne.Checked ? PS_Usr.UsrId : 0, ag.Grid_id, ag.Nazwa, ag.Width, ag.Czy_resize, ag.Resize, ag.Visible, ag.Sort, ref kod, ref err);
+                        SytaVo.SQL.AppGrid.pAppGrid(App.SQLConnection, t, rbt_prywatne.Checked ? PS_Usr.UsrId : 0, ag.Grid_id, ag.Nazwa, ag.Width, ag.Czy_resize, ag.Resize, ag.Visible, ag.Sort, ref kod, ref err);
 
                         Cursor = Cursors.Default;
 

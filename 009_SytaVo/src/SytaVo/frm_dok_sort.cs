@@ -39,12 +39,12 @@ namespace SytaVo
 
         private void btn_ok_Click(object sender, EventArgs e)
         { 
-            _dataChanged = false; 
+            DataChenged = false; 
         }
 
         private void btn_anuluj_Click(object sender, EventArgs e)
         {
-            _dataChanged = false;
+            DataChenged = false;
             // Set before Close so the caller reads Cancel as the dialog result.
             this.DialogResult = DialogResult.Cancel;
             this.Close();

@@ -76,7 +76,7 @@ namespace SytaVo
         }
         private void btn_ok_Click(object sender, EventArgs e)
         {
-                this._dataChanged = false;
+                this.DataChenged = false;
                 // Czy_edit is set only when a value differs, so OK without changes leaves the
                 // position unmarked.
                 if (!(_pozycja.Netto == num_netto.Value && _pozycja.Vat == num_vat.Value && _pozycja.Brutto == num_brutto.Value))
@@ -93,7 +93,7 @@ namespace SytaVo
 
         private void btn_anuluj_Click(object sender, EventArgs e)
         {
-            this._dataChanged = false;
+            this.DataChenged = false;
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }

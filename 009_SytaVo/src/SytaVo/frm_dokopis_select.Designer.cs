@@ -15,7 +15,7 @@ namespace SytaVo
 
     private void InitializeComponent()
     {
-      ZenriBex.VisualSettings.VisualColors visualColors1 = new ZenriBex.VisualSettings.VisualColors();
+      VisualSettings.VisualColors visualColors1 = new VisualSettings.VisualColors();
       System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_dokopis_select));
       this.dtg_lista = new ZenriBex.RalberiaGrid();
