@@ -1,4 +1,4 @@
-using eu.miroTra.Items.Generator;
+using System.Windows.Forms;
 using System;
 using System.Collections.Generic;
 using System.Data;

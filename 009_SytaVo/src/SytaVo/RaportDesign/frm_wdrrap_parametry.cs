@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using App = SytaVo.Statyczne.Object;
 using SytaVo.SQL.WdrRap;
 
 using ZenriBex.Tools;
