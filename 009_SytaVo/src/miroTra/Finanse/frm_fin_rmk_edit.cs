@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using SytaVo;
 using miroTra.SQL.Finanse;
-using miroTra.SQL.Kse;
-using miroTra.SQL.Prc;
 using miroTra.SQL;
 
 namespace miroTra.Finanse
