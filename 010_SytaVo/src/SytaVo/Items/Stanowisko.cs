@@ -200,7 +200,7 @@ namespace SytaVo.Items
             IPrinter result = null;
             switch (df.Typ_polaczenia)
             {
-                case KomputerDF.TypPolaczenia.BiznesDevices:
+                case KomputerDF.TypPolaczenia.sBiznesDevices:
                     {
                         if (czy_debug)
                             App.Debug("Drukarka Fiskalna - inicjuje miroTraDevices", null, DebugLevel.Info);
@@ -211,7 +211,7 @@ namespace SytaVo.Items
                         result = new miroTraDevicesClient.BiznesDevicesPrinter(serwer, portTCP.ToString(), "", false);
                     }
                     break;
-                case KomputerDF.TypPolaczenia.PrintServer:
+                case KomputerDF.TypPolaczenia.SRD:
                     {
                         if (czy_debug)
                             App.Debug("Drukarka Fiskalna - inicjuje serwer wydruku", null, DebugLevel.Info);
@@ -226,7 +226,7 @@ namespace SytaVo.Items
                         result = Client.Instance;
                     }
                     break;
-                case KomputerDF.TypPolaczenia.Local:
+                case KomputerDF.TypPolaczenia.COM:
                     {
                         if (czy_debug)
                             App.Debug("Drukarka Fiskalna - Inicjuje drukarkę lokalną - " + df.Port + " Protokół " + ((Printer.Protokoly)df.Df_protokol).ToString(), null, DebugLevel.Info);
@@ -272,7 +272,7 @@ namespace SytaVo.Items
             {
                 System.Text.StringBuilder sb = new StringBuilder();
                 sb.Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
-                if (e.Direction == ProtocolReadWriteDirection.Write)
+                if (e.Direction == ProtocolReadWriteDirection.Send)
                     sb.Append(" => ");
                 else
                     sb.Append(" <= ");
