@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Windows.Forms;
 
 namespace SytaVo.Items
 {
@@ -23,6 +25,22 @@ namespace SytaVo.Items
         private static readonly string[] DeJed = { "", "ein", "zwei", "drei", "vier", "fünf", "sechs", "sieben", "acht", "neun",
             "zehn", "elf", "zwölf", "dreizehn", "vierzehn", "fünfzehn", "sechzehn", "siebzehn", "achtzehn", "neunzehn" };
         private static readonly string[] DeDzi = { "", "", "zwanzig", "dreißig", "vierzig", "fünfzig", "sechzig", "siebzig", "achtzig", "neunzig" };
+
+        /// <summary>
+        /// Filtr klawiszy pola kwoty lub ilości: cyfry, jeden separator dziesiętny, gdy miejsca
+        /// po przecinku są dozwolone, i minus, gdy minus jest dozwolony.
+        /// </summary>
+        public static void key_press(object sender, KeyPressEventArgs e, int miejsca, bool minus = false)
+        {
+            if (char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar))
+                return;
+            string text = sender is Control c ? c.Text : "";
+            string sep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            if ((e.KeyChar == ',' || e.KeyChar == '.') && miejsca > 0 && !text.Contains(sep))
+                e.KeyChar = sep[0];
+            else if (!(e.KeyChar == '-' && minus && !text.Contains("-")))
+                e.Handled = true;
+        }
 
         public static string kwotaSlownie(decimal kwota)
         {
