@@ -123,7 +123,7 @@ namespace GUS.UslugaBIR
                             }
 
                             ParametryWyszukiwania parametryWyszukiwania = new ParametryWyszukiwania();
-                            parametryWyszukiwania.Nip = nip;
+                            parametryWyszukiwania.NrNip = nip;
                             parametryWyszukiwania.Regon = regon;
 
                             var xml = cl.DaneSzukaj(parametryWyszukiwania);

@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.SqlClient;
 using SytaVo.Controls;
 using SytaVo.SQL;
+using SytaVo.SQL.Dok;
 using SytaVo.Classes;
 
 namespace SytaVo.Forms

@@ -1853,7 +1853,7 @@ namespace miroTra.Classes
         /// <param name="fvBytes"></param>
         public static void InvoiceValidateXSD(byte[] fvBytes)
         {
-            new FA_VAT_3_v1_0E.Faktura().Validate(fvBytes);
+            new pl.gov.ksef.FA_VAT_3_v1_0E.Faktura().Validate(fvBytes);
         }
 
         public static byte[] EnsureInvoiceInUtf8(byte[] fvBytes)

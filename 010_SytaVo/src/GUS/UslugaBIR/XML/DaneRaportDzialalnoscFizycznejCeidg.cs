@@ -606,5 +606,10 @@ namespace GUS.UslugaBIR.XML {
                 this.fizC_adresStronyInternetowejField = value;
             }
         }
+
+        public static DaneRaportDzialalnoscFizycznejCeidg Deserialize(string xml)
+        {
+            return DaneRoot<DaneRaportDzialalnoscFizycznejCeidg>.Deserialize(xml);
+        }
     }
 }

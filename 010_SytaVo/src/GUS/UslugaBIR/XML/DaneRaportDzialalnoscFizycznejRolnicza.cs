@@ -462,5 +462,10 @@ namespace GUS.UslugaBIR.XML {
                 this.fiz_dataSkresleniazRegonDzialalnosciField = value;
             }
         }
+
+        public static DaneRaportDzialalnoscFizycznejRolnicza Deserialize(string xml)
+        {
+            return DaneRoot<DaneRaportDzialalnoscFizycznejRolnicza>.Deserialize(xml);
+        }
     }
 }

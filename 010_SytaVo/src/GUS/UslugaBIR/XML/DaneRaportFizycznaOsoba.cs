@@ -308,5 +308,10 @@ namespace GUS.UslugaBIR.XML
                 this.fiz_jednostekLokalnychField = value;
             }
         }
+
+        public static DaneRaportFizycznaOsoba Deserialize(string xml)
+        {
+            return DaneRoot<DaneRaportFizycznaOsoba>.Deserialize(xml);
+        }
     }
 }

@@ -788,5 +788,10 @@ namespace GUS.UslugaBIR.XML
                 this.praw_jednostekLokalnychField = value;
             }
         }
+
+        public static DaneRaportPrawna Deserialize(string xml)
+        {
+            return DaneRoot<DaneRaportPrawna>.Deserialize(xml);
+        }
     }
 }
