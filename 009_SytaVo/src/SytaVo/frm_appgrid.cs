@@ -9,7 +9,6 @@ using SytaVo.SQL;
 using SytaVo.Classes;
 using SytaVo.Controls;
 using ZenriBex;
-using VisualSettings;
 using SytaVo.Properties;
 
 namespace SytaVo
@@ -94,7 +93,7 @@ namespace SytaVo
             {
                 // usr_id -1 means "use the current user"; 0 is passed for shared settings, so -1
                 // is the only value that can stand for the default.
-                List<AppGrid> lista = AppGrid.Parse(AppGrid.pAppGrid_lst(App.SQLConnection, null, (usr_id == -1 ? PS_Usr.UsrId : usr_id), _form_name, _grid.Name).CreateDataReader());
+                List<AppGrid> lista = SytaVo.SQL.AppGrid.Parse(SytaVo.SQL.AppGrid.pAppGrid_lst(App.SQLConnection, null, (usr_id == -1 ? PS_Usr.UsrId : usr_id), _form_name, _grid.Name).CreateDataReader());
 
                 _lista.Clear();
 
@@ -215,7 +214,7 @@ namespace SytaVo
 
         private void dtg_lista_RowPrePaint(Object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            VisualSettings.VisualSettings.ExtendedGridRowPrePaint(sender, e, !dtg_lista_isRowReadOnly(e.RowIndex), Color.Blue);
+            VisualSettings.ExtendedGridRowPrePaint(sender, e, !dtg_lista_isRowReadOnly(e.RowIndex), Color.Blue);
         }
 
         private void dtg_lista_CellPainting(Object sender, DataGridViewCellPaintingEventArgs e)
@@ -236,9 +235,9 @@ namespace SytaVo
                     e.Paint(e.CellBounds, DataGridViewPaintParts.All);
 
                     if ((Boolean)dtg_lista[dtg_lista_visible.Index, e.RowIndex].Value)
-                        VisualSettings.VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.OK, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+                        VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.OK, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
                     else
-                        VisualSettings.VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.Del, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+                        VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.Del, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
 
                     // Marking the event handled stops the grid from painting the cell a second
                     // time over the button.
@@ -247,13 +246,13 @@ namespace SytaVo
                 else if (e.ColumnIndex == dtg_lista_down.Index && e.RowIndex < dtg_lista.Rows.Count - 1)
                 {
                     e.Paint(e.CellBounds, DataGridViewPaintParts.All);
-                    VisualSettings.VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.Down, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+                    VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.Down, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
                     e.Handled = true;
                 }
                 else if (e.ColumnIndex == dtg_lista_up.Index && e.RowIndex > 0)
                 {
                     e.Paint(e.CellBounds, DataGridViewPaintParts.All);
-                    VisualSettings.VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.Up, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+                    VisualSettings.PaintButtonOnCell(e, cellBounds.Size, Images.Up, HorizontalAlignment.Center, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
                     e.Handled = true;
                 }
             }
@@ -478,7 +477,7 @@ namespace SytaVo
                                 {
                                     ListControl list = filtrControl.Control as ListControl;
                                     ComboBox combobox = filtrControl.Control as ComboBox;
-                                    DataTable dt = App.pAppCombo(App.SQLConnection, null, _baseForm.Name, control.Name, PS_Usr.UsrId);
+                                    DataTable dt = SytaVo.SQL.App.pAppCombo(App.SQLConnection, null, _baseForm.Name, control.Name, PS_Usr.UsrId);
                                     Type type = null;
 
                                     if (dt.Columns.Count > 0)
@@ -575,7 +574,7 @@ namespace SytaVo
                 {
                     // The reset uses the selected scope: the current user's id for private
                     // settings, 0 for shared ones.
-                    AppGrid.pAppGridReset(App.SQLConnection, t, rbt_prywatne.Checked ? PS_Usr.UsrId : 0, _form_name, _grid.Name, ref kod, ref err);
+                    SytaVo.SQL.AppGrid.pAppGridReset(App.SQLConnection, t, rbt_prywatne.Checked ? PS_Usr.UsrId : 0, _form_name, _grid.Name, ref kod, ref err);
                 }
                 else if (tabControl1.SelectedTab == tabp_filtry)
                 {
@@ -653,7 +652,7 @@ namespace SytaVo
                         Int16 kod = -255;
                         String err = "";
 
-                        AppGrid.pAppGrid(App.SQLConnection, t, rbt_prywatne.Checked ? PS_Usr.UsrId : 0, ag.Grid_id, ag.Nazwa, ag.Width, ag.Czy_resize, ag.Resize, ag.Visible, ag.Sort, ref kod, ref err);
+                        SytaVo.SQL.AppGrid.pAppGrid(App.SQLConnection, t, rbt_prywatne.Checked ? PS_Usr.UsrId : 0, ag.Grid_id, ag.Nazwa, ag.Width, ag.Czy_resize, ag.Resize, ag.Visible, ag.Sort, ref kod, ref err);
 
                         Cursor = Cursors.Default;
 

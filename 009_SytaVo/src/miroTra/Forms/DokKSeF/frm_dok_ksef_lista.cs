@@ -7,10 +7,6 @@ using SytaVo.SQL.User;
 using miroTra.Classes;
 using miroTra.DokKSeF;
 using miroTra.SQL.DokKsef;
-using miroTra.SQL.KontrTypy;
-using miroTra.SQL.KSeFDefinicje;
-using miroTra.SQL.PlatTypy;
-using miroTra.SQL.ZamTypy;
 using ZenriBex;
 using System;
 using System.Collections.Generic;
@@ -1179,7 +1175,7 @@ namespace miroTra.Forms.DokKSeF
 
         private void dtg_lista_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            SytaVo.VisualSettings.ExtendedGridRowPrePaint(sender, e);
+            VisualSettings.ExtendedGridRowPrePaint(sender, e);
         }
 
         #endregion
