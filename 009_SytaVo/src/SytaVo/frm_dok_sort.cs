@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using ZenriBex;
 using SytaVo.SQL;
 using miroTra;
-using VisualSettings = KonfiguratorControls.VisualSettings;
 using SytaVo.Controls;
-using DataGridViewComboBoxHelper.Data;
 using System.Drawing.Imaging;
 using SytaVo.SQL.Typy;
 
@@ -41,12 +39,12 @@ namespace SytaVo
 
         private void btn_ok_Click(object sender, EventArgs e)
         { 
-            _dataChanged = false; 
+            DataChenged = false; 
         }
 
         private void btn_anuluj_Click(object sender, EventArgs e)
         {
-            _dataChanged = false;
+            DataChenged = false;
             // Set before Close so the caller reads Cancel as the dialog result.
             this.DialogResult = DialogResult.Cancel;
             this.Close();

@@ -7,58 +7,72 @@ using SytaVo.SQL.Typy;
 namespace SytaVo.Peryferia
 {
     /// <summary>
-    /// Terminal płatniczy stanowiska z jego konfiguracją (KomputerTP).
+    /// A payment terminal set up for this workstation (a KomputerTP record) with its POS driver.
+    /// The record's Protokol is the index of the driver in POS.BaseClasses.TerminalFactory.KnownTypes.
     /// </summary>
     public class StanowiskoTermialPOS : IDisposable
     {
-        /// <summary>
-        /// Protokół terminala: pozycja sterownika na liście TerminalFactory.KnownTypes.
-        /// </summary>
         public enum TerminalTyp
         {
-            ECR_POS_4_33 = 0,
-            FLEX7000,
-            IiSelf,
-            IiSelf_COM,
-            iCT250,
-            PayTel_ECR_EFT,
-            PEKAO_ECR_EFT,
+            FirstDataEcrPos433 = 0,
+            BitelFlex7000,
+            IngenicoIUP250IP,
+            IngenicoIUP250COM,
+            ElavonSmartlink,
+            PayTelEcrEft,
+            PekaoEcrEft,
             EService,
             PEP,
-            WorldLine_SiXml
+            WorldLineSiXml
         }
 
-        public KomputerTP Konfiguracja { get; private set; }
-
+        public KomputerTP KomputerTP { get; private set; }
         public TerminalPlatniczy Terminal { get; private set; }
 
-        public StanowiskoTermialPOS(KomputerTP konfiguracja, TerminalPlatniczy terminal)
+        public StanowiskoTermialPOS(KomputerTP komputerTP, TerminalPlatniczy terminal)
         {
-            Konfiguracja = konfiguracja;
+            KomputerTP = komputerTP;
             Terminal = terminal;
+        }
+
+        private static Type GetTerminalType(TerminalTyp typ)
+        {
+            Type[] known = TerminalFactory.KnownTypes;
+            if ((int)typ < 0 || (int)typ >= known.Length)
+                throw new Exception("Nieobsługiwany typ terminala płatniczego [" + (int)typ + "]");
+            return known[(int)typ];
         }
 
         public static string GetSupportedTypesText(TerminalTyp typ)
         {
-            return TerminalFactory.GetKnownTerminalName(TerminalFactory.KnownTypes[(int)typ]);
+            Type[] known = TerminalFactory.KnownTypes;
+            return (int)typ >= 0 && (int)typ < known.Length ? TerminalFactory.GetKnownTerminalName(known[(int)typ]) : typ.ToString();
         }
 
         /// <summary>
-        /// Port "adres:port" łączy terminal po TCP, każdy inny jest nazwą portu szeregowego.
+        /// A port starting with "COM" is a serial port; anything else is read as host:port over TCP.
         /// </summary>
         public static TerminalPlatniczy CreateTerminal(TerminalTyp typ, string port)
         {
-            var t = TerminalFactory.KnownTypes[(int)typ];
-            var i = port.LastIndexOf(':');
-            IPAddress ip;
-            if (i > 0 && IPAddress.TryParse(port.Substring(0, i), out ip))
-                return (TerminalPlatniczy)TerminalFactory.Create(t, ip, short.Parse(port.Substring(i + 1)));
-            return (TerminalPlatniczy)TerminalFactory.Create(t, new SerialPort(port));
+            Type t = GetTerminalType(typ);
+            if (port.StartsWith("COM"))
+                return (TerminalPlatniczy)TerminalFactory.Create(t, new SerialPort(port));
+
+            string[] adres = port.Split(':');
+            return (TerminalPlatniczy)TerminalFactory.Create(t, IPAddress.Parse(adres[0]), short.Parse(adres[1]));
         }
 
         public void Dispose()
         {
-            (Terminal as IDisposable)?.Dispose();
+            try
+            {
+                Terminal.PortClose();
+            }
+            catch
+            { }
+            IDisposable d = Terminal as IDisposable;
+            if (d != null)
+                d.Dispose();
         }
     }
 }
