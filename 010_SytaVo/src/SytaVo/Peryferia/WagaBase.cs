@@ -1,5 +1,3 @@
-// Stand-in for the scale driver (a device, not rebuilt): the scale protocol is unknown here, so the
-// weight is the last number the scale has sent on its serial port.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
