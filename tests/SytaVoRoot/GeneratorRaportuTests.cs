@@ -33,5 +33,26 @@ namespace Tests.SytaVoRoot
             Assert.NotNull(doc.SelectSingleNode("//r:DataSet[@Name='filtry']", ns));
             Assert.Contains("Fields!wartosc.Value", xml);
         }
+
+        // The list report: the chosen columns in the designer's widths, and totals of the numeric
+        // ones only.
+        [Fact]
+        public void GenListy_ColumnsAndTotals()
+        {
+            var m = new ds_matrix();
+            var zrodlo = new DataTable(m.dane3.TableName);
+            zrodlo.Columns.Add("nazwa", typeof(string));
+            zrodlo.Columns.Add("kwota", typeof(decimal));
+            m.Tables.Add(zrodlo);
+
+            string xml = new GrneratorListy().GenListy(zrodlo, m.filtry, new List<KeyValuePair<string, decimal>>
+                { new KeyValuePair<string, decimal>("nazwa", 96), new KeyValuePair<string, decimal>("kwota", 48) }, true, "2cm", true);
+
+            var doc = new XmlDocument();
+            doc.LoadXml(xml);
+            Assert.Equal(new[] { "2.54cm", "1.27cm" }, new[] { doc.GetElementsByTagName("Width")[0].InnerText, doc.GetElementsByTagName("Width")[1].InnerText });
+            Assert.Contains("=Sum(Fields!kwota.Value)", xml);
+            Assert.DoesNotContain("=Sum(Fields!nazwa.Value)", xml);
+        }
     }
 }

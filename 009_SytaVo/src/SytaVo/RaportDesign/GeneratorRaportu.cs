@@ -15,7 +15,7 @@ namespace SytaVo.RaportDesign
     /// </summary>
     public class GeneratorRaportu : Generator
     {
-        string naglowek =
+        protected string naglowek =
              "<?xml version=\"1.0\" encoding=\"utf-8\"?><Report xmlns:rd=\"http://schemas.microsoft.com/SQLServer/reporting/reportdesigner\" xmlns=\"http://schemas.microsoft.com/sqlserver/reporting/2008/01/reportdefinition\"><DataSources><DataSource Name=\"ds_matrix\"><ConnectionProperties><DataProvider>System.Data.DataSet</DataProvider><ConnectString>/* Local Connection */</ConnectString></ConnectionProperties><rd:DataSourceID>a0e2db55-7ca6-44ac-bc39-0620908b11c7</rd:DataSourceID></DataSource></DataSources>";
 
         public bool podsumaWiersz;
