@@ -328,7 +328,7 @@ namespace SytaVo.RaportDesign
                         }
                     });
 
-                    menu.Items.Add("Edytuj źródło", Controls.Images.Edit, (ss, ee) =>
+                    menu.Items.Add("Edytuj źródło", SytaVo.Controls.Images.Edit, (ss, ee) =>
                     {
                         if (dtg_raporty.SelectedRows.Count == 1)
                         {
