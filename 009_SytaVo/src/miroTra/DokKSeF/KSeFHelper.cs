@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SytaVo;
 using SytaVo.Classes;
 using SytaVo.Controls;
-using SytaVo.Forms.Dokumenty;
 using miroTra.Classes;
 
 namespace miroTra.DokKSeF
@@ -84,7 +83,7 @@ namespace miroTra.DokKSeF
 				{
 					// The stored procedure runs on the UI thread through Invoke, inside the task's
 					// transaction.
-					SytaVo.SQL.DokSprKSeF.pDokSprKSeF_upo(SytaVo.App.SQLConnection, te.Transakcja, dokspr_id, ksefnr, upo, SytaVo.PS_Usr.UsrId, out blad, out info);
+					SytaVo.SQL.DokSprKSeF.pDokSprKSeF_upo(SytaVo.App.SQLConnection, te.Transakcja, dokspr_id, ksefnr, upo, SytaVo.PS_Usr.UsrId, ref blad, ref info);
 				}));
 				te.Blad = blad;
 				te.Info = info;
@@ -126,7 +125,7 @@ namespace miroTra.DokKSeF
 					}
 					// Generation path; its result table carries "dane_xml" rather than "dane",
 					// which the finish handler checks for.
-					te.Result = SytaVo.SQL.DokSprKSeF.pDokSprKSeF_gen(SytaVo.App.SQLConnection, te.Transakcja, dokspr_id, SytaVo.PS_Usr.UsrId, KSeFConnector.DokKsefUsr.Ksef_usr_id, out blad, out info);
+					te.Result = SytaVo.SQL.DokSprKSeF.pDokSprKSeF_gen(SytaVo.App.SQLConnection, te.Transakcja, dokspr_id, SytaVo.PS_Usr.UsrId, KSeFConnector.DokKsefUsr.Ksef_usr_id, ref blad, ref info);
 				}));
 				te.Blad = blad;
 				te.Info = info;
@@ -260,7 +259,7 @@ namespace miroTra.DokKSeF
 							, tryb_wysylki
 							, bsi.StatusOfflineMode
 						, SytaVo.PS_Usr.UsrId, SytaVo.PS_Usr.Nazwa
-						, bsi.SendedDate,	out blad, out info);
+						, bsi.SendedDate,	ref blad, ref info);
 						te.Blad = blad;
 						te.Info = info;
 					}));
@@ -391,7 +390,7 @@ namespace miroTra.DokKSeF
 						, tryb_wysylki
 						, bsi.StatusOfflineMode
 						, SytaVo.PS_Usr.UsrId, SytaVo.PS_Usr.Nazwa
-						, bsi.SendedDate, out blad, out info);
+						, bsi.SendedDate, ref blad, ref info);
 					te.Blad = blad;
 					te.Info = info;
 				}));
@@ -488,7 +487,7 @@ namespace miroTra.DokKSeF
 						, cert_offline_link
 						, ""
 						, SytaVo.PS_Usr.UsrId
-						, out blad, out info);
+						, ref blad, ref info);
 				}));
 				te.Blad = blad;
 				te.Info = info;

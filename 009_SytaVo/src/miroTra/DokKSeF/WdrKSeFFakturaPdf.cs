@@ -11,7 +11,6 @@ using System.Net.Http;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using pl.gov.ksef;
-using pl.gov.ksef.KSeFServiceClient;
 using pl.gov.ksef.Utils;
 using pl.gov.ksef.WebServiceV2;
 using SytaVo;
