@@ -11,6 +11,7 @@ using System.Net.Http;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using pl.gov.ksef;
+using static pl.gov.ksef.KSeFServiceClient;
 using pl.gov.ksef.Utils;
 using pl.gov.ksef.WebServiceV2;
 using SytaVo;
