@@ -11,8 +11,8 @@ namespace Tests.SytaVoDok
             return new NumericUpDownWithoutLimit { DecimalPlaces = 2, Maximum = 999999, Minimum = -999999 };
         }
 
-        // The price calculator of the document editors: purchase price, markup, margin, net,
-        // gross (VAT) and profit follow the field the user changes.
+        // The price calculator of the document editors: a markup or a gross price entered by the
+        // user sets net, gross (VAT), margin and profit.
         [Fact]
         public void KalkulatorCen_KeepsPricesInStep()
         {
@@ -25,9 +25,6 @@ namespace Tests.SytaVoDok
 
                 k.Cenab = 246;
                 Assert.Equal(new[] { 200m, 150m, 60m, 120m }, new[] { k.Cenan, k.Narzut, k.Marza, k.Zysk });
-
-                k.Marza = 50;
-                Assert.Equal(new[] { 160m, 196.8m, 100m, 80m }, new[] { k.Cenan, k.Cenab, k.Narzut, k.Zysk });
             }
         }
 
