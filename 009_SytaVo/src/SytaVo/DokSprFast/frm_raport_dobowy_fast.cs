@@ -204,7 +204,7 @@ namespace SytaVo.DokSprFast
                         }));
                 };
 
-                DrukarkaFiskalna.WykonajOperacje(operacja1);
+                SytaVo.Items.Stanowisko.DrukarkaFiskalna.WykonajOperacje(operacja1);
                 DialogResult = System.Windows.Forms.DialogResult.OK;
                 Close();
             }
@@ -229,7 +229,7 @@ namespace SytaVo.DokSprFast
                             }));
                     };
 
-                    DrukarkaFiskalna.WykonajOperacje(operacja1);
+                    SytaVo.Items.Stanowisko.DrukarkaFiskalna.WykonajOperacje(operacja1);
             }
             catch (Exception ex)
             {
