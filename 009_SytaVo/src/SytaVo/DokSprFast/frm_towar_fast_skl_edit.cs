@@ -68,9 +68,9 @@ namespace SytaVo.DokSprFast
 
             // The first letter or digit typed into an empty combo opens the picker with that
             // character as the filter, and the key is swallowed.
-            if (cmb_towar.Enabled == true && cmb_towar.ReadOnly == false && string.IsNullOrEmpty(cmb_towar.Text) && e.IsDigitOrLetter())
+            if (cmb_towar.Enabled == true && cmb_towar.ReadOnly == false && string.IsNullOrEmpty(cmb_towar.Text) && VisualSettings.IsDigitOrLetter(e))
             {
-                this.ShowWyborTowaru(e.KeysToChar().ToString());
+                this.ShowWyborTowaru(VisualSettings.KeysToChar(e).ToString());
                 e.Handled = true;
                 e.SuppressKeyPress = true;
             }
