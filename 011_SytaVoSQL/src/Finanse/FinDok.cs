@@ -246,15 +246,12 @@ namespace SytaVo.SQL.Finanse
             return Procedura.Zestaw(connection, null, "rFinDokRapKas", "@findok_id", findok_id, "@usr_id", usr_id);
         }
 
-        public static void rFinDokZapSyn(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane,
+        public static DataTable rFinDokZapSyn(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane,
             object czy_konto_syn, object czy_analityka, short? liczba_analityk, object czy_pozabilans)
         {
-            using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rFinDokZapSyn", "@dane", dane,
+            return Procedura.Lista(connection, transakcja, "rFinDokZapSyn", "@dane", dane,
                 "@czy_konto_syn", czy_konto_syn, "@czy_analityka", czy_analityka,
-                "@liczba_analityk", liczba_analityk, "@czy_pozabilans", czy_pozabilans))
-            {
-                connection.ExecuteScalar(cmd);
-            }
+                "@liczba_analityk", liczba_analityk, "@czy_pozabilans", czy_pozabilans);
         }
     }
 }

@@ -61,10 +61,10 @@ namespace SytaVo.SQL.Finanse
             }
         }
 
-        public static DataTable rFinPotwSald(RalberiaSQLConnection connection, SqlTransaction transakcja,
+        public static DataSet rFinPotwSald(RalberiaSQLConnection connection, SqlTransaction transakcja,
             DDane dkontrahent, DDane dkonto, long plan_id, DateTime data, bool czy_zerowe)
         {
-            return Procedura.Lista(connection, transakcja, "rFinPotwSald", "@dkontrahent", dkontrahent,
+            return Procedura.Zestaw(connection, transakcja, "rFinPotwSald", "@dkontrahent", dkontrahent,
                 "@dkonto", dkonto, "@plan_id", plan_id, "@data", data, "@czy_zerowe", czy_zerowe);
         }
 
