@@ -10,6 +10,7 @@ using ZenriBex;
 
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
+using SytaVo.SQL.Dok;
 
 namespace SytaVo.Classes
 {
