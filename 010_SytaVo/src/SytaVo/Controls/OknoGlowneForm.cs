@@ -103,6 +103,14 @@ namespace SytaVo.Controls
             return null;
         }
 
+        /// <summary>
+        /// The printouts assigned to a document kind; the main window keeps one such list open.
+        /// </summary>
+        public virtual Form ShowWdrDokObiektLista(SQL.Obiekt obiekt, long rodzaj_id, eBiznesRaport.TypEnum typ)
+        {
+            return ShowMdiChildForm(new WdrDok.frm_wdrdokobiekt_lista(obiekt, rodzaj_id, typ));
+        }
+
         public T ShowMdiChildForm<T>(T form, Form parent = null, ShowMdiChildFormTryb tryb = ShowMdiChildFormTryb.LeaveOld) where T : Form
         {
             CloseOld(form, tryb);
