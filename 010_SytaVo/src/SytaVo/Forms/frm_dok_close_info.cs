@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SytaVo.Forms
@@ -99,7 +100,7 @@ namespace SytaVo.Forms
         public EventHandler AllTaskCompleeted { get; set; }
 
         #region Constructor
-        public frm_dok_close_info_(string text, List<T> dt, string info)
+        public frm_dok_close_info_(string text, object dt, string info)
         {
             InitializeComponent();
             this.dtg_info.AutoGenerateColumns = false;
@@ -138,11 +139,16 @@ namespace SytaVo.Forms
                 Cursor = Cursors.WaitCursor;
 
                 List<T> it = dtg_info.DataSource as List<T>;
-                // Accepts either a List<T> or a BindingSource wrapping one; for any other source
+                // Accepts a List<T>, a BindingSource wrapping one or a table of T rows; for any other source
                 // it stays null and the foreach throws.
                 if (it == null && dtg_info.DataSource is BindingSource)
                 {
                     it = (dtg_info.DataSource as BindingSource).DataSource as List<T>;
+                }
+                // A table's rows (frm_dok_close_info.DokCloseInfoTable) are run in their order.
+                if (it == null && dtg_info.DataSource is DataTable)
+                {
+                    it = (dtg_info.DataSource as DataTable).Rows.OfType<T>().ToList();
                 }
 
                 foreach (var item in it)
