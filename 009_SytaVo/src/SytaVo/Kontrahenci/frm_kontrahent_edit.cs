@@ -18,7 +18,7 @@ namespace SytaVo.Kontrahenci
 
         private readonly TextBox txt_symbol, txt_nazwa, txt_nip, txt_pesel, txt_regon, txt_adres, txt_miejscowosc, txt_ulica, txt_nrdom, txt_nrlokal, txt_kodpoczt, txt_poczta, txt_telefon, txt_email, txt_iban, txt_opis;
 
-        public frm_kontrahent_edit(long rodzaj_id, long kontrahent_id) : base(kontrahent_id > 0 ? "Kontrahent - edycja" : "Kontrahent - nowy")
+        public frm_kontrahent_edit(long rodzaj_id, long kontrahent_id) : base("Kontrahent", kontrahent_id, null, null)
         {
             _rodzaj_id = rodzaj_id;
             _kontrahent_id = kontrahent_id;
