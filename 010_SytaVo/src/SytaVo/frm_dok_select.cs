@@ -386,17 +386,17 @@ namespace SytaVo
                     // with no branch and no registered delegate leaves null in the array.
                     object d = null;
                     if (_doktyp == SQL.Obiekt.Doktyp_tZakup)
-                        d = DokSpr.Parse(DokSpr.pDokSpr_lst(App.SQLConnection, null, dok_nag_wybrane[i].Dane_id).CreateDataReader())[0];
+                        d = SQL.DokSpr.Parse(SQL.DokSpr.pDokSpr_lst(App.SQLConnection, null, dok_nag_wybrane[i].Dane_id).CreateDataReader())[0];
                     else if (_doktyp == SQL.Obiekt.Doktyp_tZakE)
-                        d = DokZao.Parse(DokZao.pDokZao_lst(App.SQLConnection, null, dok_nag_wybrane[i].Dane_id).CreateDataReader())[0];
+                        d = SQL.DokZao.Parse(SQL.DokZao.pDokZao_lst(App.SQLConnection, null, dok_nag_wybrane[i].Dane_id).CreateDataReader())[0];
                     else if (_doktyp == SQL.Obiekt.Doktyp_tZakEw)
                         d = DokZaoWyc.Parse(DokZaoWyc.pDokZaoWyc_lst(App.SQLConnection, null, dok_nag_wybrane[i].Dane_id).CreateDataReader())[0];
                     else if (_doktyp == SQL.Obiekt.Doktyp_tKasa)
-                        d = DokKas.Parse(DokKas.pDokKasRap_lst_poz(App.SQLConnection, dok_nag_wybrane[i].Dane_id).CreateDataReader())[0];
+                        d = SQL.DokKas.Parse(SQL.DokKas.pDokKasRap_lst_poz(App.SQLConnection, dok_nag_wybrane[i].Dane_id).CreateDataReader())[0];
                     else if (_doktyp == SQL.Obiekt.Doktyp_tBank)
-                        d = DokBank.Parse(DokBank.pDokBanRap_lst_poz(App.SQLConnection, dok_nag_wybrane[i].Dane_id).CreateDataReader())[0];
+                        d = SQL.DokBank.Parse(SQL.DokBank.pDokBanRap_lst_poz(App.SQLConnection, dok_nag_wybrane[i].Dane_id).CreateDataReader())[0];
                     else if (_doktyp == SQL.Obiekt.Doktyp_tUmowaZak)
-                        d = DokZak.Parse(DokZak.pDokZak_lst(App.SQLConnection, dok_nag_wybrane[i].Dane_id).CreateDataReader())[0];
+                        d = SQL.DokZak.Parse(SQL.DokZak.pDokZak_lst(App.SQLConnection, dok_nag_wybrane[i].Dane_id).CreateDataReader())[0];
                     else if (_doktyp == SQL.Obiekt.Doktyp_tEwdZak)
                         d = SQL.Ewd.EwdZak.Parse(SQL.Ewd.EwdZak.pEwdZak_lst_poz(App.SQLConnection, 0, dok_nag_wybrane[i].Dane_id).CreateDataReader())[0];
                     else if(_customObiekt.ContainsKey(_doktyp))

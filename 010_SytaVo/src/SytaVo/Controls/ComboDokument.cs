@@ -134,26 +134,26 @@ namespace SytaVo.Controls
             public ComboDokumentItem(Obiekt obiekt, object dokument)
             {
                 this.BaseDokument = dokument;
-                if (BaseDokument is DokSpr)
+                if (BaseDokument is SQL.DokSpr)
                 {
-                    var dok = BaseDokument as DokSpr;
+                    var dok = BaseDokument as SQL.DokSpr;
                     _id = dok.Dokspr_id;
                     Symbol = dok.Symbol;
                     KSeFNr = dok.KSeFNr;
                     Rodzaj_id = dok.Rodzaj_id;
                     Kontrahent = new SytaVo.SQL.Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
-                } else if (BaseDokument is DokZak)
+                } else if (BaseDokument is SQL.DokZak)
                 {
-                    var dok = BaseDokument as DokZak;
+                    var dok = BaseDokument as SQL.DokZak;
                     _id = dok.Dokzak_id;
                     Symbol = dok.Symbol;
                     SymbolZew = dok.Symbol_zew;
                     KSeFNr = dok.KSeFNr;
                     Rodzaj_id = dok.Rodzaj_id;
                     Kontrahent = new SytaVo.SQL.Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
-                } else if (BaseDokument is DokZao)
+                } else if (BaseDokument is SQL.DokZao)
                 {
-                    var dok = BaseDokument as DokZao;
+                    var dok = BaseDokument as SQL.DokZao;
                     _id = dok.Dokzao_id;
                     Symbol = dok.Symbol;
                     Rodzaj_id = dok.Rodzaj_id;
@@ -166,27 +166,27 @@ namespace SytaVo.Controls
                     // This document type carries no kind id, so 0 is stored.
                     Rodzaj_id = 0;
                     Kontrahent = new SytaVo.SQL.Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
-                } else if (BaseDokument is DokKas)
+                } else if (BaseDokument is SQL.DokKas)
                 {
-                    var dok = BaseDokument as DokKas;
+                    var dok = BaseDokument as SQL.DokKas;
                     _id = dok.Dokkas_id;
                     Symbol = dok.Symbol;
                     Rodzaj_id = dok.Rodzaj_id;
-                    Kontrahent = new Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
-                } else if (BaseDokument is DokBank)
+                    Kontrahent = new SytaVo.SQL.Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
+                } else if (BaseDokument is SQL.DokBank)
                 {
-                    var dok = BaseDokument as DokBank;
+                    var dok = BaseDokument as SQL.DokBank;
                     _id = dok.Dokban_id;
                     Symbol = dok.Symbol;
                     Rodzaj_id = dok.Rodzaj_id;
-                    Kontrahent = new Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
+                    Kontrahent = new SytaVo.SQL.Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
                 } else if (BaseDokument is SQL.Ewd.EwdZak)
                 {
                     var dok = BaseDokument as SQL.Ewd.EwdZak;
                     _id = dok.Ewdzak_id;
                     Symbol = dok.Symbol;
                     SymbolZew = dok.Symbol_dokzak;
-                    Kontrahent = new Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
+                    Kontrahent = new SytaVo.SQL.Kontrahent(dok.Kontrahent_id, "", dok.Kontrahent_nazwa, dok.Kontrahent_adres, dok.Kontrahent_nip, dok.Kontrahent_pesel);
                 } else if (_customDokuments.ContainsKey(obiekt))
                 {
                     var cd = _customDokuments[obiekt](dokument);
@@ -221,28 +221,28 @@ namespace SytaVo.Controls
                 switch (obiekt)
                 {
                     case Obiekt.DokSpr:
-                        dok = DokSpr.pDokSpr_lst(App.SQLConnection, null, id, 0, 0, 0, 0, null);
+                        dok = SQL.DokSpr.pDokSpr_lst(App.SQLConnection, null, id, 0, 0, 0, 0, null);
                         break;
                     case Obiekt.DOKZAO:
-                        dok = DokZao.pDokZao_lst(App.SQLConnection, null, id, 0, 0, 0, null);
+                        dok = SQL.DokZao.pDokZao_lst(App.SQLConnection, null, id, 0, 0, 0, null);
                         break;
                     case Obiekt.DOKZAOWYC:
                         dok = DokZaoWyc.pDokZaoWyc_lst(App.SQLConnection, null, id);
                         break;
                     case Obiekt.DokZak:
-                        dok = DokZak.pDokZak_lst(App.SQLConnection, id);
+                        dok = SQL.DokZak.pDokZak_lst(App.SQLConnection, id);
                         break;
                     case Obiekt.DokKas:
-                        dok = DokKas.pDokKasRap_lst(App.SQLConnection, id, 0, 0, 0, "", 0, 0);
+                        dok = SQL.DokKas.pDokKasRap_lst(App.SQLConnection, id, 0, 0, 0, "", 0, 0);
                         break;
                     case Obiekt.DokBank:
-                        dok = DokBank.pDokBanRap_lst(App.SQLConnection, id, 0, 0, 0, "", 0, 0);
+                        dok = SQL.DokBank.pDokBanRap_lst(App.SQLConnection, id, 0, 0, 0, 0, "", 0, 0);
                         break;
                     case Obiekt.EwdZak:
                         dok = SQL.Ewd.EwdZak.pEwdZak_lst(App.SQLConnection, 0, id);
                         break;
                     default:
-                        dok = DokDok.pDok_Dok_lst(App.SQLConnection, null, id, 0, 0, (int)obiekt, 0, null);
+                        dok = SQL.Dok.DokDok.pDok_Dok_lst(App.SQLConnection, null, id, 0, 0, (int)obiekt, 0, null);
                         break;
                 }
 
@@ -257,17 +257,17 @@ namespace SytaVo.Controls
                 switch (obiekt)
                 {
                     case Obiekt.DokSpr:
-                        return new ComboDokumentItem(obiekt, DokSpr.Parse(dt.CreateDataReader())[0]);
+                        return new ComboDokumentItem(obiekt, SQL.DokSpr.Parse(dt.CreateDataReader())[0]);
                     case Obiekt.DokZak:
-                        return new ComboDokumentItem(obiekt, DokZak.Parse(dt.CreateDataReader())[0]);
+                        return new ComboDokumentItem(obiekt, SQL.DokZak.Parse(dt.CreateDataReader())[0]);
                     case Obiekt.DOKZAO:
-                        return new ComboDokumentItem(obiekt, DokZao.Parse(dt.CreateDataReader())[0]);
+                        return new ComboDokumentItem(obiekt, SQL.DokZao.Parse(dt.CreateDataReader())[0]);
                     case Obiekt.DOKZAOWYC:
                         return new ComboDokumentItem(obiekt, DokZaoWyc.Parse(dt.CreateDataReader())[0]);
                     case Obiekt.DokKas:
-                        return new ComboDokumentItem(obiekt, DokKas.Parse(dt.CreateDataReader())[0]);
+                        return new ComboDokumentItem(obiekt, SQL.DokKas.Parse(dt.CreateDataReader())[0]);
                     case Obiekt.DokBank:
-                        return new ComboDokumentItem(obiekt, DokBank.Parse(dt.CreateDataReader())[0]);
+                        return new ComboDokumentItem(obiekt, SQL.DokBank.Parse(dt.CreateDataReader())[0]);
                     case Obiekt.EwdZak:
                         return new ComboDokumentItem(obiekt, SQL.Ewd.EwdZak.Parse(dt.CreateDataReader())[0]);
                     default:
