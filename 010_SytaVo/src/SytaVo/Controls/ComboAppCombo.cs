@@ -54,22 +54,24 @@ namespace SytaVo.Controls
         [DefaultValue(0)]
         public new int DropDownWidth
         {
-            get { return base.DropDownWidth; }
+            get { return _dropDownWidth; }
             set
             {
                 // 0 means the list width follows the control's current width.
                 if (value == 0)
                 {
-                    base.DropDownWidth = Width;
+                    _dropDownWidth = Width;
                 }
                 else
                 {
-                    base.DropDownWidth = value;
+                    _dropDownWidth = value;
                 }
                 if (_okno_wybor != null)
                     _okno_wybor.Width = DropDownWidth;
             }
         }
+        // The base keeps the native drop-down 1 pixel wide; this is the selection window's width.
+        private int _dropDownWidth;
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
@@ -100,7 +102,7 @@ namespace SytaVo.Controls
 
         public ComboAppCombo()
         {
-            base.DropDownWidth = Width;
+            _dropDownWidth = Width;
             ItemHeight = 22;
         }
 
