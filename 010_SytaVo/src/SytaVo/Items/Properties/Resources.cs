@@ -24,6 +24,7 @@ namespace SytaVo.Items.Properties
         internal static Bitmap Copy { get { return Image("Copy"); } }
         internal static Bitmap Diagram { get { return Image("Diagram"); } }
         internal static Bitmap Download { get { return Image("Download"); } }
+        internal static Bitmap Empty { get { return Image("Empty"); } }
         internal static Bitmap Erase { get { return Image("Erase"); } }
         internal static Bitmap Green_pin { get { return Image("Green_pin"); } }
         internal static Bitmap Lock { get { return Image("Lock"); } }
