@@ -25,6 +25,36 @@ namespace SytaVo.Towary
             return dtg;
         }
 
+        /// <summary>Dodaje pole z etykietą w kolejnym wierszu okna edycji.</summary>
+        internal static T Pole<T>(Form okno, string etykieta, T pole) where T : Control
+        {
+            TableLayoutPanel tlp = okno.Controls["tlp_pola"] as TableLayoutPanel;
+            if (tlp == null)
+            {
+                tlp = new TableLayoutPanel { Name = "tlp_pola", Dock = DockStyle.Fill, ColumnCount = 2, AutoSize = true, Padding = new Padding(6) };
+                okno.Controls.Add(tlp);
+            }
+            tlp.Controls.Add(new Label { Text = etykieta, AutoSize = true, Anchor = AnchorStyles.Left });
+            pole.Width = 260;
+            tlp.Controls.Add(pole);
+            return pole;
+        }
+
+        /// <summary>Przyciski Zapisz / Anuluj okna edycji; Zapisz zamyka okno z DialogResult.OK, gdy zapis się udał.</summary>
+        internal static void Przyciski(Form okno, Func<bool> zapisz)
+        {
+            FlowLayoutPanel pan = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
+            Button btn_anuluj = new Button { Text = "Anuluj" };
+            Button btn_ok = new Button { Text = "Zapisz" };
+            btn_anuluj.Click += (s, e) => okno.Close();
+            btn_ok.Click += (s, e) => { if (zapisz()) { okno.DialogResult = DialogResult.OK; okno.Close(); } };
+            pan.Controls.Add(btn_anuluj);
+            pan.Controls.Add(btn_ok);
+            okno.Controls.Add(pan);
+            okno.Width = 420;
+            okno.Height = 220;
+        }
+
         internal static DataTable Wczytaj(Form okno, Func<DataTable> lista)
         {
             try
