@@ -1,0 +1,173 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Windows.Forms;
+using SytaVo.SQL;
+
+namespace SytaVo.Controls
+{
+    /// <summary>
+    /// A list window with one grid filled from the entity's list procedure: refresh, selection
+    /// (in choice mode), and the editor, preview and delete commands that the window hands in.
+    /// </summary>
+    public class FormListaSiatka : FormList
+    {
+        public delegate void Operacja(SqlTransaction t, ref short blad, ref string info);
+
+        protected readonly DataGridView dtg_lista = Siatka();
+        private readonly string _kolumna_id;
+        private readonly Func<DataTable> _lista;
+        private readonly bool _wybor;
+
+        /// <summary>Opens the editor of the id (0 = new); the list reloads when it closes with OK.</summary>
+        protected Func<long, Form> Edycja;
+        protected Func<long, Form> Podglad;
+        /// <summary>Deletes the selected row in the given transaction.</summary>
+        protected Func<DataGridViewRow, Operacja> Usuwanie;
+        /// <summary>The row selected at the first load.</summary>
+        protected long Start_id;
+
+        public FormListaSiatka(string tytul, string kolumna_id, Func<DataTable> lista, bool wybor = false)
+        {
+            Text = tytul;
+            _kolumna_id = kolumna_id;
+            _lista = lista;
+            _wybor = wybor;
+            Controls.Add(dtg_lista);
+            ClientSize = new Size(800, 500);
+            dtg_lista.SelectionChanged += delegate { OnTopMenuItemsChanged(); };
+            dtg_lista.CellDoubleClick += delegate (object s, DataGridViewCellEventArgs e)
+            {
+                EventHandler h = _wybor ? SelectItemClick : EditItemClick ?? PreViewItemClick;
+                if (e.RowIndex >= 0 && h != null) h(this, EventArgs.Empty);
+            };
+        }
+
+        public static DataGridView Siatka()
+        {
+            return new DataGridView
+            {
+                Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoGenerateColumns = true
+            };
+        }
+
+        /// <summary>The id of the selected row, 0 when none.</summary>
+        public long Wybrany_id { get { return Wybrany(dtg_lista, _kolumna_id); } }
+
+        public static long Wybrany(DataGridView dtg, string kolumna)
+        {
+            if (dtg.SelectedRows.Count != 1 || !dtg.Columns.Contains(kolumna)) return 0;
+            object id = dtg.SelectedRows[0].Cells[kolumna].Value;
+            return id is IConvertible && !(id is DBNull) ? Convert.ToInt64(id) : 0;
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            Application.DoEvents();
+            LoadData(Start_id);
+        }
+
+        /// <summary>Reads the list anew and selects the row of the id when it is there.</summary>
+        public void LoadData(long id)
+        {
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                dtg_lista.DataSource = _lista();
+                Ukryj(dtg_lista);
+                foreach (DataGridViewRow row in dtg_lista.Rows)
+                    if (id > 0 && Convert.ToString(row.Cells[_kolumna_id].Value) == id.ToString())
+                        dtg_lista.CurrentCell = row.Cells[dtg_lista.FirstDisplayedCell?.ColumnIndex ?? 0];
+                Cursor = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                Cursor = Cursors.Default;
+                App.OnError(this, "pobierania danych", ex);
+            }
+            OnTopMenuItemsChanged();
+        }
+
+        /// <summary>The ids are kept in the grid for the commands but not shown.</summary>
+        public static void Ukryj(DataGridView dtg)
+        {
+            foreach (DataGridViewColumn c in dtg.Columns)
+                c.Visible = !c.Name.EndsWith("_id");
+        }
+
+        public override EventHandler RefreshItemClick { get { return delegate { LoadData(Wybrany_id); }; } }
+
+        public override EventHandler SelectItemClick
+        {
+            get { return _wybor && Wybrany_id > 0 ? delegate { DialogResult = DialogResult.OK; Close(); } : (EventHandler)null; }
+        }
+
+        public override EventHandler AddItemClick { get { return Edycja == null ? null : (EventHandler)delegate { Otworz(Edycja(0)); }; } }
+
+        public override EventHandler EditItemClick
+        {
+            get { long id = Wybrany_id; return Edycja == null || id <= 0 ? null : (EventHandler)delegate { Otworz(Edycja(id)); }; }
+        }
+
+        public override EventHandler PreViewItemClick
+        {
+            get { long id = Wybrany_id; return Podglad == null || id <= 0 ? null : (EventHandler)delegate { Podglad(id); }; }
+        }
+
+        public override EventHandler DellItemClick
+        {
+            get
+            {
+                if (Usuwanie == null || Wybrany_id <= 0) return null;
+                DataGridViewRow row = dtg_lista.SelectedRows[0];
+                return delegate
+                {
+                    if (MessageBox.Show(this, "Czy usunąć zaznaczoną pozycję ?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                        Wykonaj(this, "usuwania", Usuwanie(row));
+                    LoadData(0);
+                };
+            }
+        }
+
+        private void Otworz(Form okno)
+        {
+            if (okno != null)
+                okno.FormClosed += delegate { if (!IsDisposed && okno.DialogResult == DialogResult.OK) LoadData(Wybrany_id); };
+        }
+
+        /// <summary>
+        /// Runs a procedure in a transaction: a negative status rolls it back and shows the message,
+        /// the rest is committed. Returns whether it was committed.
+        /// </summary>
+        public static bool Wykonaj(Form okno, string czego, Operacja operacja)
+        {
+            SqlTransaction tran = null;
+            try
+            {
+                short blad = -255;
+                string info = "";
+                tran = App.SQLConnection.BeginTransaction();
+                operacja(tran, ref blad, ref info);
+                if (blad < 0)
+                {
+                    tran.Rollback();
+                    MessageBox.Show(okno, string.IsNullOrEmpty(info) ? "Wystąpił nieoczekiwany błąd podczas " + czego + " !" : info, okno.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
+                tran.Commit();
+                if (!string.IsNullOrEmpty(info)) MessageBox.Show(okno, info, okno.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                try { tran?.Rollback(); }
+                catch (Exception) { }
+                App.OnError(okno, czego, ex);
+                return false;
+            }
+        }
+    }
+}
