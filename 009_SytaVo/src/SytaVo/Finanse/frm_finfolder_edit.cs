@@ -1,0 +1,56 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using SytaVo.SQL.Finanse;
+
+namespace SytaVo.Finanse
+{
+    /// <summary>A folder of ledger documents (name, order, active), read by pFinFolder_lst and saved by pFinFolder.</summary>
+    public class frm_finfolder_edit : FinEditForm
+    {
+        private long _folder_id;
+        private readonly TextBox txt_nazwa;
+        private readonly NumericUpDown num_sort;
+        private readonly CheckBox chb_aktywny;
+
+        public long Folder_id { get { return _folder_id; } }
+
+        public frm_finfolder_edit(long folder_id) : base(folder_id > 0 ? "Folder - edycja" : "Folder - nowy")
+        {
+            _folder_id = folder_id;
+            txt_nazwa = Pole("Nazwa:", new TextBox());
+            num_sort = Pole("Kolejność:", new NumericUpDown { Maximum = 100000 });
+            chb_aktywny = Pole("Aktywny:", new CheckBox { Checked = true });
+            Przyciski();
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (_folder_id <= 0) return;
+            try
+            {
+                DataTable dt = FinFolder.pFinFolder_lst(App.SQLConnection, _folder_id);
+                if (dt.Rows.Count == 0) return;
+                txt_nazwa.Text = Convert.ToString(dt.Rows[0]["nazwa"]);
+                if (dt.Rows[0]["sort"] != DBNull.Value) num_sort.Value = Convert.ToDecimal(dt.Rows[0]["sort"]);
+                chb_aktywny.Checked = dt.Rows[0]["aktywny"] is bool && (bool)dt.Rows[0]["aktywny"];
+            }
+            catch (Exception ex)
+            {
+                App.OnError(this, "pobierania folderu", ex);
+            }
+        }
+
+        protected override bool Sprawdz()
+        {
+            return Wymagane(txt_nazwa, "Nazwa");
+        }
+
+        protected override void Zapisz(SqlTransaction tran, ref short blad, ref string info)
+        {
+            FinFolderEdit.pFinFolder(App.SQLConnection, tran, ref _folder_id, txt_nazwa.Text.Trim(), (int)num_sort.Value, chb_aktywny.Checked, PS_Usr.Nazwa, ref blad, ref info);
+        }
+    }
+}
