@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
@@ -9,7 +10,8 @@ namespace SytaVo.Finanse
     /// Common frame of the small ledger definition editors (journal, folder, plan, plan position,
     /// index): labelled fields in one column, OK and Cancel. OK runs the window's Zapisz in a
     /// transaction and reads its status as frm_finskorobi_edit does: blad &lt;= -100 rolls back
-    /// and shows info, otherwise the window closes with OK.
+    /// and shows info, otherwise the window closes with OK. A field named for a column is filled
+    /// from the first row of the window's Pobierz.
     /// </summary>
     public abstract class FinEditForm : Controls.FormList
     {
@@ -21,8 +23,9 @@ namespace SytaVo.Finanse
             FormBorderStyle = FormBorderStyle.FixedDialog;
         }
 
-        protected T Pole<T>(string etykieta, T control) where T : Control
+        protected T Pole<T>(string etykieta, string kolumna, T control) where T : Control
         {
+            control.Name = kolumna;
             Controls.Add(new Label { Text = etykieta, Location = new Point(12, _y + 3), AutoSize = true });
             control.Location = new Point(130, _y);
             if (!(control is CheckBox)) control.Width = 250;
@@ -41,6 +44,32 @@ namespace SytaVo.Finanse
             Controls.AddRange(new Control[] { btn_ok, btn_anuluj });
             AcceptButton = btn_ok;
             CancelButton = btn_anuluj;
+        }
+
+        /// <summary>The saved row of an edited item (its _lst procedure), or null for a new one.</summary>
+        protected virtual DataTable Pobierz() { return null; }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            try
+            {
+                DataTable dt = Pobierz();
+                if (dt == null || dt.Rows.Count == 0) return;
+                foreach (Control c in Controls)
+                {
+                    object v = dt.Columns.Contains(c.Name) ? dt.Rows[0][c.Name] : DBNull.Value;
+                    if (v == DBNull.Value) continue;
+                    if (c is CheckBox) ((CheckBox)c).Checked = Convert.ToBoolean(v);
+                    else if (c is NumericUpDown) ((NumericUpDown)c).Value = Convert.ToDecimal(v);
+                    else if (c is DateTimePicker) ((DateTimePicker)c).Value = Convert.ToDateTime(v);
+                    else c.Text = Convert.ToString(v);
+                }
+            }
+            catch (Exception ex)
+            {
+                App.OnError(this, "pobierania danych", ex);
+            }
         }
 
         /// <summary>Saves the window's data; the procedure's status comes back in blad and info.</summary>

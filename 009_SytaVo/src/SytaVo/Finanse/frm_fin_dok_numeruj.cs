@@ -20,8 +20,8 @@ namespace SytaVo.Finanse
         {
             _plan_id = plan_id;
             _findok_id = findok_id;
-            dtp_data = Pole("Numeruj od dnia:", new DateTimePicker { Format = DateTimePickerFormat.Short });
-            chb_od_dok = Pole("Od dokumentu:", new CheckBox { Enabled = findok_id > 0, Checked = findok_id > 0 });
+            dtp_data = Pole("Numeruj od dnia:", "data_od", new DateTimePicker { Format = DateTimePickerFormat.Short });
+            chb_od_dok = Pole("Od dokumentu:", "findok_id", new CheckBox { Enabled = findok_id > 0, Checked = findok_id > 0 });
             dtp_data.Value = data > dtp_data.MinDate ? data : App.OkresBierzacy.Okres_od;
             Przyciski();
         }

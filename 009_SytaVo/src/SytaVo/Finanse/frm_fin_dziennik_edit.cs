@@ -17,26 +17,14 @@ namespace SytaVo.Finanse
         public frm_fin_dziennik_edit(long dziennik_id) : base(dziennik_id > 0 ? "Dziennik - edycja" : "Dziennik - nowy")
         {
             _dziennik_id = dziennik_id;
-            txt_symbol = Pole("Symbol:", new TextBox());
-            txt_nazwa = Pole("Nazwa:", new TextBox());
+            txt_symbol = Pole("Symbol:", "symbol", new TextBox());
+            txt_nazwa = Pole("Nazwa:", "nazwa", new TextBox());
             Przyciski();
         }
 
-        protected override void OnShown(EventArgs e)
+        protected override DataTable Pobierz()
         {
-            base.OnShown(e);
-            if (_dziennik_id <= 0) return;
-            try
-            {
-                DataTable dt = FinDziennik.pFinDziennik_lst(App.SQLConnection, _dziennik_id);
-                if (dt.Rows.Count == 0) return;
-                txt_symbol.Text = Convert.ToString(dt.Rows[0]["symbol"]);
-                txt_nazwa.Text = Convert.ToString(dt.Rows[0]["nazwa"]);
-            }
-            catch (Exception ex)
-            {
-                App.OnError(this, "pobierania dziennika", ex);
-            }
+            return _dziennik_id > 0 ? FinDziennik.pFinDziennik_lst(App.SQLConnection, _dziennik_id) : null;
         }
 
         protected override bool Sprawdz()

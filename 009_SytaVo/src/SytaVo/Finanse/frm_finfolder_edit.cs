@@ -19,28 +19,15 @@ namespace SytaVo.Finanse
         public frm_finfolder_edit(long folder_id) : base(folder_id > 0 ? "Folder - edycja" : "Folder - nowy")
         {
             _folder_id = folder_id;
-            txt_nazwa = Pole("Nazwa:", new TextBox());
-            num_sort = Pole("Kolejność:", new NumericUpDown { Maximum = 100000 });
-            chb_aktywny = Pole("Aktywny:", new CheckBox { Checked = true });
+            txt_nazwa = Pole("Nazwa:", "nazwa", new TextBox());
+            num_sort = Pole("Kolejność:", "sort", new NumericUpDown { Maximum = 100000 });
+            chb_aktywny = Pole("Aktywny:", "aktywny", new CheckBox { Checked = true });
             Przyciski();
         }
 
-        protected override void OnShown(EventArgs e)
+        protected override DataTable Pobierz()
         {
-            base.OnShown(e);
-            if (_folder_id <= 0) return;
-            try
-            {
-                DataTable dt = FinFolder.pFinFolder_lst(App.SQLConnection, _folder_id);
-                if (dt.Rows.Count == 0) return;
-                txt_nazwa.Text = Convert.ToString(dt.Rows[0]["nazwa"]);
-                if (dt.Rows[0]["sort"] != DBNull.Value) num_sort.Value = Convert.ToDecimal(dt.Rows[0]["sort"]);
-                chb_aktywny.Checked = dt.Rows[0]["aktywny"] is bool && (bool)dt.Rows[0]["aktywny"];
-            }
-            catch (Exception ex)
-            {
-                App.OnError(this, "pobierania folderu", ex);
-            }
+            return _folder_id > 0 ? FinFolder.pFinFolder_lst(App.SQLConnection, _folder_id) : null;
         }
 
         protected override bool Sprawdz()
