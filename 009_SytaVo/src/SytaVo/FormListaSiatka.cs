@@ -78,9 +78,10 @@ namespace SytaVo.Controls
             {
                 dtg_lista.DataSource = _lista();
                 Ukryj(dtg_lista);
+                DataGridViewColumn kolumna = dtg_lista.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
                 foreach (DataGridViewRow row in dtg_lista.Rows)
-                    if (id > 0 && Convert.ToString(row.Cells[_kolumna_id].Value) == id.ToString())
-                        dtg_lista.CurrentCell = row.Cells[dtg_lista.FirstDisplayedCell?.ColumnIndex ?? 0];
+                    if (id > 0 && kolumna != null && Convert.ToString(row.Cells[_kolumna_id].Value) == id.ToString())
+                        dtg_lista.CurrentCell = row.Cells[kolumna.Index];
                 Cursor = Cursors.Default;
             }
             catch (Exception ex)
@@ -125,9 +126,9 @@ namespace SytaVo.Controls
                 DataGridViewRow row = dtg_lista.SelectedRows[0];
                 return delegate
                 {
-                    if (MessageBox.Show(this, "Czy usunąć zaznaczoną pozycję ?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                        Wykonaj(this, "usuwania", Usuwanie(row));
-                    LoadData(0);
+                    if (MessageBox.Show(this, "Czy usunąć zaznaczoną pozycję ?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes
+                        && Wykonaj(this, "usuwania", Usuwanie(row)))
+                        LoadData(0);
                 };
             }
         }
