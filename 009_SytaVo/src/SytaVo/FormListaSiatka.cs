@@ -78,7 +78,9 @@ namespace SytaVo.Controls
             {
                 dtg_lista.DataSource = _lista();
                 Ukryj(dtg_lista);
-                DataGridViewColumn kolumna = dtg_lista.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                DataGridViewColumn kolumna = null;
+                foreach (DataGridViewColumn c in dtg_lista.Columns)
+                    if (kolumna == null && c.Visible) kolumna = c;
                 foreach (DataGridViewRow row in dtg_lista.Rows)
                     if (id > 0 && kolumna != null && Convert.ToString(row.Cells[_kolumna_id].Value) == id.ToString())
                         dtg_lista.CurrentCell = row.Cells[kolumna.Index];
