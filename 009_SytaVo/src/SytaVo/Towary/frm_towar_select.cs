@@ -70,7 +70,8 @@ namespace SytaVo.Towary
         public DokumentPoz Pozycja { get; private set; }
 
         /// <summary>
-        /// Pozycje dokumentu po wyborze: te podane przez wołającego i dobrane w tym oknie.
+        /// Pozycje dokumentu po wyborze: te podane przez wołającego i dobrane w tym oknie
+        /// (także towar wybrany w miejsce pozycji).
         /// </summary>
         public IReadOnlyList<DokumentPoz> SelectedTowary { get { return _wybrane; } }
 
@@ -119,13 +120,13 @@ namespace SytaVo.Towary
             if (towar == null)
                 return;
             DokumentPoz dp = new DokumentPoz(towar) { Czy_cena_brutto = _czy_cena_brutto };
+            _wybrane.Add(dp);
             if (_poz != null)
             {
                 Pozycja = dp;
                 Zamknij();
                 return;
             }
-            _wybrane.Add(dp);
             Text = "Wybór towaru: wybrano " + _wybrane.Count;
         }
 
