@@ -6,6 +6,7 @@ using SytaVo.Controls;
 using SytaVo.Towary;
 using SytaVo.SQL;
 using SytaVo.Classes;
+using Towar = SytaVo.Classes.Towar;
 
 namespace SytaVo.DokSprFast
 {
