@@ -10,6 +10,7 @@ namespace SytaVo.DokSpr
     using System.Data;
     using System.Data.SqlClient;
     using System.Windows.Forms;
+    using App = SytaVo.App;
 
     public partial class frm_dok_spr_edit : FormList, IKalkulatorCen, SytaVo.Classes.IFormPlatnoscKartaPlatnicza, IContainerControl, ISynchronizeInvoke
     {

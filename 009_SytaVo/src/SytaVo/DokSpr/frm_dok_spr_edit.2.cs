@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using SytaVo.Classes;
+using Kontrahent = SytaVo.Classes.Kontrahent;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.SQL.User;

@@ -1,5 +1,6 @@
 using SytaVo;
 using SytaVo.Classes;
+using Kontrahent = SytaVo.Classes.Kontrahent;
 using SytaVo.Controls;
 using SytaVo.Kontrahenci;
 using SytaVo.Properties;

@@ -34,10 +34,11 @@ namespace SytaVo.DokSpr
             DataInna = 3
         }
         /// <summary>
-        /// Also starts at 1, so an unset KorektaRodzaj is 0 and matches no member.
+        /// An unset KorektaRodzaj is 0, Brak.
         /// </summary>
         public enum KorektaRodzaj
         {
+            Brak = 0,
             Pozycji = 1,
             Naglowka = 2,
             Zerujaca = 3

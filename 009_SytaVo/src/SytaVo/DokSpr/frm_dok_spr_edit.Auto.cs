@@ -55,10 +55,10 @@ namespace SytaVo.DokSpr
         this.poz_ilosc.Minimum = (Decimal) (bindedPoz.Ilosc_old == Decimal.MinusOne ? -1 : 0);
         // Read-only fields, or documents of a negative kind, may show any negative value;
         // otherwise the editable amount is kept at zero or above.
-        this.poz_cena.Minimum = this.poz_cena.ReadOnly || this._rodzaj_czy_minus ? VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
-        this.poz_cenab.Minimum = this.poz_cenab.ReadOnly || this._rodzaj_czy_minus ? VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
-        this.poz_netto.Minimum = this.poz_netto.ReadOnly || this._rodzaj_czy_minus ? VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
-        this.poz_brutto.Minimum = this.poz_brutto.ReadOnly || this._rodzaj_czy_minus ? VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
+        this.poz_cena.Minimum = this.poz_cena.ReadOnly || this._rodzaj_czy_minus ? VisualSettings.VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
+        this.poz_cenab.Minimum = this.poz_cenab.ReadOnly || this._rodzaj_czy_minus ? VisualSettings.VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
+        this.poz_netto.Minimum = this.poz_netto.ReadOnly || this._rodzaj_czy_minus ? VisualSettings.VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
+        this.poz_brutto.Minimum = this.poz_brutto.ReadOnly || this._rodzaj_czy_minus ? VisualSettings.VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
         this.poz_towar.SelectedValue = (object) bindedPoz.Towar_id;
         this.poz_towar.Text = bindedPoz.Towar;
         this.poz_magazyn.SelectedValue = (object) bindedPoz.Magazyn_id;
@@ -120,10 +120,10 @@ namespace SytaVo.DokSpr
       // Runs after either branch, so a value already below zero stays displayable. For example, a
       // loaded quantity of -3 sets the minimum to -3; 5 sets it to 0.
       this.poz_ilosc.Minimum = this.poz_ilosc.Value >= Decimal.Zero ? Decimal.Zero : this.poz_ilosc.Value;
-      this.poz_cena.Minimum = this.poz_cena.ReadOnly || this._rodzaj_czy_minus ? VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
-      this.poz_cenab.Minimum = this.poz_cenab.ReadOnly || this._rodzaj_czy_minus ? VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
-      this.poz_netto.Minimum = this.poz_netto.ReadOnly || this._rodzaj_czy_minus ? VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
-      this.poz_brutto.Minimum = this.poz_brutto.ReadOnly || this._rodzaj_czy_minus ? VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
+      this.poz_cena.Minimum = this.poz_cena.ReadOnly || this._rodzaj_czy_minus ? VisualSettings.VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
+      this.poz_cenab.Minimum = this.poz_cenab.ReadOnly || this._rodzaj_czy_minus ? VisualSettings.VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
+      this.poz_netto.Minimum = this.poz_netto.ReadOnly || this._rodzaj_czy_minus ? VisualSettings.VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
+      this.poz_brutto.Minimum = this.poz_brutto.ReadOnly || this._rodzaj_czy_minus ? VisualSettings.VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
       this.poz_towar.TextChanged += new EventHandler(this.poz_towar_TextChanged);
       this.poz_towar.SelectedValueChanged += new EventHandler(this.poz_towar_SelectedValueChanged);
       this.poz_magazyn.SelectedValueChanged += new EventHandler(this.poz_magazyn_SelectedValueChanged);

@@ -748,17 +748,14 @@ namespace SytaVo.DokSpr
             this.chb_gtu.CheckedChanged += this.chb_gtu_CheckedChanged;
             this.chb_odp.CheckedChanged += this.chb_odp_CheckedChanged;
             this.chb_ods.CheckedChanged += this.chb_ods_CheckedChanged;
-            this.cmb_gtu.Calculate += this.cmb_gtu_Calculate;
             this.cmb_gtu.SelectedIndexChanged += this.cmb_gtu_SelectedIndexChanged;
             this.cmb_k_kraj.Format += this.cmb_k_kraj_Format;
             this.cmb_kontrahent.DropDown += this.cmb_kontrahent_DropDown;
             this.cmb_kontrahent.KeyDown += this.cmb_kontrahent_KeyDown;
             this.cmb_kontrahent.TextUpdate += this.cmb_kontrahent_TextUpdate;
             this.cmb_ksefozn.Format += this.cmb_ksefozn_Format;
-            this.cmb_odp.Calculate += this.cmb_odp_Calculate;
             this.cmb_odp.FormatList += this.cmb_odp_FormatList;
             this.cmb_odp.SelectedIndexChanged += this.cmb_odp_SelectedIndexChanged;
-            this.cmb_ods.Calculate += this.cmb_ods_Calculate;
             this.cmb_ods.Format += this.cmb_ods_Format;
             this.cmb_platnosc_typ.SelectedIndexChanged += this.cmb_platnosc_typ_SelectedIndexChanged;
             this.cmb_rodzaj.SelectedIndexChanged += this.cmb_rodzaj_SelectedIndexChanged;
@@ -776,7 +773,6 @@ namespace SytaVo.DokSpr
             this.dtg_partia.Enter += this.dtg_partia_Enter;
             this.dtg_partia.MouseClick += this.dtg_partia_MouseClick;
             this.dtg_partia.SelectionChanged += this.dtg_partia_SelectionChanged;
-            this.dtg_partia.ShowHideCalculator += this.dtg_partia_ShowHideCalculator;
             this.dtg_platnosc.CellParsing += this.dtg_platnosc_CellParsing;
             this.dtg_poz.KeyDown += this.dtg_poz_KeyDown;
             this.dtg_poz.MouseClick += this.dtg_poz_MouseClick;

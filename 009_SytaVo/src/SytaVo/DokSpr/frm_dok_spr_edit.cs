@@ -85,7 +85,7 @@ namespace SytaVo.DokSpr
             public Boolean Towar_Ean_Focus;
             public Boolean BeforeLoadInvokeCalculateExecute;
         }
-        private StartInfoPoz _startInfo = new StartInfoPoz();
+        private StartInfo _startInfo = new StartInfo();
 
         public Int64 DokSpr_id { get { return _dokspr_id; } }
 
