@@ -14,7 +14,7 @@ using System.Drawing.Drawing2D;
 using SytaVo.ModuleHelpers.Task;
 using miroTra.Classes;
 using miroTra.DokKSeF;
-using DrukarkaFiskalna = SytaVo.Items.Stanowisko.DrukarkaFiskalna;
+using Stanowisko = SytaVo.Items.Stanowisko;
 
 namespace SytaVo.DokSpr
 {
@@ -571,7 +571,7 @@ namespace SytaVo.DokSpr
 						// this workstation's printer prints invoices. Everything else is sent as a
 						// receipt.
 						if ((bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_faktura.Index ].Value
-							&& DrukarkaFiskalna.KomputerDF.Czy_wdr_fv)
+							&& Stanowisko.DrukarkaFiskalna.KomputerDF.Czy_wdr_fv)
 						{
 							if (MessageBox.Show(this, "Czy chcesz zafiskalizować fakturę '" + dtg_lista.SelectedRows[0].Cells[dtg_lista_symbol.Index].Value + " ?", "Fiskalizacja", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 							{
@@ -580,9 +580,9 @@ namespace SytaVo.DokSpr
 								dgz.operacja = new DrukarkaFiskalnaOperacja(DrukarkaFiskalnaOperacjaTyp.PrintFV, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_dokspr_id.Index].Value);
 								// The shared printer handler is attached before the list-specific
 								// one, so it runs first when the operation completes.
-								dgz.operacja.OperacjaComplite += DrukarkaFiskalna.PragonComplite;
+								dgz.operacja.OperacjaComplite += Stanowisko.DrukarkaFiskalna.PragonComplite;
 								dgz.operacja.OperacjaComplite += dgz.dhb;
-								DrukarkaFiskalna.WykonajOperacje(dgz.operacja);
+								Stanowisko.DrukarkaFiskalna.WykonajOperacje(dgz.operacja);
 							}
 						}
 						else
@@ -592,9 +592,9 @@ namespace SytaVo.DokSpr
 								dtg_cm_df dhc = new dtg_cm_df();
 								dhc.dhd = this;
 								dhc.operacja = new DrukarkaFiskalnaOperacja((long)dtg_lista.SelectedRows[0].Cells[dtg_lista_dokspr_id.Index].Value);
-								dhc.operacja.OperacjaComplite += DrukarkaFiskalna.PragonComplite;
+								dhc.operacja.OperacjaComplite += Stanowisko.DrukarkaFiskalna.PragonComplite;
 								dhc.operacja.OperacjaComplite += dhc.dhf;
-								DrukarkaFiskalna.WykonajOperacje(dhc.operacja);
+								Stanowisko.DrukarkaFiskalna.WykonajOperacje(dhc.operacja);
 							}
 						}
 					}));
@@ -603,11 +603,11 @@ namespace SytaVo.DokSpr
 					// workstation. It must also be gross-priced, not a correction, and not yet
 					// fiscalized.
 					sti.Enabled =
-						DrukarkaFiskalna.Connected
+						Stanowisko.DrukarkaFiskalna.Connected
 						&& (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_status_id.Index].Value > 0
 						&& ((bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_paragon.Index].Value
 							|| App.Parametry.Spr.Czy_fv_fisk
-							|| DrukarkaFiskalna.KomputerDF.Czy_wdr_fv)
+							|| Stanowisko.DrukarkaFiskalna.KomputerDF.Czy_wdr_fv)
 						&& (bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_brutto.Index].Value
 						&& !(bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_korekta.Index].Value
 						&& !(bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_fisk.Index].Value;
@@ -615,7 +615,7 @@ namespace SytaVo.DokSpr
 					// same receipt/invoice, gross and non-correction rules. It ignores the printer
 					// connection and the current flag.
 					if ((bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_fisk_zmien.Index].Value
-						&& ((bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_paragon.Index].Value || App.Parametry.Spr.Czy_fv_fisk || DrukarkaFiskalna.KomputerDF.Czy_wdr_fv)
+						&& ((bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_paragon.Index].Value || App.Parametry.Spr.Czy_fv_fisk || Stanowisko.DrukarkaFiskalna.KomputerDF.Czy_wdr_fv)
 						&& (bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_brutto.Index].Value
 						&& !(bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_korekta.Index].Value)
 					{
