@@ -114,7 +114,7 @@ namespace SytaVo.DokSpr
         if (this.dtg_poz.SelectedRows.Count == 1 && this.dtg_poz.SelectedRows[0].IsNewRow)
         {
           this.poz_towar.Select();
-          this.poz_magazyn.SelectedValue = (object) this.magazyn_id;
+          this.poz_magazyn.SelectedValue = (object) magazyn_id;
         }
       }
       // Runs after either branch, so a value already below zero stays displayable. For example, a
@@ -602,10 +602,10 @@ namespace SytaVo.DokSpr
       // Order sets priority: the form's warehouse, then the picker's warehouse, and finally the
       // batches' warehouse overrides both. Batches from mixed warehouses clear the warehouse to 0
       // and an empty name.
-      if (this.magazyn_id != 0L)
+      if (magazyn_id != 0L)
       {
-        towar.Magazyn_id = this.magazyn_id;
-        towar.Magazyn = this.magazyn_nazwa;
+        towar.Magazyn_id = magazyn_id;
+        towar.Magazyn = magazyn_nazwa;
       }
       if (okno_towar != null && okno_towar.Magazyn_id > 0L)
       {
