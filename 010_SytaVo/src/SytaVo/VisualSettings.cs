@@ -15,6 +15,11 @@ public static class VisualSettings
         public Color GridFirstRow { get; set; } = Color.Empty;
         public Color GridSecondRow { get; set; } = Color.Beige;
         public Color Nie_aktywny_kolor { get; set; } = Color.Black;
+        /// <summary>
+        /// The lowest value that numeric fields take where negative amounts are allowed.
+        /// </summary>
+        public decimal MIN_DECIMAL { get; set; } = decimal.MinValue;
+        public static VisualColors Instance { get { return Colors; } }
     }
 
     public static VisualColors Colors { get; } = new VisualColors();
