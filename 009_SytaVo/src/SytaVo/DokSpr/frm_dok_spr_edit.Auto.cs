@@ -403,7 +403,7 @@ namespace SytaVo.DokSpr
                                     this.AddPozSetStawkaVat(dokumentPoz);
                                     dokumentPoz.Typ_id = towar.Typ_id;
                                     dokumentPoz.Pozycje.Clear();
-                                    foreach (DDokPozP.Poz pozycje in towar.Pozycje)
+                                    foreach (DDokPozP.Poz pozycje in (IEnumerable<DDokPozP.Poz>) towar.Pozycje)
                                         dokumentPoz.Pozycje.Add(pozycje);
                                 }
                                 else

@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SytaVo.Classes;
+using Kontrahent = SytaVo.Classes.Kontrahent;
 using SytaVo.Controls;
 using SytaVo.Forms;
 using SytaVo.Kontrahenci;
@@ -102,9 +103,9 @@ namespace SytaVo.DokSpr
 								frm.StartPosition = FormStartPosition.CenterParent;
 								if (frm.ShowDialog(this) == DialogResult.OK)
 								{
-									if (frm.SelectedDok is DokZak)
+									if (frm.SelectedDok is SQL.DokZak)
 									{
-										DokZak dokZaki = (DokZak)frm.SelectedDok;
+										SQL.DokZak dokZaki = (SQL.DokZak)frm.SelectedDok;
 										DokSprKoszt dkoszt = dtg_koszt.SelectedRows[0].DataBoundItem as DokSprKoszt;
 										if (dkoszt != null)
 										{
@@ -686,7 +687,7 @@ namespace SytaVo.DokSpr
 				String gbt = "";
 
 				transakcja = App.SQLConnection.BeginTransaction();
-				DokSpr.pDokSpr_fvwdr(App.SQLConnection, transakcja,
+				SQL.DokSpr.pDokSpr_fvwdr(App.SQLConnection, transakcja,
 						_dokspr_id, PS_Usr.Nazwa,
 						ref gbk, ref gbt);
 				if (gbk <= -100)
