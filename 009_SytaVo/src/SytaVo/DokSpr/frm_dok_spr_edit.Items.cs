@@ -9,6 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SytaVo.Classes;
 using Kontrahent = SytaVo.Classes.Kontrahent;
+using WalutaKurs = SytaVo.SQL.WalutaKurs;
 using SytaVo.Controls;
 using SytaVo.Forms;
 using SytaVo.Kontrahenci;
@@ -494,12 +495,12 @@ namespace SytaVo.DokSpr
 				if (_waluta_id > 1)
 				{
 					this.cmb_waluta.SelectedValue = _waluta_id;
-					num_waluta_kurs_SetValue(WalutaKurs.Get(this, _waluta_id, GetWalutaData()));
+					num_waluta_kurs_SetValue(Classes.WalutaKurs.Get(this, _waluta_id, GetWalutaData()));
 				}
 				else
 				{
 					this.cmb_waluta.SelectedValue = 1;
-					num_waluta_kurs_SetValue(WalutaKurs.Empty);
+					num_waluta_kurs_SetValue(Classes.WalutaKurs.Empty);
 				}
 				this.num_waluta_kurs_SetReadOnly();
 				this.cmb_waluta_kurs_data_SetReadOnly();
@@ -517,7 +518,7 @@ namespace SytaVo.DokSpr
 		{
 			if (this.cmb_waluta.SelectedValue is long && ((long)this.cmb_waluta.SelectedValue > 1))
 			{
-				WalutaKurs wal = WalutaKurs.Get(this, (long)this.cmb_waluta.SelectedValue,
+				WalutaKurs wal = Classes.WalutaKurs.Get(this, (long)this.cmb_waluta.SelectedValue,
 					GetWalutaData());
 				num_waluta_kurs_SetValue(wal);
 				lbl_waluta.Text = this.cmb_waluta.Text;
@@ -525,7 +526,7 @@ namespace SytaVo.DokSpr
 			}
 			else
 			{
-				num_waluta_kurs_SetValue(WalutaKurs.Empty);
+				num_waluta_kurs_SetValue(Classes.WalutaKurs.Empty);
 				lbl_waluta.Visible = false;
 			}
 			this.cmb_waluta_kurs_data_SetReadOnly();
@@ -543,7 +544,7 @@ namespace SytaVo.DokSpr
 			if (Rodzaj != FormListRodzaj.Podglad)
 				if (this.cmb_waluta.SelectedValue is long && ((long)this.cmb_waluta.SelectedValue > 1))
 				{
-					WalutaKurs.Get(this, this.cmb_waluta_kurs_data.PointToScreen(Point.Empty),
+					Classes.WalutaKurs.Get(this, this.cmb_waluta_kurs_data.PointToScreen(Point.Empty),
 						(long)this.cmb_waluta.SelectedValue, this.cmb_waluta.Text, num_waluta_kurs.Tag is long ? (long)num_waluta_kurs.Tag : 0,
 						 GetWalutaData(),
 					   new WalutaKursSetDelegate(num_waluta_kurs_SetValue));
@@ -560,7 +561,7 @@ namespace SytaVo.DokSpr
 			this.num_waluta_kurs.ValueChanged -= num_waluta_kurs_ValueChanged;
 			// Empty leaves the typed numeric value unchanged unless the currency is id 1, which
 			// forces the rate to 1.
-			if (kursik == null || (kursik == WalutaKurs.Empty))
+			if (kursik == null || (kursik == Classes.WalutaKurs.Empty))
 			{
 				if (cmb_waluta.SelectedValue is long && ((long)cmb_waluta.SelectedValue == 1))
 					this.num_waluta_kurs.Value = 1;
@@ -583,7 +584,7 @@ namespace SytaVo.DokSpr
 			// sender == this and recalculates. A typed rate is therefore never tied to a Kurs_id.
 			if (sender != this)
 			{
-				num_waluta_kurs_SetValue(WalutaKurs.Empty);
+				num_waluta_kurs_SetValue(Classes.WalutaKurs.Empty);
 				return;
 			}
 			foreach (var poz in _pozycje)
