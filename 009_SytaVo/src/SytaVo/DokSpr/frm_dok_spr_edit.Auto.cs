@@ -328,7 +328,7 @@ namespace SytaVo.DokSpr
                 }
                 else
                 {
-                    using (frm_dok_select selectForm = new frm_dok_select(this._doknag_typ, (IReadOnlyList<DDokPoz.Poz>) ddokPoz, this._doknagnag_typ, this._doknagnag))
+                    using (frm_dok_select selectForm = new frm_dok_select(this._doknag_typ, ddokPoz, this._doknagnag_typ, this._doknagnag))
                     {
                         if (this._kontrahent_id != 0L)
                             selectForm.FiltrKontrahent_id = this._kontrahent_id;

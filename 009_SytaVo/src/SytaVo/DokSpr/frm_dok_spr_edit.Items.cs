@@ -99,7 +99,7 @@ namespace SytaVo.DokSpr
 					cs.Items.Add(new ToolStripSeparator());
 					cs.Items.Add("Powiąż dokument zakupu", Images.Create, (ss, ee) =>
 						{
-							using (frm_dok_select frm = new frm_dok_select(Obiekt.dDokZak))
+							using (frm_dok_select frm = new frm_dok_select(Obiekt.dDokZak, null, Obiekt.Unknown, null))
 							{
 								frm.StartPosition = FormStartPosition.CenterParent;
 								if (frm.ShowDialog(this) == DialogResult.OK)
