@@ -3,10 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using SytaVo.Classes;
-using SytaVo.ClassesOld;
-using SytaVo.Debugging;
-using SytaVo.Tools;
-using SytaVo.Tools.isys;
 using SytaVo.SQL;
 using ZenriBex.Msg;
 

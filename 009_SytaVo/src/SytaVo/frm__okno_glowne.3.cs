@@ -12,16 +12,11 @@ using SytaVo.DokKas;
 using SytaVo.DokBank;
 using SytaVo.DokZad;
 using SytaVo.Finanse;
-using SytaVo.Logistyka;
 using SytaVo.Towary;
-using SytaVo.Uprawnienia;
 using SytaVo.Parametry;
-using SytaVo.PI.Import;
 using SytaVo.Ewidencja;
 using SytaVo.Controls;
-using SytaVo.Kontrahenci.Grupy;
 using SytaVo.SQL;
-using eu.sbiznes.ParamForms;
 namespace SytaVo
 {
 public partial class frm__okno_glowne : OknoGlowneForm

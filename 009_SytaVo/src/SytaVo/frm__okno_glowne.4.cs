@@ -615,7 +615,7 @@ namespace SytaVo
             AppInfoWorker.RunWorkerAsync();
 
 
-            if (PS_Usr.Prawo(User.UsrPrawa.Uprawnienie.AdministracjaAktualizacjaInfo))
+            if (PS_Usr.Prawo(SQL.User.UsrPrawa.Uprawnienie.AdministracjaAktualizacjaInfo))
             {
                 WersjaCheckWorker.RunWorkerAsync();
             }

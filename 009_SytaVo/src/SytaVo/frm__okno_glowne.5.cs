@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using System.Data;
 using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Common;
-using Microsoft.SqlServer.Management.Smo.RegisteredServers;
 
 using SytaVo;
 using SytaVo.Controls;
@@ -22,10 +21,7 @@ using System.Linq;
 
 using SytaVo.Classes;
 using SytaVo.Modules;
-using SytaVo.SQL.EDI;
-using SytaVo.UI;
 
-using sBiznesWcfSi;
 
 namespace SytaVo
 {

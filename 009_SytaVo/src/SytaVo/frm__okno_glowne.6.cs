@@ -52,7 +52,7 @@ namespace SytaVo
 
 		public void mi_dokspr_nowy_zbiorczy_Click(object sender, EventArgs e)
 		{
-			this.Show_frm_dok_spr_edit(default(DDane), (Obiekt)2010, default(DDane), (Obiekt)2010, default(Kontrahent), default(Kontrahent), "", 0L, default(bool?), default(DateTime?), false, 0m, false, false, default(bool?), true, (List<DokumentPoz>)null);
+			this.Show_frm_dok_spr_edit(default(DDane), (Obiekt)2010, default(DDane), (Obiekt)2010, default(Classes.Kontrahent), default(Classes.Kontrahent), "", 0L, default(bool?), default(DateTime?), false, 0m, false, false, default(bool?), true, (List<DokumentPoz>)null);
 		}
 
 		private void mi_dokspr_fast_Click(object sender, EventArgs e)

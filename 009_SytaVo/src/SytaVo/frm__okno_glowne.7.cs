@@ -33,7 +33,7 @@ namespace SytaVo
 			NewVersionPanel pnl = new NewVersionPanel();
 			// Only users with this right get the OK button and an install handler; others only see
 			// a message and can close the panel.
-			if (PS_Usr.Prawo(User.UsrPrawa.Uprawnienie.AdministracjaAktualizacjaRun))
+			if (PS_Usr.Prawo(SQL.User.UsrPrawa.Uprawnienie.AdministracjaAktualizacjaRun))
 			{
 				pnl.InfoText = "Istnieje nowa wersja aplikacji: " + maxAbnVersion.ToString() + Environment.NewLine + Environment.NewLine + "Czy chcesz ją zainstalować teraz ?";
 				pnl.OKClick += (ss, ee) =>

@@ -12,6 +12,12 @@ namespace SytaVo
     /// </summary>
     public partial class frm__okno_glowne : OknoGlowneForm
     {
+        /// <summary>A new sales document made from another document (the warehouse menu).</summary>
+        public DokSpr.frm_dok_spr_edit Show_frm_dok_spr_edit(SQL.Typy.DDane doknag, SQL.Obiekt doknag_typ, SQL.Typy.DDane doknagnag, SQL.Obiekt doknagnag_typ)
+        {
+            return Show_frm_dok_spr_edit(doknag, doknag_typ, doknagnag, doknagnag_typ, null, null, "", 0, null, null, false, 0, false, false, null, true);
+        }
+
         /// <summary>
         /// After a new logon: the licence, the user's rights and menus, the parameters.
         /// </summary>

@@ -1,8 +1,5 @@
 using System.Drawing.Printing;
-using SytaVo.Debugging;
-using SytaVo.Settings;
 using SytaVo.SQL;
-using SytaVo.Tools;
 
 namespace SytaVo
 {

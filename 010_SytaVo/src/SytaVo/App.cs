@@ -1465,7 +1465,7 @@ namespace SytaVo
 		#endregion
 
 		#region INIT PROGRAMU
-		public static void Init(RalberiaSQLConnection connection, string configFile)
+		public static void Init(RalberiaSQLConnection connection, string configFile = null)
 		{
 			Zaklady = 0;
 			// An already open connection is closed first so its StateChange handler cannot fire a

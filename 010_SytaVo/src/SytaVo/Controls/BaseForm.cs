@@ -216,6 +216,12 @@ namespace SytaVo.Controls
         public DataGridView AppGrid { get; set; }
 
         /// <summary>
+        /// The window's filter fields whose values the user can save (frm_appgrid); the main
+        /// window shows the grid settings button when there are any.
+        /// </summary>
+        public List<Control> AppFormsFilters { get; set; }
+
+        /// <summary>
         /// Applies the user's saved column settings (name, width, fill, visibility, order) to AppGrid.
         /// </summary>
         public void AppGridSetColumns()

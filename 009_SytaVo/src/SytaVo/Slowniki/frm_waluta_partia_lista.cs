@@ -1,0 +1,17 @@
+using System;
+using SytaVo.Controls;
+using SytaVo.SQL;
+
+namespace SytaVo.Slowniki
+{
+    /// <summary>
+    /// The currency lots of cash and bank accounts (main menu, pWalutaPartia_lst).
+    /// </summary>
+    public class frm_waluta_partia_lista : FormListaSiatka
+    {
+        public frm_waluta_partia_lista()
+            : base("Partie walut", "partia_id", () => WalutaPartia.pWalutaPartia_lst(App.SQLConnection, null, PS_Usr.UsrId, 0, 0, true, true).Tables[0])
+        {
+        }
+    }
+}
