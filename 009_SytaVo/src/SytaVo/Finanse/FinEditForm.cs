@@ -61,6 +61,7 @@ namespace SytaVo.Finanse
                     object v = dt.Columns.Contains(c.Name) ? dt.Rows[0][c.Name] : DBNull.Value;
                     if (v == DBNull.Value) continue;
                     if (c is CheckBox) ((CheckBox)c).Checked = Convert.ToBoolean(v);
+                    else if (c is ComboBox && ((ComboBox)c).DataSource != null) ((ComboBox)c).SelectedValue = v;
                     else if (c is NumericUpDown) ((NumericUpDown)c).Value = Convert.ToDecimal(v);
                     else if (c is DateTimePicker) ((DateTimePicker)c).Value = Convert.ToDateTime(v);
                     else c.Text = Convert.ToString(v);

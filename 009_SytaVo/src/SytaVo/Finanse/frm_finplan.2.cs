@@ -551,13 +551,13 @@ namespace SytaVo.Finanse
                     plan_poz_id_nad = (long?)dtg_plan_fin_poz.SelectedRows[0].Cells[dtg_plan_fin_poz_poz_id_nad.Index].Value;
                 }
 
-                cms.Items.Add("Dodaj konto", Controls.Images.Create, delegate(object ss, EventArgs ee)
+                cms.Items.Add("Dodaj konto", SytaVo.Controls.Images.Create, delegate(object ss, EventArgs ee)
                 {
                     long plan_id = (long)dtg_plan_fin.SelectedRows[0].Cells[dtg_plan_fin_plan_id.Index].Value;
                     dtg_plan_fin_poz_edit(0, plan_poz_id_tmp, plan_poz_id_nad, plan_id, false);
                 }).Enabled = dtg_plan_fin.SelectedRows.Count == 1;
 
-                cms.Items.Add("Dodaj analityke", Controls.Images.Create, delegate(object ss, EventArgs ee)
+                cms.Items.Add("Dodaj analityke", SytaVo.Controls.Images.Create, delegate(object ss, EventArgs ee)
                 {
                     long plan_poz_id = (long)dtg_plan_fin_poz.SelectedRows[0].Cells[dtg_plan_fin_poz_plan_poz_id.Index].Value;
                     long plan_id = (long)dtg_plan_fin_poz.SelectedRows[0].Cells[dtg_plan_fin_poz_plan_id.Index].Value;
