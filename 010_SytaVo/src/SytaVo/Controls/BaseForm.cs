@@ -34,6 +34,12 @@ namespace SytaVo.Controls
         /// </summary>
         public SytaVo.SQL.Obiekt DokTyp { get; set; } = SytaVo.SQL.Obiekt.Unknown;
 
+        /// <summary>Whether the licence lets the window add a record of its DokTyp.</summary>
+        public bool AllowAddNew { get { return App.AllowAddNew(App.SQLConnection, DokTyp); } }
+
+        /// <summary>Row height factor that list windows set in their designer.</summary>
+        public int HightFactor { get; set; }
+
         #region DataChenged
 
         private bool _dataChenged;
