@@ -21,6 +21,92 @@ namespace SytaVo.Ewidencja
     /// </summary>
     public partial class frm_ewd_spr_lista : BaseForm, SysRunInterface
     { 
+        public frm_ewd_spr_lista()
+        {
+            InitializeComponent();
+            DokTyp = Obiekt.DokEwidencjaSprzedazy;
+            Load += delegate
+            {
+                try
+                {
+                    foreach (Control c in new Control[] { cmb_filtr_okres, cmb_filtr_typ_rej, cmb_filtr_typ_vat, cmb_filtr_typ, cmb_filtr_typ_ksi, cmb_filtr_ods, cmb_filtr_gtu, cmb_filtr_odp })
+                        App.ComboLoad(App.SQLConnection, null, c);
+                    cmb_filtr_okres.SelectedValue = Okres.GetOkres(App.SQLConnection, null).Okres_id;
+                }
+                catch (Exception ex)
+                {
+                    App.OnError(this, "pobierania danych", ex);
+                }
+                dtg_lista_load(0);
+            };
+        }
+
+        private long Wybrany_id
+        {
+            get { return dtg_lista.SelectedRows.Count == 1 ? (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_ewdnag_id.Index].Value : 0; }
+        }
+
+        /// <summary>Opens the entry through the main window's handler of the kind; an entry saved with OK is reloaded.</summary>
+        private void Otworz(Form okno)
+        {
+            frm_ewd_spr_edit edit = okno as frm_ewd_spr_edit;
+            if (edit != null)
+                edit.FormClosed += delegate { if (!IsDisposed && edit.DialogResult == DialogResult.OK) dtg_lista_load(edit.EwdNag_id); };
+        }
+
+        public override EventHandler RefreshItemClick { get { return delegate { dtg_lista_load(0); }; } }
+
+        public override EventHandler AddItemClick
+        {
+            get { return AllowAddNew ? (EventHandler)delegate { Otworz(App.OknoGlowne.ShowSupportedEditForm(this, Obiekt.DokEwidencjaSprzedazy, 0)); } : null; }
+        }
+
+        public override EventHandler EditItemClick
+        {
+            get { long id = Wybrany_id; return id > 0 ? (EventHandler)delegate { Otworz(App.OknoGlowne.ShowSupportedEditForm(this, Obiekt.DokEwidencjaSprzedazy, id)); } : null; }
+        }
+
+        public override EventHandler PreViewItemClick
+        {
+            get { long id = Wybrany_id; return id > 0 ? (EventHandler)delegate { App.OknoGlowne.ShowSupportedPreviewForm(this, Obiekt.DokEwidencjaSprzedazy, id); } : null; }
+        }
+
+        public override EventHandler DellItemClick
+        {
+            get
+            {
+                long id = Wybrany_id;
+                if (id <= 0) return null;
+                return delegate
+                {
+                    string symbol = Convert.ToString(dtg_lista.SelectedRows[0].Cells[dtg_lista_symbol.Index].Value);
+                    if (MessageBox.Show(this, "Czy usunąć dokument " + symbol + " ?", "Pytanie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                        return;
+                    SqlTransaction transakcja = null;
+                    try
+                    {
+                        short blad = -255;
+                        string info = "";
+                        transakcja = App.SQLConnection.BeginTransaction();
+                        EwdSpr.pEwdSpr_del(App.SQLConnection, transakcja, id, symbol, 0, PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info);
+                        if (blad <= -100)
+                        {
+                            transakcja.Rollback();
+                            MessageBox.Show(this, String.IsNullOrEmpty(info) ? "Wystąpił nieoczekiwany błąd podczas usuwania !" : info, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
+                        transakcja.Commit();
+                        dtg_lista_load(id);
+                    }
+                    catch (Exception ex)
+                    {
+                        try { transakcja.Rollback(); } catch { }
+                        App.OnError(this, "usuwania", ex);
+                    }
+                };
+            }
+        }
+
         private void dtg_lista_filtr_AllocateFilter(object sender, GridFiltrEventArgs e)
         {
             // Repositioning is posted with BeginInvoke so it runs after this event returns, when
