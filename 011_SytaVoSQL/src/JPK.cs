@@ -103,10 +103,10 @@ namespace SytaVo.SQL
             return Procedura.Zestaw(connection, transakcja, "pJpkGet_VAT_1_from_FA_1", "@daneenc", daneenc);
         }
 
-        public static DataTable pJpkGet_VAT_1_from_txt(RalberiaSQLConnection connection, SqlTransaction transakcja,
+        public static DataSet pJpkGet_VAT_1_from_txt(RalberiaSQLConnection connection, SqlTransaction transakcja,
             DJpkVAT vat)
         {
-            return Procedura.Lista(connection, transakcja, "pJpkGet_VAT_1_from_txt", "@vat", vat);
+            return Procedura.Zestaw(connection, transakcja, "pJpkGet_VAT_1_from_txt", "@vat", vat);
         }
 
         public static void pJpkImp2(RalberiaSQLConnection connection, SqlTransaction transakcja, object procedura,

@@ -36,6 +36,7 @@ namespace SytaVo.Properties
         internal static Bitmap OK { get { return Image("OK"); } }
         internal static Bitmap Print { get { return Image("Print"); } }
         internal static Bitmap Print1 { get { return Image("Print1"); } }
+        internal static Bitmap Rocket { get { return Image("Rocket"); } }
         internal static Bitmap Storno { get { return Image("Storno"); } }
         internal static Bitmap Sync { get { return Image("Sync"); } }
         internal static Bitmap Table { get { return Image("Table"); } }
@@ -107,6 +108,7 @@ namespace SytaVo.Properties
         internal static Bitmap right { get { return Image("right"); } }
         internal static Bitmap run { get { return Image("run"); } }
         internal static Bitmap szuflada { get { return Image("szuflada"); } }
+        internal static Bitmap test { get { return Image("test"); } }
         internal static Bitmap trans_sprzedaz { get { return Image("trans_sprzedaz"); } }
         internal static Bitmap up03 { get { return Image("up03"); } }
         internal static Bitmap up_1 { get { return Image("up_1"); } }
