@@ -10,7 +10,6 @@ using SytaVo.SQL;
 using SytaVo.Classes;
 using SytaVo.Controls;
 using SytaVo.Forms;
-using SytaVo.GUS;
 using miroTra.Classes;
 
 namespace SytaVo.Kontrahenci

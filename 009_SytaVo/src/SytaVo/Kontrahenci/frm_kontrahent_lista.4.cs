@@ -9,25 +9,10 @@ using Microsoft.Reporting.WinForms;
 using System.Linq;
 using System.ServiceModel;
 using SytaVo.Controls;
-using SytaVo.Kasa.Raport;
-using SytaVo.Micosoft.Office.Interop.Ewx2mpobjLib;
-using SytaVo.Raporty.Narzedzia;
 using SytaVo.SQL;
-using SytaVo.SQL.AtrDef;
-using SytaVo.SQL.Objekty;
-using SytaVo.SQL.Raporty;
 using SytaVo.SQL.Sys;
 using SytaVo.SQL.User;
 using miroTra.Classes;
-using SytaVo.SysForms.Aplikacja;
-using SytaVo.Raporty.IReportsXP;
-using SytaVo.Raporty.Raport;
-using SytaVo.Raporty.ReportsXP;
-using sBiznes.Crm.Classes.UdostepnijKontakt;
-using sBiznes.Crm.Classes.WySzukWyslij;
-using sBiznes.Crm.Forms;
-using sBiznes.Sklep.Controller;
-using GarneBex.Rapids.GarneBexServiceClient;
 using SytaVo.SQL.Typy;
 
 namespace SytaVo.Kontrahenci

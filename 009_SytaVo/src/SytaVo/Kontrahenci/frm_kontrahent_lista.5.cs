@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using SytaVo.Controls;
-using App = SytaVo.Controls.App;
 
 namespace SytaVo.Kontrahenci
 {

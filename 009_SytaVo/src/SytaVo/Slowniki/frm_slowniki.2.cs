@@ -5,7 +5,6 @@ using System.Data;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Runtime.Serialization.Json;
-using pl.gov.StrukturyDanych;
 using System.Data.SqlClient;
 using SytaVo;
 using SytaVo.SQL;

@@ -6,14 +6,9 @@ using System.Data.SqlClient;
 using System.IO;
 
 using SytaVo.SQL;
-using SytaVo.SQL.PmS;
-using SytaVo.SQL.Ids;
 using SytaVo.SQL.Ewd;
 
 using SytaVo.Controls;
-using SytaVo.Rep;
-using SytaVo.Drk.Xrf;
-using SytaVo.Drk;
 
 using String = System.String;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
-using SytaVo.Helpers;
 using IReports;
 using System.Data.OleDb;
 using ZenriBex;

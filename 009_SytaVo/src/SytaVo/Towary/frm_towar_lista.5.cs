@@ -1,17 +1,9 @@
 using SytaVo;
 using SytaVo.Controls;
-using SytaVo.DezKal;
 using SytaVo.Kontrahenci;
 using SytaVo.SQL;
-using SytaVo.SQL.Integracja;
-using SytaVo.SQL.Inwe;
 using SytaVo.SQL.Kontrahenci;
-using SytaVo.SQL.Magazyn;
-using SytaVo.SQL.Towary;
 using SytaVo.SQL.Typy;
-using solsaZa.integracja4;
-using solsaZa.Sklep4;
-using Shared_NET45.solsaZa;
 using ZenriBex;
 using System;
 using System.Collections.Generic;

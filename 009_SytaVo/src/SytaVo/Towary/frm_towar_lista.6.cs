@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.Items;
-using SytaVo.Towary.Controls;
 using IReports;
 
 namespace SytaVo.Towary
