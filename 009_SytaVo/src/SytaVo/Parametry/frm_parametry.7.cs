@@ -10,6 +10,7 @@ using SytaVo.SQL;
 using SytaVo.SQL.Typy;
 using SytaVo.Controls;
 using SytaVo.Items;
+using SytaVo.Peryferia;
 
 namespace SytaVo.Parametry
 {
@@ -94,7 +95,7 @@ namespace SytaVo.Parametry
                     // failure.
                     Int16 error_status_out = -255;
 
-                    KomputerDF.pKomputerDF_del(App.SQLConnection, transakcja, id, ref error_status_out, ref error_message_out);
+                    KomputerDF.pKomputerDF_del(App.SQLConnection, transakcja, id, out error_status_out, out error_message_out);
 
                     // A status of -100 or lower means the delete failed and is rolled back. Any
                     // higher status is committed, and its message, if there is one, is shown only
@@ -294,7 +295,7 @@ namespace SytaVo.Parametry
                     String error_message_out = "";
                     Int16 error_status_out = -255;
 
-                    KomputerCzytnik.pKomputerCzytnik_del(App.SQLConnection, transakcja, id, ref error_status_out, ref error_message_out);
+                    KomputerCzytnik.pKomputerCzytnik_del(App.SQLConnection, transakcja, id, out error_status_out, out error_message_out);
 
                     if (error_status_out <= -100)
                     {
@@ -488,7 +489,7 @@ namespace SytaVo.Parametry
                     String error_message_out = "";
                     Int16 error_status_out = -255;
 
-                    KomputerTP.pKomputerTP_del(App.SQLConnection, transakcja, id, ref error_status_out, ref error_message_out);
+                    KomputerTP.pKomputerTP_del(App.SQLConnection, transakcja, id, out error_status_out, out error_message_out);
 
                     if (error_status_out <= -100)
                     {
@@ -664,7 +665,7 @@ namespace SytaVo.Parametry
                     String error_message_out = "";
                     Int16 error_status_out = -255;
 
-                    KomputerWaga.pKomputerWaga_del(App.SQLConnection, transakcja, id, ref error_status_out, ref error_message_out);
+                    KomputerWaga.pKomputerWaga_del(App.SQLConnection, transakcja, id, out error_status_out, out error_message_out);
 
                     if (error_status_out <= -100)
                     {

@@ -232,6 +232,11 @@ namespace SytaVo.Parametry
                 ts_miejsca_load();
             }
 
+            if (tab_parametry.TabPages.Contains(tabp_ksizusprm))
+            {
+                dtg_ksizusprm_load();
+            }
+
             if (tab_parametry.TabPages.Contains(tab_komp))
             {
                 dtg_komputery_load(0);
