@@ -37,8 +37,10 @@ namespace SytaVo.SQL.WdrRap
         public string Exe_sql { get; set; }
         public bool Czy_filtr { get; set; }
         public int Typ { get; set; }
+        /// <summary>The report's layout (the xml column).</summary>
+        public byte[] Xml { get; set; }
 
-        /// <summary>Reads rapdef_id, rapdef_id_nad, obiekt_id, nazwa, opis, exe_sql, czy_filtr and typ; a missing or NULL column stays 0 / "".</summary>
+        /// <summary>Reads rapdef_id, rapdef_id_nad, obiekt_id, nazwa, opis, exe_sql, czy_filtr, typ and xml; a missing or NULL column stays 0 / "" / null.</summary>
         public static List<WdrRapDef> Parse(IDataReader reader)
         {
             List<WdrRapDef> ls = new List<WdrRapDef>();
@@ -58,6 +60,7 @@ namespace SytaVo.SQL.WdrRap
                         case "exe_sql": d.Exe_sql = reader[i].ToString(); break;
                         case "czy_filtr": d.Czy_filtr = Convert.ToBoolean(reader[i]); break;
                         case "typ": d.Typ = Convert.ToInt32(reader[i]); break;
+                        case "xml": d.Xml = (byte[])reader[i]; break;
                     }
                 }
                 ls.Add(d);

@@ -31,6 +31,18 @@ namespace SytaVo.SQL.WdrRap
         public short _Combo_typ { get; set; }
         public object Param1Value { get; set; }
         public object Param2Value { get; set; }
+        /// <summary>Param1Value / Param2Value as T-SQL literals, for the report's EXEC text.</summary>
+        public string Param1String { get { return Literal(Param1Value); } }
+        public string Param2String { get { return Literal(Param2Value); } }
+
+        private static string Literal(object v)
+        {
+            if (v == null || v == DBNull.Value) return "NULL";
+            if (v is bool) return (bool)v ? "1" : "0";
+            if (v is DateTime) return "'" + ((DateTime)v).ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
+            if (v is string) return "'" + ((string)v).Replace("'", "''") + "'";
+            return Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+        }
 
         public WdrRapDefPrm(long rapdefprm_id, long rapdef_id, short typ_id, short sort, string label, string param1, string param2,
             string combo, string text, short combo_typ)
