@@ -20,6 +20,7 @@ using SytaVo.Controls;
 using SytaVo.SQL;
 using System.ComponentModel;
 using solsaZa.pl.gov.Shared_NET45.KSeF;
+using App = SytaVo.App;
 
 namespace miroTra.DokKSeF
 {

@@ -8,6 +8,7 @@ using miroTra.Classes;
 using miroTra.DokKSeF;
 using miroTra.SQL.DokKsef;
 using ZenriBex;
+using App = SytaVo.App;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -104,7 +105,7 @@ namespace miroTra.Forms.DokKSeF
 
             // Non-production working modes are appended to the title so a test session cannot be
             // mistaken for production. A missing mode adds nothing.
-            if (_tryb_pracy != null && KSeFConnector.ConvertTrybPracy((int)_tryb_pracy) != KSeFConnector.Tryby.produkcja)
+            if (_tryb_pracy != null && KSeFConnector.ConvertTrybPracy((int)_tryb_pracy) != pl.gov.ksef.KSeFServiceClient.Tryb.Prod)
             {
                 this.Text += "   ( " + KSeFConnector.ConvertTrybPracyString((int)_tryb_pracy) + " )";
             }
@@ -152,8 +153,8 @@ namespace miroTra.Forms.DokKSeF
                         }
 
                         Drukuj(sender, e, new SytaVo.Controls.RaportBase[]{
-                            new SytaVo.Controls.RaportBase(new WdrKSeFFaktura( this, ksefNr)),
-                            new SytaVo.Controls.RaportBase(new WdrKSeFFakturaPdf(this,null,ksefNr, dokspr_id, null,null,(int?)_tryb_pracy))
+                            new WdrKSeFFaktura( this, ksefNr),
+                            new WdrKSeFFakturaPdf(this,null,ksefNr, dokspr_id, null,null,(int?)_tryb_pracy)
                         });
                     };
                 }
@@ -216,7 +217,7 @@ namespace miroTra.Forms.DokKSeF
                         break;
                 }
 
-                DataTable dt = SQL.App.pAppCombo(App.SQLConnection, null, this.Name, name, PS_Usr.UsrId);
+                DataTable dt = SytaVo.SQL.App.pAppCombo(App.SQLConnection, null, this.Name, name, PS_Usr.UsrId);
                 if (dt.Rows.Count > 0 && dt.Columns.Count > 0)
                 {
                     dtp_filtr_data_od.Value = Convert.ToDateTime(dt.Rows[0][0]);
@@ -399,7 +400,7 @@ namespace miroTra.Forms.DokKSeF
                                     DokSprKSeF.pDokKSeFImpStatus(App.SQLConnection, null,
                                         0,
                                         item.KsefNumber,
-                                        (short)SQL.Obiekt.DokKSeFXml,
+                                        (short)SytaVo.SQL.Obiekt.DokKSeFXml,
                                         item.XML,
                                         PS_Usr.UsrId,
                                         "", ref add_ret, ref add_text);
@@ -740,15 +741,15 @@ namespace miroTra.Forms.DokKSeF
                     // Przejdz do dokumenttu
                     //
                     if ((dtg_lista.SelectedRows[0].Cells[dtg_lista_dokspr_id.Index].Value is long dokspr_id
-                            && dokspr_id > 0 && (SytaVo.App.OknoGlowne.IsSupportedEditForm(SQL.Obiekt.DokSpr) || SytaVo.App.OknoGlowne.IsSupportedPreviewForm(SQL.Obiekt.DokSpr))
+                            && dokspr_id > 0 && (SytaVo.App.OknoGlowne.IsSupportedEditForm(SytaVo.SQL.Obiekt.DokSpr) || SytaVo.App.OknoGlowne.IsSupportedPreviewForm(SytaVo.SQL.Obiekt.DokSpr))
                          || (dtg_lista.SelectedRows[0].Cells[dtg_lista_dokzak_id.Index].Value is long dokzak_id
-                            && dokzak_id > 0 && (SytaVo.App.OknoGlowne.IsSupportedEditForm(SQL.Obiekt.DokZak) || SytaVo.App.OknoGlowne.IsSupportedPreviewForm(SQL.Obiekt.DokZak)))))
+                            && dokzak_id > 0 && (SytaVo.App.OknoGlowne.IsSupportedEditForm(SytaVo.SQL.Obiekt.DokZak) || SytaVo.App.OknoGlowne.IsSupportedPreviewForm(SytaVo.SQL.Obiekt.DokZak)))))
                     {
                         cmsMenu.Items.Add(new ToolStripSeparator());
                         cmsMenu.Items.Add("Przejdź do dokumentu", SytaVo.Properties.Resources.edit_small16, (object ss, EventArgs ee) =>
                         {
                             bool czy_dok_edit = false;
-                            Obiekt obiekt = SQL.Obiekt.Unknown;
+                            Obiekt obiekt = SytaVo.SQL.Obiekt.Unknown;
                             long id = 0;
                             if (dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_dok_edit.Index].Value is bool czy_dok_edit_)
                             {
@@ -758,12 +759,12 @@ namespace miroTra.Forms.DokKSeF
                             // carries both.
                             if (dtg_lista.SelectedRows[0].Cells[dtg_lista_dokspr_id.Index].Value is long dokspr_id_ && dokspr_id_ > 0)
                             {
-                                obiekt = SQL.Obiekt.DokSpr;
+                                obiekt = SytaVo.SQL.Obiekt.DokSpr;
                                 id = dokspr_id_;
                             }
                             else if (dtg_lista.SelectedRows[0].Cells[dtg_lista_dokzak_id.Index].Value is long dokzak_id_ && dokzak_id_ > 0)
                             {
-                                obiekt = SQL.Obiekt.DokZak;
+                                obiekt = SytaVo.SQL.Obiekt.DokZak;
                                 id = dokzak_id_;
                             }
                             //
@@ -796,9 +797,9 @@ namespace miroTra.Forms.DokKSeF
                         // The register kind follows the window's direction, and the item is shown
                         // only if that kind has an edit or preview form.
                         if ((_zakupSprzedaz == ZakupSprzedaz.Sprzedaz &&
-                             (SytaVo.App.OknoGlowne.IsSupportedEditForm(SQL.Obiekt.EwdSpr) || SytaVo.App.OknoGlowne.IsSupportedPreviewForm(SQL.Obiekt.EwdSpr)))
+                             (SytaVo.App.OknoGlowne.IsSupportedEditForm(SytaVo.SQL.Obiekt.EwdSpr) || SytaVo.App.OknoGlowne.IsSupportedPreviewForm(SytaVo.SQL.Obiekt.EwdSpr)))
                          || (_zakupSprzedaz == ZakupSprzedaz.Zakup &&
-                             (SytaVo.App.OknoGlowne.IsSupportedEditForm(SQL.Obiekt.EwdZak) || SytaVo.App.OknoGlowne.IsSupportedPreviewForm(SQL.Obiekt.EwdZak)))
+                             (SytaVo.App.OknoGlowne.IsSupportedEditForm(SytaVo.SQL.Obiekt.EwdZak) || SytaVo.App.OknoGlowne.IsSupportedPreviewForm(SytaVo.SQL.Obiekt.EwdZak)))
                          )
                         {
                             cmsMenu.Items.Add("Przejdź do ewidencji", SytaVo.Properties.Resources.edit_small16, (object ss, EventArgs ee) =>
@@ -806,7 +807,7 @@ namespace miroTra.Forms.DokKSeF
                                 if (dtg_lista.SelectedRows[0].Cells[dtg_lista_ewdnag_id.Index].Value is long ewdnag_id_)
                                 {
 
-                                    SQL.Obiekt obiekt = _zakupSprzedaz == ZakupSprzedaz.Sprzedaz ? Obiekt.EwdSpr : Obiekt.EwdZak;
+                                    SytaVo.SQL.Obiekt obiekt = _zakupSprzedaz == ZakupSprzedaz.Sprzedaz ? Obiekt.EwdSpr : Obiekt.EwdZak;
                                     bool czy_ewd_edit = false;
                                     if (dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_ewd_edit.Index].Value is bool czy_ewd_edit_)
                                     {
@@ -1097,13 +1098,13 @@ namespace miroTra.Forms.DokKSeF
                             // Otwórz dok zakupu
                             if (dtg_lista[dtg_lista_dokzak_id.Index, e.RowIndex].Value is long dokId && dokId > 0)
                             {
-                                obiekt = SQL.Obiekt.DokZak;
+                                obiekt = SytaVo.SQL.Obiekt.DokZak;
                                 id = dokId;
                             }
                         }
                         else if (e.ColumnIndex == dtg_lista_symbol.Index)
                         {
-                            obiekt = SQL.Obiekt.EwdZak;
+                            obiekt = SytaVo.SQL.Obiekt.EwdZak;
                             id = ewdnag_id;
                         }
                     }
@@ -1113,7 +1114,7 @@ namespace miroTra.Forms.DokKSeF
                         // clicked.
                         if (ewdnag_id > 0)
                         {
-                            obiekt = SQL.Obiekt.EwdSpr;
+                            obiekt = SytaVo.SQL.Obiekt.EwdSpr;
                             id = ewdnag_id;
                         }
                         else if (dtg_lista[dtg_lista_dokspr_id.Index, e.RowIndex].Value is long dokId && dokId > 0)
@@ -1125,7 +1126,7 @@ namespace miroTra.Forms.DokKSeF
 
                     // Without an id, or with an unknown kind, the click is ignored, just as
                     // plain-styled symbols are.
-                    if (id == 0 || obiekt == SQL.Obiekt.Unknown)
+                    if (id == 0 || obiekt == SytaVo.SQL.Obiekt.Unknown)
                     {
                         return;
                     }
@@ -1299,7 +1300,7 @@ namespace miroTra.Forms.DokKSeF
                     DokSprKSeF.pDokKSeFImpStatus(App.SQLConnection, sql,
                         0,
                         ksefNumber,
-                        (short)SQL.Obiekt.DokKSeFXml,
+                        (short)SytaVo.SQL.Obiekt.DokKSeFXml,
                         result.InvoiceBytes,
                         PS_Usr.UsrId,
                         "", ref ret_i, ref ret_text);
