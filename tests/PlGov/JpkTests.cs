@@ -60,5 +60,40 @@ namespace Tests.PlGov
             Assert.False(JPKBase.IsMergable("EWP", 4));
             Assert.ThrowsAny<Exception>(() => JPKBase.Create("EWP", 4, "1-0").LoadData(EwpData("14x1")));
         }
+    
+
+        [Fact]
+        public void V7K_LoadSerializeParseAndReadBack()
+        {
+            var ds = new DataSet();
+            ds.Tables.Add(Table(new[] { "WariantFormularza", "CelZlozenia", "DataWytworzeniaJPK", "NazwaSystemu", "KodUrzedu", "Rok", "Miesiac", "Kwartal" },
+                new object[] { "3", "2", "2025-10-20T10:00:00", "sBiznes", "1471", "2025", "9", "3" }));
+            ds.Tables[0].TableName = "Naglowek";
+            ds.Tables.Add(Table(new[] { "NIP", "PelnaNazwa", "Email" }, new object[] { "5260001246", "Firma", "a@b.pl" }));
+            ds.Tables[1].TableName = "Podmiot1";
+            ds.Tables.Add(Table(new[] { "P_10", "P_51", "P_59", "P_ORDZU" }, new object[] { "100.00", "23", "1", "korekta" }));
+            ds.Tables[2].TableName = "PozycjeSzczegolowe";
+
+            JPKBase jpk = JPKBase.Create("V7K", 3, "1-0E");
+            Assert.True(jpk.LoadData(ds));
+            string xml = jpk.Serialize();
+            Assert.Contains("<KodUrzedu>1471</KodUrzedu>", xml);
+            Assert.Contains("kodSystemowy=\"VAT-7K (17)\"", xml);
+
+            JPKNaglowekInfo info = JPKBase.Parse(Encoding.UTF8.GetBytes(xml));
+            Assert.Equal(EKodFormularza.JPK_V7K, info.KodFormularza.Value);
+            Assert.Equal(new DateTime(2025, 7, 1), info.DataOd);
+            Assert.Equal(new DateTime(2025, 9, 30), info.DataDo);
+            Assert.Equal("5260001246", info.Podmiot1NIP);
+
+            var back = (JPK_V7x_v3)JPKBase.Create("V7K", 3, "1-0E").DeSerialize(Encoding.UTF8.GetBytes(xml));
+            Assert.Equal(2, back.Naglowek.CelZlozenia.Value);
+            Assert.Equal("Firma", ((JPK_V7x_v3.TPodmiotDowolnyBezAdresuOsobaNiefizyczna)back.Podmiot1.Item).PelnaNazwa);
+            Assert.True(back.Deklaracja.Naglowek.KwartalSpecified && back.Deklaracja.PozycjeSzczegolowe.P_59Specified);
+            Assert.Equal(100m, back.Deklaracja.PozycjeSzczegolowe.P_10);
+            Assert.Equal("korekta", back.Deklaracja.PozycjeSzczegolowe.P_ORDZU);
+            Assert.IsAssignableFrom<JPK_V7x_v1_2>(JPKBase.Create("V7M", 1, "1-2E"));
+            Assert.IsAssignableFrom<JPK_V7x_v1>(JPKBase.Create("V7M", 1, "1-0E"));
+        }
     }
 }

@@ -22,6 +22,8 @@ namespace pl.gov.briletec.JPK
         JPK_KR_PD,
         JPK_ST,
         JPK_ST_KR,
+        JPK_V7M,
+        JPK_V7K,
     }
 
     /// <summary>
@@ -66,7 +68,11 @@ namespace pl.gov.briletec.JPK
         /// </summary>
         public static JPKBase Create(string rodzaj, int wersja, string wersjaSchemy)
         {
-            Type t = typeof(JPKBase).Assembly.GetType(typeof(JPKBase).Namespace + ".JPK_" + rodzaj + "_v" + wersja);
+            string nazwa = typeof(JPKBase).Namespace + ".JPK_" + rodzaj + "_v" + wersja;
+            // Wydanie schematu o innej strukturze (np. "1-2E": klasa JPK_..._v1_2), jeśli ma własną klasę
+            Type t = String.IsNullOrEmpty(wersjaSchemy) ? null : typeof(JPKBase).Assembly.GetType(nazwa + "_" + wersjaSchemy.TrimEnd('E').Substring(wersjaSchemy.IndexOf('-') + 1));
+            if (t == null || t.IsAbstract)
+                t = typeof(JPKBase).Assembly.GetType(nazwa);
             if (t == null || t.IsAbstract || !typeof(JPKBase).IsAssignableFrom(t))
                 throw new Exception("Nieobsługiwany plik JPK_" + rodzaj + " (" + wersja + ")");
             return (JPKBase)Activator.CreateInstance(t);
@@ -105,8 +111,21 @@ namespace pl.gov.briletec.JPK
             info.KodFormularza.wersjaSchemy = kod.GetAttribute("wersjaSchemy");
             info.WariantFormularza = sbyte.Parse(doc.SelectSingleNode("/j:JPK/j:Naglowek/j:WariantFormularza", nm).InnerText);
             info.CelZlozenia = sbyte.Parse(doc.SelectSingleNode("/j:JPK/j:Naglowek/j:CelZlozenia", nm).InnerText);
-            info.DataOd = XmlConvert.ToDateTime(doc.SelectSingleNode("/j:JPK/j:Naglowek/j:DataOd", nm).InnerText, XmlDateTimeSerializationMode.Unspecified);
-            info.DataDo = XmlConvert.ToDateTime(doc.SelectSingleNode("/j:JPK/j:Naglowek/j:DataDo", nm).InnerText, XmlDateTimeSerializationMode.Unspecified);
+            XmlNode od = doc.SelectSingleNode("/j:JPK/j:Naglowek/j:DataOd", nm);
+            if (od != null)
+            {
+                info.DataOd = XmlConvert.ToDateTime(od.InnerText, XmlDateTimeSerializationMode.Unspecified);
+                info.DataDo = XmlConvert.ToDateTime(doc.SelectSingleNode("/j:JPK/j:Naglowek/j:DataDo", nm).InnerText, XmlDateTimeSerializationMode.Unspecified);
+            }
+            else
+            {
+                // JPK_V7x: okres z roku i miesiąca nagłówka albo kwartału deklaracji
+                XmlNode kwartal = doc.SelectSingleNode("/j:JPK/j:Deklaracja/j:Naglowek/j:Kwartal", nm);
+                int rok = int.Parse(doc.SelectSingleNode("/j:JPK/j:Naglowek/j:Rok", nm).InnerText);
+                int miesiac = kwartal != null ? int.Parse(kwartal.InnerText) * 3 - 2 : int.Parse(doc.SelectSingleNode("/j:JPK/j:Naglowek/j:Miesiac", nm).InnerText);
+                info.DataOd = new DateTime(rok, miesiac, 1);
+                info.DataDo = info.DataOd.AddMonths(kwartal != null ? 3 : 1).AddDays(-1);
+            }
             XmlNode nip = doc.SelectSingleNode("/j:JPK/j:Podmiot1//*[local-name()='NIP']", nm);
             if (nip != null)
                 info.Podmiot1NIP = nip.InnerText;
@@ -335,6 +354,55 @@ namespace pl.gov.briletec.JPK
                     return (T)f.GetValue(null);
             }
             return (T)Enum.Parse(typeof(T), prefix + value);
+        }
+
+        /// <summary>
+        /// Przepisuje kolumny wiersza do właściwości struktury o tej samej nazwie; pusta kolumna zostawia wartość
+        /// (i znacznik ...Specified) bez zmian. Właściwość-klasa z polem Value (np. CelZlozenia) dostaje wartość w Value.
+        /// </summary>
+        public static void Fill(object target, DataRow row)
+        {
+            JPKValueConverter v = new JPKValueConverter(row);
+            foreach (DataColumn c in row.Table.Columns)
+            {
+                System.Reflection.PropertyInfo p = target.GetType().GetProperty(c.ColumnName);
+                if (p == null || !p.CanWrite || v.IsNull(c.ColumnName))
+                    continue;
+                object owner = target;
+                if (p.PropertyType.IsClass && p.PropertyType != typeof(string))
+                {
+                    owner = p.GetValue(target, null) ?? Activator.CreateInstance(p.PropertyType);
+                    p.SetValue(target, owner, null);
+                    p = p.PropertyType.GetProperty("Value");
+                }
+                object value;
+                if (p.PropertyType.IsEnum)
+                    value = typeof(JPKValueConverter).GetMethod("GetValueEnum").MakeGenericMethod(p.PropertyType).Invoke(v, new object[] { c.ColumnName, "" });
+                else if (p.PropertyType == typeof(decimal))
+                    value = v.GetValueDecimal(c.ColumnName);
+                else if (p.PropertyType == typeof(string))
+                    value = v.GetValueString(c.ColumnName);
+                else
+                    value = Convert.ChangeType(row[c], p.PropertyType, CultureInfo.InvariantCulture);
+                p.SetValue(owner, value, null);
+                System.Reflection.PropertyInfo specified = target.GetType().GetProperty(c.ColumnName + "Specified");
+                if (specified != null)
+                    specified.SetValue(target, true, null);
+            }
+        }
+
+        /// <summary>
+        /// Struktura T z każdego wiersza tabeli (Fill)
+        /// </summary>
+        public static T[] FillAll<T>(DataTable dt) where T : new()
+        {
+            T[] result = new T[dt.Rows.Count];
+            for (int i = 0; i < result.Length; i++)
+            {
+                result[i] = new T();
+                Fill(result[i], dt.Rows[i]);
+            }
+            return result.Length > 0 ? result : null;
         }
 
         public static string GetValueString(DataRow row, string name) { return new JPKValueConverter(row).GetValueString(name); }
