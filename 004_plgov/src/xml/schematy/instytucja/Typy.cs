@@ -1,0 +1,6 @@
+// Typy schematu instytucja, których pliki struktur używają, a które nie były w żadnym pliku: bez pól, bo nic ich nie odczytuje.
+namespace pl.gov.xml.schematy.instytucja
+{
+    [System.Xml.Serialization.XmlType(Namespace = "http://briletec.gov.pl/xml/schematy/instytucja/2009/11/16/")]
+    public class InnyIdentyfikatorTyp { }
+}
