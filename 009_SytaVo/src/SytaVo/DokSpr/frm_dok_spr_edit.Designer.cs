@@ -792,12 +792,13 @@ namespace SytaVo.DokSpr
             this.dtg_partia.EditingControlShowing += this.dtg_partie_EditingControlShowing;
             this.FormClosing += this.frm_dok_spr_edit_FormClosing;
             this.cmb_gtu.FormatList += this.poz_gtu_FormatList;
+            this.dtg_poz.AutoGenerateColumns = false;
+            this.dtg_poz.DataSource = this._pozycje;
             this.tabControl1.Height = 260;
             this.groupBox1.Height = 130;
             this.glassPanel1.Height = 44;
             this.dtg_partia.Width = 320;
             this.pan_k_adres.Height = 60;
-            this.dtg_poz.DataSource = this._pozycje;
             this.dtg_poz.BringToFront();
             this.tab_opis.Controls.Add(flow_tab_opis);
             this.tab_naglowek.Controls.Add(flow_tab_naglowek);
