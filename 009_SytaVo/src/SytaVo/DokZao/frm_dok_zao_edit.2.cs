@@ -62,13 +62,13 @@ namespace SytaVo.DokZao
         /// This is the single point for setting the rate in code. Tag holds the rate id and the
         /// combo holds the table name. Both are cleared when the rate is not taken from a table.
         /// </summary>
-        private void num_waluta_kurs_SetValue(WalutaKurs kursik)
+        private void num_waluta_kurs_SetValue(SQL.WalutaKurs kursik)
         {
             // The handler is detached first. Otherwise setting Value would raise ValueChanged with
             // the control as sender, which is treated as a manual edit and would wipe the Tag and
             // table just assigned.
             num_waluta_kurs.ValueChanged -= new EventHandler(num_waluta_kurs_ValueChanged);
-            if ((kursik == null) || (kursik == WalutaKurs.Empty))
+            if ((kursik == null) || (kursik == Classes.WalutaKurs.Empty))
             {
                 // The rate is forced to 1 only for currency id 1. For other currencies, an Empty
                 // rate leaves the current number in place and only drops its table link.
@@ -244,7 +244,7 @@ namespace SytaVo.DokZao
                 _kontrahent_id = (dt_DokZao.Rows[0].ItemArray[dt_DokZao.Columns["kontrahent_id"].Ordinal]) != DBNull.Value ? (long)dt_DokZao.Rows[0].ItemArray[dt_DokZao.Columns["kontrahent_id"].Ordinal] : 0;
                 if (_kontrahent_id > 0)
                 {
-                    SetKontrahent(Kontrahent.GetKontrahent(_kontrahent_id));
+                    SetKontrahent(Classes.Kontrahent.GetKontrahent(_kontrahent_id));
                 }
                 this.cmb_kontrahent.Text = dt_DokZao.Rows[0].ItemArray[dt_DokZao.Columns["kontrahent_nazwa"].Ordinal].ToString();
                 this.txt_kontrahent_adres.Text = dt_DokZao.Rows[0].ItemArray[dt_DokZao.Columns["kontrahent_adres"].Ordinal].ToString();
@@ -373,7 +373,7 @@ namespace SytaVo.DokZao
                             this._kontrahent_id = (dt_DokZao.Rows[0].ItemArray[dt_DokZao.Columns["kontrahent_id"].Ordinal]) != DBNull.Value ? (long)dt_DokZao.Rows[0].ItemArray[dt_DokZao.Columns["kontrahent_id"].Ordinal] : 0;
                             if (_kontrahent_id > 0)
                             {
-                                SetKontrahent(Kontrahent.GetKontrahent(_kontrahent_id));
+                                SetKontrahent(Classes.Kontrahent.GetKontrahent(_kontrahent_id));
                             }
                             this.cmb_kontrahent.Text = dt_DokZao.Rows[0].ItemArray[dt_DokZao.Columns["kontrahent_nazwa"].Ordinal].ToString();
                             this.txt_kontrahent_adres.Text = dt_DokZao.Rows[0].ItemArray[dt_DokZao.Columns["kontrahent_adres"].Ordinal].ToString();

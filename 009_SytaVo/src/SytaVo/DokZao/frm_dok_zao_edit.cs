@@ -713,7 +713,7 @@ namespace SytaVo.DokZao
                 // Currency ID 1 is taken as the default for a new document, and the rate is
                 // cleared to match it.
                 cmb_waluta.SelectedValue = 1;
-                num_waluta_kurs_SetValue(WalutaKurs.Empty);
+                num_waluta_kurs_SetValue(Classes.WalutaKurs.Empty);
                 num_waluta_kurs_SetReadOnly();
                 cmb_waluta_kurs_data_SetReadOnly();
                 Cursor = Cursors.Default;
