@@ -33,7 +33,7 @@ namespace SytaVo.SQL
             long rozdok_id, long dokspr_id, long dokzak_id, long usr_id, object selecteditemid, bool filtr_czy_nal,
             bool filtr_czy_zob, bool filtr_czy_zaplacone_nie, bool filtr_czy_zaplacone_cze,
             bool filtr_czy_zaplacone_all, bool filtr_czy_termin_po, DateTime filtr_termin_data,
-            short filtr_termin_dni, bool? p15, bool p16, DateTime? filtr_data_dok_od, DateTime? filtr_data_dok_do,
+            short filtr_termin_dni, bool? p15, bool? p16, DateTime? filtr_data_dok_od, DateTime? filtr_data_dok_do,
             DateTime? filtr_data_pla_od, DateTime? filtr_data_pla_do)
         {
             return Procedura.Lista(connection, transakcja, "pRozDokRoz_lst_dok", "@rozdok_id", rozdok_id,

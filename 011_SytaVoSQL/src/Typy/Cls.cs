@@ -637,6 +637,10 @@ namespace SytaVo.SQL.Typy
       p.Opis4 = opis4;
       base.Add(p);
     }
+    public void Add(long dane1, long dane2, long dane3, long dane4)
+    {
+      Add(dane1, dane2, dane3, dane4, "", "", "", "");
+    }
     /// <summary>
     /// Dane4, Opis4 and all Wart fields keep their defaults of 0 and an empty string.
     /// </summary>
