@@ -17,7 +17,7 @@ namespace SytaVo
         /// <param name="id">Idntyfikator wiersza</param>
         /// <param name="newData">Dane, które mają zmienić wiersz lub je dopisać.</param>
         /// <param name="atTheEnd">jeżeli TRUE to dopisze na końcu, jeżeli FALSE to na początku. W przypadku zmiany wiersza nie ma to znaczenia.</param>
-        public static void AddDellDataRowToDataGridView(DataGridView dtg, DataGridViewColumn sourceIdColumn, long id, DataTable newData, bool atTheEnd)
+        public static void AddDellDataRowToDataGridView(DataGridView dtg, DataGridViewColumn sourceIdColumn, long id, DataTable newData, bool atTheEnd = true)
         {
             AddDellDataRowToDataGridView(dtg, new DataGridViewColumn[] { sourceIdColumn }, new long[] { id }, newData, atTheEnd);
         }

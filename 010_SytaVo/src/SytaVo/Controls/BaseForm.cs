@@ -34,6 +34,11 @@ namespace SytaVo.Controls
         /// </summary>
         public SytaVo.SQL.Obiekt DokTyp { get; set; } = SytaVo.SQL.Obiekt.Unknown;
 
+        /// <summary>
+        /// Whether the licence lets a new record of DokTyp be added.
+        /// </summary>
+        public bool AllowAddNew { get { return App.AllowAddNew(App.SQLConnection, DokTyp); } }
+
         #region DataChenged
 
         private bool _dataChenged;

@@ -81,6 +81,58 @@ namespace SytaVo.Controls
         }
 
         /// <summary>
+        /// Sets the part of the given level to the account of the given id; the parts after it are
+        /// forgotten.
+        /// </summary>
+        public void SetPartByKontoX(long kontoX, int index)
+        {
+            DataRowView row = FindRow(r => KontoX(r) == kontoX, index);
+            for (int j = index; j < MaxParts; j++)
+                _parts[j] = null;
+            AddPart(new TextBoxKontoItem { KontoX = kontoX, Symbol = row != null ? row["symbol"].ToString() : "", Data = row });
+        }
+
+        /// <summary>
+        /// Appends a part after the last one set.
+        /// </summary>
+        public void AddPart(TextBoxKontoItem item)
+        {
+            _parts[CurentPartNumber] = item;
+            List<string> symbole = new List<string>();
+            for (int i = 0; i < CurentPartNumber; i++)
+                symbole.Add(_parts[i].Symbol);
+            SetText(string.Join(Separator.ToString(), symbole));
+        }
+
+        /// <summary>
+        /// The number of parts set.
+        /// </summary>
+        public int CurentPartNumber
+        {
+            get
+            {
+                int i = 0;
+                while (i < MaxParts && _parts[i] != null) i++;
+                return i;
+            }
+        }
+
+        /// <summary>
+        /// The number of parts of the whole account: one more than those set while the account of
+        /// the last part has accounts under it in DataSource.
+        /// </summary>
+        public int MaxPartsCount
+        {
+            get
+            {
+                int n = CurentPartNumber;
+                if (n == 0 || n == MaxParts) return n;
+                long nad = _parts[n - 1].KontoX;
+                return Find(Table, r => ParentX(r) == nad) != null ? n + 1 : n;
+            }
+        }
+
+        /// <summary>
         /// Forgets the parts from the given level on and cuts them off the text.
         /// </summary>
         public void DeletePartsFromIndex(int index)
