@@ -80,6 +80,7 @@ namespace SytaVo.Properties
         internal static Bitmap filtr { get { return Image("filtr"); } }
         internal static Bitmap fin_dekret_import { get { return Image("fin_dekret_import"); } }
         internal static Bitmap fin_konta { get { return Image("fin_konta"); } }
+        internal static Bitmap fin_kontoR { get { return Image("fin_kontoR"); } }
         internal static Bitmap findok_BO { get { return Image("findok_BO"); } }
         internal static Bitmap finskor { get { return Image("finskor"); } }
         internal static Bitmap firma_logo_brak { get { return Image("firma_logo_brak", 32); } }
