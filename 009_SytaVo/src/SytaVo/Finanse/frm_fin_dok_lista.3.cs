@@ -19,7 +19,7 @@ namespace SytaVo.Finanse
 		/// <summary>
         /// pobiera dane z BD
         /// </summary>
-        public void dtg_lista_load(Int64 findok_id)
+        public void dtg_lista_load(Int64 findok_id = 0)
         {
             Cursor = Cursors.WaitCursor;
             // Detached while the grid is rebound so each row change during the reload does not
@@ -420,7 +420,7 @@ namespace SytaVo.Finanse
             OnTopMenuItemsChanged();
         }
 
-        private void dtg_poz_load(Int64 findok_id, Int64 findokpoz_id)
+        private void dtg_poz_load(Int64 findok_id, Int64 findokpoz_id = 0)
         {
             Cursor = Cursors.WaitCursor;
             try

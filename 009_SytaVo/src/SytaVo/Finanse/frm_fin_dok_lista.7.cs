@@ -65,5 +65,15 @@ namespace SytaVo.Finanse
             /// </summary>
             internal KeyValuePair<long, long>[] FinDokPoz_ids { get; set; }
         }
+
+        /// <summary>
+        /// Escape closes the grid search box (DtgFind) when one is open on this window.
+        /// </summary>
+        private void frm_szukaj_close()
+        {
+            foreach (Control c in Controls)
+                if (c is SytaVo.Controls.DtgFind)
+                    c.Visible = false;
+        }
     }
 }

@@ -194,7 +194,7 @@ namespace SytaVo.Finanse
                 // "000007".
                 return !dtg_poz.ContainsFocus && dtg_lista.SelectedRows.Count > 0 ? (System.EventHandler)((sender, e) =>
                 {
-                    WdrFinDok raport = new WdrFinDok(this as IReports.IRaportForm);
+                    WdrFinDok raport = new WdrFinDok(this);
                     foreach (DataGridViewRow row in dtg_lista.SelectedRows)
                         raport.Dane.Add((long)row.Cells[dtg_lista_findok_id.Index].Value, row.Index.ToString().PadLeft(6, '0'));
                     // The cursor is reset before printing so that a wait cursor left by earlier
