@@ -39,6 +39,12 @@ namespace SytaVo.Controls
         /// </summary>
         public bool AllowAddNew { get { return App.AllowAddNew(App.SQLConnection, DokTyp); } }
 
+        /// <summary>
+        /// Set by the designers of some windows; set to 0 by callers that give the window its Size
+        /// themselves.
+        /// </summary>
+        public int HightFactor { get; set; }
+
         #region DataChenged
 
         private bool _dataChenged;

@@ -11,11 +11,6 @@ namespace SytaVo.Forms
     {
         public WebBrowser WebBrowser { get; private set; }
 
-        /// <summary>
-        /// Set to 0 by callers that give the window its Size themselves.
-        /// </summary>
-        public int HightFactor { get; set; }
-
         public frm_przegladarka()
         {
             Rodzaj = FormListRodzaj.Podglad;
