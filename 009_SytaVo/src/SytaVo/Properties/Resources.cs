@@ -34,6 +34,7 @@ namespace SytaVo.Properties
         internal static Bitmap Lock { get { return Image("Lock"); } }
         internal static Bitmap No_entry { get { return Image("No_entry"); } }
         internal static Bitmap OK { get { return Image("OK"); } }
+        internal static Bitmap Paste { get { return Image("Paste"); } }
         internal static Bitmap Print { get { return Image("Print"); } }
         internal static Bitmap Print1 { get { return Image("Print1"); } }
         internal static Bitmap Storno { get { return Image("Storno"); } }
@@ -46,6 +47,7 @@ namespace SytaVo.Properties
         internal static Bitmap Yes { get { return Image("Yes"); } }
         internal static Bitmap _Close16x16 { get { return Image("_Close16x16"); } }
         internal static Bitmap add { get { return Image("add"); } }
+        internal static Bitmap blad { get { return Image("blad"); } }
         internal static Bitmap blokada { get { return Image("blokada"); } }
         internal static Bitmap bufor { get { return Image("bufor"); } }
         internal static Bitmap del6 { get { return Image("del6"); } }
