@@ -25,6 +25,34 @@ namespace pl.gov.eDeklaracje
             Tables.Add("v21");
             Tables.Add("v22");
             Tables.Add("v23");
+            Tables.Add(new v16_wspDataTable());
+        }
+
+        /// <summary>
+        /// Wskaźniki proporcji VAT (pDekVat_lst_wsp) z nazwą deklaracji, której dotyczą
+        /// </summary>
+        public v16_wspDataTable v16_wsp { get { return (v16_wspDataTable)Tables["v16_wsp"]; } }
+
+        public class v16_wspDataTable : DataTable
+        {
+            public v16_wspDataTable() : base("v16_wsp")
+            {
+                Columns.Add("nazwa", typeof(string));
+                Columns.Add("kwota_all", typeof(decimal));
+                Columns.Add("kwota_pre", typeof(decimal));
+                Columns.Add("kwota_wsp", typeof(decimal));
+                Columns.Add("czy_bold", typeof(bool));
+                Columns.Add("deklaracja", typeof(string));
+            }
+
+            protected override System.Type GetRowType() { return typeof(v16_wspRow); }
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new v16_wspRow(builder); }
+        }
+
+        public class v16_wspRow : DataRow
+        {
+            internal v16_wspRow(DataRowBuilder builder) : base(builder) { }
+            public string deklaracja { get { return this["deklaracja"] as string; } set { this["deklaracja"] = value; } }
         }
 
         public DataTable v12 { get { return Tables["v12"]; } }
