@@ -404,7 +404,7 @@ namespace SytaVo.Ewidencja.DekVAT
             get
             {
                 if (TC1.SelectedTab == tabp_vat_wsp && _dane_id > 0)
-                    return (sender, e) => Drukuj(sender, e, new Ewidencja.WdrVAT_wsp(this, this._dane_id, P004.Text + "/" + P005.Text), false);
+                    return (sender, e) => Drukuj(sender, e, new WdrVAT_wsp(this, this._dane_id, P004.Text + "/" + P005.Text), false);
                 else
                     return base.PrintItemClick;
             }
