@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using SytaVo.Controls;
 using ZenriBex;
 using pl.gov.briletec;
+using ZAL = pl.gov.briletec.ZAL;
 
 namespace SytaVo.Ewidencja.DekVAT
 {
