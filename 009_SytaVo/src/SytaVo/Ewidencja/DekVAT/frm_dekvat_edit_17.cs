@@ -738,5 +738,102 @@ namespace SytaVo.Ewidencja.DekVAT
             if (!decimal.TryParse(wynik, out m)) return null;
             return m;
         }
+    
+        /// <summary>Fills the fields from the stored return or from the audit file; errors are reported.</summary>
+        private void LadujDane()
+        {
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                DekVatPola.Wypelnij(this, DekVatPola.Wiersz(_jpk_id, () => SytaVo.SQL.DekVAT.rDekVat_7_17(App.SQLConnection, _dekvat_id)));
+            }
+            catch (Exception ex)
+            {
+                App.OnError(this, "pobierania danych", ex);
+            }
+            Cursor = Cursors.Default;
+        }
+
+        /// <summary>Confirms the return; the declaration list recalculates it.</summary>
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void btn_anuluj_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void decimal_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            SytaVo.Items.Kwota.key_press(sender, e, 0, true);
+        }
+
+        private void decimalPlusMinus_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            SytaVo.Items.Kwota.key_press(sender, e, 0);
+        }
+
+        private void P068_nie_MouseClick(object sender, MouseEventArgs e)
+        {
+            DekVatPola.Para(P068_2, P068_1);
+        }
+
+        private void P068_tak_MouseClick(object sender, MouseEventArgs e)
+        {
+            DekVatPola.Para(P068_1, P068_2);
+        }
+
+        private void P066_nie_MouseClick(object sender, MouseEventArgs e)
+        {
+            DekVatPola.Para(P066_2, P066_1);
+        }
+
+        private void P066_tak_MouseClick(object sender, MouseEventArgs e)
+        {
+            DekVatPola.Para(P066_1, P066_2);
+        }
+
+        private void P067_nie_MouseClick(object sender, MouseEventArgs e)
+        {
+            DekVatPola.Para(P067_2, P067_1);
+        }
+
+        private void P067_tak_MouseClick(object sender, MouseEventArgs e)
+        {
+            DekVatPola.Para(P067_1, P067_2);
+        }
+
+        private void P008_1_MouseClick(object sender, MouseEventArgs e)
+        {
+            DekVatPola.Para(P008_1, P008_2);
+        }
+
+        private void P008_2_MouseClick(object sender, MouseEventArgs e)
+        {
+            DekVatPola.Para(P008_2, P008_1);
+        }
+
+        private void P007_1_MouseClick(object sender, MouseEventArgs e)
+        {
+            DekVatPola.Para(P007_1, P007_2);
+        }
+
+        private void P007_2_MouseClick(object sender, MouseEventArgs e)
+        {
+            DekVatPola.Para(P007_2, P007_1);
+        }
+
+        private void P007_1_CheckedChanged(object sender, EventArgs e)
+        {
+            P007_2.Checked = !P007_1.Checked;
+        }
+
+        private void P007_2_CheckedChanged(object sender, EventArgs e)
+        {
+            P007_1.Checked = !P007_2.Checked;
+        }
     }
 }
