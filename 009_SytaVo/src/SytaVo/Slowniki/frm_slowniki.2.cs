@@ -8,6 +8,7 @@ using System.Runtime.Serialization.Json;
 using System.Data.SqlClient;
 using SytaVo;
 using SytaVo.SQL;
+using SytaVo.SQL.Typy;
 using SytaVo.Controls;
 
 namespace SytaVo.Slowniki

@@ -63,7 +63,7 @@ namespace SytaVo.Slowniki
             // expression throws; both are ignored so typing in a filter box never raises an error.
             try
             {
-                (dtg_slownik.DataSource as BindingSource).Filter = Controls.GridFiltrTextBox.ComputeFilter(filtr_jm_symbol, filtr_jm_nazwa);
+                (dtg_slownik.DataSource as BindingSource).Filter = SytaVo.Controls.GridFiltrTextBox.ComputeFilter(filtr_jm_symbol, filtr_jm_nazwa);
             }
             catch { }
         }
@@ -382,7 +382,7 @@ namespace SytaVo.Slowniki
         {//zmiana filtra sql
             try
             {
-                (dtg_sysrun.DataSource as BindingSource).Filter = Controls.GridFiltrTextBox.ComputeFilter(filtr_sysrun_okno, filtr_sysrun_nazwa, filtr_sysrun_procedura);
+                (dtg_sysrun.DataSource as BindingSource).Filter = SytaVo.Controls.GridFiltrTextBox.ComputeFilter(filtr_sysrun_okno, filtr_sysrun_nazwa, filtr_sysrun_procedura);
             }
             catch { }
         }
