@@ -127,7 +127,7 @@ namespace SytaVo.Towary
                 new frm_towar_select_small(DokTyp,_towar_id, skladnik), null, OknoGlowneForm.ShowMdiChildFormTryb.CloseOld);
 
             frm.FiltrSymbol = filtr;
-            ((frm__okno_glowne)this.MdiParent).UstawForme(frm, cmb_skladnik.PointToScreen(new Point(0, 0)));
+            ((OknoGlowneForm)this.MdiParent).UstawForme(frm, cmb_skladnik.PointToScreen(new Point(0, 0)));
 
             // Detaching first keeps the handler from being attached twice when the same picker
             // window is reused.

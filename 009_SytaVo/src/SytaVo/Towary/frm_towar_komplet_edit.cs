@@ -131,7 +131,7 @@ namespace SytaVo.Towary
             }
             var okno_skladnik = App.OknoGlowne.ShowMdiChildForm<frm_towar_select_small>(new frm_towar_select_small(DokTyp, _towar_id, t), null, SytaVo.Controls.OknoGlowneForm.ShowMdiChildFormTryb.CloseOld);
             okno_skladnik.FiltrSymbol = filtr;
-            ((frm__okno_glowne)MdiParent).UstawForme(okno_skladnik, cmb_skladnik.PointToScreen(new System.Drawing.Point(0, 0)));
+            ((SytaVo.Controls.OknoGlowneForm)MdiParent).UstawForme(okno_skladnik, cmb_skladnik.PointToScreen(new System.Drawing.Point(0, 0)));
             // The handler is removed before it is added, so it stays attached once even if the
             // same picker instance is handed back again.
             okno_skladnik.FormClosed -= okno_skladnik_FormClosed;
