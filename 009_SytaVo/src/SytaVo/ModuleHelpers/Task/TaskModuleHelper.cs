@@ -22,6 +22,8 @@ namespace SytaVo.ModuleHelpers.Task
         }
     }
 
+    public delegate void TaskEventHandler(object sender, TaskEventArgs e);
+
     //klasa ma zrobić abstrakcje na typie Task z assembly SytaVoTaskModule (żeby nie eksponować private modułów)
     //w występujące w glownym assembly
     public class TaskItemWrapper
