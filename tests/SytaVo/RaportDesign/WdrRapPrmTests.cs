@@ -21,6 +21,5 @@ namespace Tests.SytaVo.RaportDesign
             Assert.Equal("NULL", p.Param1String);
             Assert.Equal("12.5", p.Param2String);
         }
-
     }
 }
