@@ -295,13 +295,12 @@ namespace miroTra.Controls
         /// </summary>
         void reloadComboPrmDataSource(ObiektAtrDefPozControl prm)
         {
-            // Only kinds above 100 that are not text, date, checkbox or button kinds are treated
+            // Only kinds above 100 that are not text, date or checkbox kinds are treated
             // as combo kinds. For those, Format is run as the SQL text.
             if (prm.Dane.Rodzaj_id > 100 &&
-                prm.Dane.Rodzaj_id != AtrDefPozRodzaj.txt.ToInt() &&
-                prm.Dane.Rodzaj_id != AtrDefPozRodzaj.data.ToInt() &&
-                prm.Dane.Rodzaj_id != AtrDefPozRodzaj.chk.ToInt() &&
-                prm.Dane.Rodzaj_id != AtrDefPozRodzaj.button.ToInt())
+                prm.Dane.Rodzaj_id != (long)SytaVo.SQL.ObiektAtrDefPoz.Rodzaj.Tekst &&
+                prm.Dane.Rodzaj_id != (long)SytaVo.SQL.ObiektAtrDefPoz.Rodzaj.Data &&
+                prm.Dane.Rodzaj_id != (long)SytaVo.SQL.ObiektAtrDefPoz.Rodzaj.Logiczna)
             {
                 try
                 {

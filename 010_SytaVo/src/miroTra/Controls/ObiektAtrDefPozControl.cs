@@ -361,14 +361,14 @@ public class ObiektAtrDefPozControl : UserControl
             // fails.
             cmb.DataSource = null;
             DataTable table = new DataTable();
-            using (SqlDataAdapter adapter = new SqlDataAdapter(Dane.Exesql, App.SQLConnection.SQLConnection))
+            using (SqlDataAdapter adapter = new SqlDataAdapter(Dane.Exesql, SytaVo.App.SQLConnection.SQLConnection))
                 adapter.Fill(table);
 
             // The members are reset so ComboLoad sets them from the new table's columns.
             cmb.DisplayMember = null;
             cmb.ValueMember = null;
             cmb.AktywnyMember = null;
-            App.ComboLoad(cmb, table);
+            SytaVo.App.ComboLoad(cmb, table);
         }
         catch { }
         cmb.SelectedValueChanged += cmb_SelectedValueChanged;
@@ -590,7 +590,7 @@ public class ObiektAtrDefPozControl : UserControl
         dtp.Location = new Point(3, 1);
         dtp.Margin = new Padding(0, 0, 3, 3);
         dtp.Name = "dtp";
-        ((DateTimePicker)dtp).ShowCheckBox = true;
+        ((System.Windows.Forms.DateTimePicker)dtp).ShowCheckBox = true;
         dtp.Size = new Size(125, 20);
         dtp.TabIndex = 0;
         dtp.Value = new DateTime(2022, 6, 29, 11, 21, 6, 162);
