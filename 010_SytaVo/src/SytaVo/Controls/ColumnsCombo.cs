@@ -52,12 +52,12 @@ namespace SytaVo.Controls
         {
             get
             {
-                return base.DropDownWidth;
+                return ((ComboBox)this).DropDownWidth;
             }
             set
             {
                 // Zero means "as wide as the control". The open pick window follows the new width.
-                base.DropDownWidth = (value == 0 ? this.Width : value);
+                ((ComboBox)this).DropDownWidth = (value == 0 ? this.Width : value);
                 _okno_wybor.Width = DropDownWidth;
             }
         }
@@ -101,7 +101,7 @@ namespace SytaVo.Controls
 
         public ColumnsCombo()
         {
-            base.DropDownWidth = Width;
+            ((ComboBox)this).DropDownWidth = Width;
             ItemHeight = 22;
             OknoWyborCreate();
         }
