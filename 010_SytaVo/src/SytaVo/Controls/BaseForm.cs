@@ -34,6 +34,12 @@ namespace SytaVo.Controls
         /// </summary>
         public SytaVo.SQL.Obiekt DokTyp { get; set; } = SytaVo.SQL.Obiekt.Unknown;
 
+        /// <summary>Whether the licence lets the window add a record of its DokTyp.</summary>
+        public bool AllowAddNew { get { return App.AllowAddNew(App.SQLConnection, DokTyp); } }
+
+        /// <summary>Row height factor that list windows set in their designer.</summary>
+        public int HightFactor { get; set; }
+
         #region DataChenged
 
         private bool _dataChenged;
@@ -214,6 +220,12 @@ namespace SytaVo.Controls
         /// The main grid of the window, whose columns the user can arrange (frm_appgrid).
         /// </summary>
         public DataGridView AppGrid { get; set; }
+
+        /// <summary>
+        /// The window's filter fields whose values the user can save (frm_appgrid); the main
+        /// window shows the grid settings button when there are any.
+        /// </summary>
+        public List<Control> AppFormsFilters { get; set; }
 
         /// <summary>
         /// Applies the user's saved column settings (name, width, fill, visibility, order) to AppGrid.

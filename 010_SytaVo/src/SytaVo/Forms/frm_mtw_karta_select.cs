@@ -1,61 +1,59 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using SytaVo.Controls;
+using SytaVo.SQL;
 
 namespace SytaVo.Forms
 {
     /// <summary>
-    /// Choice of a fixed-asset card from pMtwKarta_wybor. Double click, Enter or "Wybierz" close
-    /// the window with OK and the card, read again by pMtwKarta_lst, in SelectedKarta.
+    /// Picks a fixed asset card from pMtwKarta_wybor: a double click or Enter closes it with OK
+    /// and SelectedKarta; it opens on the card given.
     /// </summary>
-    public class frm_mtw_karta_select : BaseForm
+    public class frm_mtw_karta_select : FormList
     {
-        private readonly DataGridView dtg_lista;
+        private readonly DataGridView dtg_lista = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
         private readonly long _karta_id;
-
-        public frm_mtw_karta_select(Form owner, SytaVo.SQL.MtwKarta karta, long mtwinw_id) : this(owner, karta != null ? karta.Karta_id : 0, mtwinw_id) { }
+        private List<MtwKarta> _karty = new List<MtwKarta>();
+        public MtwKarta SelectedKarta { get; private set; }
 
         public frm_mtw_karta_select(Form owner, long karta_id, long mtwinw_id)
         {
             _karta_id = karta_id;
             Text = "Wybór karty środka trwałego";
-            Size = new System.Drawing.Size(640, 400);
-            dtg_lista = SytaVo.Towary.OknoProste.Siatka(this);
+            Width = 700;
+            Height = 450;
+            Controls.Add(dtg_lista);
             dtg_lista.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Wybierz(); };
             dtg_lista.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.Handled = true; Wybierz(); } };
-            FlowLayoutPanel pan = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
-            Button btn_anuluj = new Button { Text = "Anuluj" }, btn_ok = new Button { Text = "Wybierz" };
-            btn_anuluj.Click += (s, e) => Close();
-            btn_ok.Click += (s, e) => Wybierz();
-            pan.Controls.Add(btn_anuluj);
-            pan.Controls.Add(btn_ok);
-            Controls.Add(pan);
-            Load += (s, e) => Wczytaj();
         }
 
-        public SytaVo.SQL.MtwKarta SelectedKarta { get; private set; }
+        public frm_mtw_karta_select(Form owner, MtwKarta karta, long mtwinw_id) : this(owner, karta == null ? 0 : karta.Karta_id, mtwinw_id) { }
 
-        private void Wczytaj()
+        protected override void OnShown(EventArgs e)
         {
-            DataTable dt = SytaVo.Towary.OknoProste.Wczytaj(this, () => SytaVo.SQL.MtwKarta.pMtwKarta_wybor(App.SQLConnection, null, null, PS_Usr.UsrId));
-            dtg_lista.DataSource = dt;
-            if (dt == null || !dt.Columns.Contains("karta_id"))
-                return;
-            foreach (DataGridViewRow row in dtg_lista.Rows)
-                if (Convert.ToInt64(((DataRowView)row.DataBoundItem)["karta_id"]) == _karta_id)
-                    dtg_lista.CurrentCell = row.Cells[0];
+            base.OnShown(e);
+            try
+            {
+                DataTable dt = MtwKarta.pMtwKarta_wybor(App.SQLConnection, null, null, PS_Usr.UsrId);
+                _karty = MtwKarta.Parse(dt.CreateDataReader());
+                dtg_lista.DataSource = dt;
+                foreach (DataGridViewRow r in dtg_lista.Rows)
+                    r.Selected = dt.Columns.Contains("karta_id") && Convert.ToInt64(r.Cells["karta_id"].Value) == _karta_id;
+            }
+            catch (Exception ex)
+            {
+                App.OnError(this, "pobierania kart środków trwałych", ex);
+            }
         }
 
         private void Wybierz()
         {
-            long karta_id = SytaVo.Towary.OknoProste.Wartosc<long>(dtg_lista, "karta_id");
-            if (karta_id == 0)
+            if (dtg_lista.CurrentRow == null)
                 return;
-            DataTable dt = SytaVo.Towary.OknoProste.Wczytaj(this, () => SytaVo.SQL.MtwKarta.pMtwKarta_lst(App.SQLConnection, null, karta_id, 0, 0, 0, PS_Usr.UsrId));
-            if (dt == null || dt.Rows.Count == 0)
-                return;
-            SelectedKarta = SytaVo.SQL.MtwKarta.Parse(dt.CreateDataReader())[0];
+            long id = Convert.ToInt64(((DataRowView)dtg_lista.CurrentRow.DataBoundItem)["karta_id"]);
+            SelectedKarta = _karty.Find(k => k.Karta_id == id);
             DialogResult = DialogResult.OK;
             Close();
         }
