@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using SytaVo.SQL;
+using SytaVo.Classes;
 
 namespace SytaVo
 {
