@@ -6,6 +6,8 @@ using SytaVo;
 using SytaVo.Controls;
 using SytaVo.Items;
 using SytaVo.SQL;
+using App = SytaVo.App;
+using MailDok = SytaVo.Items.MailDok;
 
 namespace miroTra.Sys
 {
