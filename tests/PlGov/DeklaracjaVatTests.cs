@@ -32,5 +32,30 @@ namespace Tests.PlGov
 
             Assert.Throws<NotSupportedException>(() => DeklaracjaVAT.Generuj("VAT-X (1)", ""));
         }
+
+        [Fact]
+        public void Vat7_WithOrdZuAndVatZd_SerializesAndReadsBack()
+        {
+            var d = (pl.gov.briletec.VAT.VAT_7v20.Deklaracja)DeklaracjaVAT.Generuj("VAT-7 (20)", "");
+            Assert.Equal(DeklaracjaVAT_Numer.Dek_VAT_7v17, d.VATNumer);
+            Assert.Equal("pl.gov.Reports.rap_VAT-7(20).rdlc", d.ReportName);
+            var ordzu = new pl.gov.briletec.ZAL.ORDZUv3_2_0.Zalacznik_ORDZU();
+            ordzu.Naglowek = new pl.gov.briletec.ZAL.ORDZUv3_2_0.TNaglowek_ORDZU { KodFormularza = new pl.gov.briletec.ZAL.ORDZUv3_2_0.TNaglowek_ORDZUKodFormularza() };
+            ordzu.PozycjeSzczegolowe = new pl.gov.briletec.ZAL.ORDZUv3_2_0.Zalacznik_ORDZUPozycjeSzczegolowe { P_13 = "korekta" };
+            var zd = (pl.gov.briletec.ZAL.VAT_ZD_1_v3)pl.gov.briletec.DeklaracjaBase.Create(typeof(pl.gov.briletec.ZAL.VAT_ZD_1_v3));
+            zd.PozycjeSzczegolowe.P_B = new[] { new pl.gov.briletec.ZAL.VAT_ZD_1_v3.TPozycjeSzczegoloweP_B { P_BB = "Dłużnik", P_BD2 = new DateTime(2025, 1, 5), P_BF = 100m } };
+            zd.PozycjeSzczegolowe.P_10 = "100";
+            d.Zalaczniki = new pl.gov.briletec.VAT.VAT_7v20.DeklaracjaZalaczniki { Zalacznik_ORDZU = ordzu, Wniosek_VATZD = zd };
+
+            string xml = d.Serialize();
+            Assert.Contains("kodSystemowy=\"ORD-ZU (3)\"", xml);
+            Assert.Contains("<P_BD2>2025-01-05</P_BD2>", xml);
+
+            var back = (pl.gov.briletec.VAT.VAT_7v20.Deklaracja)new System.Xml.Serialization.XmlSerializer(d.GetType()).Deserialize(new System.IO.StringReader(xml));
+            Assert.Equal("korekta", back.Zalaczniki.Zalacznik_ORDZU.PozycjeSzczegolowe.P_13);
+            Assert.Equal("ORD-ZU (3)", back.Zalaczniki.Zalacznik_ORDZU.Naglowek.KodFormularza.kodSystemowy);
+            Assert.Equal("Dłużnik", back.Zalaczniki.Wniosek_VATZD.PozycjeSzczegolowe.P_B[0].P_BB);
+            Assert.Equal(100m, back.Zalaczniki.Wniosek_VATZD.PozycjeSzczegolowe.P_B[0].P_BF);
+        }
     }
 }

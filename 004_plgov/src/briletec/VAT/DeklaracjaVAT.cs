@@ -15,6 +15,7 @@ namespace pl.gov.briletec.VAT
         VAT7 = VAT_7,
         VAT27 = VAT_27,
         VATUE = VAT_UE,
+        Dek_VAT_7v17 = VAT_7,
     }
 
     /// <summary>

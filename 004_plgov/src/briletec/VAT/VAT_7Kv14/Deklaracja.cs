@@ -1,0 +1,32 @@
+using System.Xml.Serialization;
+
+namespace pl.gov.briletec.VAT.VAT_7Kv14
+{
+    // Przestrzeń nazw wzoru tego wariantu nie występuje w źródłach: nadana tu, ta sama przy zapisie i odczycie.
+    [XmlRoot("Deklaracja", Namespace = "http://briletec.gov.pl/wzor/VAT-7K(14)/", IsNullable = false)]
+    [XmlType(AnonymousType = true, Namespace = "http://briletec.gov.pl/wzor/VAT-7K(14)/")]
+    public class Deklaracja : DeklaracjaVAT7<PozycjeSzczegolowe, DeklaracjaZalaczniki>
+    {
+        public const string KOD_SYSTEMOWY = "VAT-7K (14)";
+
+        public Deklaracja()
+            : base(KOD_SYSTEMOWY)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Pozycje deklaracji: program ich nie odczytuje (wydruk bierze je z bazy)
+    /// </summary>
+    [XmlType(AnonymousType = true, Namespace = "http://briletec.gov.pl/wzor/VAT-7K(14)/")]
+    public class PozycjeSzczegolowe
+    {
+    }
+
+    [XmlType(AnonymousType = true, Namespace = "http://briletec.gov.pl/wzor/VAT-7K(14)/")]
+    public class DeklaracjaZalaczniki
+    {
+        [XmlElement("Zalacznik_ORD-ZU", Namespace = "http://briletec.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/ORDZU/")]
+        public pl.gov.briletec.ZAL.ORDZUv3_2_0.Zalacznik_ORDZU Zalacznik_ORDZU { get; set; }
+    }
+}
