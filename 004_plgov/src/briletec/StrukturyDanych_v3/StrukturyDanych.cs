@@ -1635,4 +1635,20 @@ namespace pl.gov.briletec.StrukturyDanych_v3
         [XmlEnum("3298")] Item3298,
         [XmlEnum("3299")] Item3299,
     }
+
+    /// <summary>
+    /// Adres polski: podstawa adresu siedziby w załączniku PIT-R (pola nie są odczytywane)
+    /// </summary>
+    [XmlType(Namespace = "http://briletec.gov.pl/xml/schematy/dziedzinowe/mf/2011/06/21/eD/DefinicjeTypy/")]
+    public class AdresPolski
+    {
+    }
+
+    /// <summary>
+    /// Osoba fizyczna: podstawa podmiotu 2 w załączniku PIT-R (pola nie są odczytywane)
+    /// </summary>
+    [XmlType(Namespace = "http://briletec.gov.pl/xml/schematy/dziedzinowe/mf/2011/06/21/eD/DefinicjeTypy/")]
+    public class OsobaFizyczna1
+    {
+    }
 }

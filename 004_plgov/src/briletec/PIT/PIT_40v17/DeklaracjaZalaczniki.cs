@@ -1,5 +1,7 @@
 using System.Xml.Serialization;
 namespace pl.gov.briletec.PIT.PIT_40v17{
+    using Zalacznik_PITR = pl.gov.briletec.PIT.PIT_Rv16.Zalacznik_PITR;
+    using Zalacznik_ORDZU = pl.gov.briletec.ZAL.ORDZUv2_2_0.Zalacznik_ORDZU;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
