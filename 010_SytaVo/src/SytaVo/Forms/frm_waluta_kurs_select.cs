@@ -6,6 +6,7 @@ using SytaVo.Controls;
 using SytaVo.SQL;
 using ZenriBex;
 using miroTra.Classes;
+using WalutaKurs = SytaVo.SQL.WalutaKurs;
 
 namespace SytaVo.Forms {
     public partial class frm_waluta_kurs_select : SytaVo.Controls.BaseForm {
