@@ -28,7 +28,7 @@ namespace SytaVo.DokSpr
 			if (e.Button == System.Windows.Forms.MouseButtons.Right && e.Clicks == 1)
 			{
 				#region Lokal
-				dtg_cm_lokal dgr = new dtg_cm_lokal();
+				mx dgr = new mx();
 				dgr.dgc = this;
 
 				DataGridView.HitTestInfo HTI = dtg_lista.HitTest(e.X, e.Y);
@@ -129,8 +129,8 @@ namespace SytaVo.DokSpr
 				// Pozycje menu kontekstowego manipulujące całym zaznaczonym gronem.
 				if (dtg_lista.SelectedRows.Count > 0)
 				{
-					dtg_cm_lokalRange dgluu = new dtg_cm_lokalRange();
-					dgluu.dgr = dgr;
+					DodajZaliczkiKontekst dgluu = new DodajZaliczkiKontekst();
+					dgluu.kontekst = dgr;
 
 					#region Dodaj do faktury
 					// Flags combine differently across the selection. czy_dokdok is true if any
@@ -177,19 +177,19 @@ namespace SytaVo.DokSpr
 					}
 					#endregion Do zadania
 
-					sti = dgr.cm.Items.Add("Dodaj do faktury zbiorczej", null, new EventHandler(dgluu.dgr.dgh));
+					sti = dgr.cm.Items.Add("Dodaj do faktury zbiorczej", null, new EventHandler(dgluu.kontekst.dgh));
 					// Adding to a collective invoice is blocked when any selected document is
 					// already linked, or when the currencies differ.
-					sti.Enabled = !czy_dokdok && dgluu.dgr.waluta_id.HasValue;
+					sti.Enabled = !czy_dokdok && dgluu.kontekst.waluta_id.HasValue;
 					#endregion Dodaj do faktury
 
 					dgr.cm.Items.Add(new ToolStripSeparator());
 
 					#region Rozlicz zaliczkę
-					sti = dgr.cm.Items.Add("Rozlicz zaliczkę", null, new EventHandler(dgluu.dgs));
+					sti = dgr.cm.Items.Add("Rozlicz zaliczkę", null, new EventHandler(dgluu.DodajZaliczki_Click));
 					// Settling an advance needs every selected document to be an advance and to
 					// share one currency.
-					sti.Enabled = czy_zaliczka && dgluu.dgr.waluta_id.HasValue;
+					sti.Enabled = czy_zaliczka && dgluu.kontekst.waluta_id.HasValue;
 					#endregion Rozlicz zaliczkę
 
 					#region Wystaw dokument WZ z wielu dokumentów (dokk)
@@ -210,7 +210,7 @@ namespace SytaVo.DokSpr
 									// carries the first column, so one shared handler serves all
 									// entries.
 									tmp.Tag = dr[0];
-									tmp.Click += dgluu.dgr.dgi;
+									tmp.Click += dgluu.kontekst.dgi;
 									dok_mag_wz_rodz_tsi.Add(tmp);
 								}
 
@@ -225,7 +225,7 @@ namespace SytaVo.DokSpr
 							catch (Exception ex)
 							{
 								Cursor = System.Windows.Forms.Cursors.Default;
-								SytaVo.Items.App.OnError(this, "generowania dokumentu magazynowego", ex);
+								SytaVo.App.OnError(this, "generowania dokumentu magazynowego", ex);
 							}
 						}
 					}
@@ -234,10 +234,10 @@ namespace SytaVo.DokSpr
 					dgr.cm.Items.Add(new ToolStripSeparator());
 
 					#region Rozchód materiałów (KPi za dokument handlowy)
-					sti = dgr.cm.Items.Add("Twórz rozchód materiałów", null, new EventHandler(dgluu.dgr.dgj));
+					sti = dgr.cm.Items.Add("Twórz rozchód materiałów", null, new EventHandler(dgluu.kontekst.dgj));
 					// The materials issue works on exactly one document, and only when its status
 					// is above 0.
-					sti.Enabled = dgluu.dgr.dok_ids.Count == 1 && czy_dokk;
+					sti.Enabled = dgluu.kontekst.dok_ids.Count == 1 && czy_dokk;
 					#endregion Rozchód materiałów (KPi za dokument handlowy)
 				}
 				#endregion Lokal
@@ -350,8 +350,8 @@ namespace SytaVo.DokSpr
 					// is non-zero.
 					if ((long)dtg_lista.SelectedRows[0].Cells[dtg_lista_skonto_rodzaj_id_kor.Index].Value != 0)
 					{
-						dgr_cm_skonto dgrs = new dgr_cm_skonto();
-						dgrs.dgv = dgr;
+						KorektaSkontoKontekst dgrs = new KorektaSkontoKontekst();
+						dgrs.kontekst = dgr;
 						dgrs.rodzaje = new List<DataRowView>();
 
 						long k_id = (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_skonto_rodzaj_id_kor.Index].Value;
@@ -403,12 +403,12 @@ namespace SytaVo.DokSpr
 								(long)dtg_lista.SelectedRows[0].Cells[dtg_lista_status_id.Index].Value > 0
 								&& !(bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_skoryg.Index].Value
 							;
-							dgrs.dgv.cm.Items.Add(sti);
+							dgrs.kontekst.cm.Items.Add(sti);
 						}
 
 						if (dgrs.rodzaje.Count == 1)
 						{
-							sti = dgrs.dgv.cm.Items.Add("Twórz korektę SKONTO", null, new EventHandler(dgrs.dgw));
+							sti = dgrs.kontekst.cm.Items.Add("Twórz korektę SKONTO", null, new EventHandler(dgrs.KorektaSkonto_Click));
 							sti.Enabled =
 								(long)dtg_lista.SelectedRows[0].Cells[dtg_lista_status_id.Index].Value > 0
 								&& !(bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_skoryg.Index].Value
@@ -422,8 +422,8 @@ namespace SytaVo.DokSpr
 				#region Lokal kasowe
 				if (dtg_lista.SelectedRows.Count > 0)
 				{
-					dtg_cm_kasowe dgy = new dtg_cm_kasowe();
-					dgy.dgx = dgr;
+					EwdGrpKontekst dgy = new EwdGrpKontekst();
+					dgy.kontekst = dgr;
 
 					#region Menu ewidencji
 					// The list of register types is read from the database on every right-click.
@@ -432,11 +432,11 @@ namespace SytaVo.DokSpr
 					if (dgy.dt_ewd.Rows.Count > 0)
 					{
 						// separator
-						dgy.dgx.cm.Items.Add(new ToolStripSeparator());
+						dgy.kontekst.cm.Items.Add(new ToolStripSeparator());
 
 						#region EWD w pozycji menu ewidencji sprzedaży
 						if (dgy.dt_ewd.Rows.Count == 1)
-							sti = dgy.dgx.cm.Items.Add("Twórz wpis do ewidencji sprzedaży", null, new EventHandler(dgy.dgy));
+							sti = dgy.kontekst.cm.Items.Add("Twórz wpis do ewidencji sprzedaży", null, new EventHandler(dgy.EwdGrp_Click));
 						else
 						{
 							ToolStripMenuItem tsmi = new ToolStripMenuItem("Twórz wpis do ewidencji sprzedaży", null);
@@ -447,7 +447,7 @@ namespace SytaVo.DokSpr
 								ToolStripItem item = tsmi.DropDownItems.Add(r[1].ToString(), null, (s, e2) => { EwdGrp((int)(s as ToolStripItem).Tag); });
 								item.Tag = r[0];
 							}
-							dgy.dgx.cm.Items.Add(tsmi);
+							dgy.kontekst.cm.Items.Add(tsmi);
 						}
 						#endregion EWD w pozycji menu ewidencji sprzedaży
 					}
@@ -555,7 +555,7 @@ namespace SytaVo.DokSpr
 								try { transaction.Rollback(); }
 								catch { }
 								Cursor = System.Windows.Forms.Cursors.Default;
-								SytaVo.Items.App.OnError(this, "zapisu wydruku", ex);
+								SytaVo.App.OnError(this, "zapisu wydruku", ex);
 							}
 						}));
 					}
@@ -659,7 +659,7 @@ namespace SytaVo.DokSpr
 									try { transaction.Rollback(); }
 									catch { }
 									Cursor = System.Windows.Forms.Cursors.Default;
-									SytaVo.Items.App.OnError(this, "zmiany znacznika fiskalizacji", ex);
+									SytaVo.App.OnError(this, "zmiany znacznika fiskalizacji", ex);
 								}
 							}
 						}));
@@ -793,7 +793,7 @@ namespace SytaVo.DokSpr
 							catch (Exception ex)
 							{
 								Cursor = Cursors.Default;
-								SytaVo.Items.App.OnError(this, "przygotowywania waidomości", ex);
+								SytaVo.App.OnError(this, "przygotowywania waidomości", ex);
 							}
 						});
 					}
@@ -821,7 +821,7 @@ namespace SytaVo.DokSpr
 							catch (Exception ex)
 							{
 								Cursor = Cursors.Default;
-								SytaVo.Items.App.OnError(this, "przygotowywania waidomości", ex);
+								SytaVo.App.OnError(this, "przygotowywania waidomości", ex);
 							}
 						});
 					}

@@ -166,7 +166,7 @@ namespace SytaVo.DokSpr
             try
             {
                 Cursor = Cursors.WaitCursor;
-                SqlConnection conn = App.SQLConnection;
+                ZenriBex.RalberiaSQLConnection conn = App.SQLConnection;
                 App.ComboLoad(conn, null, cmb_zmiana);
                 cmb_zmiana.SelectedValue = 0;
                 Cursor = Cursors.Default;

@@ -7,6 +7,7 @@ using IReports;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
+using SytaVo.Peryferia;
 
 namespace SytaVo.DokSpr
 {
@@ -261,5 +262,69 @@ namespace SytaVo.DokSpr
                 return false;
             }
         }
+            #region Menu kontekstowe
+        /// <summary>
+        /// The selection that the open context menu acts on; the menu's handlers read it through
+        /// the members below.
+        /// </summary>
+        private mx _kontekst = new mx();
+        private ContextMenuStrip cm { get { return _kontekst.cm; } }
+        private DDane dok_ids { get { return _kontekst.dok_ids; } }
+        private Classes.Kontrahent kontrahent { get { return _kontekst.kontrahent; } }
+        private Classes.Kontrahent odbiorca { get { return _kontekst.odbiorca; } }
+        private long? waluta_id { get { return _kontekst.waluta_id; } }
+        private DateTime data_spr_min { get { return _kontekst.data_spr_min; } }
+        private DateTime data_spr_max { get { return _kontekst.data_spr_max; } }
+
+        /// <summary>
+        /// The selected documents of a context menu: their ids, the buyer, recipient and currency
+        /// they share (null when mixed) and the range of their sale dates.
+        /// </summary>
+        private sealed partial class mx
+        {
+            public frm_dok_spr_lista dgc;
+            public ContextMenuStrip cm;
+            public DDane dok_ids = new DDane();
+            public Classes.Kontrahent kontrahent;
+            public Classes.Kontrahent odbiorca;
+            public long? waluta_id;
+            public DateTime data_spr_min;
+            public DateTime data_spr_max;
+
+            private EventHandler Dla(Action<object, EventArgs> akcja)
+            {
+                return (s, e) => { dgc._kontekst = this; akcja(s, e); };
+            }
+
+            internal void dgh(object s, EventArgs e) { Dla(dgc.dtg_lista_Rozliczenie_c_Click)(s, e); }
+            internal void dgi(object s, EventArgs e) { Dla(dgc.controlDokSpr_UtworzDM_c_Click)(s, e); }
+            internal void dgj(object s, EventArgs e) { Dla(dgc.toolStripMenuItem1_c_Click)(s, e); }
+            internal void dgk(object s, EventArgs e) { Dla(dgc.controlDokSpr_DokMagCreate_c_Click)(s, e); }
+            internal void dgl(object s, EventArgs e) { Dla(dgc.controlKSeF_Odczyt_c_Click)(s, e); }
+            internal void dgn(object s, EventArgs e) { Dla(dgc.controlKSeF_Opcje_c_Click)(s, e); }
+            internal void dgp(object s, EventArgs e) { Dla(dgc.control_drukujKoperty_c_Click)(s, e); }
+            internal void dgq(object s, EventArgs e) { WyslijWiadomoscEmail_Click(s, e); }
+        }
+
+        /// <summary>
+        /// A fiscal printer operation started from the menu; when it completes the document's row
+        /// is read again.
+        /// </summary>
+        private sealed class dtg_cm_df
+        {
+            public frm_dok_spr_lista dgz;
+            public frm_dok_spr_lista dhd;
+            public DrukarkaFiskalnaOperacja operacja;
+
+            internal void dhb(object s, EventArgs e) { Odswiez(dgz); }
+            internal void dhf(object s, EventArgs e) { Odswiez(dhd); }
+
+            private void Odswiez(frm_dok_spr_lista lista)
+            {
+                if (lista != null && !lista.IsDisposed)
+                    lista.Invoke((MethodInvoker)(() => lista.dtg_lista_load(operacja.Dokspr_id)));
+            }
+        }
+        #endregion
     }
 }
