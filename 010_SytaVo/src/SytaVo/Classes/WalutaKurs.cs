@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace SytaVo.Classes
@@ -43,29 +42,19 @@ namespace SytaVo.Classes
         }
 
         /// <summary>
-        /// Lista kursów waluty opublikowanych do daty, pokazana w punkcie; wybrany trafia do ustaw.
+        /// Wybór kursu waluty w oknie kursów (Forms.frm_waluta_kurs_select) otwartym w punkcie;
+        /// wybrany kurs trafia do ustaw.
         /// </summary>
         public static void Get(Form okno, Point punkt, long waluta_id, string waluta, long kurs_id, DateTime data, WalutaKursSetDelegate ustaw)
         {
-            try
+            Controls.BaseForm forma = okno as Controls.BaseForm;
+            Forms.frm_waluta_kurs_select wybor = App.OknoGlowne.ShowMdiChildForm(new Forms.frm_waluta_kurs_select(forma != null ? forma.DokTyp : SytaVo.SQL.Obiekt.Unknown,
+                waluta_id, waluta, kurs_id, null, data), punkt, Controls.OknoGlowneForm.ShowMdiChildFormTryb.CloseOld);
+            wybor.FormClosed += (s, e) =>
             {
-                ContextMenuStrip menu = new ContextMenuStrip();
-                foreach (SytaVo.SQL.WalutaKurs kurs in SytaVo.SQL.WalutaKurs.Parse(SytaVo.SQL.WalutaKurs.pWalutaKurs_lst(App.SQLConnection, null, waluta_id, 0).CreateDataReader())
-                    .Where(k => k.Data_pub <= data).OrderByDescending(k => k.Data_pub).Take(30))
-                {
-                    WalutaKurs wybrany = new WalutaKurs(kurs);
-                    ToolStripMenuItem item = new ToolStripMenuItem(waluta + " " + kurs.Kurs_tabela + "  " + kurs.Kurs.ToString("N4")) { Checked = kurs.Kurs_id == kurs_id };
-                    item.Click += (s, e) => ustaw(wybrany);
-                    menu.Items.Add(item);
-                }
-                if (menu.Items.Count == 0)
-                    menu.Items.Add("Brak kursów waluty " + waluta).Enabled = false;
-                menu.Show(punkt);
-            }
-            catch (Exception ex)
-            {
-                App.OnError(okno, "pobierania kursów waluty", ex);
-            }
+                if (wybor.DialogResult == DialogResult.OK && wybor.SelectedWalutaKurs != null)
+                    ustaw(new WalutaKurs(wybor.SelectedWalutaKurs));
+            };
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using SytaVo.Classes;
 using SytaVo.Controls;
 using SytaVo.SQL;
+using WalutaKurs = SytaVo.SQL.WalutaKurs;
 using ZenriBex;
 using miroTra.Classes;
 
