@@ -765,7 +765,7 @@ namespace SytaVo.DokSpr
 				#region Wyślij email
 				if (dtg_lista.SelectedRows.Count > 0)
 				{
-					ToolStripMenuItem tsmi_mailDok = new ToolStripMenuItem(MailDok.ContextMenuText, MailDok.ContextMenuImage, dgr.dgq);
+					ToolStripMenuItem tsmi_mailDok = new ToolStripMenuItem(Items.MailDok.ContextMenuText, Items.MailDok.ContextMenuImage, dgr.dgq);
 
 					{
 						tsmi_mailDok.DropDownItems.Add("KONTRAHENT", null, (s, e2) =>

@@ -19,7 +19,7 @@ namespace SytaVo.DokSpr
         /// </summary>
         private void FormList_Run(object ss, EventArgs ee)
         {
-            ((frm__okno_glowne)this.MdiParent).Show_frm_dok_spr_edit(0, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_dokspr_id.Index].Value, false, false);
+            ((frm__okno_glowne)this.MdiParent).Show_frm_dok_spr_edit(0, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_dokspr_id.Index].Value, false, false, null, false);
         }
 
         private void MdiChild_FormClosed(object sss, FormClosedEventArgs eee)
