@@ -433,33 +433,11 @@ namespace SytaVo.DokSpr
 
         private void dtg_lista_Rozliczenie_c_Click(object ss, EventArgs ee)
         {
-            // Settlement is built from every id in dok_ids as a correction (koryguj) in the list's
-            // current currency. waluta_id must have a value, or .Value throws.
-            frm_dok_spr_edit.StartInfo edit_si = new frm_dok_spr_edit.StartInfo(
-                dok_spr_id: 0,
-                dok_spr_id_kor: 0L,
-                kor_fin: false,
-                koryguj: true,
-                kor_saldo: null,
-                new_spr: false,
-
-                dok_ids: dok_ids,
-                dok_typ: Obiekt.DokSprRozliczenie,
-                select_kontrah: null,
-                select_kontrah_type: Obiekt.Undefined,
-                kontrah: null,
-                odbior: null,
-
-                odbior_symbol: "",
-                waluta: waluta_id.Value,
-                koryg_do_upom: null,
-                data_spr: null,
-                is_avista: false,
-
-                koryg_wartosc: 0,
-                rozliczenie_other: false,
-                pozycje: null
-                );
+            // The invoice is built from every document in dok_ids (the editor's invoice from
+            // receipts) in the list's shared currency. waluta_id must have a value, or .Value
+            // throws.
+            frm_dok_spr_edit.StartInfo edit_si = new frm_dok_spr_edit.StartInfo(0, 0, false, true, null, false,
+                dok_ids, Obiekt.DokSpr, null, default(Obiekt), null, null, "", waluta_id.Value, null, null, false, 0, false, null);
 
             // The settlement date always ends at the latest date in the list. A start date is set
             // only when the list spans more than one date. For example, when the minimum and
