@@ -126,7 +126,7 @@ namespace SytaVo
         /// The devices of this workstation: fiscal printer, payment terminals, scales and ID
         /// scanner; with a changed database the title follows it.
         /// </summary>
-        private void ReloadDrukarka(OknoGlowneForm okno, bool czy_komunikat, bool czy_baza_zmieniona)
+        internal void ReloadDrukarka(OknoGlowneForm okno, bool czy_komunikat, bool czy_baza_zmieniona)
         {
             try
             {
