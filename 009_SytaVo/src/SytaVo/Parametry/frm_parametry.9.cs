@@ -138,7 +138,32 @@ namespace SytaVo.Parametry
                     chb_kontrahent_symbol_kreska_del.Checked, sys_wdr_koperta_nag.Text, chb_system_czy_towar_dieta.Checked, chb_system_czy_towar_mater.Checked,
                     sys_txt_mail_serwer.Text, sys_txt_mail_adres.Text, sys_txt_mail_user.Text, sys_txt_mail_haslo.Text, (int)sys_txt_mail_port.Value, sys_chb_mail_ssl.Checked,
                     Convert.ToInt16(sys_cmb_mail_potw.SelectedValue ?? 0), chb_system_czy_find_symbol_start.Checked, (short)sys_num_appinfo_czas.Value, sys_txt_appinfo_select.Text);
+            if (tab_parametry.TabPages.Contains(tab_system))
+            {
+                // The statuses in the order statusy_load shows them.
+                System.Collections.Generic.List<Status> lst = Status.Load(App.SQLConnection);
+                Button[] kolory = { btn_status_roboczy, btn_status_zatwierdzony, btn_status_zaksiegowany };
+                for (int i = 0; i < lst.Count && i < kolory.Length; i++)
+                    Status.Update(App.SQLConnection, t, lst[i].Status_id, kolory[i].ForeColor);
+            }
             return true;
+        }
+
+        /// <summary>A folder button fills the path field beside it.</summary>
+        private void folder_Click(TextBox pole)
+        {
+            using (FolderBrowserDialog d = new FolderBrowserDialog { SelectedPath = pole.Text })
+                if (d.ShowDialog(this) == DialogResult.OK)
+                    pole.Text = d.SelectedPath;
+        }
+
+        /// <summary>A colour button shows its colour as its text colour; a click picks another.</summary>
+        private void kolor_Click(object sender, EventArgs e)
+        {
+            Control c = (Control)sender;
+            color_wybor.Color = c.ForeColor;
+            if (color_wybor.ShowDialog(this) == DialogResult.OK)
+                c.ForeColor = color_wybor.Color;
         }
 
         private void oknoEdit_FormClosed(object sender, FormClosedEventArgs e)
