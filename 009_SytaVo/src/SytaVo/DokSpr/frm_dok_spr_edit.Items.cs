@@ -8,6 +8,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SytaVo.Classes;
+using Kontrahent = SytaVo.Classes.Kontrahent;
+using WalutaKurs = SytaVo.SQL.WalutaKurs;
 using SytaVo.Controls;
 using SytaVo.Forms;
 using SytaVo.Kontrahenci;
@@ -97,14 +99,14 @@ namespace SytaVo.DokSpr
 					cs.Items.Add(new ToolStripSeparator());
 					cs.Items.Add("Powiąż dokument zakupu", Images.Create, (ss, ee) =>
 						{
-							using (frm_dok_select frm = new frm_dok_select(Obiekt.dDokZak))
+							using (frm_dok_select frm = new frm_dok_select(Obiekt.dDokZak, null, Obiekt.Unknown, null))
 							{
 								frm.StartPosition = FormStartPosition.CenterParent;
 								if (frm.ShowDialog(this) == DialogResult.OK)
 								{
-									if (frm.SelectedDok is DokZak)
+									if (frm.SelectedDok is SQL.DokZak)
 									{
-										DokZak dokZaki = (DokZak)frm.SelectedDok;
+										SQL.DokZak dokZaki = (SQL.DokZak)frm.SelectedDok;
 										DokSprKoszt dkoszt = dtg_koszt.SelectedRows[0].DataBoundItem as DokSprKoszt;
 										if (dkoszt != null)
 										{
@@ -493,12 +495,12 @@ namespace SytaVo.DokSpr
 				if (_waluta_id > 1)
 				{
 					this.cmb_waluta.SelectedValue = _waluta_id;
-					num_waluta_kurs_SetValue(WalutaKurs.Get(this, _waluta_id, GetWalutaData()));
+					num_waluta_kurs_SetValue(Classes.WalutaKurs.Get(this, _waluta_id, GetWalutaData()));
 				}
 				else
 				{
 					this.cmb_waluta.SelectedValue = 1;
-					num_waluta_kurs_SetValue(WalutaKurs.Empty);
+					num_waluta_kurs_SetValue(Classes.WalutaKurs.Empty);
 				}
 				this.num_waluta_kurs_SetReadOnly();
 				this.cmb_waluta_kurs_data_SetReadOnly();
@@ -516,7 +518,7 @@ namespace SytaVo.DokSpr
 		{
 			if (this.cmb_waluta.SelectedValue is long && ((long)this.cmb_waluta.SelectedValue > 1))
 			{
-				WalutaKurs wal = WalutaKurs.Get(this, (long)this.cmb_waluta.SelectedValue,
+				WalutaKurs wal = Classes.WalutaKurs.Get(this, (long)this.cmb_waluta.SelectedValue,
 					GetWalutaData());
 				num_waluta_kurs_SetValue(wal);
 				lbl_waluta.Text = this.cmb_waluta.Text;
@@ -524,7 +526,7 @@ namespace SytaVo.DokSpr
 			}
 			else
 			{
-				num_waluta_kurs_SetValue(WalutaKurs.Empty);
+				num_waluta_kurs_SetValue(Classes.WalutaKurs.Empty);
 				lbl_waluta.Visible = false;
 			}
 			this.cmb_waluta_kurs_data_SetReadOnly();
@@ -542,7 +544,7 @@ namespace SytaVo.DokSpr
 			if (Rodzaj != FormListRodzaj.Podglad)
 				if (this.cmb_waluta.SelectedValue is long && ((long)this.cmb_waluta.SelectedValue > 1))
 				{
-					WalutaKurs.Get(this, this.cmb_waluta_kurs_data.PointToScreen(Point.Empty),
+					Classes.WalutaKurs.Get(this, this.cmb_waluta_kurs_data.PointToScreen(Point.Empty),
 						(long)this.cmb_waluta.SelectedValue, this.cmb_waluta.Text, num_waluta_kurs.Tag is long ? (long)num_waluta_kurs.Tag : 0,
 						 GetWalutaData(),
 					   new WalutaKursSetDelegate(num_waluta_kurs_SetValue));
@@ -559,7 +561,7 @@ namespace SytaVo.DokSpr
 			this.num_waluta_kurs.ValueChanged -= num_waluta_kurs_ValueChanged;
 			// Empty leaves the typed numeric value unchanged unless the currency is id 1, which
 			// forces the rate to 1.
-			if (kursik == null || (kursik == WalutaKurs.Empty))
+			if (kursik == null || (kursik == Classes.WalutaKurs.Empty))
 			{
 				if (cmb_waluta.SelectedValue is long && ((long)cmb_waluta.SelectedValue == 1))
 					this.num_waluta_kurs.Value = 1;
@@ -582,7 +584,7 @@ namespace SytaVo.DokSpr
 			// sender == this and recalculates. A typed rate is therefore never tied to a Kurs_id.
 			if (sender != this)
 			{
-				num_waluta_kurs_SetValue(WalutaKurs.Empty);
+				num_waluta_kurs_SetValue(Classes.WalutaKurs.Empty);
 				return;
 			}
 			foreach (var poz in _pozycje)
@@ -686,7 +688,7 @@ namespace SytaVo.DokSpr
 				String gbt = "";
 
 				transakcja = App.SQLConnection.BeginTransaction();
-				DokSpr.pDokSpr_fvwdr(App.SQLConnection, transakcja,
+				SQL.DokSpr.pDokSpr_fvwdr(App.SQLConnection, transakcja,
 						_dokspr_id, PS_Usr.Nazwa,
 						ref gbk, ref gbt);
 				if (gbk <= -100)
