@@ -218,6 +218,7 @@ namespace SytaVo.Parametry
             foreach (Control c in new Control[] { btn_status_roboczy, btn_status_zatwierdzony, btn_status_zaksiegowany, ksi_kolor_zaksieg, ksi_kolor_zaksieg_bez, ksi_kolor_odrocz_vat,
                 roz_kolor_okres_vat, roz_kolor_okres_pod, roz_kolor_okres_vat_pod, btn_mtw_kolor, sys_nie_aktywny_kolor })
                 c.Click += kolor_Click;
+            mtw_txt_dlugosc.KeyPress += textBox1_KeyPress;
             btn_sys_plik_sciezka.Click += (s, e) => folder_Click(txt_sys_plik_sciezka);
             btn_sys_kurs_walut_path.Click += (s, e) => folder_Click(txt_sys_kurs_walut_path);
 
