@@ -7,7 +7,6 @@ using SytaVo.SQL;
 using WalutaKurs = SytaVo.SQL.WalutaKurs;
 using ZenriBex;
 using miroTra.Classes;
-using WalutaKurs = SytaVo.SQL.WalutaKurs;
 
 namespace SytaVo.Forms {
     public partial class frm_waluta_kurs_select : SytaVo.Controls.BaseForm {
