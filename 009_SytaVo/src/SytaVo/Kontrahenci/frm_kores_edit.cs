@@ -1,0 +1,39 @@
+using System;
+using System.Windows.Forms;
+using SytaVo.SQL;
+
+namespace SytaVo.Kontrahenci
+{
+    /// <summary>
+    /// A letter of the correspondence register for a document (the sales, order and quotation
+    /// lists and the sales editor): the document, its contractor and address, the date and the
+    /// description, saved through pKorespondencja.
+    /// </summary>
+    public class frm_kores_edit : OknoEdycji
+    {
+        private readonly long _rodzaj_id, _dok_id, _kontrahent_id;
+        private readonly Obiekt _doktyp;
+        private readonly DateTimePicker dtp_data;
+
+        public frm_kores_edit(long korespondencja_id, long rodzaj_id, Obiekt doktyp, long dok_id, string symbol,
+            long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres)
+            : base("Korespondencja", korespondencja_id, "korespondencja_id", "pKorespondencja")
+        {
+            _rodzaj_id = rodzaj_id;
+            _doktyp = doktyp;
+            _dok_id = dok_id;
+            _kontrahent_id = kontrahent_id;
+            Tekst("Dokument").Text = symbol;
+            Tekst("Kontrahent", "kontrahent_nazwa").Text = kontrahent_nazwa;
+            Tekst("Adres", "kontrahent_adres").Text = kontrahent_adres;
+            dtp_data = Pole("Data", new DateTimePicker { Value = DateTime.Today });
+            Tekst("Opis", "opis");
+        }
+
+        protected override object[] Parametry()
+        {
+            return new object[] { "@rodzaj_id", _rodzaj_id, "@obiekt_id", (short)_doktyp, "@dokument_id", _dok_id,
+                "@kontrahent_id", _kontrahent_id, "@data", dtp_data.Value.Date, "@usr_id", PS_Usr.UsrId };
+        }
+    }
+}
