@@ -79,6 +79,8 @@ namespace Tests.PlGov
             string xml = jpk.Serialize();
             Assert.Contains("<KodUrzedu>1471</KodUrzedu>", xml);
             Assert.Contains("kodSystemowy=\"VAT-7K (17)\"", xml);
+            jpk.Validate(xml);
+            Assert.ThrowsAny<Exception>(() => jpk.Validate(xml.Replace("VAT-7K (17)", "VAT-7K (16)")));
 
             JPKNaglowekInfo info = JPKBase.Parse(Encoding.UTF8.GetBytes(xml));
             Assert.Equal(EKodFormularza.JPK_V7K, info.KodFormularza.Value);

@@ -48,6 +48,7 @@ namespace pl.gov.briletec.JPK
             Naglowek = new JPKNaglowek();
             Naglowek.KodFormularza = new TNaglowekKodFormularza();
             Naglowek.KodFormularza.Value = (EKodFormularza)Enum.Parse(typeof(EKodFormularza), GetType().Name.Substring(0, 7));
+            Naglowek.KodFormularza.wersjaSchemy = "1-0E";
             JPKValueConverter.Fill(Naglowek, n);
             Naglowek.KodUrzedu = new JPKValueConverter(n).GetValueEnum<TKodUS>("KodUrzedu", "Item");
             if (data.Tables.Contains("Podmiot1") && data.Tables["Podmiot1"].Rows.Count > 0)

@@ -22,6 +22,7 @@ namespace pl.gov.briletec.JPK
         {
             if (!base.LoadData(data))
                 return false;
+            Naglowek.KodFormularza.wersjaSchemy = "1-2E";
             Naglowek.KodFormularza.kodSystemowy = "JPK_V7M (1)";
             Deklaracja.Naglowek.KodFormularzaDekl.kodSystemowy = "VAT-7 (21)";
             Deklaracja.Naglowek.KodFormularzaDekl.Value = TKodFormularzaVAT.VAT7;
@@ -50,6 +51,7 @@ namespace pl.gov.briletec.JPK
         {
             if (!base.LoadData(data))
                 return false;
+            Naglowek.KodFormularza.wersjaSchemy = "1-2E";
             Naglowek.KodFormularza.kodSystemowy = "JPK_V7K (1)";
             Deklaracja.Naglowek.KodFormularzaDekl.kodSystemowy = "VAT-7K (15)";
             Deklaracja.Naglowek.KodFormularzaDekl.Value = TKodFormularzaVAT.VAT7K;
