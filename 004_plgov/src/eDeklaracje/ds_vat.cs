@@ -25,6 +25,7 @@ namespace pl.gov.eDeklaracje
             Tables.Add("v21");
             Tables.Add("v22");
             Tables.Add("v23");
+            Tables.Add(new TabelaWydruku<v16_wspRow>("v16_wsp"));
         }
 
         public DataTable v12 { get { return Tables["v12"]; } }
@@ -39,6 +40,16 @@ namespace pl.gov.eDeklaracje
         public DataTable v21 { get { return Tables["v21"]; } }
         public DataTable v22 { get { return Tables["v22"]; } }
         public DataTable v23 { get { return Tables["v23"]; } }
+        public DataTable v16_wsp { get { return Tables["v16_wsp"]; } }
+
+        /// <summary>
+        /// Wiersz wydruku współczynnika (proporcji) VAT z opisem deklaracji
+        /// </summary>
+        public class v16_wspRow : WierszWydruku
+        {
+            public v16_wspRow(DataRowBuilder builder) : base(builder) { }
+            public string deklaracja { get { return Pole<string>(); } set { Ustaw(value); } }
+        }
     }
 
     /// <summary>
