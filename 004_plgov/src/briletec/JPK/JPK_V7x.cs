@@ -50,7 +50,6 @@ namespace pl.gov.briletec.JPK
             Naglowek.KodFormularza.Value = (EKodFormularza)Enum.Parse(typeof(EKodFormularza), GetType().Name.Substring(0, 7));
             Naglowek.KodFormularza.wersjaSchemy = "1-0E";
             JPKValueConverter.Fill(Naglowek, n);
-            Naglowek.KodUrzedu = new JPKValueConverter(n).GetValueEnum<TKodUS>("KodUrzedu", "Item");
             if (data.Tables.Contains("Podmiot1") && data.Tables["Podmiot1"].Rows.Count > 0)
             {
                 DataRow p = data.Tables["Podmiot1"].Rows[0];
