@@ -174,7 +174,7 @@ namespace SytaVo.DokMag
             // Removing the handler before adding it keeps it attached only once.
             dlg.FormClosed -= new FormClosedEventHandler(okno_towar_wybor_FormClosed);
             dlg.FormClosed += new FormClosedEventHandler(okno_towar_wybor_FormClosed);
-            ((frm__okno_glowne)this.MdiParent).UstawForme(dlg, cmb_towar.PointToScreen(new Point((cmb_towar.Width - dlg.Width) / 2, 0)));
+            ((SytaVo.Controls.OknoGlowneForm)this.MdiParent).UstawForme(dlg, cmb_towar.PointToScreen(new Point((cmb_towar.Width - dlg.Width) / 2, 0)));
             dlg.Show();
             dlg.Activate();
             // This form stays disabled until the selector closes. okno_towar_wybor_FormClosed
