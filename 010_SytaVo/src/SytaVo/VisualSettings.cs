@@ -108,7 +108,7 @@ public static class VisualSettings
         e.FormattingApplied = true;
     }
 
-    public static bool IsDigitOrLetter(KeyEventArgs e)
+    public static bool IsDigitOrLetter(this KeyEventArgs e)
     {
         return IsDigitOrLetter(e.KeyData);
     }
@@ -122,7 +122,7 @@ public static class VisualSettings
         return (key >= Keys.A && key <= Keys.Z) || (key >= Keys.D0 && key <= Keys.D9) || (key >= Keys.NumPad0 && key <= Keys.NumPad9);
     }
 
-    public static char KeysToChar(KeyEventArgs e)
+    public static char KeysToChar(this KeyEventArgs e)
     {
         return KeysToChar(e.KeyData);
     }
