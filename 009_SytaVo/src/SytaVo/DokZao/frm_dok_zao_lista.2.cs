@@ -7,7 +7,6 @@ using SytaVo.Classes;
 using SytaVo.Controls;
 
 using IReports;
-using SytaVo.ModuleHelpers;
 
 namespace SytaVo.DokZao
 {

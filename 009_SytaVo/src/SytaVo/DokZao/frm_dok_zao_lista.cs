@@ -456,8 +456,8 @@ namespace SytaVo.DokZao
             {
                 Control ActiveControl = GetActiveControl();
                 if (ActiveControl == dtg_lista
-                    && (PS_Usr.Prawo(User.UsrPrawa.Uprawnienie.ZamowienieOdbiorcowZatwierdz)
-                    || PS_Usr.Prawo(User.UsrPrawa.Uprawnienie.ZamowienieOdbiorcowOdtwierdz)))
+                    && (PS_Usr.Prawo(SQL.User.UsrPrawa.Uprawnienie.ZamowienieOdbiorcowZatwierdz)
+                    || PS_Usr.Prawo(SQL.User.UsrPrawa.Uprawnienie.ZamowienieOdbiorcowOdtwierdz)))
                     return true;
                 else
                     return false;
@@ -471,7 +471,7 @@ namespace SytaVo.DokZao
                 Control ActiveControl = GetActiveControl();
                 if (ActiveControl == dtg_lista
                     && dtg_lista.SelectedRows.Count > 0
-                    && PS_Usr.Prawo(User.UsrPrawa.Uprawnienie.ZamowienieOdbiorcowZatwierdz))
+                    && PS_Usr.Prawo(SQL.User.UsrPrawa.Uprawnienie.ZamowienieOdbiorcowZatwierdz))
                 {
                     // Approval applies to the whole multi-selection only if every selected order
                     // is still in progress (status 0). A single order in any other state makes the
@@ -499,7 +499,7 @@ namespace SytaVo.DokZao
                 Control ActiveControl = GetActiveControl();
                 if (ActiveControl == dtg_lista
                     && dtg_lista.SelectedRows.Count > 0
-                    && PS_Usr.Prawo(User.UsrPrawa.Uprawnienie.ZamowienieOdbiorcowOdtwierdz))
+                    && PS_Usr.Prawo(SQL.User.UsrPrawa.Uprawnienie.ZamowienieOdbiorcowOdtwierdz))
                 {
                     // Reopening requires every selected order to be approved (status 1). A mixed
                     // selection is rejected as a whole instead of being partly processed.
