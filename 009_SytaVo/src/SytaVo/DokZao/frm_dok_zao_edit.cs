@@ -448,7 +448,7 @@ namespace SytaVo.DokZao
             base.OnMove(e);
             // The product-selection window is kept anchored to the product combo's screen position
             // whenever this form moves.
-            if (isOknoTowarOpen()) ((frm__okno_glowne)MdiParent).UstawForme(okno_towar, poz_towar.PointToScreen(new System.Drawing.Point(0, 0)));
+            if (isOknoTowarOpen()) ((SytaVo.Controls.OknoGlowneForm)MdiParent).UstawForme(okno_towar, poz_towar.PointToScreen(new System.Drawing.Point(0, 0)));
         }
 
 
