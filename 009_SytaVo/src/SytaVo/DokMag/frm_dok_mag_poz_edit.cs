@@ -192,7 +192,7 @@ namespace SytaVo.DokMag
             okno.Czy_Zewnetrzny = _czy_zewnetrzny;
             okno.Czy_Przesuniecie = _czy_mm;
 
-            (App.OknoGlowne as frm__okno_glowne).UstawForme(okno, this.cmb_towar.PointToScreen(new System.Drawing.Point(0,0)));
+            App.OknoGlowne.UstawForme(okno, this.cmb_towar.PointToScreen(new System.Drawing.Point(0,0)));
 
             // Removing before adding keeps one subscription even when the selector is reused and
             // shown again.
