@@ -5,10 +5,10 @@ using System.Data;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Runtime.Serialization.Json;
-using pl.gov.StrukturyDanych;
 using System.Data.SqlClient;
 using SytaVo;
 using SytaVo.SQL;
+using SytaVo.SQL.Typy;
 using SytaVo.Controls;
 
 namespace SytaVo.Slowniki

@@ -34,15 +34,10 @@ namespace SytaVo.Controls
         /// </summary>
         public SytaVo.SQL.Obiekt DokTyp { get; set; } = SytaVo.SQL.Obiekt.Unknown;
 
-        /// <summary>
-        /// Whether the licence lets a new record of DokTyp be added.
-        /// </summary>
+        /// <summary>Whether the licence lets the window add a record of its DokTyp.</summary>
         public bool AllowAddNew { get { return App.AllowAddNew(App.SQLConnection, DokTyp); } }
 
-        /// <summary>
-        /// Set by the designers of some windows; set to 0 by callers that give the window its Size
-        /// themselves.
-        /// </summary>
+        /// <summary>Row height factor that list windows set in their designer.</summary>
         public int HightFactor { get; set; }
 
         #region DataChenged

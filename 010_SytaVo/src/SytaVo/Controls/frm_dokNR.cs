@@ -1,38 +1,40 @@
-using System.Drawing;
+using System;
 using System.Windows.Forms;
 using SytaVo.SQL;
 
 namespace SytaVo.Controls
 {
     /// <summary>
-    /// The symbol and number of a document, changed by hand (labelDokSymbol, the order editor); the
-    /// caller takes Symbol and Numer over on OK.
+    /// Zmiana symbolu i numeru dokumentu: oba wracają do wołającego przez Symbol i Numer po OK.
     /// </summary>
-    public class frm_dokNR : Form
+    public class frm_dokNR : BaseForm
     {
-        private readonly TextBox txt_symbol = new TextBox { Location = new Point(90, 12), Width = 200 };
-        private readonly NumericUpDown num_numer = new NumericUpDown { Location = new Point(90, 42), Width = 100, Maximum = int.MaxValue };
+        private readonly TextBox txt_symbol = new TextBox { Width = 260 };
+        private readonly NumericUpDown num_numer = new NumericUpDown { Width = 120, Minimum = 0, Maximum = int.MaxValue };
 
-        public string Symbol { get { return txt_symbol.Text.Trim(); } }
+        public string Symbol { get { return txt_symbol.Text; } }
         public int Numer { get { return (int)num_numer.Value; } }
-        public Obiekt DokTyp { get; private set; }
-        public long Dok_id { get; private set; }
 
         public frm_dokNR(Obiekt dokTyp, long dok_id, string symbol, int numer)
         {
-            DokTyp = dokTyp;
-            Dok_id = dok_id;
             Text = "Numer dokumentu";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = MinimizeBox = false;
-            ClientSize = new Size(305, 110);
+            MinimizeBox = MaximizeBox = false;
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
             txt_symbol.Text = symbol;
-            num_numer.Value = numer;
-            Button btn_ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(135, 75) };
-            Button btn_anuluj = new Button { Text = "Anuluj", DialogResult = DialogResult.Cancel, Location = new Point(216, 75) };
-            Controls.AddRange(new Control[] { new Label { Text = "Symbol:", Location = new Point(12, 15), AutoSize = true }, txt_symbol,
-                new Label { Text = "Numer:", Location = new Point(12, 45), AutoSize = true }, num_numer, btn_ok, btn_anuluj });
+            num_numer.Value = Math.Max(0, numer);
+            Button btn_ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
+            Button btn_anuluj = new Button { Text = "Anuluj", DialogResult = DialogResult.Cancel };
+            FlowLayoutPanel pan = new FlowLayoutPanel { AutoSize = true, Padding = new Padding(8) };
+            pan.Controls.Add(new Label { Text = "Symbol", AutoSize = true, Margin = new Padding(3, 7, 3, 0) });
+            pan.Controls.Add(txt_symbol);
+            pan.Controls.Add(new Label { Text = "Numer", AutoSize = true, Margin = new Padding(3, 7, 3, 0) });
+            pan.Controls.Add(num_numer);
+            pan.Controls.Add(btn_ok);
+            pan.Controls.Add(btn_anuluj);
+            Controls.Add(pan);
             AcceptButton = btn_ok;
             CancelButton = btn_anuluj;
         }
