@@ -23,7 +23,7 @@ namespace SytaVo.Items.Forms
         public WdrDekret(Form okno, long obiekt_id, long doknag_id, long dokpoz_id, long operacja_id, string sort, string sort_asc)
             : base(okno)
         {
-            _dane.Add(new DDaneDod.Poz() { Dane1 = obiekt_id, Dane2 = doknag_id, Dane3 = dokpoz_id, Dane4 = operacja_id, Opis1 = sort, Opis2 = sort_asc });
+            _dane.Add(new DDaneDod.Poz(obiekt_id, sort) { Dane2 = doknag_id, Dane3 = dokpoz_id, Dane4 = operacja_id, Opis2 = sort_asc });
         }
 
 
