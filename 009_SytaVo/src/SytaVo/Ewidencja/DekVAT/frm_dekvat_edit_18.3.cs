@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ModelBaza = eIut;
 using ZenriBex;
 using SytaVo.Controls;
 using eDeklaracje;
 
 using pl.gov.briletec;
-using pl.gov.briletec.DEK;
 using pl.gov.briletec.ZAL;
 using System.Xml.Serialization;
 

@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenriBex;
+using VisualColors = VisualSettings.VisualColors;
 
 
 namespace SytaVo.Ewidencja.DekVAT
@@ -621,7 +622,7 @@ this.KeyPreview = true;
 this.MaximizeBox = false;
 this.MinimizeBox = false;
 this.Name = "frm_dekvat_edit_18";
-this.Rodzaj = Controls.BaseForm.FormListRodzaj.Edycja;
+this.Rodzaj = SytaVo.Controls.BaseForm.FormListRodzaj.Edycja;
 this.ShowIcon = false;
 this.ShowInTaskbar = false;
 this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
