@@ -146,7 +146,7 @@ namespace eDeklaracje
         /// </summary>
         /// <param name="liczba">Ciąg znaków do zamiany</param>
         /// <returns>Wynik konwersji</returns>
-        public static decimal? StringToDecimalNullableWith0(string liczba)
+        public static decimal? StringToDecimalNullableWith0(this string liczba)
         {
             string s = liczba;
             // Unlike StringToDecimalNullable, null or empty input gives 0 here. Input that cannot

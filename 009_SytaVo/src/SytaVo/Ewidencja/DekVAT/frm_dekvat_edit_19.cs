@@ -584,5 +584,20 @@ namespace SytaVo.Ewidencja.DekVAT
         }
 
         #endregion
+    
+        /// <summary>Fills the fields from the stored return or from the audit file; errors are reported.</summary>
+        private void LadujDane()
+        {
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                DekVatPola.Wypelnij(this, DekVatPola.Wiersz(_jpk_id, () => SytaVo.SQL.DekVAT.rDekVat_7_19(App.SQLConnection, _dekvat_id)));
+            }
+            catch (Exception ex)
+            {
+                App.OnError(this, "pobierania danych", ex);
+            }
+            Cursor = Cursors.Default;
+        }
     }
 }
