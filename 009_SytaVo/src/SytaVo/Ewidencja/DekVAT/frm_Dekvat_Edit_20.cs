@@ -591,5 +591,29 @@ namespace SytaVo.Ewidencja.DekVAT
         private Panel panel9;
         private SytaVo.Controls.BiznesCheckBox P069;
         private Label label14;
+    
+        /// <summary>
+        /// The field number from a control name: "P010" gives "10", "P008_1" gives "8_1"; a name
+        /// not starting with "P" gives "".
+        /// </summary>
+        private string getPoleNumer(Control control)
+        {
+            return control.Name.StartsWith("P") ? control.Name.Remove(0, 1).TrimStart('0') : "";
+        }
+
+        /// <summary>Fills the fields from the stored return or from the audit file; errors are reported.</summary>
+        private void LadujDane()
+        {
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                DekVatPola.Wypelnij(this, DekVatPola.Wiersz(_jpk_id, () => SytaVo.SQL.DekVAT.rDekVat_7_20(App.SQLConnection, _dekvat_id)));
+            }
+            catch (Exception ex)
+            {
+                App.OnError(this, "pobierania danych", ex);
+            }
+            Cursor = Cursors.Default;
+        }
     }
 }
