@@ -134,27 +134,27 @@ namespace SytaVo.JPK
                                 {
                                     case "DekVat_16":
                                         {
-                                            App.OknoGlowne.ShowMdiChildForm(new frm_dekvat_edit_16(0, 0, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_jpk_id.Index].Value, czy_tryb_preview: true), this);
+                                            App.OknoGlowne.ShowMdiChildForm(new frm_dekvat_edit_16(0, 0, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_jpk_id.Index].Value, czy_podglad: true), this);
                                             return;
                                         }
                                     case "DekVat_17":
                                         {
-                                            App.OknoGlowne.ShowMdiChildForm(new frm_dekvat_edit_17(0, 0, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_jpk_id.Index].Value, czy_tryb_preview: true), this);
+                                            App.OknoGlowne.ShowMdiChildForm(new frm_dekvat_edit_17(0, 0, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_jpk_id.Index].Value, czy_podglad: true), this);
                                             return;
                                         }
                                     case "DekVat_18":
                                         {
-                                            App.OknoGlowne.ShowMdiChildForm(new frm_dekvat_edit_18(0, 0, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_jpk_id.Index].Value, czy_tryb_preview: true), this);
+                                            App.OknoGlowne.ShowMdiChildForm(new frm_dekvat_edit_18(0, 0, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_jpk_id.Index].Value, czy_podglad: true), this);
                                             return;
                                         }
                                     case "DekVat_19":
                                         {
-                                            App.OknoGlowne.ShowMdiChildForm(new frm_dekvat_edit_19(0, 0, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_jpk_id.Index].Value, czy_tryb_preview: true), this);
+                                            App.OknoGlowne.ShowMdiChildForm(new frm_dekvat_edit_19(0, 0, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_jpk_id.Index].Value, czy_podglad: true), this);
                                             return;
                                         }
                                     case "DekVat_20":
                                         {
-                                            App.OknoGlowne.ShowMdiChildForm(new frm_dekvat_edit_20(0, 0, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_jpk_id.Index].Value, czy_tryb_preview: true), this);
+                                            App.OknoGlowne.ShowMdiChildForm(new frm_dekvat_edit_20(0, 0, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_jpk_id.Index].Value, czy_podglad: true), this);
                                             return;
                                         }
                                 }
