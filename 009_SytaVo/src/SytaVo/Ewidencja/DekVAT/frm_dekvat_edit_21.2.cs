@@ -6,6 +6,7 @@ namespace SytaVo.Ewidencja.DekVAT
     using eDeklaracje;
     using SytaVo.Controls;
     using SytaVo.SQL;
+    using App = SytaVo.App;
 
     /// <summary>
     /// Edit JPK_VAT v7 (3) VAT-7 version 21

@@ -247,7 +247,7 @@ namespace SytaVo.Ewidencja.DekVAT
             try
             {
                 // A missing row throws here and is reported through App.OnError.
-                DataRow _row = JPK.pJPK_lst_dane(App.SQLConnection, null, this._jpk_id).Rows[0];
+                DataRow _row = SytaVo.SQL.JPK.pJPK_lst_dane(App.SQLConnection, null, this._jpk_id).Rows[0];
                 this._jpk_rodzaj = _row["rodzaj"].ToString();
                 // The unboxing casts require these columns to hold Int16 values; any other type
                 // throws InvalidCastException.

@@ -662,5 +662,35 @@ namespace SytaVo.Ewidencja.DekVAT
             // culture.
             calculate.Text = suma.ToString();
         }
+    
+        /// <summary>Fills the fields from the stored return or from the audit file; errors are reported.</summary>
+        private void load_data_dek()
+        {
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                DekVatPola.Wypelnij(this, DekVatPola.Wiersz(_jpk_id, () => SytaVo.SQL.DekVAT.rDekVat_7_23(App.SQLConnection, Dekvat_id)));
+            }
+            catch (Exception ex)
+            {
+                App.OnError(this, "pobierania danych", ex);
+            }
+            Cursor = Cursors.Default;
+        }
+
+        /// <summary>The VAT proportion coefficients of the return, as (17) loads them.</summary>
+        private void dtg_vatwsp_load()
+        {
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                dtg_vatwsp.DataSource = SytaVo.SQL.DekVAT.pDekVat_lst_wsp(App.SQLConnection, _dane_id);
+            }
+            catch (Exception ex)
+            {
+                App.OnError(this, "pobierania danych współczynników VAT", ex);
+            }
+            Cursor = Cursors.Default;
+        }
     }
 }
