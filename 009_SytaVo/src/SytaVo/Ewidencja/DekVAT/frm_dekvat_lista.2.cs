@@ -3,6 +3,7 @@ namespace SytaVo.Ewidencja.DekVAT
     using SytaVo.Controls;
     using SytaVo.Properties;
     using SytaVo.SQL;
+    using App = SytaVo.App;
     using SytaVo.SQL.Typy;
     using SytaVo.SQL.User;
     using ZenriBex;

@@ -7,6 +7,7 @@ namespace SytaVo.Ewidencja.DekVAT
     using System.Windows.Forms;
     using SytaVo.Controls;
     using SytaVo.SQL;
+    using App = SytaVo.App;
     using SytaVo.SQL.Typy;
 
     public partial class frm_dekvat_lista : FormList
