@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using SytaVo.SQL;
+
+namespace SytaVo.Towary
+{
+    /// <summary>
+    /// The parts of the goods list that no piece held: the selection and filter handlers of the
+    /// list, the loaders of the detail tabs (in the shape of dtg_kasyfis_dok_load), the reports
+    /// list and the unit stock panel.
+    /// </summary>
+    partial class frm_towar_lista
+    {
+        private readonly List<IReports.RaportFormPoz> _reports = new List<IReports.RaportFormPoz>();
+
+        /// <summary>The detail tab follows the selected goods; the menu and the reports follow the selection.</summary>
+        private void dtg_lista_SelectionChanged(object sender, EventArgs e)
+        {
+            tab_szczegoly_SelectedIndexChanged(sender, e);
+            OnReportsChanged();
+            OnTopMenuItemsChanged();
+        }
+
+        /// <summary>The count of the goods that the filters leave.</summary>
+        private void dtg_lista_FilterChanged(object sender, EventArgs e)
+        {
+            lbl_liczba.Text = dtg_lista.Rows.Count.ToString();
+        }
+
+        private void okno_kasa_eksport_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Enabled = true;
+        }
+
+        /// <summary>The stock of the goods in each of its units, over the unit cell of its row.</summary>
+        private void showTowarJmStan(DataGridViewRow row)
+        {
+            if (panTowarJmStan != null)
+                panTowarJmStan.Dispose();
+            object stan = row.Cells[dtg_lista_stan.Index].Value;
+            panTowarJmStan = new TowarJmStan((long)row.Cells[dtg_lista_towar_id.Index].Value, stan is decimal ? (decimal)stan : 0);
+            var r = dtg_lista.GetCellDisplayRectangle(dtg_lista_jm.Index, row.Index, false);
+            panTowarJmStan.Location = PointToClient(dtg_lista.PointToScreen(new System.Drawing.Point(r.Left, r.Bottom)));
+            panTowarJmStan.Leave += (s, e) => ((Control)s).Dispose();
+            Controls.Add(panTowarJmStan);
+            panTowarJmStan.BringToFront();
+            panTowarJmStan.GetData();
+            panTowarJmStan.Show();
+            panTowarJmStan.Focus();
+        }
+
+        /// <summary>Both ids zero clears the grid; an id of zero rebinds the whole list; else only that row is patched.</summary>
+        private void szczegoly_load(DataGridView dtg, DataGridViewColumn id_col, long towar_id, long id, string co, Func<DataTable> lista)
+        {
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                if (towar_id == 0 && id == 0)
+                    dtg.DataSource = null;
+                else if (id == 0)
+                    dtg.DataSource = lista();
+                else
+                    AppUtils.AddDellDataRowToDataGridView(dtg, id_col, id, lista(), true);
+                Cursor = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                Cursor = Cursors.Default;
+                App.OnError(this, "pobierania " + co, ex);
+            }
+        }
+
+        private void dtg_zamiennik_load(long towar_id)
+        {
+            szczegoly_load(dtg_zamiennik, null, towar_id, 0, "zamienników", () => Procedura.Lista(App.SQLConnection, null, "pTowarZamiennik_lst", "@towar_id", towar_id));
+        }
+
+        /// <summary>The groups the goods belongs to, and the others that it may join.</summary>
+        private void dtg_grupa_load(long towar_id)
+        {
+            szczegoly_load(dtg_grupa_przydzial, null, towar_id, 0, "grup", () => Procedura.Lista(App.SQLConnection, null, "pTowarGrupa_lst", "@towar_id", towar_id, "@czy_przydzial", true));
+            szczegoly_load(dtg_grupa, null, towar_id, 0, "grup", () => Procedura.Lista(App.SQLConnection, null, "pTowarGrupa_lst", "@towar_id", towar_id, "@czy_przydzial", false));
+        }
+
+        private void dtg_cennik_load(long towar_ceny_id, long towar_id, decimal cenaz)
+        {
+            szczegoly_load(dtg_cennik, dtg_cennik_towar_ceny_id, towar_id, towar_ceny_id, "cen", () => TowarCeny.pTowarCeny_lst(App.SQLConnection, null, towar_ceny_id, towar_id));
+        }
+
+        private void dtg_partia_load(long towar_id)
+        {
+            szczegoly_load(dtg_partia, null, towar_id, 0, "partii", () => Procedura.Lista(App.SQLConnection, null, "pTowarPartia_lst", "@towar_id", towar_id));
+        }
+
+        private void dtg_koszt_load(long towar_id, long towar_koszt_id)
+        {
+            szczegoly_load(dtg_koszt, dtg_koszt_towar_koszt_id, towar_id, towar_koszt_id, "kosztów", () => TowarKoszt.pTowarKoszt_lst(App.SQLConnection, null, towar_koszt_id, towar_id));
+        }
+
+        private void dtg_komplet_dod_load(long towar_id, long komplet_dod_id)
+        {
+            szczegoly_load(dtg_komplet_dod, dtg_komplet_dod_komplet_dod_id, towar_id, komplet_dod_id, "dodatków", () => TowarKompletDod.pTowarKompletDod_lst(App.SQLConnection, komplet_dod_id, towar_id));
+        }
+
+        private void dtg_jm_load(long towar_id, long towar_jm_id)
+        {
+            szczegoly_load(dtg_jm, dtg_jm_towar_jm_id, towar_id, towar_jm_id, "jednostek miary", () => TowarJm.pTowarJm_lst(App.SQLConnection, null, towar_id, towar_jm_id));
+        }
+
+        /// <summary>The fiscal registers the goods is sent to, and the others.</summary>
+        private void dtg_kasafis_load(long towar_id)
+        {
+            szczegoly_load(dtg_kasafis_przydzial, null, towar_id, 0, "kas fiskalnych", () => Procedura.Lista(App.SQLConnection, null, "pTowarKasyFis_lst", "@towar_id", towar_id, "@czy_przydzial", true));
+            szczegoly_load(dtg_kasafis, null, towar_id, 0, "kas fiskalnych", () => Procedura.Lista(App.SQLConnection, null, "pTowarKasyFis_lst", "@towar_id", towar_id, "@czy_przydzial", false));
+        }
+
+        private void dtg_komplet_load(long towar_id, long komplet_id)
+        {
+            szczegoly_load(dtg_komplet, dtg_komplet_komplet_id, towar_id, komplet_id, "składników", () => TowarKomplet.pTowarKomplet_lst(App.SQLConnection, komplet_id, towar_id));
+        }
+    }
+}
