@@ -14,6 +14,8 @@ namespace SytaVo.SQL.Typy
         public class Poz
         {
             public long Poz_id { get; set; }
+            /// <summary>The goods list hands its goods in under this name: the same id as Poz_id.</summary>
+            public long Towar_id { get { return Poz_id; } set { Poz_id = value; } }
             public string Nazwa { get; set; }
             public string Kodplu { get; set; }
             public short Dzial_nr { get; set; }
