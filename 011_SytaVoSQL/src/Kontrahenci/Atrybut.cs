@@ -18,7 +18,7 @@ namespace SytaVo.SQL.Kontrahenci
             }
         }
 
-        /// <summary>Marks the attribute as shown in the user's contractors list..</summary>
+        /// <summary>Marks the attribute as shown in the user's contractors list.</summary>
         public static void pKontrahentAtrybutUsr(RalberiaSQLConnection connection, SqlTransaction transakcja, long atrybut_id, long usr_id)
         {
             short blad = 0;
