@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using SytaVo.SQL;
-using SytaVo.Classes;
 
 namespace SytaVo
 {
