@@ -9,6 +9,7 @@ using SytaVo.SQL;
 using SytaVo.SQL.Typy;
 using SytaVo.Classes;
 using ZenriBex.Efektywnie;
+using WalutaKurs = SytaVo.SQL.WalutaKurs;
 
 namespace SytaVo.Ewidencja
 {
@@ -418,13 +419,13 @@ namespace SytaVo.Ewidencja
             // fetches a rate for the issue date.
             if (cmb_waluta.SelectedValue is long && (long)cmb_waluta.SelectedValue > 1)
             {
-                WalutaKurs waluta = WalutaKurs.Get(this, (long)cmb_waluta.SelectedValue, GetWalutaData());
+                WalutaKurs waluta = Classes.WalutaKurs.Get(this, (long)cmb_waluta.SelectedValue, GetWalutaData());
                 num_waluta_kurs_SetValue(waluta);
                 lbl_waluta.Text = (cmb_waluta.SelectedItem as System.Data.DataRowView)["symbol"].ToString();
             }
             else
             {
-                num_waluta_kurs_SetValue(WalutaKurs.Empty);
+                num_waluta_kurs_SetValue(Classes.WalutaKurs.Empty);
                 lbl_waluta.Text = "";
             }
         }
@@ -475,7 +476,7 @@ namespace SytaVo.Ewidencja
                 cmb_waluta.SelectedValue is long && (long)cmb_waluta.SelectedValue > 1
                 )
             {
-                WalutaKurs.Get(this, cmb_waluta_kurs_data.PointToScreen(Point.Empty),
+                Classes.WalutaKurs.Get(this, cmb_waluta_kurs_data.PointToScreen(Point.Empty),
                     (long)cmb_waluta.SelectedValue, cmb_waluta.Text,
                     num_waluta_kurs.Tag is long ? (long)num_waluta_kurs.Tag : 0,
                     GetWalutaData(),
@@ -486,7 +487,7 @@ namespace SytaVo.Ewidencja
         private void num_waluta_kurs_SetValue(WalutaKurs kursik)
         {
             num_waluta_kurs.ValueChanged -= num_waluta_kurs_ValueChanged;
-            if (kursik == null || kursik == WalutaKurs.Empty)
+            if (kursik == null || kursik == Classes.WalutaKurs.Empty)
             {
                 // For złoty (waluta_id 1) the rate is forced to 1; for a foreign currency with no
                 // rate found the previous Value is kept while Tag and table text are cleared.
@@ -516,7 +517,7 @@ namespace SytaVo.Ewidencja
             // then re-enters here with sender == this.
             if (sender != this)
             {
-                num_waluta_kurs_SetValue(WalutaKurs.Empty);
+                num_waluta_kurs_SetValue(Classes.WalutaKurs.Empty);
                 return;
             }
             // Only the PLN columns that are visible (foreign currency selected) are recalculated;

@@ -7,9 +7,14 @@ using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.Kontrahenci;
 using SytaVo.Classes;
+using SytaVo.SQL.Typy;
+using System.Data.SqlClient;
 
 namespace SytaVo.Ewidencja
 {
+    /// <summary>The settings' choice for the accounting description of a purchase line (Czy_dokzakpoz_opis_ksi).</summary>
+    public enum EwdOpisKsi : short { Brak = 0, Uzupelnij = 1, Wymagany = 2 }
+
     public partial class frm_ewd_zak_edit : FormList
     {
         public long EwdNag_id { get { return _ewdnag_id; } }
@@ -610,6 +615,184 @@ namespace SytaVo.Ewidencja
         }
 
         private string _ksefNrCopy;
+
+        /// <summary>
+        /// The line that a field edit goes to: the selected one, or a new one the grid adds.
+        /// </summary>
+        private EwidencjaPoz pozDoZmiany()
+        {
+            EwidencjaPoz poz = checkForNewRow();
+            if (poz == null)
+            {
+                if (dtg_poz.SelectedRows.Count > 0)
+                    _pozycje.CancelNew(dtg_poz.SelectedRows[0].Index);
+                poz = _pozycje.AddNew();
+            }
+            if (poz != null)
+                zaznaczPoz(poz);
+            return poz;
+        }
+
+        void poz_opis_SelectedValueChanged(object sender, EventArgs e)
+        {
+            EwidencjaPoz poz = pozDoZmiany();
+            if (poz != null)
+            {
+                poz.Opis_id = poz_opis.SelectedItemID;
+                // The chosen description fills the accounting description while that one is empty.
+                if (string.IsNullOrEmpty(poz.Opis) && poz_opis.SelectedItemID != 0)
+                    poz.Opis = poz_opis.Text;
+                reloadSelectedPozData();
+            }
+        }
+
+        void poz_opis_ksi_TextChanged(object sender, EventArgs e)
+        {
+            EwidencjaPoz poz = pozDoZmiany();
+            if (poz != null)
+                poz.Opis = poz_opis_ksi.Text;
+        }
+
+        void poz_koszty_wsp_ValueChanged(object sender, EventArgs e)
+        {
+            EwidencjaPoz poz = pozDoZmiany();
+            if (poz != null)
+                poz.Koszty_wsp = poz_koszty_wsp.Value / 100;
+        }
+
+        void poz_uwagi_TextChanged(object sender, EventArgs e)
+        {
+            EwidencjaPoz poz = pozDoZmiany();
+            if (poz != null)
+                poz.Uwagi = poz_uwagi.Text;
+        }
+
+        void poz_towar_rodzaj_SelectedValueChanged(object sender, EventArgs e)
+        {
+            EwidencjaPoz poz = pozDoZmiany();
+            if (poz != null)
+                poz.Towar_rodzaj_id = poz_towar_rodzaj.SelectedValue is long ? (long)poz_towar_rodzaj.SelectedValue : 0;
+        }
+
+        void poz_magazyn_SelectedValueChanged(object sender, EventArgs e)
+        {
+            EwidencjaPoz poz = pozDoZmiany();
+            if (poz != null)
+                poz.Magazyn_id = poz_magazyn.SelectedValue is long ? (long)poz_magazyn.SelectedValue : 0;
+        }
+
+        void poz_dokkas_rodzaj_SelectedValueChanged(object sender, EventArgs e)
+        {
+            EwidencjaPoz poz = pozDoZmiany();
+            if (poz != null)
+                poz.Dokkas_rodzaj_id = poz_dokkas_rodzaj.SelectedValue is long ? (long)poz_dokkas_rodzaj.SelectedValue : 0;
+        }
+
+        /// <summary>
+        /// The totals of the active lines under the grid.
+        /// </summary>
+        private void RecalculateSumaNettoBrutto()
+        {
+            decimal netto = 0, vat = 0, brutto = 0;
+            foreach (EwidencjaPoz poz in _pozycje)
+                if (poz.Aktywny)
+                {
+                    netto += poz.Netto;
+                    vat += poz.Vat;
+                    brutto += poz.Brutto;
+                }
+            lbl_netto.Text = netto.ToString("N2");
+            lbl_vat.Text = vat.ToString("N2");
+            lbl_brutto.Text = brutto.ToString("N2");
+        }
+
+        private void btn_new_poz_Click(object sender, EventArgs e)
+        {
+            if (dtg_poz.AllowUserToAddRows)
+            {
+                dtg_poz.ClearSelection();
+                dtg_poz.Rows[dtg_poz.NewRowIndex].Selected = true;
+                poz_data_ewd.Select();
+            }
+        }
+
+        private void btn_split_z_vat_Click(object sender, EventArgs e)
+        {
+            // Split payment takes the amounts of the active lines.
+            decimal netto = 0, vat = 0, brutto = 0;
+            foreach (EwidencjaPoz poz in _pozycje)
+                if (poz.Aktywny)
+                {
+                    netto += poz.Netto_pln;
+                    vat += poz.Vat_pln;
+                    brutto += poz.Brutto_pln;
+                }
+            num_split_netto.Value = netto;
+            num_split_vat.Value = vat;
+            num_split_brutto.Value = brutto;
+        }
+
+        private void ShowDekret(long doknag_id, long dokpoz_id)
+        {
+            App.OknoGlowne.ShowMdiChildForm(new Finanse.frm_dekret_lista(doknag_id, dokpoz_id, 0, DokTyp), this);
+        }
+
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            if (btn_ok.Typ == ZenriBex.RalberiaPanelButton.PanelButtonType.Zamknij)
+            {
+                Close();
+                return;
+            }
+            SqlTransaction transakcja = null;
+            try
+            {
+                dtg_poz.EndEdit();
+                // The header's currency and flags hold for every line.
+                DDokEwdZak dEwdZak = new DDokEwdZak();
+                foreach (EwidencjaPoz poz in _pozycje)
+                {
+                    poz.Waluta_id = cmb_waluta.SelectedValue is long ? (long)cmb_waluta.SelectedValue : 0;
+                    poz.Kurs_id = num_waluta_kurs.Tag is long ? (long)num_waluta_kurs.Tag : 0;
+                    poz.Kurs = num_waluta_kurs.Value;
+                    poz.Odn = chb_odn.Checked && cmb_odn.SelectedValue is long ? (long?)cmb_odn.SelectedValue : null;
+                    poz.Czy_vat_marza = chb_czy_vat_marza.Checked;
+                    poz.Czy_mpp = chb_czy_mpp.Checked;
+                    poz.Czy_imp = chb_czy_imp.Checked;
+                    dEwdZak.Add(poz);
+                }
+                short blad = -255;
+                string info = "";
+                long id = _ewdnag_id;
+                transakcja = App.SQLConnection.BeginTransaction();
+                SQL.Ewd.EwdZak.pEwdZak(App.SQLConnection, transakcja, ref id, cmb_dokzak.SelectedItemID, txt_symbol.Text, cmb_dokzak.Text,
+                    txt_ksefnr.Text, cmb_ksefozn.SelectedValue as string ?? "", dtp_data_prz.Value.Date, dtp_data_wys.Value.Date,
+                    num_split_netto.Value, num_split_vat.Value, num_split_brutto.Value,
+                    cmb_kontrahent.SelectedItemID, cmb_kontrahent.Text, txt_kontrahent_adres.Text, txt_kontrahent_nip.Text, txt_kontrahent_pesel.Text,
+                    cmb_sprzedawca.SelectedItemID, cmb_sprzedawca.Text, txt_sprzedawca_adres.Text, txt_sprzedawca_nip.Text, txt_sprzedawca_info.Text,
+                    cmb_platnosc_typ.SelectedValue is long ? (long)cmb_platnosc_typ.SelectedValue : 0, dtp_data_pla.Value.Date,
+                    cmb_kasa.SelectedValue is long ? (long)cmb_kasa.SelectedValue : 0, cmb_pracownik.SelectedItemID,
+                    PS_Usr.UsrId, PS_Usr.Nazwa, dEwdZak, ref blad, ref info);
+                if (blad <= -100)
+                {
+                    transakcja.Rollback();
+                    MessageBox.Show(this, String.IsNullOrEmpty(info) ? "Wystąpił nieoczekiwany błąd podczas zapisu !" : info, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                transakcja.Commit();
+                if (!String.IsNullOrEmpty(info))
+                    MessageBox.Show(this, info, "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                _ewdnag_id = id;
+                DataChenged = false;
+                DialogResult = DialogResult.OK;
+                Close();
+            }
+            catch (Exception ex)
+            {
+                try { transakcja.Rollback(); } catch { }
+                App.OnError(this, "zapisu ewidencji", ex);
+            }
+        }
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox groupBox1;
