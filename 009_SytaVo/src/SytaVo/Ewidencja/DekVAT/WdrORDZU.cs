@@ -26,59 +26,59 @@ namespace SytaVo.Ewidencja.DekVAT
                 // leaves the suffix empty, as does a declaration without an ORD-ZU attachment.
                 if (_deklaracja is DekVat7FormJPK_V7x)
                     s = " ORD-ZU";
-                else if (_deklaracja is VAT_7v20.Deklaracja)
+                else if (_deklaracja is pl.gov.briletec.VAT.VAT_7v20.Deklaracja)
                 {
-                    var f1 = _deklaracja as VAT_7v20.Deklaracja;
+                    var f1 = _deklaracja as pl.gov.briletec.VAT.VAT_7v20.Deklaracja;
 
                     if (f1.Zalaczniki != null && f1.Zalaczniki.Zalacznik_ORDZU != null)
                         s = " " + f1.Zalaczniki.Zalacznik_ORDZU.Naglowek.KodFormularza.kodSystemowy;                
                 }
-                else if (_deklaracja is VAT_7Kv14.Deklaracja)
+                else if (_deklaracja is pl.gov.briletec.VAT.VAT_7Kv14.Deklaracja)
                 {
-                    var f1 = _deklaracja as VAT_7Kv14.Deklaracja;
+                    var f1 = _deklaracja as pl.gov.briletec.VAT.VAT_7Kv14.Deklaracja;
 
                     if (f1.Zalaczniki != null && f1.Zalaczniki.Zalacznik_ORDZU != null)
                         s = " " + f1.Zalaczniki.Zalacznik_ORDZU.Naglowek.KodFormularza.kodSystemowy;
 
                 }
-                else if (_deklaracja is VAT_7v19.Deklaracja)
+                else if (_deklaracja is pl.gov.briletec.VAT.VAT_7v19.Deklaracja)
                 {
-                    var f1 = _deklaracja as VAT_7v19.Deklaracja;
+                    var f1 = _deklaracja as pl.gov.briletec.VAT.VAT_7v19.Deklaracja;
 
                     if (f1.Zalaczniki != null && f1.Zalaczniki.Zalacznik_ORDZU != null)
                         s = " " + f1.Zalaczniki.Zalacznik_ORDZU.Naglowek.KodFormularza.kodSystemowy;
                 }
-                else if (_deklaracja is VAT_7Kv13.Deklaracja)
+                else if (_deklaracja is pl.gov.briletec.VAT.VAT_7Kv13.Deklaracja)
                 {
-                    var f1 = _deklaracja as VAT_7Kv13.Deklaracja;
+                    var f1 = _deklaracja as pl.gov.briletec.VAT.VAT_7Kv13.Deklaracja;
 
                     if (f1.Zalaczniki != null && f1.Zalaczniki.Zalacznik_ORDZU != null)
                         s = " " + f1.Zalaczniki.Zalacznik_ORDZU.Naglowek.KodFormularza.kodSystemowy;
                 }
-                else if (_deklaracja is VAT_7v18.Deklaracja)
+                else if (_deklaracja is pl.gov.briletec.VAT.VAT_7v18.Deklaracja)
                 {
-                    var f1 = _deklaracja as VAT_7v18.Deklaracja;
+                    var f1 = _deklaracja as pl.gov.briletec.VAT.VAT_7v18.Deklaracja;
 
                     if (f1.Zalaczniki != null && f1.Zalaczniki.Zalacznik_ORDZU != null)
                         s = " " + f1.Zalaczniki.Zalacznik_ORDZU.Naglowek.KodFormularza.kodSystemowy;
                 }
-                else if (_deklaracja is VAT_7Kv12.Deklaracja)
+                else if (_deklaracja is pl.gov.briletec.VAT.VAT_7Kv12.Deklaracja)
                 {
-                    var f1 = _deklaracja as VAT_7Kv12.Deklaracja;
+                    var f1 = _deklaracja as pl.gov.briletec.VAT.VAT_7Kv12.Deklaracja;
 
                     if (f1.Zalaczniki != null && f1.Zalaczniki.Zalacznik_ORDZU != null)
                         s = " " + f1.Zalaczniki.Zalacznik_ORDZU.Naglowek.KodFormularza.kodSystemowy;
                 }
-                else if (_deklaracja is VAT_7v17.Deklaracja)
+                else if (_deklaracja is pl.gov.briletec.VAT.VAT_7v17.Deklaracja)
                 {
-                    var f1 = _deklaracja as VAT_7v17.Deklaracja;
+                    var f1 = _deklaracja as pl.gov.briletec.VAT.VAT_7v17.Deklaracja;
 
                     if (f1.Zalaczniki != null && f1.Zalaczniki.Zalacznik_ORDZU != null)
                         s = " " + f1.Zalaczniki.Zalacznik_ORDZU.Naglowek.KodFormularza.kodSystemowy;
                 }
-                else if (_deklaracja is VAT_7Kv11.Deklaracja)
+                else if (_deklaracja is pl.gov.briletec.VAT.VAT_7Kv11.Deklaracja)
                 {
-                    var f1 = _deklaracja as VAT_7Kv11.Deklaracja;
+                    var f1 = _deklaracja as pl.gov.briletec.VAT.VAT_7Kv11.Deklaracja;
 
                     if (f1.Zalaczniki != null && f1.Zalaczniki.Zalacznik_ORDZU != null)
                         s = " " + f1.Zalaczniki.Zalacznik_ORDZU.Naglowek.KodFormularza.kodSystemowy;
