@@ -6,7 +6,7 @@ using System.Text;
 using System.Xml.Serialization;
 using pl.gov.edeklaracje.testbramka;
 
-namespace pl.gov.eDeklaracje
+namespace eDeklaracje
 {
     /// <summary>
     /// The e-Deklaracje gateway: sends a signed return and asks for its UPO through the gateway's

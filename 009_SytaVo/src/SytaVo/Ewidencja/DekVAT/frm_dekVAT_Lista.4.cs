@@ -9,6 +9,8 @@ using System.Xml.Linq;
 using System.Xml.Schema;
 using SytaVo.SQL;
 
+using User = SytaVo.SQL.User;
+
 namespace SytaVo.Ewidencja.DekVAT
 {
     public partial class frm_dekvat_lista : SytaVo.Controls.FormList

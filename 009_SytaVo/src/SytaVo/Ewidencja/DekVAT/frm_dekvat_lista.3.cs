@@ -1,3 +1,5 @@
+using User = SytaVo.SQL.User;
+
 namespace SytaVo.Ewidencja.DekVAT
 {
     using System;

@@ -11,6 +11,8 @@ using System.IO;
 using System.Net;
 
 
+using User = SytaVo.SQL.User;
+
 namespace SytaVo.Ewidencja.DekVAT {
     public partial class frm_dekvat_lista : FormList {
         private ZenriBex.RalberiaGrid dtg_dekvat_xml;
