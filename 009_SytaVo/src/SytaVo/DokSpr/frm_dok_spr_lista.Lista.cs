@@ -75,6 +75,9 @@ namespace SytaVo.DokSpr
             return maska;
         }
 
+        /// <summary>The main window refreshes the row of a saved document (0: the whole list).</summary>
+        public void LoadData(long dokspr_id) { dtg_lista_load(dokspr_id); }
+
         /// <summary>
         /// With 0 the whole list is read with the filters; with a document id only its row is
         /// added, replaced or removed.
