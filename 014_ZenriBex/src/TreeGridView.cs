@@ -72,6 +72,24 @@ namespace ZenriBex
         void table_Cleared(object sender, DataTableClearEventArgs e) { BuildFromTable(); }
 
         /// <summary>
+        /// The current row; setting it makes the first visible cell of that (shown) row current.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new DataGridViewRow CurrentRow
+        {
+            get { return base.CurrentRow; }
+            set
+            {
+                foreach (DataGridViewCell cell in value.Cells)
+                    if (cell.Visible)
+                    {
+                        CurrentCell = cell;
+                        return;
+                    }
+            }
+        }
+
+        /// <summary>
         /// Id of the selected node. Setting it expands the branch above that node and selects it.
         /// </summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
