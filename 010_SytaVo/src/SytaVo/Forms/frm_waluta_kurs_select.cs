@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using SytaVo.Classes;
 using SytaVo.Controls;
 using SytaVo.SQL;
+using WalutaKurs = SytaVo.SQL.WalutaKurs;
 using ZenriBex;
 using miroTra.Classes;
-using WalutaKurs = SytaVo.SQL.WalutaKurs;
 
 namespace SytaVo.Forms {
     public partial class frm_waluta_kurs_select : SytaVo.Controls.BaseForm {
