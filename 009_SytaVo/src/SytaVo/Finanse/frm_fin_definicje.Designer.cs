@@ -667,6 +667,7 @@ namespace SytaVo.Finanse
             this.dtg_typy.MouseClick += this.dtg_typy_MouseClick;
             this.dtg_typy.RowPrePaint += this.dtg_typy_RowPrePaint;
             this.dtg_typ_uprawnieni.DragDrop += this.dtg_typ_uprawnieni_DragDrop;
+            this.dtg_typ_uprawnieni.AllowDrop = true;
             this.dtg_typ_uprawnieni.DragEnter += this.dtg_typ_uprawnieni_DragEnter;
             this.dtg_typ_uprawnieni.MouseDown += this.dtg_typ_uprawnieni_MouseDown;
             this.dtg_typ_uprawnieni.RowPrePaint += this.dtg_typ_uprawnieni_RowPrePaint;
@@ -676,6 +677,7 @@ namespace SytaVo.Finanse
             this.dtg_folder_lst.Enter += this.dtg_folder_lst_Enter;
             this.dtg_folder_uprawnieni.MouseDown += this.dtg_folder_uprawnieni_MouseDown;
             this.dtg_folder_uprawnieni.DragDrop += this.dtg_folder_uprawnieni_DragDrop;
+            this.dtg_folder_uprawnieni.AllowDrop = true;
             this.dtg_folder_uprawnieni.DragEnter += this.dtg_folder_uprawnieni_DragEnter;
             this.dtg_dziennik.Enter += this.dtg_dziennik_Enter;
             this.dtg_dziennik.MouseClick += this.dtg_dziennik_MouseClick;

@@ -701,6 +701,7 @@ namespace SytaVo.Finanse
             this.dtg_poz.RowPrePaint += this.dtg_poz_RowPrePaint;
             this.dtg_poz.DragEnter += this.dtg_poz_DragEnter;
             this.dtg_poz.DragDrop += this.dtg_poz_DragDrop;
+            this.dtg_poz.AllowDrop = true;
             this.dtg_poz.Enter += this.dtg_poz_Enter;
             this.dtg_poz.Leave += this.dtg_poz_Leave;
             this.poz_kwota.ValueChanged += this.poz_kwota_ValueChanged;
