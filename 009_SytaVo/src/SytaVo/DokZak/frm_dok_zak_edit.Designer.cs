@@ -10,7 +10,8 @@ namespace SytaVo.DokZak
         private DataGridView dtg_poz;
         private DataGridViewTextBoxColumn dtg_poz_nr, dtg_poz_towar, dtg_poz_ilosc, dtg_poz_jm, dtg_poz_cena, dtg_poz_netto, dtg_poz_vat, dtg_poz_brutto;
         private ZenriBex.RalberiaGrid dtg_platnosc, dtg_suma_vat;
-        private ZenriBex.RalberiaCombo cmb_rodzaj, cmb_kontrahent, cmb_platnosc_typ, cmb_waluta, cmb_odn, cmb_ksefozn;
+        private SytaVo.Controls.ComboKontrahent cmb_kontrahent;
+        private ZenriBex.RalberiaCombo cmb_rodzaj, cmb_platnosc_typ, cmb_waluta, cmb_odn, cmb_ksefozn;
         private ZenriBex.RalberiaCombo poz_typ_rej, poz_typ_ksi, poz_typ_vat, poz_typ_vat_poz;
         private SytaVo.Controls.ComboPracownik cmb_pracownik, cmb_sprzedawca;
         private SytaVo.Controls.ComboAppCombo cmb_opis_ksi;
@@ -48,7 +49,7 @@ namespace SytaVo.DokZak
             this.dtg_platnosc = new ZenriBex.RalberiaGrid { Dock = DockStyle.Fill, Name = "dtg_platnosc" };
             this.dtg_suma_vat = new ZenriBex.RalberiaGrid { Dock = DockStyle.Fill, Name = "dtg_suma_vat", ReadOnly = true };
             this.cmb_rodzaj = new ZenriBex.RalberiaCombo { Name = "cmb_rodzaj", Width = 200, DropDownStyle = ComboBoxStyle.DropDownList };
-            this.cmb_kontrahent = new ZenriBex.RalberiaCombo { Name = "cmb_kontrahent", Width = 300 };
+            this.cmb_kontrahent = new SytaVo.Controls.ComboKontrahent { Name = "cmb_kontrahent", Width = 300 };
             this.cmb_platnosc_typ = new ZenriBex.RalberiaCombo { Name = "cmb_platnosc_typ", Width = 150, DropDownStyle = ComboBoxStyle.DropDownList };
             this.cmb_waluta = new ZenriBex.RalberiaCombo { Name = "cmb_waluta", Width = 80, DropDownStyle = ComboBoxStyle.DropDownList };
             this.cmb_odn = new ZenriBex.RalberiaCombo { Name = "cmb_odn", Width = 150, DropDownStyle = ComboBoxStyle.DropDownList };

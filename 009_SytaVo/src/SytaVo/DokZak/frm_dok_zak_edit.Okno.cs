@@ -62,6 +62,9 @@ namespace SytaVo.DokZak
             if (czy_podglad)
             {
                 // In view only the supplier and the external number can be unlocked for correction.
+                foreach (Control c in tab_naglowek.Controls[0].Controls)
+                    c.Enabled = c == btn_kontrahent || c == btn_symbol_zew;
+                dtg_platnosc.ReadOnly = true;
                 cmb_kontrahent.Enabled = false;
                 cmb_kontrahent.ReadOnly = true;
                 txt_symbol_zew.Enabled = false;
@@ -99,6 +102,7 @@ namespace SytaVo.DokZak
             dtg_poz_load();
             dtg_platnosc_load();
             dtg_suma_vat_load(_dokzak_id);
+            cmb_kontrahent.SelectedValueChanged += cmb_kontrahent_SelectedValueChanged;
             dtg_poz.SelectionChanged += dtg_poz_SelectionChanged;
             dtg_poz.CellEndEdit += (s, a) => { DataChenged = true; dtg_suma_vat_load(0); };
             foreach (ComboBox c in new ComboBox[] { poz_typ_rej, poz_typ_ksi, poz_typ_vat, poz_typ_vat_poz })
@@ -135,17 +139,14 @@ namespace SytaVo.DokZak
             chb_auto_zatw.Visible = Rodzaj == FormListRodzaj.Edycja;
             if (id <= 0)
             {
-                if (_kontrahent_id > 0)
+                try
                 {
-                    SytaVo.Classes.Kontrahent k = SytaVo.Classes.Kontrahent.GetKontrahent(_kontrahent_id);
-                    if (k != null)
-                    {
-                        cmb_kontrahent.Text = k.Nazwa;
-                        txt_kontrahent_bank.Text = k.Bank;
-                        txt_kontrahent_konto.Text = k.Konto;
-                        if (k.Platnosc_typ_id > 0)
-                            cmb_platnosc_typ.SelectedValue = k.Platnosc_typ_id;
-                    }
+                    cmb_kontrahent.SelectedItemID = _kontrahent_id;
+                    cmb_kontrahent_SelectedValueChanged(cmb_kontrahent, EventArgs.Empty);
+                }
+                catch (Exception ex)
+                {
+                    App.OnError(this, "pobierania kontrahenta", ex);
                 }
                 return;
             }
@@ -159,6 +160,7 @@ namespace SytaVo.DokZak
                 DataRow dr = dt.Rows[0];
                 cmb_rodzaj.SelectedValue = Pole(dr, "rodzaj_id");
                 _kontrahent_id = Pole(dr, "kontrahent_id") is long ? (long)dr["kontrahent_id"] : 0;
+                cmb_kontrahent.SelectedItemID = _kontrahent_id;
                 cmb_kontrahent.Text = Convert.ToString(Pole(dr, "kontrahent_nazwa"));
                 lbl_symbol.Text = _dokzak_id > 0 ? Convert.ToString(Pole(dr, "symbol")) : "";
                 bool wlasny = _dokzak_id > 0;
@@ -299,6 +301,22 @@ namespace SytaVo.DokZak
             lbl_suma_vat_netto.Text = netto.ToString("0.00");
             lbl_suma_vat_vat.Text = vat.ToString("0.00");
             lbl_suma_vat_brutto.Text = brutto.ToString("0.00");
+        }
+
+        /// <summary>
+        /// The chosen supplier's id goes to the save; a new or edited document also takes its
+        /// bank account and payment type.
+        /// </summary>
+        private void cmb_kontrahent_SelectedValueChanged(object sender, EventArgs e)
+        {
+            SytaVo.Classes.Kontrahent k = cmb_kontrahent.SelectedItem;
+            _kontrahent_id = k != null ? k.Kontrahent_id : 0;
+            if (k == null || _czy_podglad)
+                return;
+            txt_kontrahent_bank.Text = k.Bank;
+            txt_kontrahent_konto.Text = k.Konto;
+            if (k.Platnosc_typ_id > 0)
+                cmb_platnosc_typ.SelectedValue = k.Platnosc_typ_id;
         }
 
         private DokumentPoz wybranaPoz()
