@@ -15,7 +15,7 @@ namespace SytaVo.Kontrahenci
 
 		//Grupy kontrahenta/////////////////////////////////////////////////////////////////////////////////////////////////////////
 
-		private void dtg_grupy_load(Int64 kontrahent_id, Int64 grupa_id)
+		private void dtg_grupy_load(Int64 kontrahent_id, Int64 grupa_id = 0)
 		{
 			Cursor = Cursors.WaitCursor;
 
@@ -393,7 +393,7 @@ namespace SytaVo.Kontrahenci
 
 		//Atrybuty kontrahenta//////////////////////////////////////////////////////////////////////////////////////////////////////
 
-		private void dtg_atrybuty_load(Int64 kontrahent_id, Int64 kontrahent_atrybut_id)
+		private void dtg_atrybuty_load(Int64 kontrahent_id, Int64 kontrahent_atrybut_id = 0)
 		{
 			Cursor = Cursors.WaitCursor;
 

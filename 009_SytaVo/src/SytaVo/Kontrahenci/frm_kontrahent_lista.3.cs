@@ -102,7 +102,7 @@ namespace SytaVo.Kontrahenci
 					// false, so the sign is the only thing that sets this call apart from a save.
 					// Keep the minus.
 					long opis_id = -(long)row.Cells[dtg_dokopis_opis_id.Index].Value;
-					Dok.DokOpis.pDokOpis(App.SQLConnection, SQLTransaction, ref opis_id, "", "", 0, false, false, false, false, false, ref status, ref msg);
+					SQL.Dok.DokOpis.pDokOpis(App.SQLConnection, SQLTransaction, ref opis_id, "", "", 0, false, false, false, false, false, ref status, ref msg);
 					this.Cursor = System.Windows.Forms.Cursors.Default;
 					// Status codes: -255 or lower is an unexpected failure with a fixed message,
 					// -254 to -100 is a failure that may carry its own message, and anything above
@@ -200,7 +200,7 @@ namespace SytaVo.Kontrahenci
 						kontrahent_id = 0;
 					}
 
-					System.Data.DataTable list = Dok.DokOpis.pDokOpis_lst(App.SQLConnection, null, opis_id, 1020, kontrahent_id);
+					System.Data.DataTable list = SQL.Dok.DokOpis.pDokOpis_lst(App.SQLConnection, null, opis_id, 1020, kontrahent_id);
 					if (opis_id == 0)
 					{
 						dtg_dokopis.DataSource = new BindingSource(list, null);
@@ -726,7 +726,7 @@ namespace SytaVo.Kontrahenci
 				}
 			}
 		}
-		void dtg_zgoda_load(long rodo_id, long kontrahent_id)
+		void dtg_zgoda_load(long rodo_id, long kontrahent_id = 0)
 		{
 			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			try
