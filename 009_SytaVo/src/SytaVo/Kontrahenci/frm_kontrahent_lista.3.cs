@@ -692,7 +692,7 @@ namespace SytaVo.Kontrahenci
 					this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 					SQLTransaction = App.SQLConnection.BeginTransaction();
 					long rodo_id = (long)row.Cells[dtg_zgoda_rodo_id.Index].Value;
-					Sys.SysRodo.pSysRodo_del(App.SQLConnection, SQLTransaction, rodo_id, PS_Usr.Nazwa, ref status, ref msg);
+					SQL.Sys.SysRodo.pSysRodo_del(App.SQLConnection, SQLTransaction, rodo_id, PS_Usr.Nazwa, ref status, ref msg);
 					this.Cursor = System.Windows.Forms.Cursors.Default;
 					if (status <= -255)
 					{
@@ -738,7 +738,7 @@ namespace SytaVo.Kontrahenci
 				}
 				else
 				{
-					System.Data.DataTable list = Sys.SysRodo.pSysRodo_lst_cel(App.SQLConnection, null, rodo_id, 0, kontrahent_id, 0);
+					System.Data.DataTable list = SQL.Sys.SysRodo.pSysRodo_lst_cel(App.SQLConnection, null, rodo_id, 0, kontrahent_id, 0);
 					if (rodo_id == 0 || dtg_zgoda.DataSource == null)
 					{
 						dtg_zgoda.DataSource = new BindingSource(list, null);

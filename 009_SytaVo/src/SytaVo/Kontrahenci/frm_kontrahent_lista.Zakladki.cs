@@ -123,5 +123,43 @@ namespace SytaVo.Kontrahenci
                 Atrybut.pKontrahentAtrybut(App.SQLConnection, t, ref kontrahent_atrybut_id, kontrahent_id, atrybut_id, 0, wartosc, ref blad, ref info)))
                 dtg_atrybuty_load(kontrahent_id);
         }
+
+        /// <summary>The GDPR consents of a contact person (pSysRodo_lst_cel of the contact).</summary>
+        private void dtg_kontakt_zgoda_load(long kontakt_id)
+        {
+            if (kontakt_id == 0)
+                dtg_kontakt_zgoda.DataSource = null;
+            else
+                zakladka_load(dtg_kontakt_zgoda, null, 0, "zgód", () => SQL.Sys.SysRodo.pSysRodo_lst_cel(App.SQLConnection, null, 0, 0, 0, kontakt_id));
+        }
+
+        /// <summary>The consents follow the selected contact person.</summary>
+        private void dtg_kontakt_SelectionChanged(object sender, EventArgs e)
+        {
+            dtg_kontakt_zgoda_load(dtg_kontakt.SelectedRows.Count == 1 ? (long)dtg_kontakt.SelectedRows[0].Cells[dtg_kontakt_kontakt_id.Index].Value : 0);
+            OnTopMenuItemsChanged();
+        }
+
+        /// <summary>A consent of a contact person, chosen and saved in frm_rodo_cel_select as the contractor's consents are.</summary>
+        private void dtg_kontakt_zgoda_edit(DataGridViewRow row, long kontakt_id)
+        {
+            long rodo_id = row != null ? Convert.ToInt64(((DataRowView)row.DataBoundItem)["rodo_id"]) : 0;
+            using (var frm = new SytaVo.Forms.frm_rodo_cel_select(0, 0, kontakt_id, rodo_id))
+            {
+                frm.OkClick += new System.ComponentModel.CancelEventHandler(frm.ZapiszEventHandler);
+                frm.ShowDialog(MdiParent);
+            }
+            dtg_kontakt_zgoda_load(kontakt_id);
+        }
+
+        private void dtg_kontakt_zgoda_dell(DataGridViewRow row)
+        {
+            if (MessageBox.Show("Czy usunąć wybraną zgodę ? ", "Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            long rodo_id = Convert.ToInt64(((DataRowView)row.DataBoundItem)["rodo_id"]);
+            if (Towary.OknoProste.Zapisz(this, (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
+                SQL.Sys.SysRodo.pSysRodo_del(App.SQLConnection, t, rodo_id, PS_Usr.Nazwa, ref blad, ref info)) && dtg_kontakt.SelectedRows.Count == 1)
+                dtg_kontakt_zgoda_load((long)dtg_kontakt.SelectedRows[0].Cells[dtg_kontakt_kontakt_id.Index].Value);
+        }
     }
 }

@@ -5,6 +5,7 @@ namespace SytaVo.Slowniki
 {
     partial class frm_slowniki
     {
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -959,7 +960,9 @@ namespace SytaVo.Slowniki
             this.dtg_magazyn_dowyboru.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtg_lista_kraj.MouseClick += this.dtg_lista_kraj_MouseClick;
             this.dtg_lista_kraj.MouseDoubleClick += this.dtg_lista_kraj_MouseDoubleClick;
+            this.dtg_lista_kraj.SelectionChanged += this.dtg_lista_kraj_SelectionChanged;
             this.dtg_lista_kraj.RowPrePaint += this.dtg_lista_kraj_RowPrePaint;
+            this.tabControl1.SelectedIndexChanged += this.tabControl1_SelectedIndexChanged;
             this.btn_pobierz.Click += this.btn_pobierz_Click;
             this.filtr_jm_nazwa.FilterChange += this.filtr_jm_FilterChange;
             this.filtr_jm_symbol.FilterChange += this.filtr_jm_FilterChange;
@@ -973,6 +976,7 @@ namespace SytaVo.Slowniki
             this.filtr_magazyn_symbol.FilterChange += this.dtg_magazyn_FilterChange;
             this.dtg_magazyn.MouseClick += this.dtg_magazyn_MouseClick;
             this.dtg_magazyn.MouseDoubleClick += this.dtg_magazyn_MouseDoubleClick;
+            this.dtg_magazyn.SelectionChanged += this.dtg_magazyn_SelectionChanged;
             this.dtg_magazyn.RowPrePaint += this.dtg_magazyn_RowPrePaint;
             this.dtg_magazyn_wybrane.MouseDown += this.dtg_magazyn_wybrane_MouseDown;
             this.dtg_magazyn_wybrane.DragDrop += this.dtg_magazyn_wybrane_DragDrop;
@@ -981,24 +985,29 @@ namespace SytaVo.Slowniki
             this.filtr_mskl_nazwa.FilterChange += this.dtg_mskl_FilterChange;
             this.dtg_mskl.MouseClick += this.dtg_mskl_MouseClick;
             this.dtg_mskl.MouseDoubleClick += this.dtg_mskl_MouseDoubleClick;
+            this.dtg_mskl.SelectionChanged += this.dtg_mskl_SelectionChanged;
             this.dtg_mskl.RowPrePaint += this.dtg_mskl_RowPrePaint;
             this.filtr_kasa_konto.FilterChange += this.filtr_kasa_FilterChange;
             this.filtr_kasa_nazwa.FilterChange += this.filtr_kasa_FilterChange;
             this.filtr_kasa_symbol.FilterChange += this.filtr_kasa_FilterChange;
             this.dtg_lista_kasa.MouseClick += this.dtg_lista_kasa_MouseClick;
             this.dtg_lista_kasa.MouseDoubleClick += this.dtg_lista_kasa_MouseDoubleClick;
+            this.dtg_lista_kasa.SelectionChanged += this.dtg_lista_kasa_SelectionChanged;
             this.dtg_lista_kasa.RowPrePaint += this.dtg_lista_kasa_RowPrePaint;
             this.trv_mskl.NodeMouseClick += this.trv_mskl_NodeMouseClick;
             this.trv_mskl.NodeMouseDoubleClick += this.trv_mskl_NodeMouseDoubleClick;
             this.trv_mskl.MouseDown += this.trv_mskl_MouseDown;
             this.dtg_lista_platnosctyp.MouseClick += this.dtg_lista_platnosctyp_MouseClick;
             this.dtg_lista_platnosctyp.MouseDoubleClick += this.dtg_lista_platnosctyp_MouseDoubleClick;
+            this.dtg_lista_platnosctyp.SelectionChanged += this.dtg_lista_platnosctyp_SelectionChanged;
             this.dtg_lista_platnosctyp.RowPrePaint += this.dtg_lista_platnosctyp_RowPrePaint;
             this.filtr_opis_ksi_zak.TextChanged += this.filtr_opis_ksi_zak_TextChanged;
+            this.dtg_opis_ksi_zak.SelectionChanged += this.dtg_opis_ksi_zak_SelectionChanged;
             this.dtg_opis_ksi_zak.MouseClick += this.dtg_opis_ksi_zak_MouseClick;
             this.dtg_opis_ksi_zak.RowPrePaint += this.dtg_opis_ksi_zak_RowPrePaint;
             this.dtg_opis_ksi_zak.CellValueChanged += this.dtg_opis_ksi_zak_CellValueChanged;
             this.filtr_opis_ksi_spr.TextChanged += this.filtr_opis_ksi_spr_TextChanged;
+            this.dtg_opis_ksi_spr.SelectionChanged += this.dtg_opis_ksi_spr_SelectionChanged;
             this.dtg_opis_ksi_spr.MouseClick += this.dtg_opis_ksi_spr_MouseClick;
             this.dtg_opis_ksi_spr.RowPrePaint += this.dtg_opis_ksi_spr_RowPrePaint;
             this.filtr_jm_nazwa.FilterChange += this.dtg_slownik_FilterChange;
@@ -1006,6 +1015,7 @@ namespace SytaVo.Slowniki
             this.dtg_slownik.MouseClick += this.dtg_slownik_MouseClick;
             this.dtg_slownik.MouseDoubleClick += this.dtg_slownik_MouseDoubleClick;
             this.dtg_slownik.Enter += this.dtg_slownik_Enter;
+            this.dtg_slownik.SelectionChanged += this.dtg_slownik_SelectionChanged;
             this.dtg_slownik.RowPrePaint += this.dtg_slownik_RowPrePaint;
             this.dtg_slownik_poz.MouseClick += this.dtg_slownik_poz_MouseClick;
             this.dtg_slownik_poz.MouseDoubleClick += this.dtg_slownik_poz_MouseDoubleClick;
@@ -1019,12 +1029,19 @@ namespace SytaVo.Slowniki
             this.dtg_sysrun.MouseClick += this.dtg_sysrun_MouseClick;
             this.dtg_sysrun.MouseDoubleClick += this.dtg_sysrun_MouseDoubleClick;
             this.dtg_sysrun.Enter += this.dtg_sysrun_Enter;
+            this.dtg_sysrun.SelectionChanged += this.dtg_sysrun_SelectionChanged;
             this.dtg_sysrun.RowPrePaint += this.dtg_sysrun_RowPrePaint;
             this.dtg_obiektatr.DataBindingComplete += this.dtg_obiektatr_DataBindingComplete;
             this.dtg_obiektatr.MouseClick += this.dtg_obiektatr_MouseClick;
             this.dtg_obiektatr.MouseDoubleClick += this.dtg_obiektatr_MouseDoubleClick;
             this.dtg_obiektatr.Enter += this.dtg_obiektatr_Enter;
+            this.dtg_obiektatr.SelectionChanged += this.dtg_obiektatr_SelectionChanged;
             this.dtg_obiektatr.RowPrePaint += this.dtg_obiektatr_RowPrePaint;
+            this.dtg_vat.SelectionChanged += this.dtg_vat_SelectionChanged;
+            this.dtg_uskarbowe.SelectionChanged += this.dtg_uskarbowe_SelectionChanged;
+            this.dtg_waluta.SelectionChanged += this.dtg_waluta_SelectionChanged;
+            this.dtg_dok_opis.SelectionChanged += this.dtg_dok_opis_SelectionChanged;
+            this.dtg_jm.SelectionChanged += this.dtg_lista_jm_SelectionChanged;
             this.filtr_kraj_symbol.FilterChange += this.filtr_kraj_FilterChange;
             this.filtr_kraj_nazwa.FilterChange += this.filtr_kraj_FilterChange;
             this.filtr_chb_aktywny.CheckStateChanged += this.kraj_filtr_Changed;
@@ -1040,7 +1057,6 @@ namespace SytaVo.Slowniki
             this.chb_czy_dokspr.CheckStateChanged += this.platnosctyp_filtr_Changed;
             this.chb_czy_dokzak.CheckStateChanged += this.platnosctyp_filtr_Changed;
             this.chb_czy_dokzao.CheckStateChanged += this.platnosctyp_filtr_Changed;
-            this.tabControl1.SelectedIndexChanged += this.tabControl1_SelectedIndexChanged;
             this.Name = "frm_slowniki";
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Text = "Słowniki";
