@@ -1,4 +1,4 @@
-using System.Data;
+﻿using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using BindingFiltering;
@@ -79,6 +79,23 @@ namespace Tests.SytaVoMaster
             Assert.Equal(3, drukarki.Count);
             bs.Filter = "Komputer_id=2";
             Assert.Equal(2, drukarki.Count);
+        }
+
+        // Parametr akcji: tekst wpisany w pole staje się wartością parametru, data pokazuje się
+        // jako tekst daty.
+        [Fact]
+        public void ParametrAkcji_WartoscITekst()
+        {
+            using (var prm = new global::SytaVo.Slowniki.SysRunPrm())
+            {
+                prm.Dane = new global::SytaVo.SQL.SysRunDefPrm(1, 1, (short)global::SytaVo.SQL.SysRunDefPrm.SysRunPrmTyp.Text, 0, "Symbol", null, null, null, null, default(global::SytaVo.SQL.SysRunDefPrm.SysRunPrmComboTyp));
+                Pole<TextBox>(prm, "txt").Text = "AB-1";
+                Assert.Equal("AB-1", prm.Dane.Param1Value);
+                Assert.Equal("AB-1", prm.Dane._Text);
+                var data = new System.DateTime(2024, 3, 5);
+                prm.Dane = new global::SytaVo.SQL.SysRunDefPrm(2, 1, (short)global::SytaVo.SQL.SysRunDefPrm.SysRunPrmTyp.Data, 0, "Data", null, null, null, null, default(global::SytaVo.SQL.SysRunDefPrm.SysRunPrmComboTyp)) { Param1Value = data };
+                Assert.Equal(data.ToShortDateString(), prm.Dane._Text);
+            }
         }
     }
 }
