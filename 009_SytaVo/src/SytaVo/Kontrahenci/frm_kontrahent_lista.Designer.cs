@@ -290,6 +290,7 @@ namespace SytaVo.Kontrahenci
             this.chb_dokopis_kontrahent.Text = "dokopis_kontrahent";
             this.chb_dokopis_kontrahent.AutoSize = true;
             this.dtg_adres.Name = "dtg_adres";
+            this.dtg_adres.AutoGenerateColumns = false;
             this.dtg_adres.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_adres_adres, this.dtg_adres_kodpoczt, this.dtg_adres_kontrahent_id, this.dtg_adres_poczta });
             this.dtg_adres.AllowUserToAddRows = false;
             this.dtg_adres.ReadOnly = true;
@@ -313,6 +314,7 @@ namespace SytaVo.Kontrahenci
             this.dtg_analiza.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_analiza.MultiSelect = false;
             this.dtg_analiza_dok.Name = "dtg_analiza_dok";
+            this.dtg_analiza_dok.AutoGenerateColumns = false;
             this.dtg_analiza_dok.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_analiza_dok_dokspr_id, this.dtg_analiza_dok_kolor, this.dtg_analiza_dok_kolor_, this.dtg_analiza_dok_kolor_opis, this.dtg_analiza_dok_kwota_all, this.dtg_analiza_dok_kwota_poz, this.dtg_analiza_dok_kwota_zap, this.dtg_analiza_dok_symbol });
             this.dtg_analiza_dok.AllowUserToAddRows = false;
             this.dtg_analiza_dok.ReadOnly = true;
@@ -343,6 +345,7 @@ namespace SytaVo.Kontrahenci
             this.dtg_analiza_dok_symbol.HeaderText = "symbol";
             this.dtg_analiza_dok_symbol.Name = "dtg_analiza_dok_symbol";
             this.dtg_atrybuty.Name = "dtg_atrybuty";
+            this.dtg_atrybuty.AutoGenerateColumns = false;
             this.dtg_atrybuty.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_atrybuty_atrybut, this.dtg_atrybuty_atrybut_id, this.dtg_atrybuty_atrybut_poz, this.dtg_atrybuty_atrybut_poz_id, this.dtg_atrybuty_czy_slownik, this.dtg_atrybuty_kontrahent_atrybut_id });
             this.dtg_atrybuty.AllowUserToAddRows = false;
             this.dtg_atrybuty.ReadOnly = true;
@@ -367,6 +370,7 @@ namespace SytaVo.Kontrahenci
             this.dtg_atrybuty_kontrahent_atrybut_id.HeaderText = "kontrahent_atrybut_id";
             this.dtg_atrybuty_kontrahent_atrybut_id.Name = "dtg_atrybuty_kontrahent_atrybut_id";
             this.dtg_bank.Name = "dtg_bank";
+            this.dtg_bank.AutoGenerateColumns = false;
             this.dtg_bank.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_bank_bank, this.dtg_bank_bl_check_id, this.dtg_bank_bl_konto_ok, this.dtg_bank_kontrahent_id, this.dtg_bank_kontrahnet_bank_id, this.dtg_bank_nr_konta });
             this.dtg_bank.AllowUserToAddRows = false;
             this.dtg_bank.ReadOnly = true;
@@ -391,6 +395,7 @@ namespace SytaVo.Kontrahenci
             this.dtg_bank_nr_konta.HeaderText = "nr_konta";
             this.dtg_bank_nr_konta.Name = "dtg_bank_nr_konta";
             this.dtg_cennik.Name = "dtg_cennik";
+            this.dtg_cennik.AutoGenerateColumns = false;
             this.dtg_cennik.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_cennik_cennik_id, this.dtg_cennik_kontrahent_id, this.dtg_cennik_rodzaj_id, this.dtg_cennik_symbol, this.dtg_cennik_towar_id });
             this.dtg_cennik.AllowUserToAddRows = false;
             this.dtg_cennik.ReadOnly = true;
@@ -412,6 +417,7 @@ namespace SytaVo.Kontrahenci
             this.dtg_cennik_towar_id.HeaderText = "towar_id";
             this.dtg_cennik_towar_id.Name = "dtg_cennik_towar_id";
             this.dtg_crm.Name = "dtg_crm";
+            this.dtg_crm.AutoGenerateColumns = false;
             this.dtg_crm.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_crm_crm_id });
             this.dtg_crm.AllowUserToAddRows = false;
             this.dtg_crm.ReadOnly = true;
@@ -421,6 +427,7 @@ namespace SytaVo.Kontrahenci
             this.dtg_crm_crm_id.HeaderText = "crm_id";
             this.dtg_crm_crm_id.Name = "dtg_crm_crm_id";
             this.dtg_dokopis.Name = "dtg_dokopis";
+            this.dtg_dokopis.AutoGenerateColumns = false;
             this.dtg_dokopis.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_dokopis_kontrahent, this.dtg_dokopis_kontrahent_id, this.dtg_dokopis_opis, this.dtg_dokopis_opis_id, this.dtg_dokopis_symbol });
             this.dtg_dokopis.AllowUserToAddRows = false;
             this.dtg_dokopis.ReadOnly = true;
@@ -442,6 +449,7 @@ namespace SytaVo.Kontrahenci
             this.dtg_dokopis_symbol.HeaderText = "symbol";
             this.dtg_dokopis_symbol.Name = "dtg_dokopis_symbol";
             this.dtg_grupy.Name = "dtg_grupy";
+            this.dtg_grupy.AutoGenerateColumns = false;
             this.dtg_grupy.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_grupy_atrybut1, this.dtg_grupy_atrybut2, this.dtg_grupy_atrybut_1, this.dtg_grupy_atrybut_2, this.dtg_grupy_bold, this.dtg_grupy_grupa_id, this.dtg_grupy_image, this.dtg_grupy_italic, this.dtg_grupy_kolor, this.dtg_grupy_kontrahent_grupa_id, this.dtg_grupy_nazwa, this.dtg_grupy_size });
             this.dtg_grupy.AllowUserToAddRows = false;
             this.dtg_grupy.ReadOnly = true;
@@ -484,6 +492,7 @@ namespace SytaVo.Kontrahenci
             this.dtg_grupy_size.HeaderText = "size";
             this.dtg_grupy_size.Name = "dtg_grupy_size";
             this.dtg_kontakt.Name = "dtg_kontakt";
+            this.dtg_kontakt.AutoGenerateColumns = false;
             this.dtg_kontakt.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_kontakt_kontakt, this.dtg_kontakt_kontakt_id });
             this.dtg_kontakt.AllowUserToAddRows = false;
             this.dtg_kontakt.ReadOnly = true;
@@ -501,6 +510,7 @@ namespace SytaVo.Kontrahenci
             this.dtg_kontakt_zgoda.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_kontakt_zgoda.MultiSelect = false;
             this.dtg_lista.Name = "dtg_lista";
+            this.dtg_lista.AutoGenerateColumns = false;
             this.dtg_lista.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_lista_adres, this.dtg_lista_edi_folder_in, this.dtg_lista_edi_folder_in_after, this.dtg_lista_edi_folder_out, this.dtg_lista_kodpoczt, this.dtg_lista_konto, this.dtg_lista_kontrahent_id, this.dtg_lista_nazwa, this.dtg_lista_nip, this.dtg_lista_poczta, this.dtg_lista_regon, this.dtg_lista_symbol });
             this.dtg_lista.AllowUserToAddRows = false;
             this.dtg_lista.ReadOnly = true;
@@ -543,6 +553,7 @@ namespace SytaVo.Kontrahenci
             this.dtg_lista_symbol.HeaderText = "symbol";
             this.dtg_lista_symbol.Name = "dtg_lista_symbol";
             this.dtg_zgoda.Name = "dtg_zgoda";
+            this.dtg_zgoda.AutoGenerateColumns = false;
             this.dtg_zgoda.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_zgoda_czy_zgoda_del, this.dtg_zgoda_rodo_id });
             this.dtg_zgoda.AllowUserToAddRows = false;
             this.dtg_zgoda.ReadOnly = true;
@@ -557,6 +568,7 @@ namespace SytaVo.Kontrahenci
             this.filtr_btn_grupa.Name = "filtr_btn_grupa";
             this.filtr_btn_grupa.Text = "btn_grupa";
             this.filtr_dtg_grupa.Name = "filtr_dtg_grupa";
+            this.filtr_dtg_grupa.AutoGenerateColumns = false;
             this.filtr_dtg_grupa.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.filtr_dtg_grupa_bold, this.filtr_dtg_grupa_italic, this.filtr_dtg_grupa_kolor, this.filtr_dtg_grupa_size, this.filtr_dtg_grupa_wybrany });
             this.filtr_dtg_grupa.AllowUserToAddRows = false;
             this.filtr_dtg_grupa.ReadOnly = true;

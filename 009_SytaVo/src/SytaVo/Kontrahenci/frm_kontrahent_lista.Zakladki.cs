@@ -12,6 +12,18 @@ namespace SytaVo.Kontrahenci
     /// </summary>
     partial class frm_kontrahent_lista
     {
+        public frm_kontrahent_lista()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>The list is read when the window is first shown.</summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            dtg_lista_load(0);
+        }
+
         private bool _edi_identyfikatorChanged;
         private long _selected_kontrahent_id;
         private bool showObiektAttr;

@@ -217,12 +217,14 @@ namespace SytaVo.Slowniki
             this.btn_pobierz.Name = "btn_pobierz";
             this.btn_pobierz.Text = "pobierz";
             this.dtg_usrgrp_bez_uprawnien.Name = "dtg_usrgrp_bez_uprawnien";
+            this.dtg_usrgrp_bez_uprawnien.AutoGenerateColumns = false;
             this.dtg_usrgrp_bez_uprawnien.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_usrgrp_bez_uprawnien_nazwa });
             this.dtg_usrgrp_bez_uprawnien.AllowUserToAddRows = false;
             this.dtg_usrgrp_bez_uprawnien.ReadOnly = true;
             this.dtg_usrgrp_bez_uprawnien.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_usrgrp_bez_uprawnien.MultiSelect = false;
             this.dtg_usrgrp_uprawnieni.Name = "dtg_usrgrp_uprawnieni";
+            this.dtg_usrgrp_uprawnieni.AutoGenerateColumns = false;
             this.dtg_usrgrp_uprawnieni.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_usrgrp_uprawnieni_nazwa });
             this.dtg_usrgrp_uprawnieni.AllowUserToAddRows = false;
             this.dtg_usrgrp_uprawnieni.ReadOnly = true;
@@ -238,6 +240,7 @@ namespace SytaVo.Slowniki
             this.tab_mskl.Text = "mskl";
             this.trv_mskl.Name = "trv_mskl";
             this.dtg_mskl.Name = "dtg_mskl";
+            this.dtg_mskl.AutoGenerateColumns = false;
             this.dtg_mskl.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_mskl_miejsce_def_id, this.dtg_mskl_msklad, this.dtg_mskl_nazwa });
             this.dtg_mskl.AllowUserToAddRows = false;
             this.dtg_mskl.ReadOnly = true;
@@ -247,6 +250,7 @@ namespace SytaVo.Slowniki
             this.tab_magazyn.Name = "tab_magazyn";
             this.tab_magazyn.Text = "magazyn";
             this.dtg_magazyn.Name = "dtg_magazyn";
+            this.dtg_magazyn.AutoGenerateColumns = false;
             this.dtg_magazyn.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_magazyn_magazyn_id, this.dtg_magazyn_aktywny, this.dtg_magazyn_msklad, this.dtg_magazyn_symbol, this.dtg_magazyn_nazwa, this.dtg_magazyn_konto, this.dtg_magazyn_czy_magmat, this.dtg_magazyn_czy_magprd, this.dtg_magazyn_czy_magwyr });
             this.dtg_magazyn.AllowUserToAddRows = false;
             this.dtg_magazyn.ReadOnly = true;
@@ -286,6 +290,7 @@ namespace SytaVo.Slowniki
             this.tabp_obiektatr.Text = "obiektatr";
             this.dtg_obiektatr_filtr.Name = "dtg_obiektatr_filtr";
             this.dtg_obiektatr.Name = "dtg_obiektatr";
+            this.dtg_obiektatr.AutoGenerateColumns = false;
             this.dtg_obiektatr.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_obiektatr_obiektatr_id, this.dtg_obiektatr_czy_aktywny, this.dtg_obiektatr_obiekt, this.dtg_obiektatr_nazwa, this.dtg_obiektatr_czy_powielac, this.dtg_obiektatr_sort });
             this.dtg_obiektatr.AllowUserToAddRows = false;
             this.dtg_obiektatr.ReadOnly = true;
@@ -312,6 +317,7 @@ namespace SytaVo.Slowniki
             this.tab_dokopis.Name = "tab_dokopis";
             this.tab_dokopis.Text = "dokopis";
             this.dtg_dok_opis.Name = "dtg_dok_opis";
+            this.dtg_dok_opis.AutoGenerateColumns = false;
             this.dtg_dok_opis.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_dok_opis_opis_id, this.dtg_dok_opis_symbol, this.dtg_dok_opis_kontrahent, this.dtg_dok_opis_czy_dokspr, this.dtg_dok_opis_czy_dokzao, this.dtg_dok_opis_czy_zaowyc, this.dtg_dok_opis_czy_dokmag, this.dtg_dok_opis_czy_dokwyd, this.dtg_dok_opis_opis });
             this.dtg_dok_opis.AllowUserToAddRows = false;
             this.dtg_dok_opis.ReadOnly = true;
@@ -347,6 +353,7 @@ namespace SytaVo.Slowniki
             this.tabp_sysrun.Name = "tabp_sysrun";
             this.tabp_sysrun.Text = "sysrun";
             this.dtg_sysrun.Name = "dtg_sysrun";
+            this.dtg_sysrun.AutoGenerateColumns = false;
             this.dtg_sysrun.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_sysrun_run_id, this.dtg_sysrun_czy_blad, this.dtg_sysrun_okno, this.dtg_sysrun_nazwa, this.dtg_sysrun_procedura, this.dtg_sysrun_czy_doknag, this.dtg_sysrun_czy_dokpoz, this.dtg_sysrun_czy_plik });
             this.dtg_sysrun.AllowUserToAddRows = false;
             this.dtg_sysrun.ReadOnly = true;
@@ -382,6 +389,7 @@ namespace SytaVo.Slowniki
             this.tabp_slownik.Name = "tabp_slownik";
             this.tabp_slownik.Text = "slownik";
             this.dtg_slownik_poz.Name = "dtg_slownik_poz";
+            this.dtg_slownik_poz.AutoGenerateColumns = false;
             this.dtg_slownik_poz.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_slownik_poz_slownik_poz_id, this.dtg_slownik_poz_slownik_id, this.dtg_slownik_poz_nazwa, this.dtg_slownik_poz_konto, this.dtg_slownik_poz_czy_aktywny });
             this.dtg_slownik_poz.AllowUserToAddRows = false;
             this.dtg_slownik_poz.ReadOnly = true;
@@ -403,6 +411,7 @@ namespace SytaVo.Slowniki
             this.dtg_slownik_poz_czy_aktywny.HeaderText = "czy_aktywny";
             this.dtg_slownik_poz_czy_aktywny.Name = "dtg_slownik_poz_czy_aktywny";
             this.dtg_slownik.Name = "dtg_slownik";
+            this.dtg_slownik.AutoGenerateColumns = false;
             this.dtg_slownik.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_slownik_slownik_id, this.dtg_slownik_obiekt, this.dtg_slownik_nazwa, this.dtg_slownik_czy_sql, this.dtg_slownik_sqlexe });
             this.dtg_slownik.AllowUserToAddRows = false;
             this.dtg_slownik.ReadOnly = true;
@@ -430,6 +439,7 @@ namespace SytaVo.Slowniki
             this.btn_waluta_kursy.Name = "btn_waluta_kursy";
             this.btn_waluta_kursy.Text = "waluta_kursy";
             this.dtg_waluta.Name = "dtg_waluta";
+            this.dtg_waluta.AutoGenerateColumns = false;
             this.dtg_waluta.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_waluta_waluta_id, this.dtg_waluta_symbol, this.dtg_waluta_kod, this.dtg_waluta_nazwa });
             this.dtg_waluta.AllowUserToAddRows = false;
             this.dtg_waluta.ReadOnly = true;
@@ -450,6 +460,7 @@ namespace SytaVo.Slowniki
             this.tab_vat.Name = "tab_vat";
             this.tab_vat.Text = "vat";
             this.dtg_vat.Name = "dtg_vat";
+            this.dtg_vat.AutoGenerateColumns = false;
             this.dtg_vat.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_vat_vat_id, this.dtg_vat_kod, this.dtg_vat_nazwa, this.dtg_vat_procent, this.dtg_vat_kod_df, this.dtg_vat_konto });
             this.dtg_vat.AllowUserToAddRows = false;
             this.dtg_vat.ReadOnly = true;
@@ -493,6 +504,7 @@ namespace SytaVo.Slowniki
             this.label1.Text = "label1";
             this.label1.AutoSize = true;
             this.dtg_uskarbowe.Name = "dtg_uskarbowe";
+            this.dtg_uskarbowe.AutoGenerateColumns = false;
             this.dtg_uskarbowe.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_uskarbowe_uskarbowy_id, this.dtg_uskarbowe_symbol, this.dtg_uskarbowe_nazwa, this.dtg_uskarbowe_adres, this.dtg_uskarbowe_konto_vat, this.dtg_uskarbowe_konto_pod });
             this.dtg_uskarbowe.AllowUserToAddRows = false;
             this.dtg_uskarbowe.ReadOnly = true;
@@ -522,6 +534,7 @@ namespace SytaVo.Slowniki
             this.tab_opis_ksi_spr.Name = "tab_opis_ksi_spr";
             this.tab_opis_ksi_spr.Text = "opis_ksi_spr";
             this.dtg_opis_ksi_spr.Name = "dtg_opis_ksi_spr";
+            this.dtg_opis_ksi_spr.AutoGenerateColumns = false;
             this.dtg_opis_ksi_spr.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_opis_ksi_spr_opis_id, this.dtg_opis_ksi_spr_opis, this.dtg_opis_ksi_spr_konto });
             this.dtg_opis_ksi_spr.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_opis_ksi_spr.MultiSelect = false;
@@ -538,6 +551,7 @@ namespace SytaVo.Slowniki
             this.tab_opis_ksi_zak.Name = "tab_opis_ksi_zak";
             this.tab_opis_ksi_zak.Text = "opis_ksi_zak";
             this.dtg_opis_ksi_zak.Name = "dtg_opis_ksi_zak";
+            this.dtg_opis_ksi_zak.AutoGenerateColumns = false;
             this.dtg_opis_ksi_zak.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_opis_ksi_zak_opis_id, this.dtg_opis_ksi_zak_opis, this.dtg_opis_ksi_zak_konto });
             this.dtg_opis_ksi_zak.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_opis_ksi_zak.MultiSelect = false;
@@ -566,6 +580,7 @@ namespace SytaVo.Slowniki
             this.filtr_chb_platnosc_typ_aktywny.Text = "chb_platnosc_typ_aktywny";
             this.filtr_chb_platnosc_typ_aktywny.AutoSize = true;
             this.dtg_lista_platnosctyp.Name = "dtg_lista_platnosctyp";
+            this.dtg_lista_platnosctyp.AutoGenerateColumns = false;
             this.dtg_lista_platnosctyp.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_lista_platnosc_typ_id, this.dtg_platnosc_typ_aktywny, this.dtg_platnosc_typ_symbol, this.dtg_platnosc_typ_nazwa, this.dtg_lista_il_dni, this.dtg_lista_czy_gotowka, this.dtg_lista_czy_karta, this.dtg_lista_czy_przelew, this.dtg_lista_czy_inne });
             this.dtg_lista_platnosctyp.AllowUserToAddRows = false;
             this.dtg_lista_platnosctyp.ReadOnly = true;
@@ -625,6 +640,7 @@ namespace SytaVo.Slowniki
             this.tab_kraj.Name = "tab_kraj";
             this.tab_kraj.Text = "kraj";
             this.dtg_lista_kraj.Name = "dtg_lista_kraj";
+            this.dtg_lista_kraj.AutoGenerateColumns = false;
             this.dtg_lista_kraj.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_lista_kraj_id, this.dtg_lista_aktywny, this.dtg_kraj_symbol, this.dtg_kraj_nazwa, this.dtg_lista_czy_ue });
             this.dtg_lista_kraj.AllowUserToAddRows = false;
             this.dtg_lista_kraj.ReadOnly = true;
@@ -656,6 +672,7 @@ namespace SytaVo.Slowniki
             this.tab_kasa.Name = "tab_kasa";
             this.tab_kasa.Text = "kasa";
             this.dtg_lista_kasa.Name = "dtg_lista_kasa";
+            this.dtg_lista_kasa.AutoGenerateColumns = false;
             this.dtg_lista_kasa.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_lista_kasa_id, this.dtg_kasa_symbol, this.dtg_kasa_nazwa, this.dtg_lista_konto, this.dtg_lista_waluta });
             this.dtg_lista_kasa.AllowUserToAddRows = false;
             this.dtg_lista_kasa.ReadOnly = true;
@@ -682,6 +699,7 @@ namespace SytaVo.Slowniki
             this.tab_jm.Name = "tab_jm";
             this.tab_jm.Text = "jm";
             this.dtg_przelicznik.Name = "dtg_przelicznik";
+            this.dtg_przelicznik.AutoGenerateColumns = false;
             this.dtg_przelicznik.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_przelicznik_przelicznik_id, this.dtg_przelicznik_jm_id, this.dtg_przelicznik_symbol, this.dtg_przelicznik_nazwa, this.dtg_przelicznik_mnoznik });
             this.dtg_przelicznik.AllowUserToAddRows = false;
             this.dtg_przelicznik.ReadOnly = true;
@@ -703,6 +721,7 @@ namespace SytaVo.Slowniki
             this.dtg_przelicznik_mnoznik.HeaderText = "mnoznik";
             this.dtg_przelicznik_mnoznik.Name = "dtg_przelicznik_mnoznik";
             this.dtg_jm.Name = "dtg_jm";
+            this.dtg_jm.AutoGenerateColumns = false;
             this.dtg_jm.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_jm_jm_id, this.dtg_jm_precyzja, this.dtg_jm_symbol, this.dtg_jm_nazwa, this.dtg_jm_czy_ilosc, this.dtg_jm_czy_masa, this.dtg_jm_czy_dlugosc, this.dtg_jm_czy_pole, this.dtg_jm_objetosc, this.dtg_jm_czy_czas });
             this.dtg_jm.AllowUserToAddRows = false;
             this.dtg_jm.ReadOnly = true;
@@ -753,6 +772,7 @@ namespace SytaVo.Slowniki
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Text = "groupBox1";
             this.dtg_magazyn_wybrane.Name = "dtg_magazyn_wybrane";
+            this.dtg_magazyn_wybrane.AutoGenerateColumns = false;
             this.dtg_magazyn_wybrane.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_magazyn_wybrane_miejsce_def_id, this.dtg_magazyn_wybrane_nazwa });
             this.dtg_magazyn_wybrane.AllowUserToAddRows = false;
             this.dtg_magazyn_wybrane.ReadOnly = true;
@@ -761,6 +781,7 @@ namespace SytaVo.Slowniki
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Text = "groupBox2";
             this.dtg_magazyn_dowyboru.Name = "dtg_magazyn_dowyboru";
+            this.dtg_magazyn_dowyboru.AutoGenerateColumns = false;
             this.dtg_magazyn_dowyboru.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_magazyn_dowyboru_miejsce_def_id, this.dtg_magazyn_dowyboru_nazwa });
             this.dtg_magazyn_dowyboru.AllowUserToAddRows = false;
             this.dtg_magazyn_dowyboru.ReadOnly = true;

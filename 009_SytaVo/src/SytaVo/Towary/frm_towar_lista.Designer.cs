@@ -372,6 +372,7 @@ namespace SytaVo.Towary
             this.dtg_komplet_rodzaj = new DataGridViewTextBoxColumn();
             this.lbl_komplet_opis = new Label();
             this.dtg_lista.Name = "dtg_lista";
+            this.dtg_lista.AutoGenerateColumns = false;
             this.dtg_lista.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_lista_data_zat, this.dtg_lista_towar_id, this.dtg_lista_aktywny, this.dtg_lista_czy_towar, this.dtg_lista_czy_usluga, this.dtg_lista_czy_stw, this.dtg_lista_gwarancja, this.dtg_lista_dieta_jm, this.dtg_lista_dieta_jm_wrt, this.dtg_lista_selected, this.dtg_lista_rodzaj, this.dtg_lista_plik_nota, this.dtg_lista_symbol, this.dtg_lista_nazwa, this.dtg_lista_kodprod, this.dtg_lista_jm, this.dtg_lista_cenaz, this.dtg_lista_cenan, this.dtg_lista_cenab, this.dtg_lista_vat_st, this.dtg_lista_stan, this.dtg_lista_stan_rez, this.dtg_lista_vat_prc, this.dtg_lista_opis, this.dtg_lista_czy_split_payment, this.dtg_lista_uwagi, this.dtg_lista_ean, this.dtg_lista_pkwiu, this.dtg_lista_stan_min, this.dtg_lista_stan_max, this.dtg_lista_stan_min_proc, this.dtg_lista_konto, this.dtg_lista_kodcn, this.dtg_lista_masa, this.dtg_lista_masab, this.dtg_lista_paczka_ilosc, this.dtg_lista_wymiar_dl, this.dtg_lista_wymiar_sz, this.dtg_lista_wymiar_gr, this.dtg_lista_wymiar_sr, this.dtg_lista_grupa_mater, this.dtg_lista_atest_rodzaj, this.dtg_lista_atest_norma, this.dtg_lista_cennik, this.dtg_lista_dostawca, this.dtg_lista_producent, this.dtg_lista_czy_cenaz_zero, this.dtg_lista_czy_waga, this.dtg_lista_narzut, this.dtg_lista_marza, this.dtg_lista_zysk });
             this.dtg_lista.AllowUserToAddRows = false;
             this.dtg_lista.ReadOnly = true;
@@ -419,6 +420,7 @@ namespace SytaVo.Towary
             this.label3.Text = "label3";
             this.label3.AutoSize = true;
             this.dtg_zamiennik.Name = "dtg_zamiennik";
+            this.dtg_zamiennik.AutoGenerateColumns = false;
             this.dtg_zamiennik.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_zamiennik_towar_id_zam, this.dtg_zamiennik_symbol, this.dtg_zamiennik_nazwa, this.dtg_zamiennik_cena, this.dtg_zamiennik_producent, this.dtg_zamiennik_kodprod, this.dtg_zamiennik_opis });
             this.dtg_zamiennik.AllowUserToAddRows = false;
             this.dtg_zamiennik.ReadOnly = true;
@@ -444,6 +446,7 @@ namespace SytaVo.Towary
             this.label1.Text = "label1";
             this.label1.AutoSize = true;
             this.dtg_cennik.Name = "dtg_cennik";
+            this.dtg_cennik.AutoGenerateColumns = false;
             this.dtg_cennik.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_cennik_towar_ceny_id, this.dtg_cennik_towar_id, this.dtg_cennik_rodzaj_id, this.dtg_cennik_symbol, this.dtg_cennik_rodzaj, this.dtg_cennik_nazwa, this.dtg_cennik_cenan, this.dtg_cennik_cenab, this.dtg_cennik_czy_detal, this.dtg_cennik_czy_promocja, this.dtg_cennik_okres, this.dtg_cennik_marza, this.dtg_cennik_zysk, this.dtg_cennik_okres_od, this.dtg_cennik_okres_do });
             this.dtg_cennik.AllowUserToAddRows = false;
             this.dtg_cennik.ReadOnly = true;
@@ -465,6 +468,7 @@ namespace SytaVo.Towary
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Text = "groupBox3";
             this.dtg_grupa_przydzial.Name = "dtg_grupa_przydzial";
+            this.dtg_grupa_przydzial.AutoGenerateColumns = false;
             this.dtg_grupa_przydzial.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_grupa_przydzial_grupa_id, this.dtg_grupa_przydzial_grupa });
             this.dtg_grupa_przydzial.AllowUserToAddRows = false;
             this.dtg_grupa_przydzial.ReadOnly = true;
@@ -479,6 +483,7 @@ namespace SytaVo.Towary
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Text = "groupBox2";
             this.dtg_grupa.Name = "dtg_grupa";
+            this.dtg_grupa.AutoGenerateColumns = false;
             this.dtg_grupa.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_grupa_grupa_id, this.dtg_grupa_grupa });
             this.dtg_grupa.AllowUserToAddRows = false;
             this.dtg_grupa.ReadOnly = true;
@@ -516,6 +521,7 @@ namespace SytaVo.Towary
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Text = "groupBox5";
             this.dtg_kasafis_przydzial.Name = "dtg_kasafis_przydzial";
+            this.dtg_kasafis_przydzial.AutoGenerateColumns = false;
             this.dtg_kasafis_przydzial.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_kasafis_przydzial_nazwa });
             this.dtg_kasafis_przydzial.AllowUserToAddRows = false;
             this.dtg_kasafis_przydzial.ReadOnly = true;
@@ -524,6 +530,7 @@ namespace SytaVo.Towary
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Text = "groupBox6";
             this.dtg_kasafis.Name = "dtg_kasafis";
+            this.dtg_kasafis.AutoGenerateColumns = false;
             this.dtg_kasafis.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_kasafis_nazwa, this.dtg_kasafis_dzial });
             this.dtg_kasafis.AllowUserToAddRows = false;
             this.dtg_kasafis.ReadOnly = true;
@@ -602,12 +609,14 @@ namespace SytaVo.Towary
             this.tabp_nazwa.Name = "tabp_nazwa";
             this.tabp_nazwa.Text = "nazwa";
             this.dtg_nazwa.Name = "dtg_nazwa";
+            this.dtg_nazwa.AutoGenerateColumns = false;
             this.dtg_nazwa.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_nazwa_jezyk_id, this.dtg_nazwa_towar_id, this.dtg_nazwa_flaga, this.dtg_nazwa_jezyk, this.dtg_nazwa_symbol, this.dtg_nazwa_nazwa, this.dtg_nazwa_opis });
             this.dtg_nazwa.AllowUserToAddRows = false;
             this.dtg_nazwa.ReadOnly = true;
             this.dtg_nazwa.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_nazwa.MultiSelect = false;
             this.dtg_atrybuty.Name = "dtg_atrybuty";
+            this.dtg_atrybuty.AutoGenerateColumns = false;
             this.dtg_atrybuty.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_atrybuty_towar_id, this.dtg_atrybuty_atrybut_id, this.dtg_atrybuty_atrybut_poz_id, this.dtg_atrybuty_typ, this.dtg_atrybuty_format, this.dtg_atrybuty_slownik, this.dtg_atrybuty_tekst, this.dtg_atrybuty_wartosc, this.dtg_atrybuty_data, this.dtg_atrybuty_atrybut, this.dtg_atrybuty_wartosc_ });
             this.dtg_atrybuty.AllowUserToAddRows = false;
             this.dtg_atrybuty.ReadOnly = true;
@@ -668,6 +677,7 @@ namespace SytaVo.Towary
             this.dtg_nazwa_opis.HeaderText = "opis";
             this.dtg_nazwa_opis.Name = "dtg_nazwa_opis";
             this.dtg_jm.Name = "dtg_jm";
+            this.dtg_jm.AutoGenerateColumns = false;
             this.dtg_jm.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_jm_towar_jm_id, this.dtg_jm_towar_id, this.dtg_jm_precyzja, this.dtg_jm_typ, this.dtg_jm_symbol, this.dtg_jm_mnoznik, this.dtg_jm_czy_intrastat });
             this.dtg_jm.AllowUserToAddRows = false;
             this.dtg_jm.ReadOnly = true;
@@ -807,6 +817,7 @@ namespace SytaVo.Towary
             this.tabp_dieta.Name = "tabp_dieta";
             this.tabp_dieta.Text = "dieta";
             this.dtg_dieta.Name = "dtg_dieta";
+            this.dtg_dieta.AutoGenerateColumns = false;
             this.dtg_dieta.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_dieta_dieta, this.dtg_dieta_wrtspoz_jm, this.dtg_dieta_wrtspoz, this.dtg_dieta_wrtspoz_100, this.dtg_dieta_wrtener_j, this.dtg_dieta_wrtener_c, this.dtg_dieta_wrtener_j100, this.dtg_dieta_wrtener_c100 });
             this.dtg_dieta.AllowUserToAddRows = false;
             this.dtg_dieta.ReadOnly = true;
@@ -841,6 +852,7 @@ namespace SytaVo.Towary
             this.tabp_cennik_.Name = "tabp_cennik_";
             this.tabp_cennik_.Text = "cennik_";
             this.dtg_cennik_kontr.Name = "dtg_cennik_kontr";
+            this.dtg_cennik_kontr.AutoGenerateColumns = false;
             this.dtg_cennik_kontr.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_cennik_kontr_cennik_id, this.dtg_cennik_kontr_kontrahent_id, this.dtg_cennik_kontr_towar_id, this.dtg_cennik_kontr_rodzaj_id, this.dtg_cennik_kontr_kontrahent_symbol, this.dtg_cennik_kontr_kontrahent_nazwa, this.dtg_cennik_kontr_kontrahent_nip, this.dtg_cennik_kontr_symbol, this.dtg_cennik_kontr_rabat, this.dtg_cennik_kontr_cenan, this.dtg_cennik_kontr_cenab, this.dtg_cennik_kontr_okres_od, this.dtg_cennik_kontr_okres_do });
             this.dtg_cennik_kontr.AllowUserToAddRows = false;
             this.dtg_cennik_kontr.ReadOnly = true;
@@ -1075,6 +1087,7 @@ namespace SytaVo.Towary
             this.tabp_towarKoszt.Name = "tabp_towarKoszt";
             this.tabp_towarKoszt.Text = "towarKoszt";
             this.dtg_koszt.Name = "dtg_koszt";
+            this.dtg_koszt.AutoGenerateColumns = false;
             this.dtg_koszt.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_koszt_towar_koszt_id, this.dtg_koszt_towar_id, this.dtg_koszt_symbol, this.dtg_koszt_nazwa, this.dtg_koszt_ilosc, this.dtg_koszt_cenan, this.dtg_koszt_kosztn, this.dtg_koszt_data_mod, this.dtg_koszt_usr_mod, this.dtg_koszt_historia });
             this.dtg_koszt.AllowUserToAddRows = false;
             this.dtg_koszt.ReadOnly = true;
@@ -1269,6 +1282,7 @@ namespace SytaVo.Towary
             this.tabp_dokzlc.Name = "tabp_dokzlc";
             this.tabp_dokzlc.Text = "dokzlc";
             this.dtg_zlc.Name = "dtg_zlc";
+            this.dtg_zlc.AutoGenerateColumns = false;
             this.dtg_zlc.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dtg_zlc_dokzlc_id, this.dtg_zlc_dokzao_id, this.dtg_zlc_ilosc_zlc, this.dtg_zlc_symbol, this.dtg_zlc_data_zlc, this.dtg_zlc_symbol_zao, this.dtg_zlc_data_zao });
             this.dtg_zlc.AllowUserToAddRows = false;
             this.dtg_zlc.ReadOnly = true;

@@ -13,6 +13,18 @@ namespace SytaVo.Towary
     /// </summary>
     partial class frm_towar_lista
     {
+        public frm_towar_lista()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>The list is read when the window is first shown.</summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            dtg_lista_load(0);
+        }
+
         private readonly List<IReports.RaportFormPoz> _reports = new List<IReports.RaportFormPoz>();
 
         /// <summary>The detail tab follows the selected goods; the menu and the reports follow the selection.</summary>
