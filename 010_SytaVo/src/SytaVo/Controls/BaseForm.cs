@@ -266,6 +266,58 @@ namespace SytaVo.Controls
             }
         }
 
+        /// <summary>
+        /// Applies the user's saved filters (pAppFormsFiltr_lst, kept by frm_appgrid) to the window's
+        /// controls of the same name, and lists those controls in AppFormsFilters.
+        /// </summary>
+        public void AppFormsFiltrSet()
+        {
+            AppFormsFilters = new List<Control>();
+            if (App.SQLConnection == null)
+                return;
+            try
+            {
+                foreach (SytaVo.SQL.AppFormsFiltr af in SytaVo.SQL.AppFormsFiltr.Parse(SytaVo.SQL.AppFormsFiltr.pAppFormsFiltr_lst(App.SQLConnection, null, PS_Usr.UsrId, Name).CreateDataReader()))
+                {
+                    Control c = GetControlByName(af.Pole, Controls);
+                    if (c == null)
+                        continue;
+                    AppFormsFilters.Add(c);
+                    if (string.IsNullOrEmpty(af.Filtr))
+                        continue;
+                    // Typ 1: a period (1 month, 3 months, a year back), typ 2: a number of days back.
+                    if (af.Typ == 1 || af.Typ == 2)
+                    {
+                        int n = Convert.ToInt32(af.Filtr);
+                        if (c is DateTimePicker && (af.Typ == 2 || n > 0))
+                            (c as DateTimePicker).Value = af.Typ == 2 ? DateTime.Today.AddDays(-n) : DateTime.Today.AddMonths(n == 1 ? -1 : n == 2 ? -3 : -12);
+                    }
+                    else if (c is SytaVo.Classes.ComboIiD)
+                        (c as SytaVo.Classes.ComboIiD).SelectedItemID = Convert.ToInt64(af.Filtr);
+                    else if (c is ZenriBex.CheckedComboBox)
+                    {
+                        object v = (c as ListControl).SelectedValue;
+                        (c as ZenriBex.CheckedComboBox).SelectedValues = Array.ConvertAll(af.Filtr.Split(';'), s => v == null ? (object)s : Convert.ChangeType(s, v.GetType()));
+                    }
+                    else if (c is ListControl)
+                    {
+                        object v = (c as ListControl).SelectedValue;
+                        (c as ListControl).SelectedValue = v == null ? (object)af.Filtr : Convert.ChangeType(af.Filtr, v.GetType());
+                    }
+                    else if (c is TextBox)
+                        c.Text = af.Filtr;
+                    else if (c is CheckBox)
+                        (c as CheckBox).Checked = Convert.ToBoolean(af.Filtr);
+                    else if (c is NumericUpDown)
+                        (c as NumericUpDown).Value = Convert.ToDecimal(af.Filtr);
+                }
+            }
+            catch (Exception ex)
+            {
+                App.Debug("Filtry " + Name, ex, DebugLevel.Debug);
+            }
+        }
+
         #endregion
 
         #region KSeF
