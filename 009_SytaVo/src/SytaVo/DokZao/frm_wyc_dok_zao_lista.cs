@@ -563,7 +563,7 @@ namespace SytaVo.DokZao
                 // skipped.
                 long czyClose = -1;
                 DDane dok_ids = new DDane();
-                Kontrahent kontrahent = null;
+                Classes.Kontrahent kontrahent = null;
                 string opis = "";
                 foreach (DataGridViewRow row in dtg_lista.SelectedRows)
                 {
@@ -597,7 +597,7 @@ namespace SytaVo.DokZao
                 foreach (DataGridViewRow row in dtg_lista.SelectedRows)
                 {
                     if (kontrahent==null)
-                        kontrahent = new Kontrahent(row.Cells[dtg_lista_kontrahent_id.Index].Value is long ? (long)row.Cells[dtg_lista_kontrahent_id.Index].Value : 0,
+                        kontrahent = new Classes.Kontrahent(row.Cells[dtg_lista_kontrahent_id.Index].Value is long ? (long)row.Cells[dtg_lista_kontrahent_id.Index].Value : 0,
                                                     row.Cells[dtg_lista_kontrahent_nazwa.Index].Value.ToString(),
                                                     row.Cells[dtg_lista_kontrahent_adres.Index].Value.ToString(),
                                                     row.Cells[dtg_lista_kontrahent_nip.Index].Value.ToString(),
