@@ -41,7 +41,7 @@ namespace SytaVo.DokZao
                 // Batch reservation is offered for one or more selected lines.
                 if (dtg_poz.SelectedRows.Count > 0)
                 {
-                    cms.Items.Add("Rezerwuj partie", null, rezerwuj_partie_Click);
+                    cms.Items.Add("Rezerwuj partie", null, cmRezerwujPartie);
 
                 }
 
