@@ -28,6 +28,7 @@ namespace SytaVo.DokZao
             dtp_filtr_data_dok_do.Value = dtp_filtr_data_kon_do.Value = dtp_filtr_data_zak_do.Value = dtp_filtr_data_pla_do.Value = DateTime.Today;
             chb_filtr_data_dok.Checked = true;
             dtg_lista.SelectionChanged += dtg_lista_SelectionChanged;
+            dtg_lista.MouseClick += dtg_lista_MouseClick;
             tab_szczegoly.SelectedIndexChanged += tab_szczegoly_SelectedIndexChanged;
             dtg_lista_filtr.FilterChange += dtg_lista_filtr_FiltrChanged;
         }
