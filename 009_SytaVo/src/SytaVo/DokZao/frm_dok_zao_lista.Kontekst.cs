@@ -105,7 +105,6 @@ namespace SytaVo.DokZao
                 m.Add("Otwórz", null, dla(cmOtwOtw)).Enabled = k.is_not_null;
                 m.Add("Anuluj", null, dla(cmOtwAnu)).Enabled = k.is_null;
                 m.Add(new ToolStripSeparator());
-                m.Add("Edytuj", null, dla(cmEdytuj)).Enabled = k.dok_ids.Count == 1;
                 m.Add("Wydziel pozycje dokumentu", null, dla(cmPodzialPoz)).Enabled = k.status_id == 0;
                 m.Add(new ToolStripSeparator());
                 m.Add("Twórz dok. magazynowy do zamówienia", null, dla(cmDokMag)).Enabled = k.dok_ids.Count == 1 && k.status_id == 1;
