@@ -4,6 +4,7 @@ namespace pl.gov.edeklaracje.testbramka {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="sendDocument", WrapperNamespace="http://briletec.gov.pl/wzor/2013/05/31/3472/", IsWrapped=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://briletec.gov.pl/wzor/2013/05/31/3472/")]
     public partial class sendDocument {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://briletec.gov.pl/wzor/2013/05/31/3472/", Order=0)]
@@ -34,6 +35,7 @@ namespace pl.gov.edeklaracje.testbramka {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="sendDocumentResponse", WrapperNamespace="http://briletec.gov.pl/wzor/2013/05/31/3472/", IsWrapped=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://briletec.gov.pl/wzor/2013/05/31/3472/")]
     public partial class sendDocumentResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://briletec.gov.pl/wzor/2013/05/31/3472/", Order=0)]
@@ -156,6 +158,7 @@ namespace pl.gov.edeklaracje.testbramka {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="requestUPO", WrapperNamespace="http://briletec.gov.pl/wzor/2013/05/31/3472/", IsWrapped=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://briletec.gov.pl/wzor/2013/05/31/3472/")]
     public partial class requestUPO {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://briletec.gov.pl/wzor/2013/05/31/3472/", Order=0)]
@@ -180,6 +183,7 @@ namespace pl.gov.edeklaracje.testbramka {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="requestUPOResponse", WrapperNamespace="http://briletec.gov.pl/wzor/2013/05/31/3472/", IsWrapped=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://briletec.gov.pl/wzor/2013/05/31/3472/")]
     public partial class requestUPOResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://briletec.gov.pl/wzor/2013/05/31/3472/", Order=0)]
