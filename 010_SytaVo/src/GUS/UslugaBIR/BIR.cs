@@ -16,6 +16,8 @@ namespace GUS.UslugaBIR
         const string ADRESS_TEST = "https://wyszukiwarkaregontest.stat.gov.pl/wsBIR/UslugaBIRzewnPubl.svc";
         const string KEY = "<BIR_API_KEY>";
         const string ADRESS = "https://wyszukiwarkaregon.stat.gov.pl/wsBIR/UslugaBIRzewnPubl.svc";
+        /// <summary>Adres usługi z ustawienia "gov.stat.BIR.Adres"; pusty oznacza ADRESS / ADRESS_TEST.</summary>
+        public static string Adres = System.Configuration.ConfigurationManager.AppSettings["gov.stat.BIR.Adres"];
 
         /// <summary>
         /// One client is shared by every call to Get. Once it is replaced by the test-endpoint
@@ -368,11 +370,16 @@ namespace GUS.UslugaBIR
 
             EndpointAddress ea = null;
 
-            if (czy_test)
+            if (!string.IsNullOrEmpty(Adres))
+                ea = new EndpointAddress(Adres);
+            else if (czy_test)
                 ea = new EndpointAddress(ADRESS_TEST);
             else
                 ea = new EndpointAddress(ADRESS);
 
+            // A plain http address from the setting (a stand-in on this machine) goes without TLS.
+            if (ea.Uri.Scheme == Uri.UriSchemeHttp)
+                binding.Security.Mode = SecurityMode.None;
             return new UslugaBIRzewnPublClient(binding, ea);
         }
     }
