@@ -38,7 +38,29 @@ namespace SytaVo.Kontrahenci
             txt_email = Tekst("E-mail");
             txt_iban = Tekst("Nr konta");
             txt_opis = Tekst("Opis");
-            Height = 560;
+            Pole("", new Button { Text = "Pobierz z GUS" }).Click += delegate { PobierzGUS(); };
+            Height = 590;
+        }
+
+        /// <summary>Fills the name, REGON and address from the REGON register (GUS BIR) by the NIP or REGON.</summary>
+        private void PobierzGUS()
+        {
+            GUS.UslugaBIR.BIRHelperResult r = GUS.UslugaBIR.BIRHelper.Get(this, txt_nip.Text, txt_regon.Text);
+            if (r == null)
+                return;
+            if (r.Exception != null)
+            {
+                App.OnError(this, "pobierania danych z GUS", r.Exception);
+                return;
+            }
+            txt_nazwa.Text = r.Nazwa;
+            txt_regon.Text = r.Regon;
+            txt_miejscowosc.Text = r.AdrMiejscowosc;
+            txt_ulica.Text = r.AdrUlica;
+            txt_nrdom.Text = r.AdrNrDomu;
+            txt_nrlokal.Text = r.AdrNrLokalu;
+            txt_kodpoczt.Text = r.Kodpoczt;
+            txt_poczta.Text = r.Poczta;
         }
 
         /// <summary>A new contractor prefilled from a document's header.</summary>
