@@ -17,7 +17,7 @@ namespace SytaVo.DokZao
         public long ZaoWyc_id { get; private set; }
 
         public frm_wyc_dok_zao_edit(long zaowyc_id, bool czy_podglad)
-            : base("Wycena" + (czy_podglad ? " - podgląd" : ""), "zaowyc_poz_id", () => SQL.DokZaoWyc.pDokZaoWyc_lst_poz(App.SQLConnection, null, 0, Jeden(zaowyc_id)))
+            : base("Wycena" + (czy_podglad ? " - podgląd" : ""), "zaowyc_poz_id", () => SQL.DokZaoWyc.pDokZaoWyc_lst_poz(App.SQLConnection, null, 0, new DDane(zaowyc_id, "")))
         {
             ZaoWyc_id = zaowyc_id;
             DokTyp = Obiekt.DokZaoRoboczo;
@@ -38,13 +38,6 @@ namespace SytaVo.DokZao
                 dt.Columns.Contains("kurs") && r["kurs"] != DBNull.Value ? Convert.ToDecimal(r["kurs"]) : 1m,
                 l("kontrahent_id"), dt.Columns.Contains("data") && r["data"] is DateTime ? (DateTime)r["data"] : DateTime.Today);
             return App.OknoGlowne.ShowMdiChildForm(okno, this);
-        }
-
-        private static DDane Jeden(long id)
-        {
-            var d = new DDane();
-            d.Add(id);
-            return d;
         }
     }
 }
