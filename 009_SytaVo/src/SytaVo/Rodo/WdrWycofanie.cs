@@ -1,46 +1,19 @@
-using System;
-using System.Data;
 using System.Windows.Forms;
-using SytaVo.Controls;
 
 namespace SytaVo.Rodo
 {
     /// <summary>
-    /// The form for withdrawing a person's consents (a contractor or its contact), listing the purposes consented to (pSysRodoCel_lst); printed from the contractors list.
+    /// The form for withdrawing a person's consents (a contractor or its contact): the same purposes
+    /// as the consents printout (pSysRodoCel_lst) on its own report; printed from the contractors list.
     /// </summary>
-    public class WdrWycofanie : eBiznesRaport
+    public class WdrWycofanie : WdrZgoda
     {
-        private readonly long _pracownik_id, _kontrahent_id, _kontakt_id;
-
         public override string Nazwa { get { return "Wycofanie zgody"; } }
         public override string Raport { get { return GetType().Namespace + ".rap_rodo_wycofanie.rdlc"; } }
-        public override string Wersja { get { return "1"; } }
 
         public WdrWycofanie(Form okno, long pracownik_id, long kontrahent_id, long kontakt_id)
-            : base(okno)
+            : base(okno, pracownik_id, kontrahent_id, kontakt_id)
         {
-            _pracownik_id = pracownik_id;
-            _kontrahent_id = kontrahent_id;
-            _kontakt_id = kontakt_id;
-            DataSet = new DataSet();
-        }
-
-        public override void PrepareRaport()
-        {
-            try
-            {
-                _okno.Cursor = Cursors.WaitCursor;
-                DataSet.Tables.Clear();
-                DataSet.Tables.Add(SytaVo.SQL.Sys.SysRodoCel.pSysRodoCel_lst(App.SQLConnection, null, 0, _pracownik_id, _kontrahent_id, _kontakt_id).Copy());
-                _okno.Cursor = Cursors.Default;
-            }
-            catch (Exception ex)
-            {
-                _okno.Cursor = Cursors.Default;
-                App.OnError(_okno, "generowania raportu", ex);
-                return;
-            }
-            base.PrepareRaport();
         }
     }
 }
