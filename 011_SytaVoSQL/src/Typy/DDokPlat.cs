@@ -62,6 +62,23 @@ namespace SytaVo.SQL.Typy
             public decimal Kwota { get { return _kwota; } set { _kwota = value; OnPropertyChanged(new PropertyChangedEventArgs("Kwota")); } }
             public string Opis { get { return _opis; } set { _opis = value; OnPropertyChanged(new PropertyChangedEventArgs("Opis")); } }
 
+            /// <summary>
+            /// Takes a row of a document's payment list (pDokSpr/pDokZak/pDokZao_lst_plat): its id
+            /// from the column given, the kind, amount, date and description; missing or NULL
+            /// values leave 0, today or empty.
+            /// </summary>
+            public void Wczytaj(System.Data.DataRow dr, string kolumna_id, long dok_nag_id)
+            {
+                Func<string, object> pole = k => dr.Table.Columns.Contains(k) && dr[k] != DBNull.Value ? dr[k] : null;
+                Dok_plat_id = pole(kolumna_id) is long ? (long)dr[kolumna_id] : 0;
+                Dok_nag_id = dok_nag_id;
+                Platnosc_typ_id = pole("platnosc_typ_id") is long ? (long)dr["platnosc_typ_id"] : 0;
+                Platnosc = Convert.ToString(pole("platnosc"));
+                Kwota = pole("kwota") is decimal ? (decimal)dr["kwota"] : 0;
+                Data = pole("data") is DateTime ? (DateTime)dr["data"] : DateTime.Today;
+                Opis = Convert.ToString(pole("opis"));
+            }
+
             protected void OnPropertyChanged(PropertyChangedEventArgs e)
             {
                 if (PropertyChanged != null)

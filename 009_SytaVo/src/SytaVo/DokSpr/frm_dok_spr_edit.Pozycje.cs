@@ -293,18 +293,10 @@ namespace SytaVo.DokSpr
                 {
                     foreach (DataRow dr in SQL.DokSpr.pDokSpr_lst_plat(App.SQLConnection, null, _dokspr_id).Rows)
                     {
-                        DokumentPlatnosc pl = new DokumentPlatnosc
-                        {
-                            Dok_plat_id = Pole(dr, "dokspr_plat_id") is long ? (long)dr["dokspr_plat_id"] : 0,
-                            Dok_nag_id = _dokspr_id,
-                            Platnosc_typ_id = Pole(dr, "platnosc_typ_id") is long ? (long)dr["platnosc_typ_id"] : 0,
-                            Platnosc = Convert.ToString(Pole(dr, "platnosc")),
-                            Kwota = Pole(dr, "kwota") is decimal ? (decimal)dr["kwota"] : 0,
-                            Data = Pole(dr, "data") is DateTime ? (DateTime)dr["data"] : DateTime.Today,
-                            Kasa_id = Pole(dr, "kasa_id") is long ? (long)dr["kasa_id"] : 0,
-                            Kasa = Convert.ToString(Pole(dr, "kasa")),
-                            Opis = Convert.ToString(Pole(dr, "opis"))
-                        };
+                        DokumentPlatnosc pl = new DokumentPlatnosc();
+                        pl.Wczytaj(dr, "dokspr_plat_id", _dokspr_id);
+                        pl.Kasa_id = Pole(dr, "kasa_id") is long ? (long)dr["kasa_id"] : 0;
+                        pl.Kasa = Convert.ToString(Pole(dr, "kasa"));
                         pl.Kwota_pln = pl.Kwota;
                         _platnosci.Add(pl);
                     }

@@ -242,16 +242,9 @@ namespace SytaVo.DokZak
                 Cursor = Cursors.WaitCursor;
                 foreach (DataRow dr in SQL.DokZak.pDokZak_lst_plat(App.SQLConnection, null, _dokzak_id).Rows)
                 {
-                    _platnosci.Add(new DDokPlat.Poz
-                    {
-                        Dok_plat_id = Pole(dr, "dokzak_plat_id") is long ? (long)dr["dokzak_plat_id"] : 0,
-                        Dok_nag_id = _dokzak_id,
-                        Platnosc_typ_id = Pole(dr, "platnosc_typ_id") is long ? (long)dr["platnosc_typ_id"] : 0,
-                        Platnosc = Convert.ToString(Pole(dr, "platnosc")),
-                        Kwota = Pole(dr, "kwota") is decimal ? (decimal)dr["kwota"] : 0,
-                        Data = Pole(dr, "data") is DateTime ? (DateTime)dr["data"] : DateTime.Today,
-                        Opis = Convert.ToString(Pole(dr, "opis"))
-                    });
+                    var pl = new DDokPlat.Poz();
+                    pl.Wczytaj(dr, "dokzak_plat_id", _dokzak_id);
+                    _platnosci.Add(pl);
                 }
                 Cursor = Cursors.Default;
             }

@@ -168,16 +168,9 @@ namespace SytaVo.DokZao
                     Cursor = Cursors.WaitCursor;
                     foreach (DataRow dr in SQL.DokZao.pDokZao_lst_plat(App.SQLConnection, null, _dokzao_id).Rows)
                     {
-                        _platnosci.Add(new DDokPlat.Poz
-                        {
-                            Dok_plat_id = Pole(dr, "dokzao_plat_id") is long ? (long)dr["dokzao_plat_id"] : 0,
-                            Dok_nag_id = _dokzao_id,
-                            Platnosc_typ_id = Pole(dr, "platnosc_typ_id") is long ? (long)dr["platnosc_typ_id"] : 0,
-                            Platnosc = Convert.ToString(Pole(dr, "platnosc")),
-                            Kwota = Pole(dr, "kwota") is decimal ? (decimal)dr["kwota"] : 0,
-                            Data = Pole(dr, "data") is DateTime ? (DateTime)dr["data"] : DateTime.Today,
-                            Opis = Convert.ToString(Pole(dr, "opis"))
-                        });
+                        var pl = new DDokPlat.Poz();
+                        pl.Wczytaj(dr, "dokzao_plat_id", _dokzao_id);
+                        _platnosci.Add(pl);
                     }
                     Cursor = Cursors.Default;
                 }
@@ -188,11 +181,6 @@ namespace SytaVo.DokZao
                 }
             }
             dtg_platnosc.DataSource = _platnosci;
-        }
-
-        private static object Pole(DataRow dr, string kolumna)
-        {
-            return dr.Table.Columns.Contains(kolumna) && dr[kolumna] != DBNull.Value ? dr[kolumna] : null;
         }
         #endregion
 
