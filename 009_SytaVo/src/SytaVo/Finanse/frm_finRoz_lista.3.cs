@@ -193,12 +193,11 @@ namespace SytaVo.Finanse
                 ReportsChanged(this, new ReportsEventArgs(_reports));
         }
 
-        /// <summary>The filter fields whose values the user can save with the grid settings.</summary>
-        private void AppFormsFiltrSet()
+        /// <summary>The grid whose columns the user arranges, and the saved filter values put back (BaseForm).</summary>
+        private new void AppFormsFiltrSet()
         {
             AppGrid = dtg_wn;
-            AppFormsFilters = new List<Control> { chb_czy_robocze, chb_filtr_czy_rozliczone, chb_filtr_data_ksi, dtp_filtr_data_ksi_od, dtp_filtr_data_ksi_do,
-                chb_filtr_data_dok, dtp_filtr_data_dok_od, dtp_filtr_data_dok_do, chb_filtr_data_pla, dtp_filtr_data_pla_od, dtp_filtr_data_pla_do, chb_filtr_findok_rkurs_brak };
+            base.AppFormsFiltrSet();
         }
     }
 }
