@@ -777,7 +777,6 @@ namespace SytaVo.DokSpr
             this.dtg_platnosc.CellParsing += this.dtg_platnosc_CellParsing;
             this.dtg_poz.KeyDown += this.dtg_poz_KeyDown;
             this.dtg_poz.MouseClick += this.dtg_poz_MouseClick;
-            this.dtg_poz.SelectionChanged += this.dtg_poz_SelectionChanged;
             this.dtg_suma_vat.RowPrePaint += this.dtg_suma_vat_RowPrePaint;
             this.dtp_data_P_6_Do.ValueChanged += this.dtp_data_P_6_Do_ValueChanged;
             this.dtp_data_P_6_Od.ValueChanged += this.dtp_data_P_6_Od_ValueChanged;
@@ -794,6 +793,7 @@ namespace SytaVo.DokSpr
             this.cmb_gtu.FormatList += this.poz_gtu_FormatList;
             this.dtg_poz.AutoGenerateColumns = false;
             this.dtg_poz.DataSource = this._pozycje;
+            this.dtg_poz.SelectionChanged += this.dtg_poz_SelectionChanged;
             this.tabControl1.Height = 260;
             this.groupBox1.Height = 130;
             this.glassPanel1.Height = 44;
