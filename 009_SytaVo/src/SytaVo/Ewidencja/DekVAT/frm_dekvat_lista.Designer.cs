@@ -467,6 +467,7 @@ namespace SytaVo.Ewidencja.DekVAT
             this.Controls.Add(Pasek(this.lbl_tryb));
             this.Name = "frm_dekvat_lista";
             this.Text = "Deklaracje VAT";
+            this.Shown += this.frm_dekvat_lista_Shown;
             this.ResumeLayout(false);
         }
 

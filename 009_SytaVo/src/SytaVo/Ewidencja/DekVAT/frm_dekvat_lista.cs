@@ -238,6 +238,68 @@ namespace SytaVo.Ewidencja.DekVAT
                 return base.CloseItemClick;
             }
         }
+        /// <summary>
+        /// Refresh reads again the list of the grid in focus (lines come back with their return).
+        /// </summary>
+        public override EventHandler RefreshItemClick
+        {
+            get
+            {
+                if (_current_dtg == dtg_dekvat27 || _current_dtg == dtg_dekvat27_poz)
+                    return (sender, e) => { dtg_dekvat27_load(0); };
+                if (_current_dtg == dtg_dekvatue || _current_dtg == dtg_dekvatue_poz)
+                    return (sender, e) => { dtg_dekvatue_load(0); };
+                if (_current_dtg == dtg_dekvat_xml)
+                    return (sender, e) => { dtg_dekvat_xml_load(0); };
+                return (sender, e) => { dtg_dekvat_load(0); };
+            }
+        }
+        /// <summary>
+        /// Lines are added to the one selected VAT-27 or VAT-UE return.
+        /// </summary>
+        public override EventHandler AddItemClick
+        {
+            get
+            {
+                if (_current_dtg == dtg_dekvat27_poz && dtg_dekvat27.SelectedRows.Count == 1)
+                    return (sender, e) => { dtg_dekvat27_poz_edit(null, (long)dtg_dekvat27.SelectedRows[0].Cells[dtg_dekvat27_dekvat_27_id.Index].Value, false); };
+                if (_current_dtg == dtg_dekvatue_poz && dtg_dekvatue.SelectedRows.Count == 1)
+                    return (sender, e) => { dtg_dekvatue_poz_edit(null, (long)dtg_dekvatue.SelectedRows[0].Cells[dtg_dekvatue_dekvat_ue_id.Index].Value, false); };
+                return null;
+            }
+        }
+        /// <summary>
+        /// A VAT-7 return opens in the editor of its version, a line in its editor; an approved
+        /// return and the lines of one open read-only, as on a double click.
+        /// </summary>
+        public override EventHandler EditItemClick
+        {
+            get
+            {
+                if (_current_dtg == dtg_dekvat && dtg_dekvat.SelectedRows.Count == 1)
+                    return (sender, e) => { dtg_dekvat_Edit(dtg_dekvat.SelectedRows[0], (bool)dtg_dekvat.SelectedRows[0].Cells[dtg_dekvat_czy_close.Index].Value); };
+                if (_current_dtg == dtg_dekvat27_poz && dtg_dekvat27_poz.SelectedRows.Count == 1 && dtg_dekvat27.SelectedRows.Count == 1)
+                    return (sender, e) => { dtg_dekvat27_poz_edit(dtg_dekvat27_poz.SelectedRows[0], (long)dtg_dekvat27.SelectedRows[0].Cells[dtg_dekvat27_dekvat_27_id.Index].Value, (bool)dtg_dekvat27.SelectedRows[0].Cells[dtg_dekvat27_czy_close.Index].Value); };
+                if (_current_dtg == dtg_dekvatue_poz && dtg_dekvatue_poz.SelectedRows.Count == 1 && dtg_dekvatue.SelectedRows.Count == 1)
+                    return (sender, e) => { dtg_dekvatue_poz_edit(dtg_dekvatue_poz.SelectedRows[0], (long)dtg_dekvatue.SelectedRows[0].Cells[dtg_dekvatue_dekvat_ue_id.Index].Value, (bool)dtg_dekvatue.SelectedRows[0].Cells[dtg_dekvatue_czy_close.Index].Value); };
+                return null;
+            }
+        }
+        /// <summary>
+        /// Each grid deletes its one selected row through its own procedure.
+        /// </summary>
+        public override EventHandler DellItemClick
+        {
+            get
+            {
+                var usun = new Dictionary<DataGridView, Action<DataGridViewRow>> { { dtg_dekvat, dtg_dekvat_Dell }, { dtg_dekvat27, dtg_dekvat27_Dell }, { dtg_dekvatue, dtg_dekvatue_Dell },
+                    { dtg_dekvat27_poz, dtg_dekvat27_poz_dell }, { dtg_dekvatue_poz, dtg_dekvatue_poz_dell }, { dtg_dekvat_xml, dtg_dekvat_xml_Dell } };
+                DataGridView dtg = _current_dtg;
+                if (dtg == null || !usun.ContainsKey(dtg) || dtg.SelectedRows.Count != 1)
+                    return null;
+                return (sender, e) => { usun[dtg](dtg.SelectedRows[0]); };
+            }
+        }
         public override EventHandler TopMenuExportItemClick
         {
             get
