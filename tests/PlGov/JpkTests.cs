@@ -62,17 +62,30 @@ namespace Tests.PlGov
         }
     
 
-        [Fact]
-        public void V7K_LoadSerializeParseAndReadBack()
+        // The data of a JPK_V7M/V7K procedure: header (kwartal null for V7M), taxpayer, declaration,
+        // and two sales rows out of date order and one purchase row.
+        static DataSet V7Data(string wariant, object kwartal)
         {
             var ds = new DataSet();
             ds.Tables.Add(Table(new[] { "WariantFormularza", "CelZlozenia", "DataWytworzeniaJPK", "NazwaSystemu", "KodUrzedu", "Rok", "Miesiac", "Kwartal" },
-                new object[] { "3", "2", "2025-10-20T10:00:00", "sBiznes", "1471", "2025", "9", "3" }));
+                new object[] { wariant, "2", "2025-10-20T10:00:00", "sBiznes", "1471", "2025", "9", kwartal }));
             ds.Tables[0].TableName = "Naglowek";
             ds.Tables.Add(Table(new[] { "NIP", "PelnaNazwa", "Email" }, new object[] { "5260001246", "Firma", "a@b.pl" }));
             ds.Tables[1].TableName = "Podmiot1";
             ds.Tables.Add(Table(new[] { "P_10", "P_51", "P_59", "P_ORDZU" }, new object[] { "100.00", "23", "1", "korekta" }));
             ds.Tables[2].TableName = "PozycjeSzczegolowe";
+            ds.Tables.Add(Table(new[] { "LpSprzedazy", "NazwaKontrahenta", "DowodSprzedazy", "DataWystawienia", "K_20" },
+                new object[] { "7", "Odbiorca", "FV/2", "2025-09-10", "23.00" }, new object[] { "7", "Odbiorca", "FV/1", "2025-09-05", "46.00" }));
+            ds.Tables[3].TableName = "SprzedazWiersz";
+            ds.Tables.Add(Table(new[] { "NazwaDostawcy", "DowodZakupu", "DataWplywu", "K_43" }, new object[] { "Dostawca", "FZ/1", "2025-09-03", "11.50" }));
+            ds.Tables[4].TableName = "ZakupWiersz";
+            return ds;
+        }
+
+        [Fact]
+        public void V7K_LoadSerializeParseAndReadBack()
+        {
+            var ds = V7Data("3", "3");
 
             JPKBase jpk = JPKBase.Create("V7K", 3, "1-0E");
             Assert.True(jpk.LoadData(ds));
@@ -96,6 +109,39 @@ namespace Tests.PlGov
             Assert.Equal("korekta", back.Deklaracja.PozycjeSzczegolowe.P_ORDZU);
             Assert.IsAssignableFrom<JPK_V7x_v1_2>(JPKBase.Create("V7M", 1, "1-2E"));
             Assert.IsAssignableFrom<JPK_V7x_v1>(JPKBase.Create("V7M", 1, "1-0E"));
+        }
+
+        // The file made from the data set holds its rows numbered anew and their totals, in the order
+        // its schema checks; two V7M(1) files read back as the list merges them keep all rows.
+        [Fact]
+        public void V7M_RecordsNumberedAndTotalled_MergeKeepsAllRows()
+        {
+            JPKBase jpk = JPKBase.Create("V7M", 3, "1-0E");
+            jpk.LoadData(V7Data("3", DBNull.Value));
+            string xml = jpk.Serialize();
+            jpk.Validate(xml);
+            Assert.ThrowsAny<Exception>(() => jpk.Validate(System.Text.RegularExpressions.Regex.Replace(xml, "<SprzedazCtrl>[\\s\\S]*?</SprzedazCtrl>", "")));
+
+            var e = ((JPK_V7x_v3)jpk.DeSerialize(Encoding.UTF8.GetBytes(xml))).Ewidencja;
+            Assert.Equal(new[] { "1", "2" }, Array.ConvertAll(e.SprzedazWiersz, w => w.LpSprzedazy));
+            Assert.Equal("2", e.SprzedazCtrl.LiczbaWierszySprzedazy);
+            Assert.Equal(69m, e.SprzedazCtrl.PodatekNalezny);
+            Assert.Equal("FZ/1", e.ZakupWiersz[0].DowodZakupu);
+            Assert.Equal(11.5m, e.ZakupCtrl.PodatekNaliczony);
+
+            Func<JPKBase> plik = () =>
+            {
+                JPKBase j = JPKBase.Create("V7M", 1, "1-0E");
+                j.LoadData(V7Data("1", DBNull.Value));
+                return j.DeSerialize(Encoding.UTF8.GetBytes(j.Serialize()));
+            };
+            var v1 = (JPK_V7x_v1)plik();
+            v1.Merge(plik());
+            Assert.Equal(new[] { "FV/1", "FV/1", "FV/2", "FV/2" }, Array.ConvertAll(v1.SprzedazWiersz, w => w.DowodSprzedazy));
+            Assert.Equal("4", v1.SprzedazWiersz[3].LpSprzedazy);
+            Assert.Equal(138m, v1.SprzedazCtrl.PodatekNalezny);
+            Assert.Equal("2", v1.ZakupCtrl.LiczbaWierszyZakupow);
+            v1.Validate();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
 using pl.gov.briletec.KodyUrzedowSkarbowych_v8;
@@ -7,14 +8,15 @@ using pl.gov.briletec.KodyUrzedowSkarbowych_v8;
 namespace pl.gov.briletec.JPK
 {
     /// <summary>
-    /// Wspólna struktura plików JPK_V7M / JPK_V7K: nagłówek, podmiot i część deklaracyjna.
-    /// Elementy, których program nie odczytuje (np. ewidencja), są zachowane bez zmian w Pozostale.
+    /// Wspólna struktura plików JPK_V7M / JPK_V7K: nagłówek, podmiot, część deklaracyjna i ewidencja.
+    /// Elementy, których program nie odczytuje, są zachowane bez zmian w Pozostale.
     /// </summary>
     public abstract class JPK_V7x : JPKBase
     {
         public JPKNaglowek Naglowek { get; set; }
         public JPKPodmiot1 Podmiot1 { get; set; }
         public JPKDeklaracja Deklaracja { get; set; }
+        public JPKEwidencja Ewidencja { get; set; }
         [XmlAnyElement]
         public XmlElement[] Pozostale { get; set; }
 
@@ -38,7 +40,7 @@ namespace pl.gov.briletec.JPK
 
         /// <summary>
         /// Wypełnia plik z tabel zbioru nazwanych jak elementy: Naglowek, Podmiot1 (OsobaFizyczna albo OsobaNiefizyczna),
-        /// PozycjeSzczegolowe; kolumny nazwane jak elementy i atrybuty struktury
+        /// PozycjeSzczegolowe, SprzedazWiersz i ZakupWiersz; kolumny nazwane jak elementy i atrybuty struktury
         /// </summary>
         public override bool LoadData(DataSet data)
         {
@@ -65,7 +67,14 @@ namespace pl.gov.briletec.JPK
             if (data.Tables.Contains("PozycjeSzczegolowe") && data.Tables["PozycjeSzczegolowe"].Rows.Count > 0)
                 JPKValueConverter.Fill(Deklaracja.PozycjeSzczegolowe, data.Tables["PozycjeSzczegolowe"].Rows[0]);
             Deklaracja.Pouczenia = 1;
+            Ewidencja = new JPKEwidencja(data);
             return true;
+        }
+
+        public override void RecalculateSummary()
+        {
+            if (Ewidencja != null)
+                Ewidencja.RecalculateSummary();
         }
 
         public enum TKodFormularzaVAT
@@ -294,6 +303,88 @@ namespace pl.gov.briletec.JPK
             public string LiczbaWierszyZakupow { get; set; }
             public decimal PodatekNaliczony { get; set; }
         }
+
+        /// <summary>
+        /// Ewidencja: wiersze sprzedaży z ich sumą kontrolną, potem wiersze zakupu z ich sumą
+        /// </summary>
+        public class JPKEwidencja
+        {
+            [XmlElement("SprzedazWiersz")]
+            public JPKSprzedazWiersz[] SprzedazWiersz { get; set; }
+            public JPKSprzedazCtrl SprzedazCtrl { get; set; }
+            [XmlElement("ZakupWiersz")]
+            public JPKZakupWiersz[] ZakupWiersz { get; set; }
+            public JPKZakupCtrl ZakupCtrl { get; set; }
+
+            public JPKEwidencja()
+            {
+            }
+
+            /// <summary>
+            /// Wiersze z tabel SprzedazWiersz i ZakupWiersz zbioru, ponumerowane i podsumowane
+            /// </summary>
+            public JPKEwidencja(DataSet data)
+            {
+                if (data.Tables.Contains("SprzedazWiersz"))
+                    SprzedazWiersz = JPKValueConverter.FillAll<JPKSprzedazWiersz>(data.Tables["SprzedazWiersz"]);
+                if (data.Tables.Contains("ZakupWiersz"))
+                    ZakupWiersz = JPKValueConverter.FillAll<JPKZakupWiersz>(data.Tables["ZakupWiersz"]);
+                RecalculateSummary();
+            }
+
+            /// <summary>
+            /// Dołącza wiersze innej ewidencji (łączenie plików) i liczy sumy na nowo
+            /// </summary>
+            public void Dolacz(JPKEwidencja e)
+            {
+                SprzedazWiersz = (SprzedazWiersz ?? new JPKSprzedazWiersz[0]).Concat(e.SprzedazWiersz ?? new JPKSprzedazWiersz[0]).ToArray();
+                ZakupWiersz = (ZakupWiersz ?? new JPKZakupWiersz[0]).Concat(e.ZakupWiersz ?? new JPKZakupWiersz[0]).ToArray();
+                RecalculateSummary();
+            }
+
+            /// <summary>
+            /// Numeruje wiersze i liczy sumy kontrolne; bez wierszy danej części nie ma jej sumy
+            /// </summary>
+            public void RecalculateSummary()
+            {
+                int lpsw = 0;
+                decimal podatek = 0;
+
+                if (this.SprzedazWiersz != null)
+                foreach (JPKSprzedazWiersz s in this.SprzedazWiersz)
+                {
+                    lpsw++;
+                    s.LpSprzedazy = lpsw.ToString();
+                    podatek += s.K_16  + s.K_18 + s.K_20 + s.K_24 + s.K_26 + s.K_28 + s.K_30 + s.K_33 + s.K_35 + s.K_36;
+                }
+                if (lpsw > 0)
+                {
+                    if (this.SprzedazCtrl == null) this.SprzedazCtrl = new JPKSprzedazCtrl();
+                    this.SprzedazCtrl.LiczbaWierszySprzedazy = lpsw.ToString();
+                    this.SprzedazCtrl.PodatekNalezny = podatek;
+                }
+                else
+                    if (this.SprzedazCtrl != null) this.SprzedazCtrl = null;
+
+                lpsw = 0;
+                podatek = 0;
+                if (this.ZakupWiersz != null)
+                foreach (JPKZakupWiersz s in this.ZakupWiersz)
+                {
+                    lpsw++;
+                    s.LpZakupu = lpsw.ToString();
+                    podatek += s.K_41  + s.K_43 + s.K_45 + s.K_46 + s.K_47;
+                }
+                if (lpsw > 0)
+                {
+                    if (this.ZakupCtrl == null) this.ZakupCtrl = new JPKZakupCtrl();
+                    this.ZakupCtrl.LiczbaWierszyZakupow = lpsw.ToString();
+                    this.ZakupCtrl.PodatekNaliczony = podatek;
+                }
+                else
+                    if (this.ZakupCtrl != null) this.ZakupCtrl = null;
+            }
+        }
     }
 
     /// <summary>
@@ -301,15 +392,18 @@ namespace pl.gov.briletec.JPK
     /// </summary>
     public abstract class JPK_V7x_v1 : JPK_V7x
     {
+        /// <summary>Ewidencja pliku, której elementy stoją w korzeniu</summary>
+        private JPKEwidencja _ewidencja = new JPKEwidencja();
+
         [XmlElement("SprzedazWiersz")]
-        public JPKSprzedazWiersz[] SprzedazWiersz { get; set; }
-        public JPKSprzedazCtrl SprzedazCtrl { get; set; }
+        public JPKSprzedazWiersz[] SprzedazWiersz { get { return _ewidencja.SprzedazWiersz; } set { _ewidencja.SprzedazWiersz = value; } }
+        public JPKSprzedazCtrl SprzedazCtrl { get { return _ewidencja.SprzedazCtrl; } set { _ewidencja.SprzedazCtrl = value; } }
         [XmlElement("ZakupWiersz")]
-        public JPKZakupWiersz[] ZakupWiersz { get; set; }
-        public JPKZakupCtrl ZakupCtrl { get; set; }
+        public JPKZakupWiersz[] ZakupWiersz { get { return _ewidencja.ZakupWiersz; } set { _ewidencja.ZakupWiersz = value; } }
+        public JPKZakupCtrl ZakupCtrl { get { return _ewidencja.ZakupCtrl; } set { _ewidencja.ZakupCtrl = value; } }
 
         /// <summary>
-        /// Jak w JPK_V7x, a ewidencja z tabel SprzedazWiersz i ZakupWiersz
+        /// Jak w JPK_V7x, a kod deklaracji w nagłówku i ewidencja w korzeniu pliku
         /// </summary>
         public override bool LoadData(DataSet data)
         {
@@ -317,12 +411,22 @@ namespace pl.gov.briletec.JPK
                 return false;
             Naglowek.KodFormularzaDekl = Deklaracja.Naglowek.KodFormularzaDekl;
             Deklaracja = null;
-            if (data.Tables.Contains("SprzedazWiersz"))
-                SprzedazWiersz = JPKValueConverter.FillAll<JPKSprzedazWiersz>(data.Tables["SprzedazWiersz"]);
-            if (data.Tables.Contains("ZakupWiersz"))
-                ZakupWiersz = JPKValueConverter.FillAll<JPKZakupWiersz>(data.Tables["ZakupWiersz"]);
-            RecalculateSummary();
+            _ewidencja = Ewidencja;
+            Ewidencja = null;
             return true;
+        }
+
+        public override void RecalculateSummary()
+        {
+            _ewidencja.RecalculateSummary();
+        }
+
+        /// <summary>
+        /// Dołącza wiersze pliku jpk (Merge)
+        /// </summary>
+        protected void Dolacz(JPK_V7x_v1 jpk)
+        {
+            _ewidencja.Dolacz(jpk._ewidencja);
         }
     }
 

@@ -47,48 +47,9 @@ namespace pl.gov.briletec.JPK
         public override void Merge(JPKBase jpk)
         {
             if (!(jpk is JPK_V7K_v1)) throw new Exception("Nieprawidłowy typ pliku JPK do połączenia");
+            Dolacz((JPK_V7x_v1)jpk);
         }
 
-        public override void RecalculateSummary()
-        {
-            int lpsw = 0;
-            decimal podatek = 0;
-
-            if (this.SprzedazWiersz != null)
-            foreach (JPKSprzedazWiersz s in this.SprzedazWiersz)
-            {
-                lpsw++;
-                s.LpSprzedazy = lpsw.ToString();
-                podatek += s.K_16  + s.K_18 + s.K_20 + s.K_24 + s.K_26 + s.K_28 + s.K_30 + s.K_33 + s.K_35 + s.K_36;
-            }
-            if (lpsw > 0)
-            {
-                if (this.SprzedazCtrl == null) this.SprzedazCtrl = new JPKSprzedazCtrl();
-                this.SprzedazCtrl.LiczbaWierszySprzedazy = lpsw.ToString();
-                this.SprzedazCtrl.PodatekNalezny = podatek;
-            }
-            else
-                if (this.SprzedazCtrl != null) this.SprzedazCtrl = null;
-
-            lpsw = 0;
-            podatek = 0;
-            if (this.ZakupWiersz != null)
-            foreach (JPKZakupWiersz s in this.ZakupWiersz)
-            {
-                lpsw++;
-                s.LpZakupu = lpsw.ToString();
-                podatek += s.K_41  + s.K_43 + s.K_45 + s.K_46 + s.K_47;
-            }
-            if (lpsw > 0)
-            {
-                if (this.ZakupCtrl == null) this.ZakupCtrl = new JPKZakupCtrl();
-                this.ZakupCtrl.LiczbaWierszyZakupow = lpsw.ToString();
-                this.ZakupCtrl.PodatekNaliczony = podatek;
-            }
-            else
-                if (this.ZakupCtrl != null) this.ZakupCtrl = null;
-        }
-       
         private void sortuj()
         {
             int count = this.SprzedazWiersz.Length;
@@ -191,13 +152,9 @@ namespace pl.gov.briletec.JPK
         public override void Merge(JPKBase jpk)
         {
             if (!(jpk is JPK_V7M_v1)) throw new Exception("Nieprawidłowy typ pliku JPK do połączenia");
+            Dolacz((JPK_V7x_v1)jpk);
             sortuj();
             numeruj();
-        }
-
-        public override void RecalculateSummary()
-        {
-            
         }
 
         private void sortuj()
