@@ -64,7 +64,7 @@ namespace Tests.PlGov
 
         // The data of a JPK_V7M/V7K procedure: header (kwartal null for V7M), taxpayer, declaration,
         // and two sales rows out of date order and one purchase row.
-        static DataSet V7Data(string wariant, object kwartal)
+        internal static DataSet V7Data(string wariant, object kwartal)
         {
             var ds = new DataSet();
             ds.Tables.Add(Table(new[] { "WariantFormularza", "CelZlozenia", "DataWytworzeniaJPK", "NazwaSystemu", "KodUrzedu", "Rok", "Miesiac", "Kwartal" },
