@@ -44,13 +44,20 @@ namespace SytaVo.Controls
             };
         }
 
-        public static DataGridView Siatka()
+        /// <summary>A read-only grid selecting one whole row; put in front of the given control's controls when one is given.</summary>
+        public static DataGridView Siatka(Control rodzic = null)
         {
-            return new DataGridView
+            var dtg = new DataGridView
             {
                 Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoGenerateColumns = true
             };
+            if (rodzic != null)
+            {
+                rodzic.Controls.Add(dtg);
+                dtg.BringToFront();
+            }
+            return dtg;
         }
 
         /// <summary>The id of the selected row, 0 when none.</summary>
@@ -58,9 +65,29 @@ namespace SytaVo.Controls
 
         public static long Wybrany(DataGridView dtg, string kolumna)
         {
-            if (dtg.SelectedRows.Count != 1 || !dtg.Columns.Contains(kolumna)) return 0;
-            object id = dtg.SelectedRows[0].Cells[kolumna].Value;
+            object id = Wartosc<object>(dtg, kolumna);
             return id is IConvertible && !(id is DBNull) ? Convert.ToInt64(id) : 0;
+        }
+
+        /// <summary>The column's value in the selected row; the default when no row is selected or the value is not a T.</summary>
+        public static T Wartosc<T>(DataGridView dtg, string kolumna, T domyslna = default(T))
+        {
+            DataRowView wiersz = dtg.SelectedRows.Count == 1 ? dtg.SelectedRows[0].DataBoundItem as DataRowView : null;
+            return wiersz != null && wiersz.Row.Table.Columns.Contains(kolumna) && wiersz[kolumna] is T ? (T)wiersz[kolumna] : domyslna;
+        }
+
+        /// <summary>Reads a list; an error is shown and gives null.</summary>
+        public static DataTable Wczytaj(Form okno, Func<DataTable> lista)
+        {
+            try
+            {
+                return lista();
+            }
+            catch (Exception ex)
+            {
+                App.OnError(okno, "pobierania danych", ex);
+                return null;
+            }
         }
 
         protected override void OnShown(EventArgs e)
@@ -74,23 +101,15 @@ namespace SytaVo.Controls
         public void LoadData(long id)
         {
             Cursor = Cursors.WaitCursor;
-            try
-            {
-                dtg_lista.DataSource = _lista();
-                Ukryj(dtg_lista);
-                DataGridViewColumn kolumna = null;
-                foreach (DataGridViewColumn c in dtg_lista.Columns)
-                    if (kolumna == null && c.Visible) kolumna = c;
-                foreach (DataGridViewRow row in dtg_lista.Rows)
-                    if (id > 0 && kolumna != null && Convert.ToString(row.Cells[_kolumna_id].Value) == id.ToString())
-                        dtg_lista.CurrentCell = row.Cells[kolumna.Index];
-                Cursor = Cursors.Default;
-            }
-            catch (Exception ex)
-            {
-                Cursor = Cursors.Default;
-                App.OnError(this, "pobierania danych", ex);
-            }
+            dtg_lista.DataSource = Wczytaj(this, _lista);
+            Cursor = Cursors.Default;
+            Ukryj(dtg_lista);
+            DataGridViewColumn kolumna = null;
+            foreach (DataGridViewColumn c in dtg_lista.Columns)
+                if (kolumna == null && c.Visible) kolumna = c;
+            foreach (DataGridViewRow row in dtg_lista.Rows)
+                if (id > 0 && kolumna != null && dtg_lista.Columns.Contains(_kolumna_id) && Convert.ToString(row.Cells[_kolumna_id].Value) == id.ToString())
+                    dtg_lista.CurrentCell = row.Cells[kolumna.Index];
             OnTopMenuItemsChanged();
         }
 
@@ -142,8 +161,10 @@ namespace SytaVo.Controls
         }
 
         /// <summary>
-        /// Runs a procedure in a transaction: a negative status rolls it back and shows the message,
-        /// the rest is committed. Returns whether it was committed.
+        /// Runs procedures in one transaction, the one rule of the small windows: a status of -100 or
+        /// lower rolls it back and shows the message (or a default one), the rest is committed and a
+        /// message shown when there is one; an exception rolls back and goes to App.OnError.
+        /// Returns whether it was committed.
         /// </summary>
         public static bool Wykonaj(Form okno, string czego, Operacja operacja)
         {
@@ -154,7 +175,7 @@ namespace SytaVo.Controls
                 string info = "";
                 tran = App.SQLConnection.BeginTransaction();
                 operacja(tran, ref blad, ref info);
-                if (blad < 0)
+                if (blad <= -100)
                 {
                     tran.Rollback();
                     MessageBox.Show(okno, string.IsNullOrEmpty(info) ? "Wystąpił nieoczekiwany błąd podczas " + czego + " !" : info, okno.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -5,40 +5,54 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using SytaVo.Controls;
 using SytaVo.SQL;
+using DateTimePicker = System.Windows.Forms.DateTimePicker;
 
 namespace SytaVo
 {
     /// <summary>
     /// The plain shape of the small edit windows that no file held: labelled fields in one column,
-    /// Zapisz / Anuluj, the record read when shown and saved in one transaction (result -100 or
-    /// lower rolls back, a message above it is only shown), OK on success. A field given a column
-    /// is read from the row of the same name and sent to the save procedure as "@column", beside
-    /// the id going in and out as "@id_column".
+    /// Zapisz / Anuluj, the record read when shown and, once Sprawdz passes, saved in one transaction
+    /// by FormListaSiatka.Wykonaj; OK on success. A field given a column is read from the row of the
+    /// same name and sent to the save procedure as "@column", beside the id going in and out as
+    /// "@id_column". A window saving through its own wrapper overrides Zapisz(t, ref blad, ref info);
+    /// one with a flow of its own overrides Zapisz().
     /// </summary>
     public abstract class OknoEdycji : FormList
     {
-        private readonly TableLayoutPanel _pola = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+        /// <summary>The panel of the labelled fields.</summary>
+        protected readonly TableLayoutPanel Pola = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
         private readonly List<KeyValuePair<string, Control>> _kolumny = new List<KeyValuePair<string, Control>>();
         private readonly string _idKolumna, _procZapisu;
         protected long Id;
         protected DataRow Rekord;
 
-        protected OknoEdycji(string tytul, long id, string idKolumna, string procZapisu)
+        protected OknoEdycji(string tytul, long id, string idKolumna, string procZapisu) : this(tytul + (id > 0 ? " - edycja" : " - nowy"), id)
         {
-            Id = id;
             _idKolumna = idKolumna;
             _procZapisu = procZapisu;
-            Text = tytul + (id > 0 ? " - edycja" : " - nowy");
+        }
+
+        /// <summary>A window with its own title and no save procedure of the base.</summary>
+        protected OknoEdycji(string tytul, long id = 0)
+        {
+            Id = id;
+            Text = tytul;
             Width = 460;
             Height = 420;
             var przyciski = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             var anuluj = new Button { Text = "Anuluj" };
             var ok = new Button { Text = "Zapisz" };
             anuluj.Click += (s, e) => Close();
-            ok.Click += (s, e) => Zapisz();
+            ok.Click += (s, e) =>
+            {
+                if (!Zapisz())
+                    return;
+                DialogResult = DialogResult.OK;
+                Close();
+            };
             przyciski.Controls.Add(anuluj);
             przyciski.Controls.Add(ok);
-            Controls.Add(_pola);
+            Controls.Add(Pola);
             Controls.Add(przyciski);
             AcceptButton = ok;
             CancelButton = anuluj;
@@ -46,24 +60,25 @@ namespace SytaVo
 
         protected T Pole<T>(string etykieta, T kontrolka) where T : Control
         {
-            _pola.Controls.Add(new Label { Text = etykieta, AutoSize = true, Anchor = AnchorStyles.Left });
+            Pola.Controls.Add(new Label { Text = etykieta, AutoSize = true, Anchor = AnchorStyles.Left });
             kontrolka.Width = 280;
-            _pola.Controls.Add(kontrolka);
+            Pola.Controls.Add(kontrolka);
             return kontrolka;
         }
 
-        private T Kolumna<T>(string kolumna, T kontrolka) where T : Control
+        /// <summary>A field bound to a column (none when null): read from the row and sent to the save procedure.</summary>
+        protected T Pole<T>(string etykieta, string kolumna, T kontrolka) where T : Control
         {
             if (kolumna != null)
                 _kolumny.Add(new KeyValuePair<string, Control>(kolumna, kontrolka));
-            return kontrolka;
+            return Pole(etykieta, kontrolka);
         }
 
-        protected TextBox Tekst(string etykieta, string kolumna = null) { return Kolumna(kolumna, Pole(etykieta, new TextBox())); }
+        protected TextBox Tekst(string etykieta, string kolumna = null) { return Pole(etykieta, kolumna, new TextBox()); }
 
-        protected CheckBox Znacznik(string etykieta, string kolumna = null) { return Kolumna(kolumna, Pole(etykieta, new CheckBox())); }
+        protected CheckBox Znacznik(string etykieta, string kolumna = null) { return Pole(etykieta, kolumna, new CheckBox()); }
 
-        protected NumericUpDown Liczba(string etykieta, string kolumna = null, int miejsca = 0) { return Kolumna(kolumna, Pole(etykieta, new NumericUpDown { DecimalPlaces = miejsca, Minimum = -999999999, Maximum = 999999999 })); }
+        protected NumericUpDown Liczba(string etykieta, string kolumna = null, int miejsca = 0) { return Pole(etykieta, kolumna, new NumericUpDown { DecimalPlaces = miejsca, Minimum = -999999999, Maximum = 999999999 }); }
 
         /// <summary>The record's row from the entity's list procedure (called only for an id above 0).</summary>
         protected virtual DataTable Lista() { return null; }
@@ -81,13 +96,39 @@ namespace SytaVo
                 throw new ArgumentOutOfRangeException("Nie znaleziono rekordu " + Id);
             foreach (var k in _kolumny)
             {
+                object v = Rekord.Table.Columns.Contains(k.Key) ? Rekord[k.Key] : DBNull.Value;
                 if (k.Value is CheckBox)
-                    ((CheckBox)k.Value).Checked = B(Rekord, k.Key);
+                {
+                    if (v is bool)
+                        ((CheckBox)k.Value).Checked = (bool)v;
+                }
                 else if (k.Value is NumericUpDown)
                     ((NumericUpDown)k.Value).Value = Math.Max(((NumericUpDown)k.Value).Minimum, Math.Min(((NumericUpDown)k.Value).Maximum, D(Rekord, k.Key)));
+                else if (k.Value is ComboBox && ((ComboBox)k.Value).DataSource != null)
+                {
+                    if (v != DBNull.Value)
+                        ((ComboBox)k.Value).SelectedValue = v;
+                }
+                else if (k.Value is DateTimePicker)
+                {
+                    if (v is DateTime)
+                        ((DateTimePicker)k.Value).Value = (DateTime)v;
+                }
                 else
                     k.Value.Text = S(Rekord, k.Key);
             }
+        }
+
+        /// <summary>Checks the fields before saving (Wymagane); false keeps the window open.</summary>
+        protected virtual bool Sprawdz() { return true; }
+
+        protected static bool Wymagane(Control kontrolka, string nazwa)
+        {
+            if (kontrolka.Text.Trim().Length > 0)
+                return true;
+            MessageBox.Show(kontrolka.FindForm(), "Proszę podać pole \"" + nazwa + "\" !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            kontrolka.Focus();
+            return false;
         }
 
         /// <summary>Sends the fields to the entity's procedure inside the transaction.</summary>
@@ -101,6 +142,10 @@ namespace SytaVo
                     p.Add(((CheckBox)k.Value).Checked);
                 else if (k.Value is NumericUpDown)
                     p.Add(((NumericUpDown)k.Value).Value);
+                else if (k.Value is ComboBox && ((ComboBox)k.Value).DataSource != null)
+                    p.Add(((ComboBox)k.Value).SelectedValue ?? DBNull.Value);
+                else if (k.Value is DateTimePicker)
+                    p.Add(((DateTimePicker)k.Value).Value);
                 else
                     p.Add(k.Value.Text);
             }
@@ -149,35 +194,10 @@ namespace SytaVo
             }
         }
 
-        private void Zapisz()
+        /// <summary>The Zapisz button: the checks, then the save in one transaction; true closes the window with OK.</summary>
+        protected virtual bool Zapisz()
         {
-            SqlTransaction t = null;
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                short blad = 0;
-                string info = "";
-                t = App.SQLConnection.BeginTransaction();
-                Zapisz(t, ref blad, ref info);
-                Cursor = Cursors.Default;
-                if (blad <= -100)
-                {
-                    t.Rollback();
-                    MessageBox.Show(this, String.IsNullOrEmpty(info) ? "Wystąpił nieznany bład podczas zapisu danych !" : info, "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
-                t.Commit();
-                if (!String.IsNullOrEmpty(info))
-                    MessageBox.Show(this, info, "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                DialogResult = DialogResult.OK;
-                Close();
-            }
-            catch (Exception ex)
-            {
-                try { t.Rollback(); } catch { }
-                Cursor = Cursors.Default;
-                App.OnError(this, "zapisu danych", ex);
-            }
+            return Sprawdz() && FormListaSiatka.Wykonaj(this, "zapisu danych", Zapisz);
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using SytaVo.Controls;
-using SytaVo.Towary;
 
 namespace SytaVo.DokSpr
 {
@@ -32,7 +31,7 @@ namespace SytaVo.DokSpr
         {
             TabPage tp = new TabPage(nazwa);
             tab.TabPages.Add(tp);
-            DataGridView dtg = OknoProste.Siatka(tp);
+            DataGridView dtg = FormListaSiatka.Siatka(tp);
             dtg.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Edytuj(false); };
             return dtg;
         }
@@ -50,10 +49,10 @@ namespace SytaVo.DokSpr
 
         private void Wczytaj()
         {
-            dtg_rodzaj.DataSource = OknoProste.Wczytaj(this, () => SQL.DokSprRodz.pDokSprRodz_lst(App.SQLConnection, null, 0));
-            dtg_typ.DataSource = OknoProste.Wczytaj(this, () => SQL.DokSprTyp.pDokSprTyp_lst(App.SQLConnection, 0));
-            dtg_typrej.DataSource = OknoProste.Wczytaj(this, () => SQL.DokSprTypRej.pDokSprTypRej_lst(App.SQLConnection, 0));
-            dtg_typksi.DataSource = OknoProste.Wczytaj(this, () => SQL.DokSprTypKsi.pDokSprTypKsi_lst(App.SQLConnection, 0));
+            dtg_rodzaj.DataSource = FormListaSiatka.Wczytaj(this, () => SQL.DokSprRodz.pDokSprRodz_lst(App.SQLConnection, null, 0));
+            dtg_typ.DataSource = FormListaSiatka.Wczytaj(this, () => SQL.DokSprTyp.pDokSprTyp_lst(App.SQLConnection, 0));
+            dtg_typrej.DataSource = FormListaSiatka.Wczytaj(this, () => SQL.DokSprTypRej.pDokSprTypRej_lst(App.SQLConnection, 0));
+            dtg_typksi.DataSource = FormListaSiatka.Wczytaj(this, () => SQL.DokSprTypKsi.pDokSprTypKsi_lst(App.SQLConnection, 0));
         }
 
         private void Edytuj(bool nowy)
@@ -62,11 +61,11 @@ namespace SytaVo.DokSpr
             switch (tab.SelectedIndex)
             {
                 case 1:
-                    long typ_id = OknoProste.Wartosc<long>(dtg_typ, "typ_id");
+                    long typ_id = FormListaSiatka.Wartosc<long>(dtg_typ, "typ_id");
                     okno = new frm_dok_spr_typ_edit(nowy ? 0 : typ_id, typ_id, false);
                     break;
-                case 2: okno = new frm_dok_spr_typrej_edit(nowy ? 0 : OknoProste.Wartosc<long>(dtg_typrej, "typrej_id")); break;
-                case 3: okno = new frm_dok_spr_typksi_edit(nowy ? 0 : OknoProste.Wartosc<long>(dtg_typksi, "typksi_id")); break;
+                case 2: okno = new frm_dok_spr_typrej_edit(nowy ? 0 : FormListaSiatka.Wartosc<long>(dtg_typrej, "typrej_id")); break;
+                case 3: okno = new frm_dok_spr_typksi_edit(nowy ? 0 : FormListaSiatka.Wartosc<long>(dtg_typksi, "typksi_id")); break;
                 default: return;
             }
             okno.FormClosed += (s, e) => { if (!IsDisposed) Wczytaj(); };
@@ -75,11 +74,11 @@ namespace SytaVo.DokSpr
 
         private void UsunRodzaj()
         {
-            long rodzaj_id = OknoProste.Wartosc<long>(dtg_rodzaj, "rodzaj_id");
-            string nazwa = OknoProste.Wartosc(dtg_rodzaj, "nazwa", "");
+            long rodzaj_id = FormListaSiatka.Wartosc<long>(dtg_rodzaj, "rodzaj_id");
+            string nazwa = FormListaSiatka.Wartosc(dtg_rodzaj, "nazwa", "");
             if (MessageBox.Show(this, "Czy usunąć rodzaj " + nazwa + " ? ", "Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
-            if (OknoProste.Zapisz(this, (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
+            if (FormListaSiatka.Wykonaj(this, "usuwania", (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
                 SQL.DokSprRodz.pDokSprRodz_del(App.SQLConnection, t, rodzaj_id, nazwa, PS_Usr.Nazwa, ref blad, ref info)))
                 Wczytaj();
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using SytaVo.Controls;
-using SytaVo.Towary;
 using DateTimePicker = System.Windows.Forms.DateTimePicker;
 
 namespace SytaVo.DokSpr
@@ -22,7 +21,7 @@ namespace SytaVo.DokSpr
             Width = 760;
             Height = 460;
             dtp_od.Value = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            dtg_lista = OknoProste.Siatka(this);
+            dtg_lista = FormListaSiatka.Siatka(this);
             FlowLayoutPanel pan = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 30 };
             pan.Controls.Add(new Label { Text = "Okres od", AutoSize = true, Margin = new Padding(3, 7, 3, 0) });
             pan.Controls.Add(dtp_od);
@@ -44,7 +43,7 @@ namespace SytaVo.DokSpr
         private void Wczytaj()
         {
             if (IsHandleCreated)
-                dtg_lista.DataSource = OknoProste.Wczytaj(this, () => SQL.DokSprRozl.pDokSprRozl_lst(App.SQLConnection, null, dtp_od.Value.Date, dtp_do.Value.Date));
+                dtg_lista.DataSource = FormListaSiatka.Wczytaj(this, () => SQL.DokSprRozl.pDokSprRozl_lst(App.SQLConnection, null, dtp_od.Value.Date, dtp_do.Value.Date));
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using SytaVo.Classes;
 using SytaVo.Controls;
 using SytaVo.SQL.Typy;
-using SytaVo.Towary;
 
 namespace SytaVo.DokSprFast
 {
@@ -29,8 +28,8 @@ namespace SytaVo.DokSprFast
             KeyPreview = true;
             SplitContainer spl = new SplitContainer { Dock = DockStyle.Fill };
             Controls.Add(spl);
-            dtg_towary = OknoProste.Siatka(spl.Panel1);
-            dtg_poz = OknoProste.Siatka(spl.Panel2);
+            dtg_towary = FormListaSiatka.Siatka(spl.Panel1);
+            dtg_poz = FormListaSiatka.Siatka(spl.Panel2);
             spl.Panel2.Controls.Add(lbl_suma);
             dtg_poz.DataSource = _pozycje;
             dtg_towary.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Dodaj(); };
@@ -40,7 +39,7 @@ namespace SytaVo.DokSprFast
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            dtg_towary.DataSource = OknoProste.Wczytaj(this, () => SQL.TowarFast.pTowarFast_lst(App.SQLConnection, null, 0));
+            dtg_towary.DataSource = FormListaSiatka.Wczytaj(this, () => SQL.TowarFast.pTowarFast_lst(App.SQLConnection, null, 0));
         }
 
         private decimal Suma()
@@ -50,16 +49,16 @@ namespace SytaVo.DokSprFast
 
         private void Dodaj()
         {
-            long towar_id = OknoProste.Wartosc<long>(dtg_towary, "towar_id");
+            long towar_id = FormListaSiatka.Wartosc<long>(dtg_towary, "towar_id");
             DokumentPoz dp = _pozycje.FirstOrDefault(p => p.Towar_id == towar_id);
             if (dp == null)
             {
-                DataTable dt = OknoProste.Wczytaj(this, () => SQL.TowarFast.pDokSprFast_Towar_lst(App.SQLConnection, null, towar_id));
+                DataTable dt = FormListaSiatka.Wczytaj(this, () => SQL.TowarFast.pDokSprFast_Towar_lst(App.SQLConnection, null, towar_id));
                 Towar towar = dt != null ? Towar.Parse(dt).FirstOrDefault() : null;
                 if (towar == null)
                     return;
                 dp = new DokumentPoz(towar) { Czy_cena_brutto = true, AutoCalculate = true, Ilosc = 0 };
-                decimal cenab = OknoProste.Wartosc(dtg_towary, "cenab", 0m);
+                decimal cenab = FormListaSiatka.Wartosc(dtg_towary, "cenab", 0m);
                 if (cenab != 0)
                     dp.Cenab = cenab;
                 _pozycje.Add(dp);
@@ -80,7 +79,7 @@ namespace SytaVo.DokSprFast
                 pozycje.Add(dp);
             }
             long dokspr_id_pa = 0, dokspr_id_fv = 0;
-            if (OknoProste.Zapisz(this, (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
+            if (FormListaSiatka.Wykonaj(this, "zapisu danych", (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
                 SQL.DokSpr.pDokSprFast(App.SQLConnection, t, ref dokspr_id_pa, ref dokspr_id_fv, 0, false, 0, "", "", "", "", Suma(), "",
                     PS_Usr.UsrId, PS_Usr.Nazwa, null, pozycje, "", ref blad, ref info)))
                 _pozycje.Clear();

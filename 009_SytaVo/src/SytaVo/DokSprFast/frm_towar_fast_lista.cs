@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using SytaVo.Controls;
-using SytaVo.Towary;
 
 namespace SytaVo.DokSprFast
 {
@@ -17,13 +16,13 @@ namespace SytaVo.DokSprFast
             Text = "Towary szybkiej sprzedaży";
             Width = 700;
             Height = 420;
-            dtg_lista = OknoProste.Siatka(this);
-            dtg_lista.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Edytuj(OknoProste.Wartosc<long>(dtg_lista, "fast_id")); };
+            dtg_lista = FormListaSiatka.Siatka(this);
+            dtg_lista.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Edytuj(FormListaSiatka.Wartosc<long>(dtg_lista, "fast_id")); };
         }
 
         public override EventHandler RefreshItemClick { get { return (s, e) => Wczytaj(); } }
         public override EventHandler AddItemClick { get { return (s, e) => Edytuj(0); } }
-        public override EventHandler EditItemClick { get { return (s, e) => Edytuj(OknoProste.Wartosc<long>(dtg_lista, "fast_id")); } }
+        public override EventHandler EditItemClick { get { return (s, e) => Edytuj(FormListaSiatka.Wartosc<long>(dtg_lista, "fast_id")); } }
 
         protected override void OnShown(EventArgs e)
         {
@@ -33,7 +32,7 @@ namespace SytaVo.DokSprFast
 
         private void Wczytaj()
         {
-            dtg_lista.DataSource = OknoProste.Wczytaj(this, () => SQL.TowarFast.pTowarFast_lst(App.SQLConnection, null, 0));
+            dtg_lista.DataSource = FormListaSiatka.Wczytaj(this, () => SQL.TowarFast.pTowarFast_lst(App.SQLConnection, null, 0));
         }
 
         private void Edytuj(long fast_id)

@@ -1,7 +1,6 @@
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
-using SytaVo.Controls;
-using SytaVo.Towary;
 
 namespace SytaVo.DokSprFast
 {
@@ -9,7 +8,7 @@ namespace SytaVo.DokSprFast
     /// Edycja grupy szybkiej sprzedaży (nazwa, aktywność) przez pTowarFastGrp; nowa grupa
     /// (grupa_id 0) powstaje przy grupa_id_tmp, jako podrzędna, gdy podrzedny.
     /// </summary>
-    public class frm_towar_grupa_fast_edit : FormList
+    public class frm_towar_grupa_fast_edit : OknoEdycji
     {
         private readonly long _grupa_id_tmp;
         private readonly bool _podrzedny;
@@ -17,38 +16,29 @@ namespace SytaVo.DokSprFast
         private readonly CheckBox chb_aktywny;
 
         public frm_towar_grupa_fast_edit(long grupa_id, long grupa_id_tmp, bool podrzedny)
+            : base(grupa_id != 0 ? "Grupa szybkiej sprzedaży - edycja" : "Grupa szybkiej sprzedaży - nowa", grupa_id)
         {
-            Grupa_id = grupa_id;
             _grupa_id_tmp = grupa_id_tmp;
             _podrzedny = podrzedny;
-            Text = grupa_id != 0 ? "Grupa szybkiej sprzedaży - edycja" : "Grupa szybkiej sprzedaży - nowa";
-            txt_nazwa = OknoProste.Pole(this, "Nazwa", new TextBox());
-            chb_aktywny = OknoProste.Pole(this, "Aktywna", new CheckBox { Checked = true });
-            OknoProste.Przyciski(this, Zapisz);
-            if (grupa_id == 0)
-                return;
-            DataTable dt = OknoProste.Wczytaj(this, () => SQL.TowarFastGrpDane.pTowarFastGrp_lst(App.SQLConnection, null, grupa_id));
-            if (dt != null && dt.Rows.Count == 1)
-            {
-                txt_nazwa.Text = dt.Rows[0]["nazwa"].ToString();
-                chb_aktywny.Checked = !dt.Columns.Contains("aktywny") || !(dt.Rows[0]["aktywny"] is bool) || (bool)dt.Rows[0]["aktywny"];
-            }
+            txt_nazwa = Tekst("Nazwa", "nazwa");
+            chb_aktywny = Pole("Aktywna", "aktywny", new CheckBox { Checked = true });
         }
 
-        public long Grupa_id { get; private set; }
+        public long Grupa_id { get { return Id; } }
 
-        private bool Zapisz()
+        protected override DataTable Lista()
         {
-            if (string.IsNullOrEmpty(txt_nazwa.Text))
-            {
-                MessageBox.Show(this, "Proszę podać nazwę.", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
-            }
-            long id = Grupa_id;
-            bool ok = OknoProste.Zapisz(this, (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
-                SQL.TowarFastGrpDane.pTowarFastGrp(App.SQLConnection, t, ref id, _grupa_id_tmp, _podrzedny, txt_nazwa.Text, chb_aktywny.Checked, ref blad, ref info));
-            Grupa_id = id;
-            return ok;
+            return SQL.TowarFastGrpDane.pTowarFastGrp_lst(App.SQLConnection, null, Id);
+        }
+
+        protected override bool Sprawdz()
+        {
+            return Wymagane(txt_nazwa, "Nazwa");
+        }
+
+        protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
+        {
+            SQL.TowarFastGrpDane.pTowarFastGrp(App.SQLConnection, t, ref Id, _grupa_id_tmp, _podrzedny, txt_nazwa.Text, chb_aktywny.Checked, ref blad, ref info);
         }
     }
 }

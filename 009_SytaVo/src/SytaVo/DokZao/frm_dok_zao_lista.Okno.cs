@@ -175,39 +175,10 @@ namespace SytaVo.DokZao
             return ids;
         }
 
-        /// <summary>
-        /// Runs one procedure in its own transaction; a status of -100 or lower rolls it back and
-        /// its message is shown.
-        /// </summary>
+        /// <summary>Runs one procedure in its own transaction (FormListaSiatka.Wykonaj).</summary>
         private void Wykonaj(string opis, SytaVo.Controls.FormListaSiatka.Operacja operacja)
         {
-            SqlTransaction t = null;
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                short blad = -255;
-                string info = "";
-                t = App.SQLConnection.BeginTransaction();
-                operacja(t, ref blad, ref info);
-                if (blad <= -100)
-                {
-                    t.Rollback();
-                    Cursor = Cursors.Default;
-                    MessageBox.Show(this, string.IsNullOrEmpty(info) ? "Wystąpił błąd podczas " + opis + " !" : info, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
-                t.Commit();
-                Cursor = Cursors.Default;
-                if (!string.IsNullOrEmpty(info))
-                    MessageBox.Show(this, info, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                try { if (t != null) t.Rollback(); }
-                catch { }
-                Cursor = Cursors.Default;
-                App.OnError(this, opis, ex);
-            }
+            SytaVo.Controls.FormListaSiatka.Wykonaj(this, opis, operacja);
         }
     }
 }

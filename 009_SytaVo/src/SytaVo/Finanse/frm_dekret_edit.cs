@@ -12,9 +12,8 @@ namespace SytaVo.Finanse
     /// quantity, dates, description), read by pFinDekretEdit_lst and saved by pFinDekretEdit; an
     /// entry the procedure reports as not editable is only shown, with its status in the title.
     /// </summary>
-    public class frm_dekret_edit : FinEditForm
+    public class frm_dekret_edit : OknoEdycji
     {
-        private long _findekretedit_id;
         private readonly long _dekret_id, _plan_id, _doknag_id, _dokpoz_id, _operacja_id;
         private readonly Obiekt _obiekt;
         private readonly TextBox txt_identyfikator, txt_konto_wn, txt_konto_ma, txt_opis;
@@ -22,9 +21,8 @@ namespace SytaVo.Finanse
         private readonly DateTimePicker dtp_data_ksi, dtp_data_dok, dtp_data_ope, dtp_data_pla;
 
         public frm_dekret_edit(long findekretedit_id, long dekret_id, long plan_id, Obiekt obiekt, long doknag_id, long dokpoz_id, long operacja_id)
-            : base(findekretedit_id > 0 ? "Dekret - edycja" : "Dekret - nowa pozycja")
+            : base(findekretedit_id > 0 ? "Dekret - edycja" : "Dekret - nowa pozycja", findekretedit_id)
         {
-            _findekretedit_id = findekretedit_id;
             _dekret_id = dekret_id;
             _plan_id = plan_id;
             _obiekt = obiekt;
@@ -41,22 +39,28 @@ namespace SytaVo.Finanse
             dtp_data_ope = Pole("Data operacji:", "data_ope", new DateTimePicker { Format = DateTimePickerFormat.Short });
             dtp_data_pla = Pole("Termin płatności:", "data_pla", new DateTimePicker { Format = DateTimePickerFormat.Short });
             txt_opis = Pole("Opis:", "opis", new TextBox());
-            Przyciski();
         }
 
-        protected override DataTable Pobierz()
+        /// <summary>The editability is asked for a new entry too.</summary>
+        protected override void Wczytaj()
+        {
+            if (Id <= 0)
+                Lista();
+            base.Wczytaj();
+        }
+
+        protected override DataTable Lista()
         {
             bool czy_edit = true;
             string status = "";
-            DataTable dt = FinDekret.pFinDekretEdit_lst(App.SQLConnection, null, _findekretedit_id, (long)_obiekt, _doknag_id, _dokpoz_id, _operacja_id, ref czy_edit, ref status);
+            DataTable dt = FinDekret.pFinDekretEdit_lst(App.SQLConnection, null, Id, (long)_obiekt, _doknag_id, _dokpoz_id, _operacja_id, ref czy_edit, ref status);
             if (!czy_edit)
             {
                 Text += " - " + status;
-                foreach (Control c in Controls)
-                    if (!(c is Label) && !(c is Button)) c.Enabled = false;
+                Pola.Enabled = false;
                 AcceptButton = null;
             }
-            return _findekretedit_id > 0 ? dt : null;
+            return dt;
         }
 
         protected override bool Sprawdz()
@@ -66,7 +70,7 @@ namespace SytaVo.Finanse
 
         protected override void Zapisz(SqlTransaction tran, ref short blad, ref string info)
         {
-            FinDekretEdit.pFinDekretEdit(App.SQLConnection, tran, ref _findekretedit_id, _dekret_id, _plan_id, (long)_obiekt, _doknag_id, _dokpoz_id,
+            FinDekretEdit.pFinDekretEdit(App.SQLConnection, tran, ref Id, _dekret_id, _plan_id, (long)_obiekt, _doknag_id, _dokpoz_id,
                 _operacja_id, txt_identyfikator.Text.Trim(), txt_konto_wn.Text.Trim(), txt_konto_ma.Text.Trim(), num_kwota.Value, num_ilosc.Value,
                 txt_opis.Text.Trim(), dtp_data_ksi.Value.Date, dtp_data_dok.Value.Date, dtp_data_ope.Value.Date, dtp_data_pla.Value.Date, PS_Usr.Nazwa,
                 ref blad, ref info);

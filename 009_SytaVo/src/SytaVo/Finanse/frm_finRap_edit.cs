@@ -14,20 +14,18 @@ namespace SytaVo.Finanse
     /// by pFinRap. A report read from a file comes in filled, and its lines and definitions are
     /// saved with it by pFinRapXMLImport.
     /// </summary>
-    public class frm_finRap_edit : FinEditForm
+    public class frm_finRap_edit : OknoEdycji
     {
-        private long _finrap_id;
         private readonly FinRap _xrap;
         private readonly TextBox txt_nazwa, txt_opis, txt_naglowek, txt_etykieta0, txt_etykieta1, txt_etykieta2, txt_stopka, txt_info;
         private readonly ComboBox cmb_plan;
         private readonly CheckBox chb_grupa, chb_robocze, chb_okres_wdr;
         private readonly DateTimePicker dtp_data_od, dtp_data;
 
-        public long Finrap_id { get { return _finrap_id; } }
+        public long Finrap_id { get { return Id; } }
 
-        public frm_finRap_edit(long finrap_id, FinRap xrap) : base(finrap_id > 0 ? "Raport finansowy - edycja" : "Raport finansowy - nowy")
+        public frm_finRap_edit(long finrap_id, FinRap xrap) : base(finrap_id > 0 ? "Raport finansowy - edycja" : "Raport finansowy - nowy", finrap_id)
         {
-            _finrap_id = finrap_id;
             _xrap = xrap;
             txt_nazwa = Pole("Nazwa:", "nazwa", new TextBox());
             cmb_plan = Pole("Plan kont:", "plan_id", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "nazwa", ValueMember = "plan_id" });
@@ -59,13 +57,17 @@ namespace SytaVo.Finanse
                 txt_stopka.Text = xrap.Stopka;
                 txt_info.Text = xrap.Info;
             }
-            Przyciski();
         }
 
-        protected override DataTable Pobierz()
+        protected override void Wczytaj()
         {
             cmb_plan.DataSource = FinPlan.pFinPlanCombo(App.SQLConnection, App.OkresBierzacy.Okres_id);
-            return _finrap_id > 0 ? SQL.Finanse.FinRap.pFinRap_lst(App.SQLConnection, _finrap_id) : null;
+            base.Wczytaj();
+        }
+
+        protected override DataTable Lista()
+        {
+            return SQL.Finanse.FinRap.pFinRap_lst(App.SQLConnection, Id);
         }
 
         protected override bool Sprawdz()
@@ -75,14 +77,14 @@ namespace SytaVo.Finanse
 
         protected override void Zapisz(SqlTransaction tran, ref short blad, ref string info)
         {
-            FinRapEdit.pFinRap(App.SQLConnection, tran, ref _finrap_id, (long)cmb_plan.SelectedValue, txt_nazwa.Text.Trim(), txt_opis.Text,
+            FinRapEdit.pFinRap(App.SQLConnection, tran, ref Id, (long)cmb_plan.SelectedValue, txt_nazwa.Text.Trim(), txt_opis.Text,
                 chb_grupa.Checked, chb_robocze.Checked, chb_okres_wdr.Checked, dtp_data_od.Value.Date, dtp_data.Value.Date, txt_naglowek.Text,
                 txt_etykieta0.Text, txt_etykieta1.Text, txt_etykieta2.Text, txt_stopka.Text, txt_info.Text, PS_Usr.Nazwa, ref blad, ref info);
             if (_xrap == null || blad <= -100) return;
             using (StringWriter sw = new StringWriter())
             {
                 new XmlSerializer(typeof(FinRap)).Serialize(sw, _xrap);
-                FinRapEdit.pFinRapXMLImport(App.SQLConnection, tran, _finrap_id, sw.ToString(), PS_Usr.Nazwa, ref blad, ref info);
+                FinRapEdit.pFinRapXMLImport(App.SQLConnection, tran, Id, sw.ToString(), PS_Usr.Nazwa, ref blad, ref info);
             }
         }
     }

@@ -11,28 +11,25 @@ namespace SytaVo.Finanse
     /// A posting variable of a kind of record (name, function, active), read by pFinDekretObiZmn_lst
     /// and saved by pFinDekretObiZmn.
     /// </summary>
-    public class frm_fin_dekret_obi_zmn_edit : FinEditForm
+    public class frm_fin_dekret_obi_zmn_edit : OknoEdycji
     {
-        private long _zmienna_id;
         private readonly Obiekt _obiekt;
         private readonly TextBox txt_nazwa, txt_funkcja;
         private readonly CheckBox chb_aktywny;
 
-        public long Zmienna_id { get { return _zmienna_id; } }
+        public long Zmienna_id { get { return Id; } }
 
-        public frm_fin_dekret_obi_zmn_edit(long zmienna_id, Obiekt obiekt) : base(zmienna_id > 0 ? "Zmienna - edycja" : "Zmienna - nowa")
+        public frm_fin_dekret_obi_zmn_edit(long zmienna_id, Obiekt obiekt) : base(zmienna_id > 0 ? "Zmienna - edycja" : "Zmienna - nowa", zmienna_id)
         {
-            _zmienna_id = zmienna_id;
             _obiekt = obiekt;
             txt_nazwa = Pole("Nazwa:", "nazwa", new TextBox());
             txt_funkcja = Pole("Funkcja:", "funkcja", new TextBox());
             chb_aktywny = Pole("Aktywna:", "aktywny", new CheckBox { Checked = true });
-            Przyciski();
         }
 
-        protected override DataTable Pobierz()
+        protected override DataTable Lista()
         {
-            return _zmienna_id > 0 ? FinDekretObiZmn.pFinDekretObiZmn_lst(App.SQLConnection, null, _zmienna_id, (long)_obiekt) : null;
+            return FinDekretObiZmn.pFinDekretObiZmn_lst(App.SQLConnection, null, Id, (long)_obiekt);
         }
 
         protected override bool Sprawdz()
@@ -42,7 +39,7 @@ namespace SytaVo.Finanse
 
         protected override void Zapisz(SqlTransaction tran, ref short blad, ref string info)
         {
-            FinDekretObiZmnEdit.pFinDekretObiZmn(App.SQLConnection, tran, ref _zmienna_id, (long)_obiekt, txt_nazwa.Text.Trim(), txt_funkcja.Text.Trim(),
+            FinDekretObiZmnEdit.pFinDekretObiZmn(App.SQLConnection, tran, ref Id, (long)_obiekt, txt_nazwa.Text.Trim(), txt_funkcja.Text.Trim(),
                 chb_aktywny.Checked, PS_Usr.Nazwa, ref blad, ref info);
         }
     }

@@ -9,7 +9,7 @@ namespace SytaVo.Finanse
     /// Renumbers the ledger documents of a plan (pFinDokNumeruj) from the chosen document, or from
     /// a date when none is chosen; the document list reloads on OK.
     /// </summary>
-    public class frm_fin_dok_numeruj : FinEditForm
+    public class frm_fin_dok_numeruj : OknoEdycji
     {
         private readonly long _plan_id;
         private readonly long _findok_id;
@@ -23,7 +23,6 @@ namespace SytaVo.Finanse
             dtp_data = Pole("Numeruj od dnia:", "data_od", new DateTimePicker { Format = DateTimePickerFormat.Short });
             chb_od_dok = Pole("Od dokumentu:", "findok_id", new CheckBox { Enabled = findok_id > 0, Checked = findok_id > 0 });
             dtp_data.Value = data > dtp_data.MinDate ? data : App.OkresBierzacy.Okres_od;
-            Przyciski();
         }
 
         protected override void Zapisz(SqlTransaction tran, ref short blad, ref string info)

@@ -9,7 +9,7 @@ namespace SytaVo.Finanse
     /// Generates the currency revaluation document of the chart in the chosen folder as at a date
     /// (pFinDokPrzew); the list reloads when it closes with OK.
     /// </summary>
-    public class frm_fin_dok_przew : FinEditForm
+    public class frm_fin_dok_przew : OknoEdycji
     {
         private readonly long _plan_id, _folder_id;
         private readonly DateTimePicker dtp_data;
@@ -20,7 +20,6 @@ namespace SytaVo.Finanse
             _folder_id = folder_id;
             Pole("Plan kont:", "plan", new Label { Text = plan, AutoSize = true });
             dtp_data = Pole("Na dzień:", "data", new DateTimePicker { Format = DateTimePickerFormat.Short });
-            Przyciski();
         }
 
         protected override void Zapisz(SqlTransaction tran, ref short blad, ref string info)

@@ -7,24 +7,21 @@ using SytaVo.SQL.Finanse;
 namespace SytaVo.Finanse
 {
     /// <summary>A ledger journal (symbol, name), read by pFinDziennik_lst and saved by pFinDziennik.</summary>
-    public class frm_fin_dziennik_edit : FinEditForm
+    public class frm_fin_dziennik_edit : OknoEdycji
     {
-        private long _dziennik_id;
         private readonly TextBox txt_symbol, txt_nazwa;
 
-        public long Dziennik_id { get { return _dziennik_id; } }
+        public long Dziennik_id { get { return Id; } }
 
-        public frm_fin_dziennik_edit(long dziennik_id) : base(dziennik_id > 0 ? "Dziennik - edycja" : "Dziennik - nowy")
+        public frm_fin_dziennik_edit(long dziennik_id) : base(dziennik_id > 0 ? "Dziennik - edycja" : "Dziennik - nowy", dziennik_id)
         {
-            _dziennik_id = dziennik_id;
             txt_symbol = Pole("Symbol:", "symbol", new TextBox());
             txt_nazwa = Pole("Nazwa:", "nazwa", new TextBox());
-            Przyciski();
         }
 
-        protected override DataTable Pobierz()
+        protected override DataTable Lista()
         {
-            return _dziennik_id > 0 ? FinDziennik.pFinDziennik_lst(App.SQLConnection, _dziennik_id) : null;
+            return FinDziennik.pFinDziennik_lst(App.SQLConnection, Id);
         }
 
         protected override bool Sprawdz()
@@ -34,7 +31,7 @@ namespace SytaVo.Finanse
 
         protected override void Zapisz(SqlTransaction tran, ref short blad, ref string info)
         {
-            FinDziennikEdit.pFinDziennik(App.SQLConnection, tran, ref _dziennik_id, txt_symbol.Text.Trim(), txt_nazwa.Text.Trim(), PS_Usr.Nazwa, ref blad, ref info);
+            FinDziennikEdit.pFinDziennik(App.SQLConnection, tran, ref Id, txt_symbol.Text.Trim(), txt_nazwa.Text.Trim(), PS_Usr.Nazwa, ref blad, ref info);
         }
     }
 }

@@ -13,20 +13,18 @@ namespace SytaVo.Finanse
     /// and saved by pFinAutomat. A rule read from an XML file comes in filled, and its lines and
     /// variables are saved with it by pFinAutomatXMLImport.
     /// </summary>
-    public class frm_finautomat_edit : FinEditForm
+    public class frm_finautomat_edit : OknoEdycji
     {
-        private long _automat_id;
         private readonly XML.FinAutomat _xml;
         private readonly TextBox txt_nazwa;
         private readonly ComboBox cmb_plan;
         private readonly CheckBox chb_dowod, chb_pozycja, chb_aktywny;
         private readonly NumericUpDown num_sort;
 
-        public long Automat_id { get { return _automat_id; } }
+        public long Automat_id { get { return Id; } }
 
-        public frm_finautomat_edit(long automat_id, XML.FinAutomat xml) : base(automat_id > 0 ? "Automat - edycja" : "Automat - nowy")
+        public frm_finautomat_edit(long automat_id, XML.FinAutomat xml) : base(automat_id > 0 ? "Automat - edycja" : "Automat - nowy", automat_id)
         {
-            _automat_id = automat_id;
             _xml = xml;
             txt_nazwa = Pole("Nazwa:", "nazwa", new TextBox());
             cmb_plan = Pole("Plan kont:", "plan_id", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "nazwa", ValueMember = "plan_id" });
@@ -42,13 +40,17 @@ namespace SytaVo.Finanse
                 chb_aktywny.Checked = xml.Aktywny;
                 num_sort.Value = xml.Sort;
             }
-            Przyciski();
         }
 
-        protected override DataTable Pobierz()
+        protected override void Wczytaj()
         {
             cmb_plan.DataSource = FinPlan.pFinPlanCombo(App.SQLConnection, App.OkresBierzacy.Okres_id);
-            return _automat_id > 0 ? FinAutomat.pFinAutomat_lst(App.SQLConnection, null, _automat_id) : null;
+            base.Wczytaj();
+        }
+
+        protected override DataTable Lista()
+        {
+            return FinAutomat.pFinAutomat_lst(App.SQLConnection, null, Id);
         }
 
         protected override bool Sprawdz()
@@ -58,7 +60,7 @@ namespace SytaVo.Finanse
 
         protected override void Zapisz(SqlTransaction tran, ref short blad, ref string info)
         {
-            FinAutomat.pFinAutomat(App.SQLConnection, tran, ref _automat_id, txt_nazwa.Text.Trim(), (long)cmb_plan.SelectedValue, chb_dowod.Checked,
+            FinAutomat.pFinAutomat(App.SQLConnection, tran, ref Id, txt_nazwa.Text.Trim(), (long)cmb_plan.SelectedValue, chb_dowod.Checked,
                 chb_pozycja.Checked, chb_aktywny.Checked, (short)num_sort.Value, PS_Usr.Nazwa, ref blad, ref info);
             if (_xml == null || blad <= -100) return;
             DFinAutomatPoz poz = new DFinAutomatPoz();
@@ -67,7 +69,7 @@ namespace SytaVo.Finanse
             DFinAutomatZmn zmn = new DFinAutomatZmn();
             foreach (XML.FinAutomat.Zmn z in _xml.Zmienne)
                 zmn.Add(Kopiuj(z, new DFinAutomatZmn.Poz()));
-            FinAutomat.pFinAutomatXMLImport(App.SQLConnection, tran, _automat_id, PS_Usr.Nazwa, poz, zmn, ref blad, ref info);
+            FinAutomat.pFinAutomatXMLImport(App.SQLConnection, tran, Id, PS_Usr.Nazwa, poz, zmn, ref blad, ref info);
         }
 
         /// <summary>Copies the properties of the file's line or variable onto the row of the same name.</summary>

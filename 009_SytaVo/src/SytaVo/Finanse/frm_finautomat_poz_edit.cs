@@ -12,21 +12,19 @@ namespace SytaVo.Finanse
     /// for a voucher rule, the value, and its flags), read by pFinAutomatPoz_lst and saved by
     /// pFinAutomatPoz.
     /// </summary>
-    public class frm_finautomat_poz_edit : FinEditForm
+    public class frm_finautomat_poz_edit : OknoEdycji
     {
-        private long _automat_poz_id;
         private readonly long _automat_id, _plan_id;
         private readonly TextBox txt_konto_wn, txt_konto_ma, txt_opis, txt_wyrazenie, txt_zmienna;
         private readonly NumericUpDown num_wartosc;
         private readonly CheckBox chb_iteracja, chb_dwustr, chb_reszta;
 
         public long Automat_id { get { return _automat_id; } }
-        public long Automat_poz_id { get { return _automat_poz_id; } }
+        public long Automat_poz_id { get { return Id; } }
         public long Plan_id { get { return _plan_id; } }
 
-        public frm_finautomat_poz_edit(long automat_poz_id, long plan_id, long automat_id, bool czy_dowod) : base(automat_poz_id > 0 ? "Pozycja automatu - edycja" : "Pozycja automatu - nowa")
+        public frm_finautomat_poz_edit(long automat_poz_id, long plan_id, long automat_id, bool czy_dowod) : base(automat_poz_id > 0 ? "Pozycja automatu - edycja" : "Pozycja automatu - nowa", automat_poz_id)
         {
-            _automat_poz_id = automat_poz_id;
             _automat_id = automat_id;
             _plan_id = plan_id;
             txt_konto_wn = Pole("Konto Wn:", "konto_wn", new TextBox());
@@ -38,17 +36,16 @@ namespace SytaVo.Finanse
             chb_iteracja = Pole("Iteracja:", "czy_iteracja", new CheckBox());
             chb_dwustr = Pole("Dwustronnie:", "czy_dwustr", new CheckBox());
             chb_reszta = Pole("Reszta:", "czy_reszta", new CheckBox());
-            Przyciski();
         }
 
-        protected override DataTable Pobierz()
+        protected override DataTable Lista()
         {
-            return _automat_poz_id > 0 ? FinAutomatPoz.pFinAutomatPoz_lst(App.SQLConnection, null, _automat_poz_id, _automat_id) : null;
+            return FinAutomatPoz.pFinAutomatPoz_lst(App.SQLConnection, null, Id, _automat_id);
         }
 
         protected override void Zapisz(SqlTransaction tran, ref short blad, ref string info)
         {
-            FinAutomatPoz.pFinAutomatPoz(App.SQLConnection, tran, ref _automat_poz_id, _automat_id, txt_konto_wn.Text.Trim(), new DFinKonto.Poz(0, txt_konto_wn.Text.Trim()),
+            FinAutomatPoz.pFinAutomatPoz(App.SQLConnection, tran, ref Id, _automat_id, txt_konto_wn.Text.Trim(), new DFinKonto.Poz(0, txt_konto_wn.Text.Trim()),
                 txt_konto_ma.Text.Trim(), new DFinKonto.Poz(0, txt_konto_ma.Text.Trim()), txt_opis.Text.Trim(), txt_wyrazenie.Text.Trim(), num_wartosc.Value,
                 txt_zmienna.Text.Trim(), chb_iteracja.Checked, chb_dwustr.Checked, chb_reszta.Checked, PS_Usr.Nazwa, ref blad, ref info);
         }

@@ -11,21 +11,19 @@ namespace SytaVo.Finanse
     /// A variable of a posting rule (name, side, function, account and its flags), read by
     /// pFinAutomatZmn_lst and saved by pFinAutomatZmn.
     /// </summary>
-    public class frm_finautomat_zmn_edit : FinEditForm
+    public class frm_finautomat_zmn_edit : OknoEdycji
     {
-        private long _automat_zmn_id;
         private readonly long _automat_id, _plan_id;
         private readonly TextBox txt_zmienna, txt_konto;
         private readonly CheckBox chb_strona, chb_add_bo, chb_iteracja, chb_robocze;
         private readonly NumericUpDown num_funkcja;
 
         public long Automat_id { get { return _automat_id; } }
-        public long Automat_zmn_id { get { return _automat_zmn_id; } }
+        public long Automat_zmn_id { get { return Id; } }
         public long Plan_id { get { return _plan_id; } }
 
-        public frm_finautomat_zmn_edit(long automat_zmn_id, long plan_id, long automat_id, bool czy_dowod) : base(automat_zmn_id > 0 ? "Zmienna automatu - edycja" : "Zmienna automatu - nowa")
+        public frm_finautomat_zmn_edit(long automat_zmn_id, long plan_id, long automat_id, bool czy_dowod) : base(automat_zmn_id > 0 ? "Zmienna automatu - edycja" : "Zmienna automatu - nowa", automat_zmn_id)
         {
-            _automat_zmn_id = automat_zmn_id;
             _automat_id = automat_id;
             _plan_id = plan_id;
             txt_zmienna = Pole("Zmienna:", "zmienna", new TextBox());
@@ -35,12 +33,11 @@ namespace SytaVo.Finanse
             chb_add_bo = Pole("Z BO:", "czy_add_bo", new CheckBox());
             chb_iteracja = Pole("Iteracja:", "czy_iteracja", new CheckBox());
             chb_robocze = Pole("Robocze:", "czy_robocze", new CheckBox());
-            Przyciski();
         }
 
-        protected override DataTable Pobierz()
+        protected override DataTable Lista()
         {
-            return _automat_zmn_id > 0 ? FinAutomatZmn.pFinAutomatZmn_lst(App.SQLConnection, null, _automat_zmn_id, _automat_id) : null;
+            return FinAutomatZmn.pFinAutomatZmn_lst(App.SQLConnection, null, Id, _automat_id);
         }
 
         protected override bool Sprawdz()
@@ -50,7 +47,7 @@ namespace SytaVo.Finanse
 
         protected override void Zapisz(SqlTransaction tran, ref short blad, ref string info)
         {
-            FinAutomatZmn.pFinAutomatZmn(App.SQLConnection, tran, ref _automat_zmn_id, _automat_id, txt_zmienna.Text.Trim(), chb_strona.Checked,
+            FinAutomatZmn.pFinAutomatZmn(App.SQLConnection, tran, ref Id, _automat_id, txt_zmienna.Text.Trim(), chb_strona.Checked,
                 (long)num_funkcja.Value, txt_konto.Text.Trim(), new DFinKonto.Poz(0, txt_konto.Text.Trim()), chb_add_bo.Checked, chb_iteracja.Checked,
                 chb_robocze.Checked, PS_Usr.Nazwa, ref blad, ref info);
         }

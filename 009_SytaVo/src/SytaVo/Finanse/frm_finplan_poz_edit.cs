@@ -10,9 +10,8 @@ namespace SytaVo.Finanse
     /// An account of a chart (symbol, name and its kind), read by pFinPlanPoz_lst and saved by
     /// pFinPlanPoz under the parent account the plan window passes, or as an analytic account of it.
     /// </summary>
-    public class frm_finplan_poz_edit : FinEditForm
+    public class frm_finplan_poz_edit : OknoEdycji
     {
-        private long _plan_poz_id;
         private readonly long? _plan_poz_id_tmp, _plan_poz_id_nad;
         private readonly long _plan_id;
         private readonly bool _czy_analityka_add;
@@ -20,12 +19,11 @@ namespace SytaVo.Finanse
         private readonly CheckBox chb_analityka, chb_rozrach, chb_waluta, chb_pozabilans, chb_wynikowe, chb_aktywny;
 
         public long Plan_id { get { return _plan_id; } }
-        public long Plan_poz_id { get { return _plan_poz_id; } }
+        public long Plan_poz_id { get { return Id; } }
 
         public frm_finplan_poz_edit(long plan_poz_id, long? plan_poz_id_tmp, long? plan_poz_id_nad, long plan_id, bool czy_analityka_add)
-            : base(plan_poz_id > 0 ? "Konto - edycja" : "Konto - nowe")
+            : base(plan_poz_id > 0 ? "Konto - edycja" : "Konto - nowe", plan_poz_id)
         {
-            _plan_poz_id = plan_poz_id;
             _plan_poz_id_tmp = plan_poz_id_tmp;
             _plan_poz_id_nad = plan_poz_id_nad;
             _plan_id = plan_id;
@@ -38,12 +36,11 @@ namespace SytaVo.Finanse
             chb_pozabilans = Pole("Pozabilansowe:", "czy_pozabilans", new CheckBox());
             chb_wynikowe = Pole("Wynikowe:", "czy_wynikowe", new CheckBox());
             chb_aktywny = Pole("Aktywne:", "aktywny", new CheckBox { Checked = true });
-            Przyciski();
         }
 
-        protected override DataTable Pobierz()
+        protected override DataTable Lista()
         {
-            return _plan_poz_id > 0 ? FinPlanPoz.pFinPlanPoz_lst(App.SQLConnection, _plan_id, _plan_poz_id) : null;
+            return FinPlanPoz.pFinPlanPoz_lst(App.SQLConnection, _plan_id, Id);
         }
 
         protected override bool Sprawdz()
@@ -53,7 +50,7 @@ namespace SytaVo.Finanse
 
         protected override void Zapisz(SqlTransaction tran, ref short blad, ref string info)
         {
-            FinPlanPozEdit.pFinPlanPoz(App.SQLConnection, tran, ref _plan_poz_id, _plan_poz_id_tmp, _plan_poz_id_nad, _plan_id, _czy_analityka_add,
+            FinPlanPozEdit.pFinPlanPoz(App.SQLConnection, tran, ref Id, _plan_poz_id_tmp, _plan_poz_id_nad, _plan_id, _czy_analityka_add,
                 txt_symbol.Text.Trim(), txt_nazwa.Text.Trim(), chb_analityka.Checked, chb_rozrach.Checked, chb_waluta.Checked, chb_pozabilans.Checked,
                 chb_wynikowe.Checked, chb_aktywny.Checked, PS_Usr.Nazwa, ref blad, ref info);
         }

@@ -11,7 +11,7 @@ namespace SytaVo.Finanse
     /// The choice of the settlement account of an account (frm_finplan_poz_konto): the chart and
     /// the account in it, found by its text (pFinKontoStringDekret) and saved by pFinKontoR.
     /// </summary>
-    public class frm_finplan_poz_konto_select : FinEditForm
+    public class frm_finplan_poz_konto_select : OknoEdycji
     {
         private readonly long _plan_id, _plan_poz_id, _konto_id;
         private readonly ComboBox cmb_plan;
@@ -26,14 +26,12 @@ namespace SytaVo.Finanse
             _konto_id = konto_id;
             cmb_plan = Pole("Plan kont:", "plan_id", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "nazwa", ValueMember = "plan_id" });
             txt_kontoR = Pole("Konto:", "kontoR", new TextBox());
-            Przyciski();
         }
 
-        protected override DataTable Pobierz()
+        protected override void Wczytaj()
         {
             cmb_plan.DataSource = FinPlan.pFinPlanCombo(App.SQLConnection, App.OkresBierzacy.Okres_id);
             cmb_plan.SelectedValue = _plan_id;
-            return null;
         }
 
         protected override bool Sprawdz()

@@ -12,7 +12,7 @@ namespace SytaVo.Finanse
     /// of the chosen accounts of a chart: the markers are entries of the chosen index
     /// (pFinSkorPoz_lst); saved for all the accounts at once by pFinPlanPozZn.
     /// </summary>
-    public class frm_finplan_poz_zn : FinEditForm
+    public class frm_finplan_poz_zn : OknoEdycji
     {
         private readonly long _plan_id;
         private readonly DDane _planPozs;
@@ -29,7 +29,6 @@ namespace SytaVo.Finanse
             cmb_poz1 = Pole("Rodzaj operacji:", "kr_pd_typ_poz1_id", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
             cmb_poz2 = Pole("Kwota ujemna:", "kr_pd_typ_poz2_id", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
             cmb_poz3 = Pole("Zwiększenie/zmniejszenie:", "kr_pd_typ_poz3_id", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
-            Przyciski();
         }
 
         protected override void OnShown(EventArgs e)

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using SytaVo.SQL;
 using SytaVo.SQL.Kontrahenci;
+using SytaVo.Controls;
 
 namespace SytaVo.Kontrahenci
 {
@@ -90,7 +91,7 @@ namespace SytaVo.Kontrahenci
             var r = ((DataRowView)row.DataBoundItem).Row;
             if (MessageBox.Show("Czy usunąć adres " + r["adres"] + " ? ", "Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
-            if (Towary.OknoProste.Zapisz(this, (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
+            if (FormListaSiatka.Wykonaj(this, "usuwania", (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
                 Procedura.Wykonaj(App.SQLConnection, t, "pKontrahentAdres_del", ref blad, ref info, "@adres_id", r["adres_id"]).Dispose()))
                 dtg_adres_load(Convert.ToInt64(r["kontrahent_id"]));
         }
@@ -131,7 +132,7 @@ namespace SytaVo.Kontrahenci
         {
             long kontrahent_id = (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_kontrahent_id.Index].Value;
             long atrybut_id = (long)row.Cells[dtg_atrybuty_atrybut_id.Index].Value;
-            if (Towary.OknoProste.Zapisz(this, (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
+            if (FormListaSiatka.Wykonaj(this, "zapisu danych", (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
                 Atrybut.pKontrahentAtrybut(App.SQLConnection, t, ref kontrahent_atrybut_id, kontrahent_id, atrybut_id, 0, wartosc, ref blad, ref info)))
                 dtg_atrybuty_load(kontrahent_id);
         }
@@ -169,7 +170,7 @@ namespace SytaVo.Kontrahenci
             if (MessageBox.Show("Czy usunąć wybraną zgodę ? ", "Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
             long rodo_id = Convert.ToInt64(((DataRowView)row.DataBoundItem)["rodo_id"]);
-            if (Towary.OknoProste.Zapisz(this, (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
+            if (FormListaSiatka.Wykonaj(this, "usuwania", (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
                 SQL.Sys.SysRodo.pSysRodo_del(App.SQLConnection, t, rodo_id, PS_Usr.Nazwa, ref blad, ref info)) && dtg_kontakt.SelectedRows.Count == 1)
                 dtg_kontakt_zgoda_load((long)dtg_kontakt.SelectedRows[0].Cells[dtg_kontakt_kontakt_id.Index].Value);
         }

@@ -25,6 +25,7 @@ namespace SytaVo.Parametry
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
             FirmaPodatnik.pFirmaPodatnik(App.SQLConnection, t, Id, txt_nazwa.Text, txt_nip.Text, txt_pesel.Text, num_procent.Value);
+            blad = 0; // the procedure gives no status: coming back without an exception is success
         }
     }
 }

@@ -14,7 +14,7 @@ namespace SytaVo.Towary
             Text = "Cenniki kontrahentów";
             Width = 800;
             Height = 500;
-            _dtg = OknoProste.Siatka(this);
+            _dtg = FormListaSiatka.Siatka(this);
             Load += (s, e) => Wczytaj();
         }
 
@@ -29,7 +29,7 @@ namespace SytaVo.Towary
 
         private void Wczytaj()
         {
-            _dtg.DataSource = OknoProste.Wczytaj(this, () => Cennik.pKontrahentCennik_lst(App.SQLConnection, null, 0, 0, _towar_id));
+            _dtg.DataSource = FormListaSiatka.Wczytaj(this, () => Cennik.pKontrahentCennik_lst(App.SQLConnection, null, 0, 0, _towar_id));
         }
     }
 }

@@ -16,7 +16,7 @@ namespace SytaVo.Towary
             Text = "Stany magazynowe";
             Width = 800;
             Height = 500;
-            dtg_lista = OknoProste.Siatka(this);
+            dtg_lista = FormListaSiatka.Siatka(this);
         }
 
         public override EventHandler RefreshItemClick { get { return (s, e) => Wczytaj(); } }
@@ -29,7 +29,7 @@ namespace SytaVo.Towary
 
         private void Wczytaj()
         {
-            dtg_lista.DataSource = OknoProste.Wczytaj(this, () => SQL.Towar.pTowar_lst(App.SQLConnection, null, 0, null, true, null, null, null, null, 0, 0, false, null, false));
+            dtg_lista.DataSource = FormListaSiatka.Wczytaj(this, () => SQL.Towar.pTowar_lst(App.SQLConnection, null, 0, null, true, null, null, null, null, 0, 0, false, null, false));
         }
     }
 }

@@ -20,7 +20,7 @@ namespace SytaVo.Towary
             Width = 700;
             Height = 420;
             KeyPreview = true;
-            dtg_lista = OknoProste.Siatka(this);
+            dtg_lista = FormListaSiatka.Siatka(this);
             dtg_lista.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Wybierz(); };
         }
 
@@ -28,7 +28,7 @@ namespace SytaVo.Towary
 
         public override EventHandler RefreshItemClick { get { return (s, e) => Wczytaj(); } }
         public override EventHandler AddItemClick { get { return (s, e) => Edytuj(0); } }
-        public override EventHandler EditItemClick { get { return (s, e) => Edytuj(OknoProste.Wartosc<long>(dtg_lista, "cennik_poz_id")); } }
+        public override EventHandler EditItemClick { get { return (s, e) => Edytuj(FormListaSiatka.Wartosc<long>(dtg_lista, "cennik_poz_id")); } }
         public override EventHandler SelectItemClick { get { return _wybor ? (s, e) => Wybierz() : (EventHandler)null; } }
 
         protected override void OnShown(EventArgs e)
@@ -39,12 +39,12 @@ namespace SytaVo.Towary
 
         private void Wczytaj()
         {
-            dtg_lista.DataSource = OknoProste.Wczytaj(this, () => SQL.TowarCennik.pTowarCennik_lst_poz(App.SQLConnection, null, 0, 0));
+            dtg_lista.DataSource = FormListaSiatka.Wczytaj(this, () => SQL.TowarCennik.pTowarCennik_lst_poz(App.SQLConnection, null, 0, 0));
         }
 
         private void Edytuj(long cennik_poz_id)
         {
-            frm_towar_cennik_poz_edit okno = new frm_towar_cennik_poz_edit(OknoProste.Wartosc<long>(dtg_lista, "cennik_id"), cennik_poz_id);
+            frm_towar_cennik_poz_edit okno = new frm_towar_cennik_poz_edit(FormListaSiatka.Wartosc<long>(dtg_lista, "cennik_id"), cennik_poz_id);
             okno.FormClosed += (s, e) => { if (!IsDisposed) Wczytaj(); };
             App.OknoGlowne.ShowMdiChildForm(okno, this);
         }
@@ -56,7 +56,7 @@ namespace SytaVo.Towary
                 EditItemClick(this, EventArgs.Empty);
                 return;
             }
-            Cennik_poz_id = OknoProste.Wartosc<long>(dtg_lista, "cennik_poz_id");
+            Cennik_poz_id = FormListaSiatka.Wartosc<long>(dtg_lista, "cennik_poz_id");
             if (Cennik_poz_id == 0)
                 return;
             DialogResult = DialogResult.OK;

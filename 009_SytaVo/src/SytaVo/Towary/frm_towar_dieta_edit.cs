@@ -12,30 +12,29 @@ namespace SytaVo.Towary
     /// given unit and amount (towar_dieta_jm, towar_dieta_jm_wrt) and all are saved at once
     /// through pTowarDieta (Dane1 = dieta_id, Wart1 = the value).
     /// </summary>
-    public class frm_towar_dieta_edit : FormList
+    public class frm_towar_dieta_edit : OknoEdycji
     {
         private readonly long _towar_id;
         private readonly DataGridView _dtg;
 
         public frm_towar_dieta_edit(long towar_id, string towar_dieta_jm, short towar_dieta_jm_wrt)
+            : base("Wartości odżywcze na " + towar_dieta_jm_wrt + " " + towar_dieta_jm)
         {
             _towar_id = towar_id;
-            Text = "Wartości odżywcze na " + towar_dieta_jm_wrt + " " + towar_dieta_jm;
-            _dtg = OknoProste.Siatka(this);
+            _dtg = FormListaSiatka.Siatka(this);
             _dtg.ReadOnly = false;
-            OknoProste.Przyciski(this, () => OknoProste.Zapisz(this, Zapisz));
             Width = 520;
             Height = 480;
-            Load += (s, e) =>
-            {
-                var ds = OknoProste.Wczytaj(this, () => TowarDieta.pTowarDieta_lst(App.SQLConnection, null, _towar_id).Tables[0]);
-                _dtg.DataSource = ds;
-                foreach (DataGridViewColumn c in _dtg.Columns)
-                    c.ReadOnly = c.DataPropertyName != "wrtspoz";
-            };
         }
 
-        private void Zapisz(System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info)
+        protected override void Wczytaj()
+        {
+            _dtg.DataSource = TowarDieta.pTowarDieta_lst(App.SQLConnection, null, _towar_id).Tables[0];
+            foreach (DataGridViewColumn c in _dtg.Columns)
+                c.ReadOnly = c.DataPropertyName != "wrtspoz";
+        }
+
+        protected override void Zapisz(System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info)
         {
             var dane = new DDaneDod();
             foreach (DataRow r in ((DataTable)_dtg.DataSource).Rows)

@@ -16,10 +16,10 @@ namespace SytaVo.Towary
             Text = "Wycena kompletów";
             Width = 800;
             Height = 500;
-            var skladniki = OknoProste.Siatka(this);
+            var skladniki = FormListaSiatka.Siatka(this);
             skladniki.Dock = DockStyle.Bottom;
             skladniki.Height = 180;
-            var komplety = OknoProste.Siatka(this);
+            var komplety = FormListaSiatka.Siatka(this);
             Load += (s, e) =>
             {
                 try

@@ -11,8 +11,8 @@ namespace SytaVo.Towary
             Text = "Rezerwacje towaru " + nazwa;
             Width = 640;
             Height = 360;
-            var dtg = OknoProste.Siatka(this);
-            Load += (s, e) => dtg.DataSource = OknoProste.Wczytaj(this, () => Towar.pTowarReserved_lst(App.SQLConnection, null, towar_id));
+            var dtg = FormListaSiatka.Siatka(this);
+            Load += (s, e) => dtg.DataSource = FormListaSiatka.Wczytaj(this, () => Towar.pTowarReserved_lst(App.SQLConnection, null, towar_id));
         }
     }
 }

@@ -22,8 +22,8 @@ namespace SytaVo.Towary
             tab.TabPages.Add(tp_rodzaj);
             tab.TabPages.Add(tp_grupa);
             Controls.Add(tab);
-            dtg_rodzaj = OknoProste.Siatka(tp_rodzaj);
-            dtg_grupa = OknoProste.Siatka(tp_grupa);
+            dtg_rodzaj = FormListaSiatka.Siatka(tp_rodzaj);
+            dtg_grupa = FormListaSiatka.Siatka(tp_grupa);
             dtg_rodzaj.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Edytuj(false); };
             dtg_grupa.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Edytuj(false); };
         }
@@ -41,8 +41,8 @@ namespace SytaVo.Towary
 
         private void Wczytaj()
         {
-            dtg_rodzaj.DataSource = OknoProste.Wczytaj(this, () => SQL.TowarRodzaj.pTowarRodzaj_lst(App.SQLConnection, null, 0));
-            dtg_grupa.DataSource = OknoProste.Wczytaj(this, () => SQL.TowarGrupa.pTowarGrupaDane_lst(App.SQLConnection, null, 0));
+            dtg_rodzaj.DataSource = FormListaSiatka.Wczytaj(this, () => SQL.TowarRodzaj.pTowarRodzaj_lst(App.SQLConnection, null, 0));
+            dtg_grupa.DataSource = FormListaSiatka.Wczytaj(this, () => SQL.TowarGrupa.pTowarGrupaDane_lst(App.SQLConnection, null, 0));
         }
 
         private void Edytuj(bool nowy, bool podrzedny = false)
@@ -50,11 +50,11 @@ namespace SytaVo.Towary
             Form okno;
             if (tab.SelectedIndex == 0)
             {
-                long rodzaj_id = OknoProste.Wartosc<long>(dtg_rodzaj, "rodzaj_id");
+                long rodzaj_id = FormListaSiatka.Wartosc<long>(dtg_rodzaj, "rodzaj_id");
                 okno = new frm_towar_rodzaj_edit(nowy ? 0 : rodzaj_id, rodzaj_id, podrzedny);
             }
             else
-                okno = new frm_towar_grupa_edit(nowy ? 0 : OknoProste.Wartosc<long>(dtg_grupa, "grupa_id"));
+                okno = new frm_towar_grupa_edit(nowy ? 0 : FormListaSiatka.Wartosc<long>(dtg_grupa, "grupa_id"));
             okno.FormClosed += (s, e) => { if (!IsDisposed) Wczytaj(); };
             App.OknoGlowne.ShowMdiChildForm(okno, this);
         }

@@ -13,8 +13,8 @@ namespace SytaVo.Towary
             Text = "Indeksy na dokumentach";
             Width = 800;
             Height = 500;
-            var dtg = OknoProste.Siatka(this);
-            Load += (s, e) => dtg.DataSource = OknoProste.Wczytaj(this, () =>
+            var dtg = FormListaSiatka.Siatka(this);
+            Load += (s, e) => dtg.DataSource = FormListaSiatka.Wczytaj(this, () =>
             {
                 DataTable wynik = null;
                 foreach (DDane.Poz poz in towary)

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using SytaVo;
 using SytaVo.Classes;
-using SytaVo.Towary;
+using SytaVo.Controls;
 
 namespace miroTra.Bufor
 {
@@ -19,13 +19,13 @@ namespace miroTra.Bufor
         {
             Text = "Bufor zakupu";
             Size = new System.Drawing.Size(800, 450);
-            dtg_lista = OknoProste.Siatka(this);
+            dtg_lista = FormListaSiatka.Siatka(this);
         }
 
         /// <summary>Saves the position into the buffer; returns the id of the buffer line, 0 when it was not saved.</summary>
         public static long AddToBufor(Form okno, DokumentPoz towar, long bufor_id_nad, long bufor_id)
         {
-            bool ok = OknoProste.Zapisz(okno, (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
+            bool ok = FormListaSiatka.Wykonaj(okno, "zapisu danych", (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
                 miroTra.SQL.Bufor.pBufor(App.SQLConnection, t, ref bufor_id, bufor_id_nad, PS_Usr.UsrId, towar.Magazyn_id, towar.Towar_id, towar.Towar,
                     towar.Ilosc, towar.Jm_id, towar.Cenbaz, towar.Cena, towar.Rabat, towar.Cenan, towar.Cenab, towar.Vat_id, towar.Vat_prc,
                     towar.Netto, towar.Vat, towar.Brutto, towar.Opis, PS_Usr.Nazwa, null, ref blad, ref info));
@@ -36,7 +36,7 @@ namespace miroTra.Bufor
 
         public override EventHandler DellItemClick
         {
-            get { return OknoProste.Wartosc<long>(dtg_lista, "bufor_id") > 0 ? (EventHandler)delegate { Usun(); } : null; }
+            get { return FormListaSiatka.Wartosc<long>(dtg_lista, "bufor_id") > 0 ? (EventHandler)delegate { Usun(); } : null; }
         }
 
         protected override void OnShown(EventArgs e)
@@ -61,10 +61,10 @@ namespace miroTra.Bufor
 
         private void Usun()
         {
-            long bufor_id = OknoProste.Wartosc<long>(dtg_lista, "bufor_id");
+            long bufor_id = FormListaSiatka.Wartosc<long>(dtg_lista, "bufor_id");
             if (MessageBox.Show(this, "Czy usunąć pozycję z bufora?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
-            if (OknoProste.Zapisz(this, (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
+            if (FormListaSiatka.Wykonaj(this, "usuwania", (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
                 miroTra.SQL.Bufor.pBufor_del(App.SQLConnection, t, bufor_id, PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info)))
                 dtg_lista_load();
         }

@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using SytaVo.SQL;
+using SytaVo.Controls;
 
 namespace SytaVo.Classes
 {
@@ -52,7 +53,7 @@ namespace SytaVo.Classes
 
         private static bool Importuj(Form okno, string nazwa, DateTime data_pub, System.Collections.Generic.IEnumerable<NBP_XML.Pozycja> pozycje)
         {
-            return Towary.OknoProste.Zapisz(okno, (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
+            return FormListaSiatka.Wykonaj(okno, "importu kursów", (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
             {
                 WalutaKurs.WalutaKursImpDel(App.SQLConnection, t);
                 foreach (NBP_XML.Pozycja p in pozycje)

@@ -1,51 +1,33 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
-using SytaVo.Towary;
 
 namespace SytaVo.Forms
 {
     /// <summary>
     /// Edycja kursu waluty (pWalutaKurs); kurs_id 0 dodaje nowy kurs waluty waluta_id.
     /// </summary>
-    public class frm_waluta_kurs_edit : Controls.BaseForm
+    public class frm_waluta_kurs_edit : OknoEdycji
     {
         private readonly TextBox txt_tabela;
         private readonly DateTimePicker dtp_data_pub, dtp_data_od, dtp_data_do;
         private readonly NumericUpDown num_kurssr, num_kursza, num_kurssp, num_przelicz;
 
-        public frm_waluta_kurs_edit(long kurs_id, long waluta_id, string waluta)
+        public frm_waluta_kurs_edit(long kurs_id, long waluta_id, string waluta) : base("Kurs waluty " + waluta + (kurs_id != 0 ? " - edycja" : " - nowy"), kurs_id)
         {
-            Kurs_id = kurs_id;
             Waluta_id = waluta_id;
-            Text = "Kurs waluty " + waluta + (kurs_id != 0 ? " - edycja" : " - nowy");
-            txt_tabela = OknoProste.Pole(this, "Tabela", new TextBox());
-            dtp_data_pub = OknoProste.Pole(this, "Data publikacji", new DateTimePicker());
-            dtp_data_od = OknoProste.Pole(this, "Obowiązuje od", new DateTimePicker());
-            dtp_data_do = OknoProste.Pole(this, "Obowiązuje do", new DateTimePicker { ShowCheckBox = true, Checked = false });
-            num_kurssr = OknoProste.Pole(this, "Kurs średni", Kurs());
-            num_kursza = OknoProste.Pole(this, "Kurs zakupu", Kurs());
-            num_kurssp = OknoProste.Pole(this, "Kurs sprzedaży", Kurs());
-            num_przelicz = OknoProste.Pole(this, "Przelicznik", new NumericUpDown { Minimum = 1, Maximum = 100000 });
-            OknoProste.Przyciski(this, Zapisz);
-            Height = 340;
-            if (kurs_id == 0)
-                return;
-            DataTable dt = OknoProste.Wczytaj(this, () => SQL.WalutaKurs.pWalutaKurs_lst(App.SQLConnection, null, waluta_id, kurs_id));
-            if (dt == null || dt.Rows.Count != 1)
-                return;
-            DataRow r = dt.Rows[0];
-            txt_tabela.Text = r["tabela"].ToString();
-            dtp_data_pub.Value = (DateTime)r["data_pub"];
-            if (dt.Columns.Contains("data_od") && r["data_od"] is DateTime od) dtp_data_od.Value = od;
-            if (dt.Columns.Contains("data_do") && r["data_do"] is DateTime d) { dtp_data_do.Value = d; dtp_data_do.Checked = true; }
-            num_kurssr.Value = Convert.ToDecimal(r["kurssr"]);
-            if (dt.Columns.Contains("kursza")) num_kursza.Value = Convert.ToDecimal(r["kursza"]);
-            if (dt.Columns.Contains("kurssp")) num_kurssp.Value = Convert.ToDecimal(r["kurssp"]);
-            if (dt.Columns.Contains("przelicz")) num_przelicz.Value = Convert.ToDecimal(r["przelicz"]);
+            txt_tabela = Tekst("Tabela", "tabela");
+            dtp_data_pub = Pole("Data publikacji", "data_pub", new DateTimePicker());
+            dtp_data_od = Pole("Obowiązuje od", "data_od", new DateTimePicker());
+            dtp_data_do = Pole("Obowiązuje do", "data_do", new DateTimePicker { ShowCheckBox = true, Checked = false });
+            num_kurssr = Pole("Kurs średni", "kurssr", Kurs());
+            num_kursza = Pole("Kurs zakupu", "kursza", Kurs());
+            num_kurssp = Pole("Kurs sprzedaży", "kurssp", Kurs());
+            num_przelicz = Pole("Przelicznik", "przelicz", new NumericUpDown { Minimum = 1, Maximum = 100000 });
         }
 
-        public long Kurs_id { get; private set; }
+        public long Kurs_id { get { return Id; } }
         public long Waluta_id { get; private set; }
 
         private static NumericUpDown Kurs()
@@ -53,15 +35,23 @@ namespace SytaVo.Forms
             return new NumericUpDown { DecimalPlaces = 4, Maximum = 1000000 };
         }
 
-        private bool Zapisz()
+        protected override DataTable Lista()
         {
-            long id = Kurs_id;
-            bool ok = OknoProste.Zapisz(this, (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
-                SQL.WalutaKurs.pWalutaKurs(App.SQLConnection, t, ref id, Waluta_id, dtp_data_pub.Value.Date, dtp_data_od.Value.Date,
-                    dtp_data_do.Checked ? dtp_data_do.Value.Date : (DateTime?)null, num_kurssr.Value, num_kursza.Value, num_kurssp.Value,
-                    (int)num_przelicz.Value, txt_tabela.Text, PS_Usr.Nazwa, ref blad, ref info));
-            Kurs_id = id;
-            return ok;
+            return SQL.WalutaKurs.pWalutaKurs_lst(App.SQLConnection, null, Waluta_id, Id);
+        }
+
+        protected override void Wczytaj()
+        {
+            base.Wczytaj();
+            if (Rekord != null && Rekord.Table.Columns.Contains("data_do") && Rekord["data_do"] is DateTime)
+                dtp_data_do.Checked = true;
+        }
+
+        protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
+        {
+            SQL.WalutaKurs.pWalutaKurs(App.SQLConnection, t, ref Id, Waluta_id, dtp_data_pub.Value.Date, dtp_data_od.Value.Date,
+                dtp_data_do.Checked ? dtp_data_do.Value.Date : (DateTime?)null, num_kurssr.Value, num_kursza.Value, num_kurssp.Value,
+                (int)num_przelicz.Value, txt_tabela.Text, PS_Usr.Nazwa, ref blad, ref info);
         }
     }
 }

@@ -55,7 +55,7 @@ namespace SytaVo.Items
                 App.OnError(okno, "wysyłania wiadomości", ex);
                 return false;
             }
-            return Towary.OknoProste.Zapisz(okno, (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
+            return FormListaSiatka.Wykonaj(okno, "zapisu danych", (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
                 SQL.MailDok.pMailDokWys(App.SQLConnection, t, maildok_id, DateTime.Now, "", PS_Usr.Nazwa, ref blad, ref info));
         }
     }

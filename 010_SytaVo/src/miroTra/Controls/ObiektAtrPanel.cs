@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using SytaVo.SQL;
+using SytaVo.Controls;
 
 namespace miroTra.Controls
 {
@@ -84,7 +85,7 @@ namespace miroTra.Controls
         private void Zapisz(ObiektAtrDefControl grupa, miroTra.Classes.ObiektAtrDefPozClass dane)
         {
             long atrybut_id = dane.Atrybut_id, grp_id = grupa.Dane.ObiektAtrGrp_id;
-            bool ok = SytaVo.Towary.OknoProste.Zapisz(FindForm(), (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
+            bool ok = FormListaSiatka.Wykonaj(FindForm(), "zapisu danych", (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
                 ObiektAtr.pObiektAtr(SytaVo.App.SQLConnection, t, ref atrybut_id, ref grp_id, dane.Obiektatr_id, dane.Obiektatrpoz_id, Dane_id,
                     dane.DaneW, dane.DaneD, dane.DaneO, dane.DaneB, dane.DaneC, ref blad, ref info));
             if (ok)

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using SytaVo;
 using SytaVo.SQL;
-using SytaVo.Towary;
 using ZenriBex;
 using App = SytaVo.App;
 
@@ -15,7 +14,7 @@ namespace miroTra.Forms.DokKSeF
     /// frm_dok_ksef_lista.KSeFDownloadFv finds stored or downloads. A single invoice opens the
     /// document made from it; DialogResult OK tells the list to reload.
     /// </summary>
-    public class frm_dok_ksef_import : SytaVo.Controls.BaseForm
+    public class frm_dok_ksef_import : OknoEdycji
     {
         private readonly bool _zakup;
         private readonly string[] _ksefnrs;
@@ -27,24 +26,24 @@ namespace miroTra.Forms.DokKSeF
         public frm_dok_ksef_import(bool zakup, string[] ksefnrs) : this(zakup, ksefnrs, null) { }
 
         protected frm_dok_ksef_import(bool zakup, string[] ksefnrs, byte[] dane)
+            : base((zakup ? "Import faktur zakupu z KSeF" : "Import faktur sprzedaży z KSeF") + " (" + string.Join(", ", ksefnrs) + ")")
         {
             _zakup = zakup;
             _ksefnrs = ksefnrs;
             _dane = dane;
             Name = GetType().Name;
-            Text = (zakup ? "Import faktur zakupu z KSeF" : "Import faktur sprzedaży z KSeF") + " (" + string.Join(", ", ksefnrs) + ")";
-            cmb_rodzaj = OknoProste.Pole(this, "Rodzaj dokumentu", new RalberiaCombo { Name = "cmb_rodzaj", DropDownStyle = ComboBoxStyle.DropDownList });
-            dtp_data = OknoProste.Pole(this, zakup ? "Data przyjęcia" : "Data sprzedaży", new DateTimePicker());
-            dtp_data_pla = OknoProste.Pole(this, "Termin płatności", new DateTimePicker());
-            OknoProste.Przyciski(this, Importuj);
-            Load += (s, e) =>
-            {
-                try { App.ComboLoad(App.SQLConnection, null, cmb_rodzaj); }
-                catch (Exception ex) { App.OnError(this, "pobierania rodzajów dokumentów", ex); }
-            };
+            cmb_rodzaj = Pole("Rodzaj dokumentu", new RalberiaCombo { Name = "cmb_rodzaj", DropDownStyle = ComboBoxStyle.DropDownList });
+            dtp_data = Pole(zakup ? "Data przyjęcia" : "Data sprzedaży", new DateTimePicker());
+            dtp_data_pla = Pole("Termin płatności", new DateTimePicker());
         }
 
-        private bool Importuj()
+        protected override void Wczytaj()
+        {
+            App.ComboLoad(App.SQLConnection, null, cmb_rodzaj);
+        }
+
+        /// <summary>Each invoice is imported in a transaction of its own.</summary>
+        protected override bool Zapisz()
         {
             long rodzaj_id = cmb_rodzaj.SelectedValue is long r ? r : Convert.ToInt64(cmb_rodzaj.SelectedValue ?? 0L);
             bool otworz = _ksefnrs.Length == 1;
@@ -58,7 +57,7 @@ namespace miroTra.Forms.DokKSeF
                     MessageBox.Show(this, "Nie udało się pobrać faktury " + ksefnr + ".", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                if (!OknoProste.Zapisz(this, (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
+                if (!SytaVo.Controls.FormListaSiatka.Wykonaj(this, "importu", (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
                 {
                     if (_zakup)
                         DokSprKSeF.pDokKSeFImpZak(App.SQLConnection, t, dane, ksefnr, (long)Obiekt.DokZak, rodzaj_id, 0, 0, 0, 0,
