@@ -175,6 +175,12 @@ namespace SytaVo
             return (long)D(r, kolumna);
         }
 
+        /// <summary>The column's value as read, null when the row has none.</summary>
+        protected static T? N<T>(DataRow r, string kolumna) where T : struct
+        {
+            return r.Table.Columns.Contains(kolumna) && r[kolumna] != DBNull.Value ? (T)Convert.ChangeType(r[kolumna], typeof(T)) : (T?)null;
+        }
+
         /// <summary>The one row a list procedure gives for an id, or null.</summary>
         protected static DataRow Wiersz(DataTable dt)
         {

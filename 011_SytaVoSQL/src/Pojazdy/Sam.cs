@@ -708,6 +708,15 @@ namespace SytaVo.SQL.Pojazdy
 		}
 
 		/// <summary>
+		/// Deletes one vehicle through pSamPojazd_del (a name that no file gave: guessed after
+		/// pPracownik_del and pEwdPrzPod_del); the status comes back in blad and info.
+		/// </summary>
+		public static void pSamPojazd_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long pojazd_id, string usr_del, ref short blad, ref string info)
+		{
+			Procedura.Wykonaj(connection, transakcja, "pSamPojazd_del", ref blad, ref info, "@pojazd_id", pojazd_id, "@usr_del", usr_del).Dispose();
+		}
+
+		/// <summary>
 		/// Lists vehicles through pSamPojazd_lst. Every filter is always sent, with null as DBNull,
 		/// so the procedure sees NULL for an unused filter instead of falling back to its own
 		/// default. The result comes back as a DataTable, and an empty result gives a table with
