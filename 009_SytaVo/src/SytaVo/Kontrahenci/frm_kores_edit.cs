@@ -13,7 +13,6 @@ namespace SytaVo.Kontrahenci
     {
         private readonly long _rodzaj_id, _dok_id, _kontrahent_id;
         private readonly Obiekt _doktyp;
-        private readonly DateTimePicker dtp_data;
 
         public frm_kores_edit(long korespondencja_id, long rodzaj_id, Obiekt doktyp, long dok_id, string symbol,
             long kontrahent_id, string kontrahent_nazwa, string kontrahent_adres)
@@ -26,14 +25,16 @@ namespace SytaVo.Kontrahenci
             Tekst("Dokument").Text = symbol;
             Tekst("Kontrahent", "kontrahent_nazwa").Text = kontrahent_nazwa;
             Tekst("Adres", "kontrahent_adres").Text = kontrahent_adres;
-            dtp_data = Pole("Data", new DateTimePicker { Value = DateTime.Today });
+            Pole("Data", "data", new DateTimePicker { Value = DateTime.Today });
             Tekst("Opis", "opis");
         }
 
         protected override object[] Parametry()
         {
             return new object[] { "@rodzaj_id", _rodzaj_id, "@obiekt_id", (short)_doktyp, "@dokument_id", _dok_id,
-                "@kontrahent_id", _kontrahent_id, "@data", dtp_data.Value.Date, "@usr_id", PS_Usr.UsrId };
+                "@kontrahent_id", _kontrahent_id, "@usr_id", PS_Usr.UsrId };
         }
+
+        protected override System.Data.DataTable Lista() { return Korespondencja.pKorespondencja_lst(App.SQLConnection, null, Id, 0); }
     }
 }
