@@ -20,6 +20,32 @@ namespace SytaVo.SQL
             }
         }
 
+        public static DataTable pDekInt_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long dekint_id, long okres_id)
+        {
+            return Procedura.Lista(connection, transakcja, "pDekInt_lst", "@dekint_id", dekint_id, "@okres_id", okres_id);
+        }
+
+        /// <summary>
+        /// Adds or changes a declaration of a period. No file names this procedure: pDekInt and its
+        /// parameters are guessed after pDekIntDok and the list's pDekInt_lst.
+        /// </summary>
+        public static void pDekInt(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dekint_id, long okres_id, short typ,
+            DateTime data, string opis, string usr_ins, ref short blad, ref string info)
+        {
+            using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDekInt", ref blad, ref info, Procedura.WeWy("@dekint_id", dekint_id),
+                "@okres_id", okres_id, "@typ", typ, "@data", data, "@opis", opis, "@usr_ins", usr_ins))
+            {
+                if (blad > -100)
+                    dekint_id = Convert.ToInt64(cmd.Parameters["@dekint_id"].Value);
+            }
+        }
+
+        /// <summary>Deletes a declaration (pDekInt_del: guessed after the other _del procedures).</summary>
+        public static void pDekInt_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dekint_id, string usr_del, ref short blad, ref string info)
+        {
+            Procedura.Wykonaj(connection, transakcja, "pDekInt_del", ref blad, ref info, "@dekint_id", dekint_id, "@usr_del", usr_del).Dispose();
+        }
+
         /// <summary>Data of the declaration printout (the simplified one with czy_uproszczona).</summary>
         public static DataSet rDekInt(RalberiaSQLConnection connection, SqlTransaction transakcja, long dekint_id, bool czy_uproszczona)
         {
