@@ -582,7 +582,7 @@ namespace SytaVo
                 return _frm_usr_edit;
             }
 
-            _frm_usr_edit = new frm_usr_edit(usr_id);
+            _frm_usr_edit = new frm_usr_edit(usr_id, zmiana_hasla);
             UstawForme(_frm_usr_edit);
             _frm_usr_edit.Show();
             return _frm_usr_edit;

@@ -1,50 +1,22 @@
 using System;
-using System.Windows.Forms;
+using System.Data.SqlClient;
 using SytaVo.Controls;
 
 namespace SytaVo.Usr
 {
-    /// <summary>The users (pUsr_lst); Enter or a double click edits one, Insert adds one.</summary>
-    public class frm_usr_lista : FormList
+    /// <summary>
+    /// The users (pUsr_lst): Dodaj and Edytuj open the user editor through the main window's
+    /// Show_frm_usr_edit, Usuń goes through pUsr_del.
+    /// </summary>
+    public class frm_usr_lista : FormListaSiatka
     {
-        private readonly DataGridView dtg_lista = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
-
         public frm_usr_lista()
+            : base("Użytkownicy", "usr_id", () => SytaVo.SQL.User.Usr.pUsr_lst(App.SQLConnection, PS_Usr.UsrId).Tables[0])
         {
-            Text = "Użytkownicy";
-            Width = 600;
-            Height = 450;
-            Controls.Add(dtg_lista);
-            dtg_lista.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Edytuj((long)dtg_lista.Rows[e.RowIndex].Cells["usr_id"].Value); };
-            dtg_lista.KeyDown += (s, e) =>
-            {
-                if (e.KeyCode == Keys.Insert) Edytuj(0);
-                else if (e.KeyCode == Keys.Enter && dtg_lista.CurrentRow != null) { Edytuj((long)dtg_lista.CurrentRow.Cells["usr_id"].Value); e.Handled = true; }
-            };
-        }
-
-        protected override void OnShown(EventArgs e)
-        {
-            base.OnShown(e);
-            Wczytaj();
-        }
-
-        private void Wczytaj()
-        {
-            try
-            {
-                dtg_lista.DataSource = SytaVo.SQL.User.Usr.pUsr_lst(App.SQLConnection, PS_Usr.UsrId).Tables[0];
-            }
-            catch (Exception ex)
-            {
-                App.OnError(this, "pobierania danych", ex);
-            }
-        }
-
-        private void Edytuj(long usr_id)
-        {
-            var okno = App.OknoGlowne.ShowMdiChildForm(new frm_usr_edit(usr_id), this);
-            okno.FormClosed += (s, e) => { if (!IsDisposed && okno.DialogResult == DialogResult.OK) Wczytaj(); };
+            Edycja = id => ((frm__okno_glowne)App.OknoGlowne).Show_frm_usr_edit(id, false);
+            Usuwanie = row => (SqlTransaction t, ref short blad, ref string info) =>
+                SytaVo.SQL.User.Usr.pUsr_del(App.SQLConnection, t, Convert.ToInt64(row.Cells["usr_id"].Value),
+                    Convert.ToString(row.DataGridView.Columns.Contains("nazwa") ? row.Cells["nazwa"].Value : ""), PS_Usr.Nazwa, ref blad, ref info);
         }
     }
 }
