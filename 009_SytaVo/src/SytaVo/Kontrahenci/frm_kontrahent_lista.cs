@@ -16,6 +16,41 @@ namespace SytaVo.Kontrahenci
     public partial class frm_kontrahent_lista : FormList, SysRunInterface, ISysRunEdiFolder, IObiektAtr
     {
         /// <summary>
+        /// "Odśwież": the whole list read again.
+        /// </summary>
+        public override EventHandler RefreshItemClick
+        {
+            get { return delegate { dtg_lista_load(0); }; }
+        }
+
+        /// <summary>
+        /// "Dodaj": a new entry of the focused grid (its editor given no row), else a new contractor;
+        /// the grids of a contractor's entries need the one contractor selected.
+        /// </summary>
+        public override EventHandler AddItemClick
+        {
+            get
+            {
+                long kontrahent_id = dtg_lista.SelectedRows.Count == 1 ? (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_kontrahent_id.Index].Value : 0;
+                if (ActiveControl == dtg_kontakt_zgoda)
+                    return dtg_kontakt.SelectedRows.Count == 1 ? delegate { dtg_kontakt_zgoda_edit(null, (long)dtg_kontakt.SelectedRows[0].Cells[dtg_kontakt_kontakt_id.Index].Value); } : (EventHandler)null;
+                if (kontrahent_id > 0)
+                {
+                    if (ActiveControl == dtg_adres) return delegate { dtg_adres_edit(null, kontrahent_id); };
+                    if (ActiveControl == dtg_kontakt) return delegate { EdytujKontakt(null); };
+                    if (ActiveControl == dtg_crm) return delegate { EdytujCRM(null, 0); };
+                    if (ActiveControl == dtg_bank) return delegate { dtg_bank_edit(null, kontrahent_id); };
+                    if (ActiveControl == dtg_cennik) return delegate { dtg_cennik_edit(null, kontrahent_id); };
+                    if (ActiveControl == dtg_zgoda) return delegate { dtg_zgoda_edit(null, kontrahent_id); };
+                    if (ActiveControl == dtg_dokopis) return delegate { dtg_dokopis_edit(null, kontrahent_id, dtg_lista.SelectedRows[0].Cells[dtg_lista_symbol.Index].Value + ""); };
+                }
+                if (ActiveControl == dtg_lista || !(ActiveControl is DataGridView))
+                    return delegate { EdytujKontrahent(null); };
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Edža reakji na wciśnięcie przycisku "Edytuj" w zależności od zaznaczeneg grida
         /// </summary>
         public override EventHandler EditItemClick
