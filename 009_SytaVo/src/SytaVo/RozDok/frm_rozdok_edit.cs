@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using SytaVo.Controls;
 
@@ -7,52 +8,62 @@ namespace SytaVo.RozDok
 {
     /// <summary>
     /// One settlement of the settlement list: its document (pRozDokRoz_lst_dok) and the payments
-    /// settled against it (pRozDokRoz_lst_pla). OK hands RozDok_id back, and the list reloads it.
+    /// settled against it (pRozDokRoz_lst_pla). Its payment date (pRozDokDataPla) and the
+    /// document's additional information (pDokSpr_infdod or pDokZak_infdod, as the list saves it)
+    /// are saved in one transaction; OK hands RozDok_id back, and the list reloads it.
     /// </summary>
-    public class frm_rozdok_edit : BaseForm
+    public class frm_rozdok_edit : OknoEdycji
     {
         private readonly DataGridView dtg_dok = FormListaSiatka.Siatka();
         private readonly DataGridView dtg_pla = FormListaSiatka.Siatka();
+        private readonly System.Windows.Forms.DateTimePicker dtp_data_pla;
+        private readonly TextBox txt_infdod;
 
-        public long RozDok_id { get; private set; }
+        public long RozDok_id { get { return Id; } }
 
-        public frm_rozdok_edit(long rozdok_id)
+        public frm_rozdok_edit(long rozdok_id) : base("Rozrachunek", rozdok_id)
         {
-            RozDok_id = rozdok_id;
-            Text = "Rozrachunek";
-            Rodzaj = FormListRodzaj.Podglad;
+            dtp_data_pla = Pole("Termin płatności", "data_pla", new System.Windows.Forms.DateTimePicker());
+            txt_infdod = Tekst("Informacja dodatkowa", "infdod");
+            Pola.Dock = DockStyle.Top;
+            Pola.Height = 70;
             SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
             split.Panel1.Controls.Add(dtg_dok);
             split.Panel2.Controls.Add(dtg_pla);
-            Button btn_ok = new Button { Text = "OK", Dock = DockStyle.Bottom };
-            btn_ok.Click += delegate { DialogResult = DialogResult.OK; Close(); };
             Controls.Add(split);
-            Controls.Add(btn_ok);
-            ClientSize = new System.Drawing.Size(800, 450);
+            split.BringToFront();
+            ClientSize = new System.Drawing.Size(800, 500);
         }
 
-        protected override void OnShown(EventArgs e)
+        protected override DataTable Lista()
         {
-            base.OnShown(e);
-            Application.DoEvents();
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                DataTable dok = SQL.RozDok.pRozDokRoz_lst_dok(App.SQLConnection, null, RozDok_id, 0, 0, PS_Usr.UsrId, 0L,
-                    true, true, true, true, true, false, DateTime.Today, 0, null, null, null, null, null, null);
-                dtg_dok.DataSource = dok;
-                long kontrahent_id = dok.Rows.Count > 0 && dok.Columns.Contains("kontrahent_id") && dok.Rows[0]["kontrahent_id"] is long ? (long)dok.Rows[0]["kontrahent_id"] : 0;
-                DataView pla = SQL.RozDok.pRozDokRoz_lst_pla(App.SQLConnection, null, 0, kontrahent_id).DefaultView;
-                if (pla.Table.Columns.Contains("rozdok_id"))
-                    pla.RowFilter = "rozdok_id=" + RozDok_id;
-                dtg_pla.DataSource = pla;
-                Cursor = Cursors.Default;
-            }
-            catch (Exception ex)
-            {
-                Cursor = Cursors.Default;
-                App.OnError(this, "pobierania rozrachunku", ex);
-            }
+            return SQL.RozDok.pRozDokRoz_lst_dok(App.SQLConnection, null, Id, 0, 0, PS_Usr.UsrId, 0L,
+                true, true, true, true, true, false, DateTime.Today, 0, null, null, null, null, null, null);
+        }
+
+        protected override void Wczytaj()
+        {
+            base.Wczytaj();
+            if (Rekord == null)
+                return;
+            dtg_dok.DataSource = Rekord.Table;
+            DataView pla = SQL.RozDok.pRozDokRoz_lst_pla(App.SQLConnection, null, 0, L(Rekord, "kontrahent_id")).DefaultView;
+            if (pla.Table.Columns.Contains("rozdok_id"))
+                pla.RowFilter = "rozdok_id=" + Id;
+            dtg_pla.DataSource = pla;
+        }
+
+        protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
+        {
+            if (Rekord == null)
+                return;
+            SQL.RozDokDataPla.pRozDokDataPla(App.SQLConnection, t, Id, dtp_data_pla.Value.Date, PS_Usr.Nazwa, ref blad, ref info);
+            if (blad <= -100 || txt_infdod.Text == S(Rekord, "infdod"))
+                return;
+            if (L(Rekord, "dokspr_id") > 0)
+                SQL.DokSpr.pDokSpr_infdod(App.SQLConnection, t, L(Rekord, "dokspr_id"), txt_infdod.Text, PS_Usr.Nazwa, ref blad, ref info);
+            else if (L(Rekord, "dokzak_id") > 0)
+                SQL.DokZak.pDokZak_infdod(App.SQLConnection, t, L(Rekord, "dokzak_id"), txt_infdod.Text, PS_Usr.Nazwa, ref blad, ref info);
         }
     }
 }
