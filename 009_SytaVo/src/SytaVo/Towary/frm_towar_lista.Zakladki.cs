@@ -16,6 +16,12 @@ namespace SytaVo.Towary
         public frm_towar_lista()
         {
             InitializeComponent();
+            // The tabs' grids that the toolbar's commands follow (frm_towar_lista.Polecenia) and whose own handlers do not refresh it.
+            foreach (DataGridView dtg in new DataGridView[] { dtg_jm, dtg_komplet, dtg_koszt, dtg_cennik, dtg_partia_poz })
+            {
+                dtg.Enter += dtg_lista_Enter;
+                dtg.SelectionChanged += dtg_lista_Enter;
+            }
         }
 
         /// <summary>The list is read when the window is first shown.</summary>

@@ -1,0 +1,49 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using global::SytaVo.Towary;
+using Xunit;
+
+namespace Tests.SytaVoMaster
+{
+    public class TowarListaPoleceniaTests
+    {
+        // Polecenia listy towarów idą za siatką, która ma fokus: lista daje edytor towaru
+        // (Dodaj, Edytuj, Usuń, Kopiuj), zakładka jednostek miary tylko nowy przelicznik,
+        // zakładka bez edytora nic.
+        [Fact]
+        public void PoleceniaIdaZaSiatkaZFokusem()
+        {
+            using (var okno = new frm_towar_lista())
+            {
+                var lista = (DataGridView)typeof(frm_towar_lista).GetField("dtg_lista", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno);
+                // Bez bazy: zaznaczenie nie czyta zakładek ani raportów.
+                lista.SelectionChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), okno, "dtg_lista_SelectionChanged");
+                lista.DataBindingComplete -= (DataGridViewBindingCompleteEventHandler)Delegate.CreateDelegate(typeof(DataGridViewBindingCompleteEventHandler), okno, "dtg_lista_DataBindingComplete");
+                var dt = new DataTable();
+                dt.Columns.Add("towar_id", typeof(long));
+                dt.Rows.Add(7L);
+                okno.BindingContext = new BindingContext();
+                lista.DataSource = dt;
+                lista.Rows[0].Selected = true;
+
+                okno.ActiveControl = lista;
+                Assert.NotNull(okno.AddItemClick);
+                Assert.NotNull(okno.EditItemClick);
+                Assert.NotNull(okno.DellItemClick);
+                Assert.NotNull(okno.AddPodItemClick);
+
+                okno.ActiveControl = (Control)typeof(frm_towar_lista).GetField("dtg_jm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno);
+                Assert.NotNull(okno.AddItemClick);
+                Assert.Null(okno.EditItemClick);
+                Assert.Null(okno.DellItemClick);
+                Assert.Null(okno.AddPodItemClick);
+
+                okno.ActiveControl = (Control)typeof(frm_towar_lista).GetField("dtg_zamiennik", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno);
+                Assert.Null(okno.AddItemClick);
+                Assert.Null(okno.DellItemClick);
+            }
+        }
+    }
+}
