@@ -64,10 +64,81 @@ namespace SytaVo.SQL
                 "@kasa_id", kasa_id, "@okres_id", okres_id, "@kontrahent", kontrahent, "@kwota_od", kwota_od, "@kwota_do", kwota_do);
         }
 
-        /// <summary>One cash document, in the shape Parse reads.</summary>
-        public static DataTable pDokKasRap_lst_poz(RalberiaSQLConnection connection, long dokkas_id)
+        /// <summary>One cash document, in the shape Parse reads, or the documents of a report (raport_id) or a cash desk (kasa_id), as pDokBanRap_lst_poz takes them.</summary>
+        public static DataTable pDokKasRap_lst_poz(RalberiaSQLConnection connection, long dokkas_id, long raport_id = 0, long kasa_id = 0)
         {
-            return Procedura.Lista(connection, null, "pDokKasRap_lst_poz", "@dokkas_id", dokkas_id);
+            return Procedura.Lista(connection, null, "pDokKasRap_lst_poz", "@dokkas_id", dokkas_id, "@raport_id", raport_id, "@kasa_id", kasa_id);
+        }
+
+        /// <summary>Saves a cash document of a report, in the shape of pDokBan (the bank of a payment to the bank in place of its cash desk).</summary>
+        public static void pDokKas(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokkas_id, long raport_id,
+            long rodzaj_id, DateTime data, long bank_id, long pracownik_id, long kontrahent_id, string kontrahent_nazwa,
+            string kontrahent_adres, decimal kwota, string opis, long usr_id, string usr_ins, ref short blad, ref string info)
+        {
+            using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokKas", ref blad, ref info,
+                Procedura.WeWy("@dokkas_id", dokkas_id), "@raport_id", raport_id, "@rodzaj_id", rodzaj_id, "@data", data,
+                "@bank_id", bank_id, "@pracownik_id", pracownik_id, "@kontrahent_id", kontrahent_id,
+                "@kontrahent_nazwa", kontrahent_nazwa, "@kontrahent_adres", kontrahent_adres, "@kwota", kwota, "@opis", opis,
+                "@usr_id", usr_id, "@usr_ins", usr_ins))
+            {
+                dokkas_id = Convert.ToInt64(cmd.Parameters["@dokkas_id"].Value);
+            }
+        }
+
+        public static void pDokKas_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokkas_id, short tryb,
+            long usr_id, string usr_del, ref short blad, ref string info)
+        {
+            Procedura.Wykonaj(connection, transakcja, "pDokKas_del", ref blad, ref info, "@dokkas_id", dokkas_id, "@tryb", tryb,
+                "@usr_id", usr_id, "@usr_del", usr_del).Dispose();
+        }
+
+        /// <summary>Saves a cash report, as pDokBanRap a bank register.</summary>
+        public static void pDokKasRap(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long raport_id, long kasa_id, int numer,
+            DateTime data_od, DateTime data_do, decimal stan_pocz, decimal stan_kon, string usr_ins, ref short blad, ref string info)
+        {
+            using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokKasRap", ref blad, ref info,
+                Procedura.WeWy("@raport_id", raport_id), "@kasa_id", kasa_id, "@numer", numer, "@data_od", data_od,
+                "@data_do", data_do, "@stan_pocz", stan_pocz, "@stan_kon", stan_kon, "@usr_ins", usr_ins))
+            {
+                raport_id = Convert.ToInt64(cmd.Parameters["@raport_id"].Value);
+            }
+        }
+
+        /// <summary>The number, first day (null when the desk has no report yet) and opening balance of the desk's next report.</summary>
+        public static void pDokKasRap_add_info(RalberiaSQLConnection connection, SqlTransaction transakcja, long kasa_id,
+            ref int numer, ref DateTime? data_od, ref decimal stan_pocz)
+        {
+            using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "pDokKasRap_add_info", "@kasa_id", kasa_id,
+                new SqlParameter("@numer", SqlDbType.Int) { Direction = ParameterDirection.Output },
+                new SqlParameter("@data_od", SqlDbType.Date) { Direction = ParameterDirection.Output },
+                new SqlParameter("@stan_pocz", SqlDbType.Money) { Direction = ParameterDirection.Output }))
+            {
+                connection.ExecuteScalar(cmd);
+                numer = Convert.ToInt32(cmd.Parameters["@numer"].Value);
+                data_od = cmd.Parameters["@data_od"].Value as DateTime?;
+                stan_pocz = Convert.ToDecimal(cmd.Parameters["@stan_pocz"].Value);
+            }
+        }
+
+        public static void pDokKasRap_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long raport_id, short tryb,
+            long usr_id, string usr_del, ref short blad, ref string info)
+        {
+            Procedura.Wykonaj(connection, transakcja, "pDokKasRap_del", ref blad, ref info, "@raport_id", raport_id, "@tryb", tryb,
+                "@usr_id", usr_id, "@usr_del", usr_del).Dispose();
+        }
+
+        public static void pDokKasRap_close(RalberiaSQLConnection connection, SqlTransaction transakcja, long raport_id, long kasa_id,
+            string usr_ins, ref short blad, ref string info)
+        {
+            Procedura.Wykonaj(connection, transakcja, "pDokKasRap_close", ref blad, ref info, "@raport_id", raport_id,
+                "@kasa_id", kasa_id, "@usr_ins", usr_ins).Dispose();
+        }
+
+        public static void pDokKasRap_close_undo(RalberiaSQLConnection connection, SqlTransaction transakcja, long raport_id, long kasa_id,
+            string usr_ins, ref short blad, ref string info)
+        {
+            Procedura.Wykonaj(connection, transakcja, "pDokKasRap_close_undo", ref blad, ref info, "@raport_id", raport_id,
+                "@kasa_id", kasa_id, "@usr_ins", usr_ins).Dispose();
         }
 
         /// <summary>Documents that a cash document may settle.</summary>
