@@ -1,0 +1,98 @@
+using System.Data;
+using System.Windows.Forms;
+using SytaVo.Controls;
+using SytaVo.Slowniki;
+using SytaVo.SQL;
+using DateTimePicker = System.Windows.Forms.DateTimePicker;
+
+namespace SytaVo.DokKas
+{
+    /// <summary>
+    /// The plain editor of a cash or bank document of a report: its kind, day, contractor, the
+    /// other side's bank account or cash desk (for the kinds that move money between them), amount
+    /// and description; a saved document shows its currency lots (frm_waluta_partia_dok_lista).
+    /// In preview nothing is saved. The kinds, the accounts and the saving are the document's own.
+    /// </summary>
+    public abstract class DokumentEdycja : OknoEdycji
+    {
+        protected readonly ComboBox cmb_rodzaj = Wybor("rodzaj_id"), cmb_konto;
+        protected readonly DateTimePicker dtp_data;
+        protected readonly ComboKontrahent cmb_kontrahent = new ComboKontrahent();
+        protected readonly NumericUpDown num_kwota;
+        protected readonly TextBox txt_opis;
+        private readonly long _raport_id, _kontrahent_id;
+        private readonly Obiekt _obiekt;
+        private readonly bool _czy_podglad;
+
+        protected DokumentEdycja(string tytul, long id, long raport_id, Obiekt obiekt, string konto, string konto_nazwa, long kontrahent_id, bool czy_podglad)
+            : base(tytul + (czy_podglad ? " - podgląd" : id > 0 ? " - edycja" : " - nowy"), id)
+        {
+            _raport_id = raport_id;
+            _kontrahent_id = kontrahent_id;
+            Pole("Rodzaj", "rodzaj_id", cmb_rodzaj);
+            dtp_data = Pole("Data", "data", new DateTimePicker());
+            Pole("Kontrahent", cmb_kontrahent);
+            cmb_konto = Pole(konto_nazwa, konto, Wybor(konto));
+            num_kwota = Liczba("Kwota", "kwota", 2);
+            txt_opis = Tekst("Opis", "opis");
+            _obiekt = obiekt;
+            _czy_podglad = czy_podglad;
+        }
+
+        /// <summary>After the fields of the document: in preview they are locked, and a saved document gets its currency lots.</summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            foreach (Control c in Pola.Controls)
+                c.Enabled = !_czy_podglad;
+            ((Control)AcceptButton).Enabled = !_czy_podglad;
+            if (Id > 0)
+                Pole("", new Button { Text = "Partie walut" }).Click += delegate { App.OknoGlowne.ShowMdiChildForm(new frm_waluta_partia_dok_lista(_obiekt, Id), this); };
+        }
+
+        private static ComboBox Wybor(string kolumna)
+        {
+            return new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "nazwa", ValueMember = kolumna };
+        }
+
+        /// <summary>The kinds of the document.</summary>
+        protected abstract DataTable Rodzaje();
+
+        /// <summary>The bank accounts or cash desks of the other side.</summary>
+        protected abstract DataTable Konta();
+
+        protected override void Wczytaj()
+        {
+            cmb_rodzaj.DataSource = Rodzaje();
+            cmb_konto.DataSource = Konta();
+            cmb_konto.SelectedIndex = -1;
+            base.Wczytaj();
+            cmb_kontrahent.SelectedItemID = Rekord != null ? L(Rekord, "kontrahent_id") : _kontrahent_id;
+        }
+
+        protected override bool Sprawdz()
+        {
+            return Wymagane(cmb_rodzaj, "Rodzaj");
+        }
+
+        /// <summary>The value of the saved document's column that the window does not show, 0 for a new one.</summary>
+        protected long Stare(string kolumna)
+        {
+            return Rekord != null ? L(Rekord, kolumna) : 0;
+        }
+
+        protected long Raport_id { get { return _raport_id > 0 ? _raport_id : Stare("raport_id"); } }
+
+        protected static long Wybrany(ComboBox cmb)
+        {
+            return cmb.SelectedValue is long ? (long)cmb.SelectedValue : 0;
+        }
+
+        protected string Kontrahent_nazwa { get { return cmb_kontrahent.SelectedItem != null ? cmb_kontrahent.SelectedItem.Nazwa : cmb_kontrahent.Text; } }
+
+        protected string Kontrahent_adres
+        {
+            get { return cmb_kontrahent.SelectedItem != null ? cmb_kontrahent.SelectedItem.AdresCaly1Linia : Rekord != null ? S(Rekord, "kontrahent_adres") : ""; }
+        }
+    }
+}
