@@ -2,143 +2,109 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using System.Drawing;
 using System.Windows.Forms;
 using SytaVo.Classes;
 using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
-using DateTimePicker = System.Windows.Forms.DateTimePicker;
 using Kontrahent = SytaVo.Classes.Kontrahent;
 
 namespace SytaVo.DokMag
 {
     /// <summary>
-    /// The warehouse document editor: kind, date, description and lines, saved through pDokMag.
+    /// The warehouse document editor: kind, date, warehouse (and the target warehouse of a
+    /// transfer kind), contractor, description and lines, saved with its lines through pDokMag.
     /// It opens a document by id (to edit, to correct, or read-only), or a new document made from
     /// parent documents (sales, orders) with their contractor, warehouses and lines.
     /// </summary>
-    public class frm_dok_mag_edit : FormList
+    public class frm_dok_mag_edit : OknoDokumentu
     {
-        private long _dokmag_id, _dokmag_id_kor, _rodzaj_id, _magazyn_id, _magazyn_pod_id, _kontrahent_id, _odbiorca_id;
-        private readonly bool _czy_podglad;
+        private readonly long _dokmag_id_kor, _odbiorca_id;
         private readonly Obiekt _typ_nad = Obiekt.Unknown;
         private readonly DDane _doknad;
-        private readonly DDokZakPoz _pozycje = new DDokZakPoz();
+        private long _rodzaj_id, _magazyn_id, _magazyn_pod_id;
 
-        private readonly ComboBox cmb_rodzaj = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(90, 10), Width = 250 };
-        private readonly DateTimePicker dtp_data = new DateTimePicker { Location = new Point(440, 10), Width = 120, Format = DateTimePickerFormat.Short };
-        private readonly Label lbl_kontrahent = new Label { Location = new Point(90, 40), AutoSize = true };
-        private readonly TextBox txt_opis = new TextBox { Location = new Point(90, 65), Width = 470 };
-        private readonly DataGridView dtg_poz = FormListaSiatka.Siatka();
+        private readonly ComboBox cmb_magazyn = Wybor("magazyn_id");
+        private readonly ComboBox cmb_magazyn_pod = Wybor("magazyn_id");
+        private readonly ComboKontrahent cmb_kontrahent = new ComboKontrahent();
 
-        public long DokMag_id { get { return _dokmag_id; } }
+        public long DokMag_id { get { return Id; } }
 
-        public frm_dok_mag_edit(long dok_mag_id, long dokmag_id_kor, bool czy_podglad)
+        public frm_dok_mag_edit(long dok_mag_id, long dokmag_id_kor, bool czy_podglad) : base("Dokument magazynowy", dok_mag_id, czy_podglad)
         {
-            _dokmag_id = dok_mag_id;
             _dokmag_id_kor = dokmag_id_kor;
-            _czy_podglad = czy_podglad;
             Utworz();
         }
 
         public frm_dok_mag_edit(Obiekt typ_nad, DDane doknad_id, Kontrahent doknad_kontrahent, Kontrahent doknad_odbiorca, long rodzaj_id, DateTime? data, long magazyn_id, long magazyn_pod_id, List<DokumentPoz> pozycje)
+            : base("Dokument magazynowy", 0, false)
         {
             _typ_nad = typ_nad;
             _doknad = doknad_id;
-            _kontrahent_id = doknad_kontrahent != null ? doknad_kontrahent.Kontrahent_id : 0;
             _odbiorca_id = doknad_odbiorca != null ? doknad_odbiorca.Kontrahent_id : 0;
             _rodzaj_id = rodzaj_id;
             _magazyn_id = magazyn_id;
             _magazyn_pod_id = magazyn_pod_id;
-            if (pozycje != null) foreach (DokumentPoz p in pozycje) _pozycje.Add(p);
             Utworz();
+            if (pozycje != null) foreach (DokumentPoz p in pozycje) Pozycje.Add(p);
             dtp_data.Value = data ?? DateTime.Today;
-            lbl_kontrahent.Text = doknad_kontrahent != null ? doknad_kontrahent.Nazwa : "";
+            cmb_kontrahent.SelectedItem = doknad_kontrahent;
         }
 
         private void Utworz()
         {
             DokTyp = Obiekt.DokumentMagazynowy;
-            Rodzaj = _czy_podglad ? FormListRodzaj.Podglad : FormListRodzaj.Edycja;
-            Text = _czy_podglad ? "Dokument magazynowy - podgląd" : _dokmag_id > 0 ? "Dokument magazynowy - edycja" : "Dokument magazynowy - nowy";
-            ClientSize = new Size(800, 500);
-            var naglowek = new Panel { Dock = DockStyle.Top, Height = 95 };
-            naglowek.Controls.AddRange(new Control[] { new Label { Text = "Rodzaj", Location = new Point(12, 13), AutoSize = true }, cmb_rodzaj,
-                new Label { Text = "Data", Location = new Point(360, 13), AutoSize = true }, dtp_data,
-                new Label { Text = "Kontrahent", Location = new Point(12, 40), AutoSize = true }, lbl_kontrahent,
-                new Label { Text = "Opis", Location = new Point(12, 68), AutoSize = true }, txt_opis });
-            var stopka = new Panel { Dock = DockStyle.Bottom, Height = 40 };
-            var btn_ok = new Button { Text = "Zapisz", Location = new Point(620, 8), Visible = !_czy_podglad };
-            var btn_anuluj = new Button { Text = "Zamknij", Location = new Point(705, 8), DialogResult = DialogResult.Cancel };
-            btn_ok.Click += delegate { Zapisz(); };
-            btn_anuluj.Click += delegate { Close(); };
-            stopka.Controls.AddRange(new Control[] { btn_ok, btn_anuluj });
-            dtg_poz.ReadOnly = _czy_podglad;
-            Controls.Add(dtg_poz);
-            Controls.Add(naglowek);
-            Controls.Add(stopka);
-            cmb_rodzaj.Enabled = txt_opis.Enabled = dtp_data.Enabled = !_czy_podglad;
-            CancelButton = btn_anuluj;
+            Pole("Rodzaj", "rodzaj_id", cmb_rodzaj);
+            Pole("Data", "data_dok", dtp_data);
+            Pole("Magazyn", "magazyn_id", cmb_magazyn);
+            Pole("Magazyn docelowy", "magazyn_pod_id", cmb_magazyn_pod);
+            Pole("Kontrahent", cmb_kontrahent);
+            Pole("Opis", "opis", txt_opis);
+            // The target warehouse belongs to a transfer kind only.
+            cmb_rodzaj.SelectedValueChanged += delegate { cmb_magazyn_pod.Enabled = CzyPrzesuniecie; };
         }
 
-        protected override void OnShown(EventArgs e)
+        protected override DataTable Lista() { return DokMagLst.pDokMag_lst(App.SQLConnection, Id, PS_Usr.UsrId); }
+
+        protected override long Magazyn_id { get { return Wartosc(cmb_magazyn); } }
+
+        protected override void Wczytaj()
         {
-            base.OnShown(e);
-            Application.DoEvents();
-            try
+            cmb_rodzaj.DataSource = DokMagRodz.pDokMagRodz_lst(App.SQLConnection, null, 0);
+            cmb_magazyn.DataSource = Magazyn.pMagazyn_lst(App.SQLConnection, 0);
+            cmb_magazyn_pod.DataSource = Magazyn.pMagazyn_lst(App.SQLConnection, 0);
+            if (Id <= 0)
             {
-                cmb_rodzaj.DisplayMember = "nazwa";
-                cmb_rodzaj.ValueMember = "rodzaj_id";
-                cmb_rodzaj.DataSource = DokMagRodz.pDokMagRodz_lst(App.SQLConnection, null, 0);
-                if (_dokmag_id > 0)
-                {
-                    DataTable dt = DokMagLst.pDokMag_lst(App.SQLConnection, _dokmag_id, PS_Usr.UsrId);
-                    if (dt.Rows.Count == 1)
-                    {
-                        DataRow r = dt.Rows[0];
-                        _rodzaj_id = Convert.ToInt64(r["rodzaj_id"]);
-                        _magazyn_id = Convert.ToInt64(r["magazyn_id"]);
-                        _kontrahent_id = r["kontrahent_id"] is DBNull ? 0 : Convert.ToInt64(r["kontrahent_id"]);
-                        dtp_data.Value = Convert.ToDateTime(r["data_dok"]);
-                        txt_opis.Text = Convert.ToString(r["opis"]);
-                        if (dt.Columns.Contains("kontrahent")) lbl_kontrahent.Text = Convert.ToString(r["kontrahent"]);
-                        if (dt.Columns.Contains("symbol")) Text += " " + r["symbol"];
-                    }
-                    dtg_poz.DataSource = DokMagLst.pDokMag_lst_poz(App.SQLConnection, _dokmag_id);
-                }
-                else
-                    dtg_poz.DataSource = _pozycje;
+                // A new document: the kind and warehouses handed in by its parent documents.
                 if (_rodzaj_id > 0) cmb_rodzaj.SelectedValue = _rodzaj_id;
-                FormListaSiatka.Ukryj(dtg_poz);
+                if (_magazyn_id > 0) cmb_magazyn.SelectedValue = _magazyn_id;
+                if (_magazyn_pod_id > 0) cmb_magazyn_pod.SelectedValue = _magazyn_pod_id;
             }
-            catch (Exception ex)
+            base.Wczytaj();
+            if (Rekord != null)
             {
-                App.OnError(this, "pobierania danych", ex);
+                cmb_kontrahent.SelectedItemID = L(Rekord, "kontrahent_id");
+                if (Rekord.Table.Columns.Contains("symbol")) Text += " " + Rekord["symbol"];
             }
+            // The lines of the document, or of the corrected one for a new correction.
+            long dokmag_id = Id > 0 ? Id : _dokmag_id_kor;
+            if (dokmag_id > 0)
+                WczytajPozycje(DokMagLst.pDokMag_lst_poz(App.SQLConnection, dokmag_id));
         }
 
-        /// <summary>
-        /// Saves the header; the lines go with a new document (those handed in), while an opened
-        /// document keeps the lines that it has.
-        /// </summary>
-        private void Zapisz()
+        protected override bool Sprawdz()
         {
-            if (!(cmb_rodzaj.SelectedValue is long))
-            {
-                MessageBox.Show(this, "Proszę wybrać rodzaj dokumentu !", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            long id = _dokmag_id;
-            if (FormListaSiatka.Wykonaj(this, "zapisywania", (SqlTransaction t, ref short blad, ref string info) =>
-                DokMagLst.pDokMag(App.SQLConnection, t, ref id, _dokmag_id_kor, (long)cmb_rodzaj.SelectedValue, dtp_data.Value.Date, _magazyn_id,
-                    _magazyn_pod_id, _kontrahent_id, _odbiorca_id, (int)_typ_nad, _doknad ?? new DDane(), txt_opis.Text, PS_Usr.UsrId, PS_Usr.Nazwa,
-                    id > 0 ? new DDokZakPoz() : _pozycje, ref blad, ref info)))
-            {
-                _dokmag_id = id;
-                DialogResult = DialogResult.OK;
-                Close();
-            }
+            return base.Sprawdz() && Wymagane(cmb_magazyn, "Magazyn") && (!CzyPrzesuniecie || Wymagane(cmb_magazyn_pod, "Magazyn docelowy"));
+        }
+
+        protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
+        {
+            long id = Id;
+            DokMagLst.pDokMag(App.SQLConnection, t, ref id, _dokmag_id_kor, Wartosc(cmb_rodzaj), dtp_data.Value.Date, Wartosc(cmb_magazyn),
+                CzyPrzesuniecie ? Wartosc(cmb_magazyn_pod) : 0, cmb_kontrahent.SelectedItemID, _odbiorca_id, (int)_typ_nad, _doknad ?? new DDane(),
+                txt_opis.Text, PS_Usr.UsrId, PS_Usr.Nazwa, Pozycje, ref blad, ref info);
+            if (blad > -100)
+                Id = id;
         }
     }
 }

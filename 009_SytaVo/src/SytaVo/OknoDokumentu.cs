@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using SytaVo.Classes;
+using SytaVo.Controls;
+using SytaVo.SQL.Typy;
+using DateTimePicker = System.Windows.Forms.DateTimePicker;
+
+namespace SytaVo
+{
+    /// <summary>
+    /// The editor of a stock or order document with lines (warehouse, issue, receipt documents,
+    /// supplier orders): the header's fields on OknoEdycji, the lines below; a line is added in the
+    /// warehouse line editor frm_dok_mag_poz_edit and removed from the grid, and the document goes
+    /// with all its lines to its procedure in one transaction (Zapisz(t, ref blad, ref info)), as
+    /// the sales and purchase editors save theirs. In preview nothing can be changed.
+    /// </summary>
+    public abstract class OknoDokumentu : OknoEdycji
+    {
+        protected readonly bool Podglad;
+        protected readonly DDokZakPoz Pozycje = new DDokZakPoz();
+        protected readonly DataGridView dtg_poz = FormListaSiatka.Siatka();
+        protected readonly ComboBox cmb_rodzaj = Wybor("rodzaj_id");
+        protected readonly DateTimePicker dtp_data = new DateTimePicker { Format = DateTimePickerFormat.Short };
+        protected readonly TextBox txt_opis = new TextBox();
+        protected readonly FlowLayoutPanel Polecenia = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
+
+        protected OknoDokumentu(string tytul, long id, bool podglad)
+            : base(tytul + (podglad ? " - podgląd" : id > 0 ? " - edycja" : " - nowy"), id)
+        {
+            Podglad = podglad;
+            Rodzaj = podglad ? FormListRodzaj.Podglad : FormListRodzaj.Edycja;
+            Width = 800;
+            Height = 600;
+            dtp_data.Value = DateTime.Today;
+            dtg_poz.AutoGenerateColumns = false;
+            foreach (string[] k in new[] { new[] { "NrPoz", "Lp." }, new[] { "Towar", "Towar" }, new[] { "Ilosc", "Ilość" }, new[] { "Cena", "Cena" }, new[] { "Netto", "Wartość" }, new[] { "Opis", "Opis" } })
+                dtg_poz.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = k[0], HeaderText = k[1], Name = "dtg_poz_" + k[0].ToLower() });
+            dtg_poz.DataSource = Pozycje;
+            var dodaj = new Button { Text = "Dodaj pozycję", AutoSize = true };
+            var usun = new Button { Text = "Usuń pozycję", AutoSize = true };
+            dodaj.Click += delegate { DodajPozycje(); };
+            usun.Click += delegate { UsunPozycje(); };
+            Polecenia.Controls.AddRange(new Control[] { dodaj, usun });
+            var pozycje = new Panel { Dock = DockStyle.Bottom, Height = 300 };
+            pozycje.Controls.Add(dtg_poz);
+            pozycje.Controls.Add(Polecenia);
+            Controls.Add(pozycje);
+            // Docked after the Zapisz / Anuluj row, which stays at the very bottom.
+            Controls.SetChildIndex(pozycje, 1);
+            Polecenia.Visible = !podglad;
+            Pola.Enabled = !podglad;
+            ((Control)AcceptButton).Visible = !podglad;
+        }
+
+        /// <summary>A drop-down list of a list procedure's rows, showing their name.</summary>
+        protected static ComboBox Wybor(string kolumna_id)
+        {
+            return new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "nazwa", ValueMember = kolumna_id };
+        }
+
+        protected static long Wartosc(ComboBox cmb)
+        {
+            return cmb.SelectedValue is IConvertible ? Convert.ToInt64(cmb.SelectedValue) : 0;
+        }
+
+        /// <summary>A mark of the chosen row of a list (the kind's czy_przychod ...), false when it has none.</summary>
+        protected static bool Znak(ComboBox cmb, string kolumna)
+        {
+            DataRowView r = cmb.SelectedItem as DataRowView;
+            return r != null && r.Row.Table.Columns.Contains(kolumna) && r[kolumna] is bool && (bool)r[kolumna];
+        }
+
+        /// <summary>The lines as the document's procedure of lines gives them.</summary>
+        protected void WczytajPozycje(DataTable dt)
+        {
+            Pozycje.Clear();
+            foreach (DokumentPoz p in DokumentPoz.Parse(dt))
+                Pozycje.Add(p);
+        }
+
+        /// <summary>The warehouse of the lines that the line editor offers goods from.</summary>
+        protected virtual long Magazyn_id { get { return 0; } }
+
+        /// <summary>Whether the lines come in (receipt) and from outside; an incoming line from outside has no stock check.</summary>
+        protected virtual bool CzyPrzychod { get { return Znak(cmb_rodzaj, "czy_przychod"); } }
+
+        protected virtual bool CzyZewnetrzny { get { return Znak(cmb_rodzaj, "czy_zewnetrzny"); } }
+
+        protected virtual bool CzyPrzesuniecie { get { return Znak(cmb_rodzaj, "czy_przesuniecie"); } }
+
+        /// <summary>Opens the line editor; the line (or the two lots it splits into) is added when it closes with OK.</summary>
+        protected virtual void DodajPozycje()
+        {
+            var okno = new DokMag.frm_dok_mag_poz_edit(Magazyn_id, Pozycje.Count + 1, dtp_data.Value.Date, CzyZewnetrzny, CzyPrzychod, CzyPrzesuniecie);
+            okno.FormClosed += delegate
+            {
+                if (!IsDisposed && okno.DialogResult == DialogResult.OK)
+                    Dodaj(Pozycje, okno.Pozycja1, okno.Pozycja2);
+            };
+            App.OknoGlowne.ShowMdiChildForm(okno, this);
+        }
+
+        /// <summary>
+        /// Adds the lines of the line editor that name goods, at the price it gave (Cenaz), and
+        /// numbers the document's lines anew.
+        /// </summary>
+        public static void Dodaj(IList<DDokZakPoz.Poz> pozycje, params DokumentPoz[] nowe)
+        {
+            foreach (DokumentPoz p in nowe)
+                if (p != null && p.Towar_id > 0)
+                {
+                    p.DokPoz_id = 0;
+                    p.Cena = p.Cenaz;
+                    pozycje.Add(p);
+                }
+            Numeruj(pozycje);
+        }
+
+        public static void Numeruj(IList<DDokZakPoz.Poz> pozycje)
+        {
+            short nr = 0;
+            foreach (DDokZakPoz.Poz p in pozycje)
+                p.NrPoz = ++nr;
+        }
+
+        protected virtual void UsunPozycje()
+        {
+            DDokZakPoz.Poz p = dtg_poz.CurrentRow != null ? dtg_poz.CurrentRow.DataBoundItem as DDokZakPoz.Poz : null;
+            if (p == null)
+                return;
+            Pozycje.Remove(p);
+            Numeruj(Pozycje);
+        }
+
+        protected override bool Sprawdz()
+        {
+            return Wymagane(cmb_rodzaj, "Rodzaj");
+        }
+    }
+}
