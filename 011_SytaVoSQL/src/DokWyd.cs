@@ -17,5 +17,42 @@ namespace SytaVo.SQL
         {
             return Procedura.Zestaw(connection, transakcja, "rDokWyd", "@dokwyd_id", dokwyd_id, "@usr_id", usr_id);
         }
+
+        public static DataTable pDokWyd_lst(RalberiaSQLConnection connection, long dokwyd_id, long okres_id)
+        {
+            return Procedura.Lista(connection, null, "pDokWyd_lst", "@dokwyd_id", dokwyd_id, "@okres_id", okres_id);
+        }
+
+        /// <summary>The lines of an issue document (guessed in the pattern of pDokMag_lst_poz).</summary>
+        public static DataTable pDokWyd_lst_poz(RalberiaSQLConnection connection, long dokwyd_id)
+        {
+            return Procedura.Lista(connection, null, "pDokWyd_lst_poz", "@dokwyd_id", dokwyd_id);
+        }
+
+        /// <summary>
+        /// Adds (dokwyd_id 0, the new id comes back) or saves an issue document with its lines;
+        /// guessed in the pattern of pDokMag, with the delivery of the orders it is made from.
+        /// </summary>
+        public static void pDokWyd(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokwyd_id,
+            long rodzaj_id, DateTime data_dok, long kontrahent_id, string dostawa, int typ_nad, DDane doknad, string opis,
+            long usr_id, string usr_ins, DDokZakPoz DokPoz, ref short blad, ref string info)
+        {
+            using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokWyd", ref blad, ref info,
+                Procedura.WeWy("@dokwyd_id", dokwyd_id), "@rodzaj_id", rodzaj_id, "@data_dok", data_dok,
+                "@kontrahent_id", kontrahent_id, "@dostawa", dostawa, "@typ_nad", typ_nad, "@doknad", doknad, "@opis", opis,
+                "@usr_id", usr_id, "@usr_ins", usr_ins, "@DokPoz", DokPoz))
+            {
+                object id = cmd.Parameters["@dokwyd_id"].Value;
+                if (id != null && id != DBNull.Value) dokwyd_id = Convert.ToInt64(id);
+            }
+        }
+
+        /// <summary>Deletes an issue document (guessed in the pattern of pDokMag_del).</summary>
+        public static void pDokWyd_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokwyd_id,
+            long usr_id, string usr_del, ref short blad, ref string info)
+        {
+            Procedura.Wykonaj(connection, transakcja, "pDokWyd_del", ref blad, ref info, "@dokwyd_id", dokwyd_id,
+                "@usr_id", usr_id, "@usr_del", usr_del).Dispose();
+        }
     }
 }

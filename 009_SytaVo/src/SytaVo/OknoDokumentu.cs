@@ -22,8 +22,10 @@ namespace SytaVo
         protected readonly DDokZakPoz Pozycje = new DDokZakPoz();
         protected readonly DataGridView dtg_poz = FormListaSiatka.Siatka();
         protected readonly ComboBox cmb_rodzaj = Wybor("rodzaj_id");
+        protected readonly ComboBox cmb_magazyn = Wybor("magazyn_id");
         protected readonly DateTimePicker dtp_data = new DateTimePicker { Format = DateTimePickerFormat.Short };
         protected readonly TextBox txt_opis = new TextBox();
+        protected readonly ComboKontrahent cmb_kontrahent = new ComboKontrahent();
         protected readonly FlowLayoutPanel Polecenia = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
 
         protected OknoDokumentu(string tytul, long id, bool podglad)
@@ -72,16 +74,33 @@ namespace SytaVo
             return r != null && r.Row.Table.Columns.Contains(kolumna) && r[kolumna] is bool && (bool)r[kolumna];
         }
 
-        /// <summary>The lines as the document's procedure of lines gives them.</summary>
-        protected void WczytajPozycje(DataTable dt)
+        /// <summary>The kinds of the document (rodzaj_id, nazwa).</summary>
+        protected abstract DataTable Rodzaje();
+
+        /// <summary>The lines of the document, null when it has none to read.</summary>
+        protected abstract DataTable ListaPozycji();
+
+        /// <summary>The kinds and warehouses, then the document's header (its contractor and symbol) and its lines.</summary>
+        protected override void Wczytaj()
         {
+            cmb_rodzaj.DataSource = Rodzaje();
+            cmb_magazyn.DataSource = SQL.Magazyn.pMagazyn_lst(App.SQLConnection, 0);
+            base.Wczytaj();
+            if (Rekord != null)
+            {
+                cmb_kontrahent.SelectedItemID = L(Rekord, "kontrahent_id");
+                Text += " " + S(Rekord, "symbol");
+            }
+            DataTable dt = ListaPozycji();
+            if (dt == null)
+                return;
             Pozycje.Clear();
             foreach (DokumentPoz p in DokumentPoz.Parse(dt))
                 Pozycje.Add(p);
         }
 
-        /// <summary>The warehouse of the lines that the line editor offers goods from.</summary>
-        protected virtual long Magazyn_id { get { return 0; } }
+        /// <summary>The warehouse that the line editor offers goods from.</summary>
+        protected long Magazyn_id { get { return Wartosc(cmb_magazyn); } }
 
         /// <summary>Whether the lines come in (receipt) and from outside; an incoming line from outside has no stock check.</summary>
         protected virtual bool CzyPrzychod { get { return Znak(cmb_rodzaj, "czy_przychod"); } }

@@ -24,9 +24,7 @@ namespace SytaVo.DokMag
         private readonly DDane _doknad;
         private long _rodzaj_id, _magazyn_id, _magazyn_pod_id;
 
-        private readonly ComboBox cmb_magazyn = Wybor("magazyn_id");
         private readonly ComboBox cmb_magazyn_pod = Wybor("magazyn_id");
-        private readonly ComboKontrahent cmb_kontrahent = new ComboKontrahent();
 
         public long DokMag_id { get { return Id; } }
 
@@ -66,30 +64,25 @@ namespace SytaVo.DokMag
 
         protected override DataTable Lista() { return DokMagLst.pDokMag_lst(App.SQLConnection, Id, PS_Usr.UsrId); }
 
-        protected override long Magazyn_id { get { return Wartosc(cmb_magazyn); } }
+        protected override DataTable Rodzaje() { return DokMagRodz.pDokMagRodz_lst(App.SQLConnection, null, 0); }
+
+        /// <summary>The lines of the document, or of the corrected one for a new correction.</summary>
+        protected override DataTable ListaPozycji()
+        {
+            long dokmag_id = Id > 0 ? Id : _dokmag_id_kor;
+            return dokmag_id > 0 ? DokMagLst.pDokMag_lst_poz(App.SQLConnection, dokmag_id) : null;
+        }
 
         protected override void Wczytaj()
         {
-            cmb_rodzaj.DataSource = DokMagRodz.pDokMagRodz_lst(App.SQLConnection, null, 0);
-            cmb_magazyn.DataSource = Magazyn.pMagazyn_lst(App.SQLConnection, 0);
             cmb_magazyn_pod.DataSource = Magazyn.pMagazyn_lst(App.SQLConnection, 0);
-            if (Id <= 0)
-            {
-                // A new document: the kind and warehouses handed in by its parent documents.
-                if (_rodzaj_id > 0) cmb_rodzaj.SelectedValue = _rodzaj_id;
-                if (_magazyn_id > 0) cmb_magazyn.SelectedValue = _magazyn_id;
-                if (_magazyn_pod_id > 0) cmb_magazyn_pod.SelectedValue = _magazyn_pod_id;
-            }
             base.Wczytaj();
-            if (Rekord != null)
-            {
-                cmb_kontrahent.SelectedItemID = L(Rekord, "kontrahent_id");
-                if (Rekord.Table.Columns.Contains("symbol")) Text += " " + Rekord["symbol"];
-            }
-            // The lines of the document, or of the corrected one for a new correction.
-            long dokmag_id = Id > 0 ? Id : _dokmag_id_kor;
-            if (dokmag_id > 0)
-                WczytajPozycje(DokMagLst.pDokMag_lst_poz(App.SQLConnection, dokmag_id));
+            if (Id > 0)
+                return;
+            // A new document: the kind and warehouses handed in by its parent documents.
+            if (_rodzaj_id > 0) cmb_rodzaj.SelectedValue = _rodzaj_id;
+            if (_magazyn_id > 0) cmb_magazyn.SelectedValue = _magazyn_id;
+            if (_magazyn_pod_id > 0) cmb_magazyn_pod.SelectedValue = _magazyn_pod_id;
         }
 
         protected override bool Sprawdz()
