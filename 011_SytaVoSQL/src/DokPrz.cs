@@ -17,5 +17,50 @@ namespace SytaVo.SQL
         {
             return Procedura.Zestaw(connection, transakcja, "rDokPrz", "@dokprz_id", dokprz_id, "@usr_id", usr_id);
         }
+
+        public static DataTable pDokPrz_lst(RalberiaSQLConnection connection, long dokprz_id, long okres_id)
+        {
+            return Procedura.Lista(connection, null, "pDokPrz_lst", "@dokprz_id", dokprz_id, "@okres_id", okres_id);
+        }
+
+        /// <summary>The lines of a receipt document (guessed in the pattern of pDokMag_lst_poz).</summary>
+        public static DataTable pDokPrz_lst_poz(RalberiaSQLConnection connection, long dokprz_id)
+        {
+            return Procedura.Lista(connection, null, "pDokPrz_lst_poz", "@dokprz_id", dokprz_id);
+        }
+
+        /// <summary>
+        /// Adds (dokprz_id 0, the new id comes back) or saves a receipt document with its lines into
+        /// a warehouse; guessed in the pattern of pDokMag.
+        /// </summary>
+        public static void pDokPrz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokprz_id,
+            long rodzaj_id, DateTime data_dok, long magazyn_id, long kontrahent_id, string opis, long usr_id, string usr_ins,
+            DDokZakPoz DokPoz, ref short blad, ref string info)
+        {
+            DokMagLst.Zapisz(connection, transakcja, "pDokPrz", "@dokprz_id", ref dokprz_id, ref blad, ref info, "@rodzaj_id", rodzaj_id,
+                "@data_dok", data_dok, "@magazyn_id", magazyn_id, "@kontrahent_id", kontrahent_id, "@opis", opis, "@usr_id", usr_id,
+                "@usr_ins", usr_ins, "@DokPoz", DokPoz);
+        }
+
+        /// <summary>
+        /// Adds a counted lot of goods to a receipt document (dokprz_id 0: a new receipt of the
+        /// parent documents, whose id comes back); guessed from the lot editor's fields.
+        /// </summary>
+        public static void pDokPrzPartia(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokprz_id,
+            DDane doknag, int doknag_typ, long towar_id, decimal ilosc, decimal cena, string opis, bool czy_spisano, string usr_ins,
+            ref short blad, ref string info)
+        {
+            DokMagLst.Zapisz(connection, transakcja, "pDokPrzPartia", "@dokprz_id", ref dokprz_id, ref blad, ref info, "@doknag", doknag,
+                "@doknag_typ", doknag_typ, "@towar_id", towar_id, "@ilosc", ilosc, "@cena", cena, "@opis", opis, "@czy_spisano", czy_spisano,
+                "@usr_ins", usr_ins);
+        }
+
+        /// <summary>Deletes a receipt document (guessed in the pattern of pDokMag_del).</summary>
+        public static void pDokPrz_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokprz_id,
+            long usr_id, string usr_del, ref short blad, ref string info)
+        {
+            Procedura.Wykonaj(connection, transakcja, "pDokPrz_del", ref blad, ref info, "@dokprz_id", dokprz_id,
+                "@usr_id", usr_id, "@usr_del", usr_del).Dispose();
+        }
     }
 }

@@ -37,14 +37,9 @@ namespace SytaVo.SQL
             long rodzaj_id, DateTime data_dok, long kontrahent_id, string dostawa, int typ_nad, DDane doknad, string opis,
             long usr_id, string usr_ins, DDokZakPoz DokPoz, ref short blad, ref string info)
         {
-            using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokWyd", ref blad, ref info,
-                Procedura.WeWy("@dokwyd_id", dokwyd_id), "@rodzaj_id", rodzaj_id, "@data_dok", data_dok,
-                "@kontrahent_id", kontrahent_id, "@dostawa", dostawa, "@typ_nad", typ_nad, "@doknad", doknad, "@opis", opis,
-                "@usr_id", usr_id, "@usr_ins", usr_ins, "@DokPoz", DokPoz))
-            {
-                object id = cmd.Parameters["@dokwyd_id"].Value;
-                if (id != null && id != DBNull.Value) dokwyd_id = Convert.ToInt64(id);
-            }
+            DokMagLst.Zapisz(connection, transakcja, "pDokWyd", "@dokwyd_id", ref dokwyd_id, ref blad, ref info, "@rodzaj_id", rodzaj_id,
+                "@data_dok", data_dok, "@kontrahent_id", kontrahent_id, "@dostawa", dostawa, "@typ_nad", typ_nad, "@doknad", doknad,
+                "@opis", opis, "@usr_id", usr_id, "@usr_ins", usr_ins, "@DokPoz", DokPoz);
         }
 
         /// <summary>Deletes an issue document (guessed in the pattern of pDokMag_del).</summary>

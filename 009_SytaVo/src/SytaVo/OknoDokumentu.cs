@@ -91,6 +91,11 @@ namespace SytaVo
                 cmb_kontrahent.SelectedItemID = L(Rekord, "kontrahent_id");
                 Text += " " + S(Rekord, "symbol");
             }
+            WczytajPozycje();
+        }
+
+        protected void WczytajPozycje()
+        {
             DataTable dt = ListaPozycji();
             if (dt == null)
                 return;
@@ -156,6 +161,22 @@ namespace SytaVo
         protected override bool Sprawdz()
         {
             return Wymagane(cmb_rodzaj, "Rodzaj");
+        }
+    }
+
+    /// <summary>
+    /// The list of the documents of one kind: the toolbar's Dodaj, Edytuj and Podgląd open the
+    /// document's editor (id 0: a new one), Usuń runs its delete procedure.
+    /// </summary>
+    public class ListaDokumentow : FormListaSiatka
+    {
+        public ListaDokumentow(string tytul, SQL.Obiekt doktyp, string kolumna_id, Func<DataTable> lista, Func<long, bool, Form> okno, Func<long, Operacja> usun)
+            : base(tytul, kolumna_id, lista)
+        {
+            DokTyp = doktyp;
+            Edycja = id => App.OknoGlowne.ShowMdiChildForm(okno(id, false), this);
+            Podglad = id => App.OknoGlowne.ShowMdiChildForm(okno(id, true), this);
+            Usuwanie = row => usun(Convert.ToInt64(row.Cells[kolumna_id].Value));
         }
     }
 }

@@ -1,16 +1,18 @@
-using System;
-using SytaVo.Controls;
+using System.Data.SqlClient;
 using SytaVo.SQL;
 
 namespace SytaVo.DokPrz
 {
     /// <summary>
-    /// The transfer documents of the current period (main menu, pDokPrz_lst).
+    /// The receipt documents of the current period (main menu, pDokPrz_lst): adds, edits and shows
+    /// a document in frm_dok_prz_edit, deletes through pDokPrz_del.
     /// </summary>
-    public class frm_dok_prz_lista : FormListaSiatka
+    public class frm_dok_prz_lista : ListaDokumentow
     {
         public frm_dok_prz_lista()
-            : base("Dokumenty przesunięć", "dokprz_id", () => Procedura.Lista(App.SQLConnection, null, "pDokPrz_lst", "@dokprz_id", 0L, "@okres_id", App.OkresBierzacy.Okres_id))
+            : base("Dokumenty przyjęcia", Obiekt.DokPrz, "dokprz_id", () => SQL.DokPrz.pDokPrz_lst(App.SQLConnection, 0, App.OkresBierzacy.Okres_id),
+                (id, podglad) => new frm_dok_prz_edit(id, podglad),
+                id => (SqlTransaction t, ref short blad, ref string info) => SQL.DokPrz.pDokPrz_del(App.SQLConnection, t, id, PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info))
         {
         }
     }

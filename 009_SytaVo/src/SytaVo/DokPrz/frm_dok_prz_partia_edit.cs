@@ -10,10 +10,16 @@ namespace SytaVo.DokPrz
     {
         private long _dokprz_id;
         public long DokPrz_id { get { return _dokprz_id; } }
+        private readonly DDane _doknag;
+        private readonly Obiekt _doknag_typ;
+        private Classes.DokumentPoz _poz;
 
         public frm_dok_prz_partia_edit(DDane doknag, Obiekt doknag_typ, long dokprz_id)
         {
             InitializeComponent();
+            _doknag = doknag;
+            _doknag_typ = doknag_typ;
+            _dokprz_id = dokprz_id;
         }
 
         protected override void OnShown(EventArgs e)
@@ -73,11 +79,22 @@ namespace SytaVo.DokPrz
 
         private void showWyborTowaru(string filtr)
         {
+            // Goods come in from outside: no stock check.
+            var okno = App.OknoGlowne.ShowMdiChildForm(new Towary.frm_towar_select_magazyn(0, Obiekt.DokPrz, false, DateTime.Today, null, null, 0)
+                { FiltrSymbol = filtr, Czy_Przychod = true, Czy_Zewnetrzny = true }, this);
+            okno.FormClosed += okno_towar_wybor_FormClosed;
+            this.Enabled = false;
         }
 
         private void okno_towar_wybor_FormClosed(object sender, FormClosedEventArgs e)
         {
             this.Enabled = true;
+            var okno = sender as Towary.frm_towar_select_magazyn;
+            if (IsDisposed || okno == null || okno.DialogResult != DialogResult.OK || okno.Pozycja == null)
+                return;
+            _poz = okno.Pozycja;
+            cmb_towar.Text = _poz.Towar;
+            num_cena.Value = _poz.Cena;
         }
 
         private bool data_load()
@@ -102,6 +119,20 @@ namespace SytaVo.DokPrz
 
         private void btn_ok_Click(object sender, EventArgs e)
         {
+            if (_poz == null)
+            {
+                MessageBox.Show(this, "Proszę wybrać towar !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            long id = _dokprz_id;
+            if (FormListaSiatka.Wykonaj(this, "zapisu danych", (System.Data.SqlClient.SqlTransaction t, ref short blad, ref string info) =>
+                SQL.DokPrz.pDokPrzPartia(App.SQLConnection, t, ref id, _doknag ?? new DDane(), (int)_doknag_typ, _poz.Towar_id, num_ilosc_spis.Value,
+                    num_cena.Value, txt_opis.Text, chb_czy_spisano.Checked, PS_Usr.Nazwa, ref blad, ref info)))
+            {
+                _dokprz_id = id;
+                DialogResult = DialogResult.OK;
+                Close();
+            }
         }
 
         private void btn_anuluj_Click(object sender, EventArgs e)

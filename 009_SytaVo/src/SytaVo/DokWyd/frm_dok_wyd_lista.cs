@@ -1,6 +1,4 @@
-using System;
 using System.Data.SqlClient;
-using SytaVo.Controls;
 using SytaVo.SQL;
 
 namespace SytaVo.DokWyd
@@ -9,16 +7,13 @@ namespace SytaVo.DokWyd
     /// The issue documents of the current period (main menu, pDokWyd_lst): adds, edits and shows
     /// a document in frm_dok_wyd_edit, deletes through pDokWyd_del.
     /// </summary>
-    public class frm_dok_wyd_lista : FormListaSiatka
+    public class frm_dok_wyd_lista : ListaDokumentow
     {
         public frm_dok_wyd_lista()
-            : base("Dokumenty wydań", "dokwyd_id", () => SQL.DokWyd.pDokWyd_lst(App.SQLConnection, 0, App.OkresBierzacy.Okres_id))
+            : base("Dokumenty wydań", Obiekt.DokWyd, "dokwyd_id", () => SQL.DokWyd.pDokWyd_lst(App.SQLConnection, 0, App.OkresBierzacy.Okres_id),
+                (id, podglad) => new frm_dok_wyd_edit(id, podglad),
+                id => (SqlTransaction t, ref short blad, ref string info) => SQL.DokWyd.pDokWyd_del(App.SQLConnection, t, id, PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info))
         {
-            DokTyp = Obiekt.DokWyd;
-            Edycja = id => App.OknoGlowne.ShowMdiChildForm(new frm_dok_wyd_edit(id, false), this);
-            Podglad = id => App.OknoGlowne.ShowMdiChildForm(new frm_dok_wyd_edit(id, true), this);
-            Usuwanie = row => (SqlTransaction t, ref short blad, ref string info) =>
-                SQL.DokWyd.pDokWyd_del(App.SQLConnection, t, Convert.ToInt64(row.Cells["dokwyd_id"].Value), PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info);
         }
     }
 }
