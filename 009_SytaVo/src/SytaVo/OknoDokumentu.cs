@@ -26,7 +26,6 @@ namespace SytaVo
         protected readonly DateTimePicker dtp_data = new DateTimePicker { Format = DateTimePickerFormat.Short };
         protected readonly TextBox txt_opis = new TextBox();
         protected readonly ComboKontrahent cmb_kontrahent = new ComboKontrahent();
-        protected readonly FlowLayoutPanel Polecenia = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
 
         protected OknoDokumentu(string tytul, long id, bool podglad)
             : base(tytul + (podglad ? " - podgląd" : id > 0 ? " - edycja" : " - nowy"), id)
@@ -40,20 +39,38 @@ namespace SytaVo
             foreach (string[] k in new[] { new[] { "NrPoz", "Lp." }, new[] { "Towar", "Towar" }, new[] { "Ilosc", "Ilość" }, new[] { "Cena", "Cena" }, new[] { "Netto", "Wartość" }, new[] { "Opis", "Opis" } })
                 dtg_poz.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = k[0], HeaderText = k[1], Name = "dtg_poz_" + k[0].ToLower() });
             dtg_poz.DataSource = Pozycje;
-            var dodaj = new Button { Text = "Dodaj pozycję", AutoSize = true };
-            var usun = new Button { Text = "Usuń pozycję", AutoSize = true };
-            dodaj.Click += delegate { DodajPozycje(); };
-            usun.Click += delegate { UsunPozycje(); };
-            Polecenia.Controls.AddRange(new Control[] { dodaj, usun });
-            var pozycje = new Panel { Dock = DockStyle.Bottom, Height = 300 };
-            pozycje.Controls.Add(dtg_poz);
-            pozycje.Controls.Add(Polecenia);
+            Panel pozycje = Lista(dtg_poz, podglad, Tuple.Create("Dodaj pozycję", (Action)DodajPozycje), Tuple.Create("Usuń pozycję", (Action)UsunPozycje));
+            pozycje.Dock = DockStyle.Bottom;
+            pozycje.Height = 300;
             Controls.Add(pozycje);
             // Docked after the Zapisz / Anuluj row, which stays at the very bottom.
             Controls.SetChildIndex(pozycje, 1);
-            Polecenia.Visible = !podglad;
             Pola.Enabled = !podglad;
             ((Control)AcceptButton).Visible = !podglad;
+        }
+
+        /// <summary>A grid under the row of its commands (hidden in preview), filling its parent.</summary>
+        public static Panel Lista(DataGridView dtg, bool podglad, params Tuple<string, Action>[] polecenia)
+        {
+            var panel = new Panel { Dock = DockStyle.Fill };
+            var przyciski = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32, Visible = !podglad };
+            foreach (Tuple<string, Action> p in polecenia)
+            {
+                Action polecenie = p.Item2;
+                var b = new Button { Text = p.Item1, AutoSize = true };
+                b.Click += delegate { polecenie(); };
+                przyciski.Controls.Add(b);
+            }
+            panel.Controls.Add(dtg);
+            panel.Controls.Add(przyciski);
+            return panel;
+        }
+
+        public static TabPage Zakladka(string nazwa, DataGridView dtg, bool podglad, params Tuple<string, Action>[] polecenia)
+        {
+            var tp = new TabPage(nazwa);
+            tp.Controls.Add(Lista(dtg, podglad, polecenia));
+            return tp;
         }
 
         /// <summary>A drop-down list of a list procedure's rows, showing their name.</summary>
