@@ -52,8 +52,18 @@ namespace SytaVo.SQL
         public static void pDokMag_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokmag_id,
             long usr_id, string usr_del, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pDokMag_del", ref blad, ref info, "@dokmag_id", dokmag_id,
-                "@usr_id", usr_id, "@usr_del", usr_del).Dispose();
+            Usun(connection, transakcja, "pDokMag_del", "@dokmag_id", dokmag_id, usr_id, usr_del, ref blad, ref info);
+        }
+
+        /// <summary>
+        /// Runs the delete procedure of a document (id, user and the user's name); also of the
+        /// issue and receipt documents and the supplier orders (pDokWyd_del, pDokPrz_del,
+        /// pDokZad_del, guessed in the pattern of pDokMag_del).
+        /// </summary>
+        public static void Usun(RalberiaSQLConnection connection, SqlTransaction transakcja, string procedura, string kolumna_id, long id,
+            long usr_id, string usr_del, ref short blad, ref string info)
+        {
+            Procedura.Wykonaj(connection, transakcja, procedura, ref blad, ref info, kolumna_id, id, "@usr_id", usr_id, "@usr_del", usr_del).Dispose();
         }
     }
 }

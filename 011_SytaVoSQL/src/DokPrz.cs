@@ -54,13 +54,5 @@ namespace SytaVo.SQL
                 "@doknag_typ", doknag_typ, "@towar_id", towar_id, "@ilosc", ilosc, "@cena", cena, "@opis", opis, "@czy_spisano", czy_spisano,
                 "@usr_ins", usr_ins);
         }
-
-        /// <summary>Deletes a receipt document (guessed in the pattern of pDokMag_del).</summary>
-        public static void pDokPrz_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokprz_id,
-            long usr_id, string usr_del, ref short blad, ref string info)
-        {
-            Procedura.Wykonaj(connection, transakcja, "pDokPrz_del", ref blad, ref info, "@dokprz_id", dokprz_id,
-                "@usr_id", usr_id, "@usr_del", usr_del).Dispose();
-        }
     }
 }

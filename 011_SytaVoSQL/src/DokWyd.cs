@@ -41,13 +41,5 @@ namespace SytaVo.SQL
                 "@data_dok", data_dok, "@kontrahent_id", kontrahent_id, "@dostawa", dostawa, "@typ_nad", typ_nad, "@doknad", doknad,
                 "@opis", opis, "@usr_id", usr_id, "@usr_ins", usr_ins, "@DokPoz", DokPoz);
         }
-
-        /// <summary>Deletes an issue document (guessed in the pattern of pDokMag_del).</summary>
-        public static void pDokWyd_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokwyd_id,
-            long usr_id, string usr_del, ref short blad, ref string info)
-        {
-            Procedura.Wykonaj(connection, transakcja, "pDokWyd_del", ref blad, ref info, "@dokwyd_id", dokwyd_id,
-                "@usr_id", usr_id, "@usr_del", usr_del).Dispose();
-        }
     }
 }

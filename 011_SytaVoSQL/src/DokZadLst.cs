@@ -37,13 +37,5 @@ namespace SytaVo.SQL
                 "@data_dok", data_dok, "@magazyn_id", magazyn_id, "@kontrahent_id", kontrahent_id, "@typ_nad", typ_nad, "@doknad", doknad,
                 "@opis", opis, "@usr_id", usr_id, "@usr_ins", usr_ins, "@DokPoz", DokPoz);
         }
-
-        /// <summary>Deletes a supplier order (guessed in the pattern of pDokMag_del).</summary>
-        public static void pDokZad_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokzad_id,
-            long usr_id, string usr_del, ref short blad, ref string info)
-        {
-            Procedura.Wykonaj(connection, transakcja, "pDokZad_del", ref blad, ref info, "@dokzad_id", dokzad_id,
-                "@usr_id", usr_id, "@usr_del", usr_del).Dispose();
-        }
     }
 }

@@ -49,6 +49,18 @@ namespace SytaVo
             ((Control)AcceptButton).Visible = !podglad;
         }
 
+        /// <summary>
+        /// The header's first fields: kind, date, the warehouse (read from the column when the
+        /// document keeps one, else only the line editor's) and the contractor under its name here.
+        /// </summary>
+        protected void Naglowek(string magazyn_kolumna, string kontrahent)
+        {
+            Pole("Rodzaj", "rodzaj_id", cmb_rodzaj);
+            Pole("Data", "data_dok", dtp_data);
+            Pole("Magazyn", magazyn_kolumna, cmb_magazyn);
+            Pole(kontrahent, cmb_kontrahent);
+        }
+
         /// <summary>A grid under the row of its commands (hidden in preview), filling its parent.</summary>
         public static Panel Lista(DataGridView dtg, bool podglad, params Tuple<string, Action>[] polecenia)
         {

@@ -52,11 +52,8 @@ namespace SytaVo.DokMag
         private void Utworz()
         {
             DokTyp = Obiekt.DokumentMagazynowy;
-            Pole("Rodzaj", "rodzaj_id", cmb_rodzaj);
-            Pole("Data", "data_dok", dtp_data);
-            Pole("Magazyn", "magazyn_id", cmb_magazyn);
+            Naglowek("magazyn_id", "Kontrahent");
             Pole("Magazyn docelowy", "magazyn_pod_id", cmb_magazyn_pod);
-            Pole("Kontrahent", cmb_kontrahent);
             Pole("Opis", "opis", txt_opis);
             // The target warehouse belongs to a transfer kind only.
             cmb_rodzaj.SelectedValueChanged += delegate { cmb_magazyn_pod.Enabled = CzyPrzesuniecie; };

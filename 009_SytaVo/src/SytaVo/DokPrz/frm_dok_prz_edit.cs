@@ -18,10 +18,7 @@ namespace SytaVo.DokPrz
         public frm_dok_prz_edit(long dokprz_id, bool czy_podglad) : base("Dokument przyjęcia", dokprz_id, czy_podglad)
         {
             DokTyp = Obiekt.DokPrz;
-            Pole("Rodzaj", "rodzaj_id", cmb_rodzaj);
-            Pole("Data", "data_dok", dtp_data);
-            Pole("Magazyn", "magazyn_id", cmb_magazyn);
-            Pole("Dostawca", cmb_kontrahent);
+            Naglowek("magazyn_id", "Dostawca");
             Pole("Opis", "opis", txt_opis);
         }
 

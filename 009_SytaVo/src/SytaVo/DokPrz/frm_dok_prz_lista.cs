@@ -12,7 +12,7 @@ namespace SytaVo.DokPrz
         public frm_dok_prz_lista()
             : base("Dokumenty przyjęcia", Obiekt.DokPrz, "dokprz_id", () => SQL.DokPrz.pDokPrz_lst(App.SQLConnection, 0, App.OkresBierzacy.Okres_id),
                 (id, podglad) => new frm_dok_prz_edit(id, podglad),
-                id => (SqlTransaction t, ref short blad, ref string info) => SQL.DokPrz.pDokPrz_del(App.SQLConnection, t, id, PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info))
+                id => (SqlTransaction t, ref short blad, ref string info) => DokMagLst.Usun(App.SQLConnection, t, "pDokPrz_del", "@dokprz_id", id, PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info))
         {
         }
     }

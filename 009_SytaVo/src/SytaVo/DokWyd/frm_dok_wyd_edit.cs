@@ -44,10 +44,7 @@ namespace SytaVo.DokWyd
         private void Utworz()
         {
             DokTyp = Obiekt.DokWyd;
-            Pole("Rodzaj", "rodzaj_id", cmb_rodzaj);
-            Pole("Data", "data_dok", dtp_data);
-            Pole("Magazyn", cmb_magazyn);
-            Pole("Kontrahent", cmb_kontrahent);
+            Naglowek(null, "Kontrahent");
             Pole("Dostawa", "dostawa", txt_dostawa);
             Pole("Opis", "opis", txt_opis);
         }

@@ -12,7 +12,7 @@ namespace SytaVo.DokWyd
         public frm_dok_wyd_lista()
             : base("Dokumenty wydań", Obiekt.DokWyd, "dokwyd_id", () => SQL.DokWyd.pDokWyd_lst(App.SQLConnection, 0, App.OkresBierzacy.Okres_id),
                 (id, podglad) => new frm_dok_wyd_edit(id, podglad),
-                id => (SqlTransaction t, ref short blad, ref string info) => SQL.DokWyd.pDokWyd_del(App.SQLConnection, t, id, PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info))
+                id => (SqlTransaction t, ref short blad, ref string info) => DokMagLst.Usun(App.SQLConnection, t, "pDokWyd_del", "@dokwyd_id", id, PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info))
         {
         }
     }

@@ -25,10 +25,7 @@ namespace SytaVo.DokZad
             _dok_ids = dok_ids ?? new DDane();
             _doktyp = doktyp;
             DokTyp = Obiekt.DokZad;
-            Pole("Rodzaj", "rodzaj_id", cmb_rodzaj);
-            Pole("Data", "data_dok", dtp_data);
-            Pole("Magazyn", "magazyn_id", cmb_magazyn);
-            Pole("Dostawca", cmb_kontrahent);
+            Naglowek("magazyn_id", "Dostawca");
             Pole("Opis", "opis", txt_opis);
         }
 

@@ -18,7 +18,7 @@ namespace SytaVo.DokZad
             Edycja = id => App.OknoGlowne.ShowSupportedEditForm(this, Obiekt.DokZad, id);
             Podglad = id => App.OknoGlowne.ShowSupportedPreviewForm(this, Obiekt.DokZad, id);
             Usuwanie = row => (SqlTransaction t, ref short blad, ref string info) =>
-                DokZadLst.pDokZad_del(App.SQLConnection, t, Convert.ToInt64(row.Cells["dokzad_id"].Value), PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info);
+                DokMagLst.Usun(App.SQLConnection, t, "pDokZad_del", "@dokzad_id", Convert.ToInt64(row.Cells["dokzad_id"].Value), PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info);
         }
     }
 }
