@@ -145,13 +145,15 @@ namespace SytaVo.Controls
             {
                 if (Usuwanie == null || Wybrany_id <= 0) return null;
                 DataGridViewRow row = dtg_lista.SelectedRows[0];
-                return delegate
-                {
-                    if (MessageBox.Show(this, "Czy usunąć zaznaczoną pozycję ?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes
-                        && Wykonaj(this, "usuwania", Usuwanie(row)))
-                        LoadData(0);
-                };
+                return delegate { if (Usun(this, Usuwanie(row))) LoadData(0); };
             }
+        }
+
+        /// <summary>Asks whether to delete the selected line and deletes it in one transaction (Wykonaj); true when deleted.</summary>
+        public static bool Usun(Form okno, Operacja operacja)
+        {
+            return MessageBox.Show(okno, "Czy usunąć zaznaczoną pozycję ?", okno.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes
+                && Wykonaj(okno, "usuwania", operacja);
         }
 
         private void Otworz(Form okno)
