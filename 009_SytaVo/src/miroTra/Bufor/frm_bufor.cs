@@ -9,7 +9,8 @@ namespace miroTra.Bufor
 {
     /// <summary>
     /// The user's purchase buffer (pBufor_lst under BUFOR_ID_NAD_ZAKUP): goods put aside to be
-    /// bought, deleted by pBufor_del. AddToBufor saves a goods position into a buffer (pBufor).
+    /// bought, deleted by pBufor_del; Dodaj puts goods chosen in the goods picker into it through
+    /// frm_bufor_add. AddToBufor saves a goods position into a buffer (pBufor).
     /// </summary>
     public class frm_bufor : SytaVo.Controls.FormList
     {
@@ -33,6 +34,20 @@ namespace miroTra.Bufor
         }
 
         public override EventHandler RefreshItemClick { get { return delegate { dtg_lista_load(); }; } }
+
+        public override EventHandler AddItemClick { get { return delegate { Dodaj(); }; } }
+
+        private void Dodaj()
+        {
+            var wybor = App.OknoGlowne.ShowMdiChildForm(new SytaVo.Towary.frm_towar_select_magazyn(0, SytaVo.SQL.Obiekt.Unknown, false, DateTime.Today, null, null, 0), this);
+            wybor.FormClosed += delegate
+            {
+                if (IsDisposed || wybor.DialogResult != DialogResult.OK || wybor.Pozycja == null)
+                    return;
+                var okno = App.OknoGlowne.ShowMdiChildForm(new frm_bufor_add(wybor.Pozycja), this);
+                okno.FormClosed += delegate { if (!IsDisposed && okno.DialogResult == DialogResult.OK) dtg_lista_load(); };
+            };
+        }
 
         public override EventHandler DellItemClick
         {
