@@ -85,17 +85,6 @@ namespace SytaVo
             return tp;
         }
 
-        /// <summary>A drop-down list of a list procedure's rows, showing their name.</summary>
-        protected static ComboBox Wybor(string kolumna_id)
-        {
-            return new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "nazwa", ValueMember = kolumna_id };
-        }
-
-        protected static long Wartosc(ComboBox cmb)
-        {
-            return cmb.SelectedValue is IConvertible ? Convert.ToInt64(cmb.SelectedValue) : 0;
-        }
-
         /// <summary>A mark of the chosen row of a list (the kind's czy_przychod ...), false when it has none.</summary>
         protected static bool Znak(ComboBox cmb, string kolumna)
         {

@@ -181,6 +181,18 @@ namespace SytaVo
             return r.Table.Columns.Contains(kolumna) && r[kolumna] != DBNull.Value ? (T)Convert.ChangeType(r[kolumna], typeof(T)) : (T?)null;
         }
 
+        /// <summary>A drop-down list of a list procedure's rows, showing their name.</summary>
+        protected static ComboBox Wybor(string kolumna_id)
+        {
+            return new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "nazwa", ValueMember = kolumna_id };
+        }
+
+        /// <summary>The id chosen in a drop-down list, 0 when none.</summary>
+        protected static long Wartosc(ComboBox cmb)
+        {
+            return cmb.SelectedValue is IConvertible ? Convert.ToInt64(cmb.SelectedValue) : 0;
+        }
+
         /// <summary>The one row a list procedure gives for an id, or null.</summary>
         protected static DataRow Wiersz(DataTable dt)
         {

@@ -39,7 +39,7 @@ namespace SytaVo.DokBank
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
             long id = Id;
-            SQL.DokBank.pDokBan(App.SQLConnection, t, ref id, 0, Raport_id, Wybrany(cmb_rodzaj), dtp_data.Value.Date, Wybrany(cmb_konto),
+            SQL.DokBank.pDokBan(App.SQLConnection, t, ref id, 0, Raport_id, Wartosc(cmb_rodzaj), dtp_data.Value.Date, Wartosc(cmb_konto),
                 Stare("pracownik_id"), cmb_kontrahent.SelectedItemID, Kontrahent_nazwa, Kontrahent_adres, num_kwota.Value,
                 _waluta_id > 0 ? _waluta_id : Stare("waluta_id"), false, num_kurs.Value, Stare("kurs_id"), Math.Round(num_kwota.Value * num_kurs.Value, 2),
                 Rekord != null ? D(Rekord, "kwota_blk") : 0, Stare("partia_id"), Stare("konto_id"), txt_opis.Text, PS_Usr.UsrId, PS_Usr.Nazwa, null,

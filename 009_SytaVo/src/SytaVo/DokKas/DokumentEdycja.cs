@@ -50,11 +50,6 @@ namespace SytaVo.DokKas
                 Pole("", new Button { Text = "Partie walut" }).Click += delegate { App.OknoGlowne.ShowMdiChildForm(new frm_waluta_partia_dok_lista(_obiekt, Id), this); };
         }
 
-        private static ComboBox Wybor(string kolumna)
-        {
-            return new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "nazwa", ValueMember = kolumna };
-        }
-
         /// <summary>The kinds of the document.</summary>
         protected abstract DataTable Rodzaje();
 
@@ -82,11 +77,6 @@ namespace SytaVo.DokKas
         }
 
         protected long Raport_id { get { return _raport_id > 0 ? _raport_id : Stare("raport_id"); } }
-
-        protected static long Wybrany(ComboBox cmb)
-        {
-            return cmb.SelectedValue is long ? (long)cmb.SelectedValue : 0;
-        }
 
         protected string Kontrahent_nazwa { get { return cmb_kontrahent.SelectedItem != null ? cmb_kontrahent.SelectedItem.Nazwa : cmb_kontrahent.Text; } }
 

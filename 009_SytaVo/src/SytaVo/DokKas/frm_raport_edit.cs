@@ -15,7 +15,7 @@ namespace SytaVo.DokKas
     public class frm_raport_edit : OknoEdycji
     {
         private readonly bool _czy_bank;
-        private readonly ComboBox cmb_konto = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "nazwa" };
+        private readonly ComboBox cmb_konto;
         private readonly NumericUpDown num_numer, num_stan_pocz, num_stan_kon;
         private readonly DateTimePicker dtp_data_od, dtp_data_do;
 
@@ -23,7 +23,7 @@ namespace SytaVo.DokKas
             : base((czy_bank ? "Rejestr bankowy" : "Raport kasowy") + (raport_id > 0 ? " - edycja" : " - nowy"), raport_id)
         {
             _czy_bank = czy_bank;
-            cmb_konto.ValueMember = czy_bank ? "bank_id" : "kasa_id";
+            cmb_konto = Wybor(czy_bank ? "bank_id" : "kasa_id");
             Pole(czy_bank ? "Rachunek" : "Kasa", cmb_konto.ValueMember, cmb_konto).Enabled = raport_id <= 0;
             num_numer = Liczba("Numer", "numer");
             dtp_data_od = Pole("Data od", "data_od", new DateTimePicker());
@@ -32,7 +32,7 @@ namespace SytaVo.DokKas
             num_stan_kon = Liczba("Stan końcowy", "stan_kon", 2);
         }
 
-        private long Konto_id { get { return cmb_konto.SelectedValue is long ? (long)cmb_konto.SelectedValue : 0; } }
+        private long Konto_id { get { return Wartosc(cmb_konto); } }
 
         protected override DataTable Lista()
         {

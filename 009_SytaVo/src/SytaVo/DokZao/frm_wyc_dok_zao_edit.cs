@@ -75,8 +75,6 @@ namespace SytaVo.DokZao
             ((Control)AcceptButton).Visible = !czy_podglad;
         }
 
-        private static long Wartosc(ComboBox cmb) { return cmb.SelectedValue is IConvertible ? Convert.ToInt64(cmb.SelectedValue) : 0; }
-
         protected override DataTable Lista() { return DokZaoWyc.pDokZaoWyc_lst(App.SQLConnection, null, Id); }
 
         protected override void Wczytaj()

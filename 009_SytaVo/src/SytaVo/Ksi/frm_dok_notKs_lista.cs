@@ -32,7 +32,7 @@ namespace SytaVo.Ksi
         {
             private readonly DateTimePicker dtp_data_wys, dtp_data_pla;
             private readonly ComboKontrahentEx cmb_kontrahent;
-            private readonly ComboBox cmb_platnosc = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, ValueMember = "platnosc_typ_id", DisplayMember = "nazwa" };
+            private readonly ComboBox cmb_platnosc = Wybor("platnosc_typ_id");
             private readonly DataGridView dtg_poz = new DataGridView { AutoGenerateColumns = false, Height = 160 };
             private readonly DDaneDod _pozycje = new DDaneDod();
 
@@ -71,7 +71,7 @@ namespace SytaVo.Ksi
                 Classes.Kontrahent k = cmb_kontrahent.SelectedItem;
                 dtg_poz.EndEdit();
                 DokNotKs.pDokNotKs(App.SQLConnection, t, ref Id, dtp_data_wys.Value.Date, cmb_kontrahent.SelectedItemID, k != null ? k.Nazwa : cmb_kontrahent.Text,
-                    k != null ? k.Adres : "", k != null ? k.Nip : "", Convert.ToInt64(cmb_platnosc.SelectedValue), dtp_data_pla.Value.Date,
+                    k != null ? k.Adres : "", k != null ? k.Nip : "", Wartosc(cmb_platnosc), dtp_data_pla.Value.Date,
                     Rekord != null ? S(Rekord, "usr_wys") : PS_Usr.Nazwa, PS_Usr.Nazwa, _pozycje, ref blad, ref info);
             }
         }
