@@ -158,11 +158,9 @@ namespace SytaVo.DokZao
         private void UsunPozycje()
         {
             long poz_id = FormListaSiatka.Wybrany(dtg_poz, "zaowyc_poz_id");
-            if (poz_id <= 0 || MessageBox.Show(this, "Czy usunąć zaznaczoną pozycję ?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                return;
             long nad = FormListaSiatka.Wartosc<long>(dtg_poz, "zaowyc_poz_id_nad");
             decimal suma = 0;
-            if (FormListaSiatka.Wykonaj(this, "usuwania", (SqlTransaction t, ref short blad, ref string info) =>
+            if (poz_id > 0 && FormListaSiatka.Usun(this, (SqlTransaction t, ref short blad, ref string info) =>
                 DokZaoWyc.pDokZaoWycPoz_del(App.SQLConnection, t, poz_id, Id, nad, ref suma, ref blad, ref info)))
                 WczytajPozycje();
         }
