@@ -81,11 +81,6 @@ namespace SytaVo.Towary
             return cmb.SelectedValue != null && !(cmb.SelectedValue is DBNull) ? Convert.ToInt64(cmb.SelectedValue) : L(r, kolumna);
         }
 
-        private static decimal? N(DataRow r, string kolumna)
-        {
-            return r.Table.Columns.Contains(kolumna) && r[kolumna] != DBNull.Value ? (decimal?)D(r, kolumna) : null;
-        }
-
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
             DataRow r = Rekord ?? new DataTable().NewRow();
@@ -99,9 +94,9 @@ namespace SytaVo.Towary
                 num_stan_min.Value, num_stan_max.Value, S(r, "konto"), D(r, "masa"), D(r, "masab"), L(r, "gwarancja_id"), (short)L(r, "gwarancja"),
                 S(r, "gatunek"), B(r, "czy_waga"), B(r, "czy_kasa_fis"), B(r, "czy_cenaz_zero"), B(r, "czy_rezskl_dokzao"),
                 L(r, "dieta_jm_id"), (short)L(r, "dieta_jm_wrt"), D(r, "dieta_ubytek"),
-                N(r, "wymiar_dl"), N(r, "wymiar_sz"), N(r, "wymiar_gr"), N(r, "wymiar_sr"), (short)L(r, "paczka_ilosc"), (int)L(r, "czas"),
+                N<decimal>(r, "wymiar_dl"), N<decimal>(r, "wymiar_sz"), N<decimal>(r, "wymiar_gr"), N<decimal>(r, "wymiar_sr"), (short)L(r, "paczka_ilosc"), (int)L(r, "czas"),
                 S(r, "grupa_mater"), S(r, "atest_rodzaj"), S(r, "atest_norma"), B(r, "czy_split_payment"),
-                gtu > 0 ? (long?)gtu : null, N(r, "odp").HasValue ? (long?)L(r, "odp") : null, null,
+                gtu > 0 ? (long?)gtu : null, N<long>(r, "odp"), null,
                 PS_Usr.Nazwa, ref blad, ref info);
             if (_kopia && blad > -100)
                 Towar.pTowarCopy(App.SQLConnection, t, _towar_id_kopia, id, 0, PS_Usr.Nazwa, ref blad, ref info);
