@@ -32,12 +32,8 @@ namespace SytaVo.SQL
         public static void pDekInt(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dekint_id, long okres_id, short typ,
             DateTime data, string opis, string usr_ins, ref short blad, ref string info)
         {
-            using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDekInt", ref blad, ref info, Procedura.WeWy("@dekint_id", dekint_id),
-                "@okres_id", okres_id, "@typ", typ, "@data", data, "@opis", opis, "@usr_ins", usr_ins))
-            {
-                if (blad > -100)
-                    dekint_id = Convert.ToInt64(cmd.Parameters["@dekint_id"].Value);
-            }
+            Procedura.Zapisz(connection, transakcja, "pDekInt", "@dekint_id", ref dekint_id, ref blad, ref info,
+                "@okres_id", okres_id, "@typ", typ, "@data", data, "@opis", opis, "@usr_ins", usr_ins);
         }
 
         /// <summary>Deletes a declaration (pDekInt_del: guessed after the other _del procedures).</summary>

@@ -75,14 +75,10 @@ namespace SytaVo.SQL
             long rodzaj_id, DateTime data, long bank_id, long pracownik_id, long kontrahent_id, string kontrahent_nazwa,
             string kontrahent_adres, decimal kwota, string opis, long usr_id, string usr_ins, ref short blad, ref string info)
         {
-            using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokKas", ref blad, ref info,
-                Procedura.WeWy("@dokkas_id", dokkas_id), "@raport_id", raport_id, "@rodzaj_id", rodzaj_id, "@data", data,
-                "@bank_id", bank_id, "@pracownik_id", pracownik_id, "@kontrahent_id", kontrahent_id,
-                "@kontrahent_nazwa", kontrahent_nazwa, "@kontrahent_adres", kontrahent_adres, "@kwota", kwota, "@opis", opis,
-                "@usr_id", usr_id, "@usr_ins", usr_ins))
-            {
-                dokkas_id = Convert.ToInt64(cmd.Parameters["@dokkas_id"].Value);
-            }
+            Procedura.Zapisz(connection, transakcja, "pDokKas", "@dokkas_id", ref dokkas_id, ref blad, ref info,
+                "@raport_id", raport_id, "@rodzaj_id", rodzaj_id, "@data", data, "@bank_id", bank_id, "@pracownik_id", pracownik_id,
+                "@kontrahent_id", kontrahent_id, "@kontrahent_nazwa", kontrahent_nazwa, "@kontrahent_adres", kontrahent_adres,
+                "@kwota", kwota, "@opis", opis, "@usr_id", usr_id, "@usr_ins", usr_ins);
         }
 
         public static void pDokKas_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokkas_id, short tryb,
@@ -96,12 +92,8 @@ namespace SytaVo.SQL
         public static void pDokKasRap(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long raport_id, long kasa_id, int numer,
             DateTime data_od, DateTime data_do, decimal stan_pocz, decimal stan_kon, string usr_ins, ref short blad, ref string info)
         {
-            using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokKasRap", ref blad, ref info,
-                Procedura.WeWy("@raport_id", raport_id), "@kasa_id", kasa_id, "@numer", numer, "@data_od", data_od,
-                "@data_do", data_do, "@stan_pocz", stan_pocz, "@stan_kon", stan_kon, "@usr_ins", usr_ins))
-            {
-                raport_id = Convert.ToInt64(cmd.Parameters["@raport_id"].Value);
-            }
+            Procedura.Zapisz(connection, transakcja, "pDokKasRap", "@raport_id", ref raport_id, ref blad, ref info,
+                "@kasa_id", kasa_id, "@numer", numer, "@data_od", data_od, "@data_do", data_do, "@stan_pocz", stan_pocz, "@stan_kon", stan_kon, "@usr_ins", usr_ins);
         }
 
         /// <summary>The number, first day (null when the desk has no report yet) and opening balance of the desk's next report.</summary>

@@ -27,26 +27,10 @@ namespace SytaVo.SQL
             long kontrahent_id, long odbiorca_id, int typ_nad, DDane doknad, string opis, long usr_id, string usr_ins,
             DDokZakPoz DokPoz, ref short blad, ref string info)
         {
-            Zapisz(connection, transakcja, "pDokMag", "@dokmag_id", ref dokmag_id, ref blad, ref info, "@dokmag_id_kor", dokmag_id_kor,
+            Procedura.Zapisz(connection, transakcja, "pDokMag", "@dokmag_id", ref dokmag_id, ref blad, ref info, "@dokmag_id_kor", dokmag_id_kor,
                 "@rodzaj_id", rodzaj_id, "@data_dok", data_dok, "@magazyn_id", magazyn_id, "@magazyn_pod_id", magazyn_pod_id,
                 "@kontrahent_id", kontrahent_id, "@odbiorca_id", odbiorca_id, "@typ_nad", typ_nad, "@doknad", doknad,
                 "@opis", opis, "@usr_id", usr_id, "@usr_ins", usr_ins, "@DokPoz", DokPoz);
-        }
-
-        /// <summary>
-        /// Runs the save procedure of a document whose id goes in and comes back (0: a new one); the
-        /// id is taken back when the procedure gives one.
-        /// </summary>
-        public static void Zapisz(RalberiaSQLConnection connection, SqlTransaction transakcja, string procedura, string kolumna_id,
-            ref long id, ref short blad, ref string info, params object[] parametry)
-        {
-            var p = new System.Collections.Generic.List<object> { Procedura.WeWy(kolumna_id, id) };
-            p.AddRange(parametry);
-            using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, procedura, ref blad, ref info, p.ToArray()))
-            {
-                object wynik = cmd.Parameters[kolumna_id].Value;
-                if (wynik != null && wynik != System.DBNull.Value) id = System.Convert.ToInt64(wynik);
-            }
         }
 
         public static void pDokMag_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokmag_id,

@@ -37,7 +37,7 @@ namespace SytaVo.SQL
             long rodzaj_id, DateTime data_dok, long magazyn_id, long kontrahent_id, string opis, long usr_id, string usr_ins,
             DDokZakPoz DokPoz, ref short blad, ref string info)
         {
-            DokMagLst.Zapisz(connection, transakcja, "pDokPrz", "@dokprz_id", ref dokprz_id, ref blad, ref info, "@rodzaj_id", rodzaj_id,
+            Procedura.Zapisz(connection, transakcja, "pDokPrz", "@dokprz_id", ref dokprz_id, ref blad, ref info, "@rodzaj_id", rodzaj_id,
                 "@data_dok", data_dok, "@magazyn_id", magazyn_id, "@kontrahent_id", kontrahent_id, "@opis", opis, "@usr_id", usr_id,
                 "@usr_ins", usr_ins, "@DokPoz", DokPoz);
         }
@@ -50,7 +50,7 @@ namespace SytaVo.SQL
             DDane doknag, int doknag_typ, long towar_id, decimal ilosc, decimal cena, string opis, bool czy_spisano, string usr_ins,
             ref short blad, ref string info)
         {
-            DokMagLst.Zapisz(connection, transakcja, "pDokPrzPartia", "@dokprz_id", ref dokprz_id, ref blad, ref info, "@doknag", doknag,
+            Procedura.Zapisz(connection, transakcja, "pDokPrzPartia", "@dokprz_id", ref dokprz_id, ref blad, ref info, "@doknag", doknag,
                 "@doknag_typ", doknag_typ, "@towar_id", towar_id, "@ilosc", ilosc, "@cena", cena, "@opis", opis, "@czy_spisano", czy_spisano,
                 "@usr_ins", usr_ins);
         }

@@ -37,7 +37,7 @@ namespace SytaVo.SQL
             long rodzaj_id, DateTime data_dok, long kontrahent_id, string dostawa, int typ_nad, DDane doknad, string opis,
             long usr_id, string usr_ins, DDokZakPoz DokPoz, ref short blad, ref string info)
         {
-            DokMagLst.Zapisz(connection, transakcja, "pDokWyd", "@dokwyd_id", ref dokwyd_id, ref blad, ref info, "@rodzaj_id", rodzaj_id,
+            Procedura.Zapisz(connection, transakcja, "pDokWyd", "@dokwyd_id", ref dokwyd_id, ref blad, ref info, "@rodzaj_id", rodzaj_id,
                 "@data_dok", data_dok, "@kontrahent_id", kontrahent_id, "@dostawa", dostawa, "@typ_nad", typ_nad, "@doknad", doknad,
                 "@opis", opis, "@usr_id", usr_id, "@usr_ins", usr_ins, "@DokPoz", DokPoz);
         }

@@ -33,7 +33,7 @@ namespace SytaVo.SQL
             System.DateTime data_dok, long magazyn_id, long kontrahent_id, int typ_nad, DDane doknad, string opis, long usr_id, string usr_ins,
             DDokZakPoz DokPoz, ref short blad, ref string info)
         {
-            DokMagLst.Zapisz(connection, transakcja, "pDokZad", "@dokzad_id", ref dokzad_id, ref blad, ref info, "@rodzaj_id", rodzaj_id,
+            Procedura.Zapisz(connection, transakcja, "pDokZad", "@dokzad_id", ref dokzad_id, ref blad, ref info, "@rodzaj_id", rodzaj_id,
                 "@data_dok", data_dok, "@magazyn_id", magazyn_id, "@kontrahent_id", kontrahent_id, "@typ_nad", typ_nad, "@doknad", doknad,
                 "@opis", opis, "@usr_id", usr_id, "@usr_ins", usr_ins, "@DokPoz", DokPoz);
         }

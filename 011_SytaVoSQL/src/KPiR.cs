@@ -29,15 +29,11 @@ namespace SytaVo.SQL
             decimal przyspr, decimal przypoz, decimal zaktow, decimal zakubo, decimal wydwyn, decimal wydpoz, string uwagi, string usr_ins,
             ref short blad, ref string info)
         {
-            using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pKsiKPiR", ref blad, ref info, Procedura.WeWy("@kpir_id", kpir_id),
+            Procedura.Zapisz(connection, transakcja, "pKsiKPiR", "@kpir_id", ref kpir_id, ref blad, ref info,
                 "@data", data, "@symbol", symbol, "@kontrahent_id", kontrahent_id, "@kontrahent_nazwa", kontrahent_nazwa,
                 "@kontrahent_adres", kontrahent_adres, "@kontrahent_nip", kontrahent_nip, "@kontrahent_pesel", kontrahent_pesel, "@opis", opis,
                 "@przyspr", przyspr, "@przypoz", przypoz, "@zaktow", zaktow, "@zakubo", zakubo, "@wydwyn", wydwyn, "@wydpoz", wydpoz,
-                "@uwagi", uwagi, "@usr_ins", usr_ins))
-            {
-                if (blad > -100)
-                    kpir_id = Convert.ToInt64(cmd.Parameters["@kpir_id"].Value);
-            }
+                "@uwagi", uwagi, "@usr_ins", usr_ins);
         }
 
         /// <summary>Deletes an entry of the ledger (pKsiKPiR_del: guessed after pKsiKPiRCykl_del).</summary>

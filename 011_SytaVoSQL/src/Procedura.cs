@@ -114,6 +114,22 @@ namespace SytaVo.SQL
             return cmd;
         }
 
+        /// <summary>
+        /// Runs a save procedure whose id (0: a new record) goes in and comes back as kolumna_id; the
+        /// id is taken back when the procedure succeeds (status above -100) and gives one.
+        /// </summary>
+        public static void Zapisz(RalberiaSQLConnection connection, SqlTransaction transakcja, string nazwa, string kolumna_id,
+            ref long id, ref short blad, ref string info, params object[] parametry)
+        {
+            var p = new List<object> { WeWy(kolumna_id, id) };
+            p.AddRange(parametry);
+            using (SqlCommand cmd = Wykonaj(connection, transakcja, nazwa, ref blad, ref info, p.ToArray()))
+            {
+                object wynik = cmd.Parameters[kolumna_id].Value;
+                if (blad > -100 && wynik != null && wynik != DBNull.Value) id = Convert.ToInt64(wynik);
+            }
+        }
+
         public static void DodajBlad(SqlCommand cmd)
         {
             cmd.Parameters.Add("@blad", SqlDbType.SmallInt).Direction = ParameterDirection.Output;

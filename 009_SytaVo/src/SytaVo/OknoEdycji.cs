@@ -134,7 +134,7 @@ namespace SytaVo
         /// <summary>Sends the fields to the entity's procedure inside the transaction.</summary>
         protected virtual void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            var p = new List<object> { Procedura.WeWy("@" + _idKolumna, Id) };
+            var p = new List<object>();
             foreach (var k in _kolumny)
             {
                 p.Add("@" + k.Key);
@@ -150,9 +150,7 @@ namespace SytaVo
                     p.Add(k.Value.Text);
             }
             p.AddRange(Parametry());
-            using (SqlCommand cmd = Procedura.Wykonaj(App.SQLConnection, t, _procZapisu, ref blad, ref info, p.ToArray()))
-                if (blad > -100)
-                    Id = Convert.ToInt64(cmd.Parameters["@" + _idKolumna].Value);
+            Procedura.Zapisz(App.SQLConnection, t, _procZapisu, "@" + _idKolumna, ref Id, ref blad, ref info, p.ToArray());
         }
 
         protected static string S(DataRow r, string kolumna)
