@@ -89,12 +89,9 @@ namespace SytaVo.DokMag
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
-            DokMagLst.pDokMag(App.SQLConnection, t, ref id, _dokmag_id_kor, Wartosc(cmb_rodzaj), dtp_data.Value.Date, Wartosc(cmb_magazyn),
+            DokMagLst.pDokMag(App.SQLConnection, t, ref Id, _dokmag_id_kor, Wartosc(cmb_rodzaj), dtp_data.Value.Date, Wartosc(cmb_magazyn),
                 CzyPrzesuniecie ? Wartosc(cmb_magazyn_pod) : 0, cmb_kontrahent.SelectedItemID, _odbiorca_id, (int)_typ_nad, _doknad ?? new DDane(),
                 txt_opis.Text, PS_Usr.UsrId, PS_Usr.Nazwa, Pozycje, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
         }
     }
 }

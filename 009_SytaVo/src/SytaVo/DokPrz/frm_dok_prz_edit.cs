@@ -48,11 +48,8 @@ namespace SytaVo.DokPrz
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
-            SQL.DokPrz.pDokPrz(App.SQLConnection, t, ref id, Wartosc(cmb_rodzaj), dtp_data.Value.Date, Wartosc(cmb_magazyn), cmb_kontrahent.SelectedItemID,
+            SQL.DokPrz.pDokPrz(App.SQLConnection, t, ref Id, Wartosc(cmb_rodzaj), dtp_data.Value.Date, Wartosc(cmb_magazyn), cmb_kontrahent.SelectedItemID,
                 txt_opis.Text, PS_Usr.UsrId, PS_Usr.Nazwa, Pozycje, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
         }
     }
 }

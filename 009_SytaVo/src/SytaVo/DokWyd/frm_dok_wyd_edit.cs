@@ -71,11 +71,8 @@ namespace SytaVo.DokWyd
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
-            SQL.DokWyd.pDokWyd(App.SQLConnection, t, ref id, Wartosc(cmb_rodzaj), dtp_data.Value.Date, cmb_kontrahent.SelectedItemID, txt_dostawa.Text,
+            SQL.DokWyd.pDokWyd(App.SQLConnection, t, ref Id, Wartosc(cmb_rodzaj), dtp_data.Value.Date, cmb_kontrahent.SelectedItemID, txt_dostawa.Text,
                 (int)_doktyp_nad, _dok_nad_ids ?? new DDane(), txt_opis.Text, PS_Usr.UsrId, PS_Usr.Nazwa, Pozycje, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
         }
     }
 }

@@ -66,11 +66,8 @@ namespace SytaVo.DokZad
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
-            DokZadLst.pDokZad(App.SQLConnection, t, ref id, Wartosc(cmb_rodzaj), dtp_data.Value.Date, Wartosc(cmb_magazyn), cmb_kontrahent.SelectedItemID,
+            DokZadLst.pDokZad(App.SQLConnection, t, ref Id, Wartosc(cmb_rodzaj), dtp_data.Value.Date, Wartosc(cmb_magazyn), cmb_kontrahent.SelectedItemID,
                 (int)_doktyp, _dok_ids, txt_opis.Text, PS_Usr.UsrId, PS_Usr.Nazwa, Pozycje, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
         }
     }
 }
