@@ -18,7 +18,6 @@ namespace SytaVo
     /// </summary>
     public abstract class OknoDokumentu : OknoEdycji
     {
-        protected readonly bool Podglad;
         protected readonly DDokZakPoz Pozycje = new DDokZakPoz();
         protected readonly DataGridView dtg_poz = FormListaSiatka.Siatka();
         protected readonly ComboBox cmb_rodzaj = Wybor("rodzaj_id");
@@ -28,10 +27,8 @@ namespace SytaVo
         protected readonly ComboKontrahent cmb_kontrahent = new ComboKontrahent();
 
         protected OknoDokumentu(string tytul, long id, bool podglad)
-            : base(tytul + (podglad ? " - podgląd" : id > 0 ? " - edycja" : " - nowy"), id)
+            : base(tytul, id, podglad)
         {
-            Podglad = podglad;
-            Rodzaj = podglad ? FormListRodzaj.Podglad : FormListRodzaj.Edycja;
             Width = 800;
             Height = 600;
             dtp_data.Value = DateTime.Today;
@@ -45,8 +42,6 @@ namespace SytaVo
             Controls.Add(pozycje);
             // Docked after the Zapisz / Anuluj row, which stays at the very bottom.
             Controls.SetChildIndex(pozycje, 1);
-            Pola.Enabled = !podglad;
-            ((Control)AcceptButton).Visible = !podglad;
         }
 
         /// <summary>

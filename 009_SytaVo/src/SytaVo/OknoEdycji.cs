@@ -32,6 +32,18 @@ namespace SytaVo
             _procZapisu = procZapisu;
         }
 
+        /// <summary>
+        /// A record opened to change it or (podglad) only to see it, its title telling which (nowy: the
+        /// word for a new one); in preview nothing can be changed or saved.
+        /// </summary>
+        protected OknoEdycji(string tytul, long id, bool podglad, string nowy = " - nowy")
+            : this(tytul + (podglad ? " - podgląd" : id > 0 ? " - edycja" : nowy), id)
+        {
+            Rodzaj = podglad ? FormListRodzaj.Podglad : FormListRodzaj.Edycja;
+            Pola.Enabled = !podglad;
+            ((Control)AcceptButton).Visible = !podglad;
+        }
+
         /// <summary>A window with its own title and no save procedure of the base.</summary>
         protected OknoEdycji(string tytul, long id = 0)
         {

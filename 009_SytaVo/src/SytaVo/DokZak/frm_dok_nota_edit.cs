@@ -23,10 +23,9 @@ namespace SytaVo.DokZak
         private readonly DataGridView dtg_dok = FormListaSiatka.Siatka();
 
         public frm_dok_nota_edit(long nota_id, bool czy_podglad)
-            : base("Nota korygująca" + (czy_podglad ? " - podgląd" : nota_id > 0 ? " - edycja" : " - nowa"), nota_id)
+            : base("Nota korygująca", nota_id, czy_podglad, " - nowa")
         {
             DokTyp = Obiekt.NotaKorygujaca;
-            Rodzaj = czy_podglad ? FormListRodzaj.Podglad : FormListRodzaj.Edycja;
             Width = 700;
             Height = 560;
             Pole("Data wystawienia", "data_wys", dtp_data_wys);
@@ -41,8 +40,6 @@ namespace SytaVo.DokZak
             dokumenty.Height = 200;
             Controls.Add(dokumenty);
             Controls.SetChildIndex(dokumenty, 1);
-            Pola.Enabled = !czy_podglad;
-            ((Control)AcceptButton).Visible = !czy_podglad;
         }
 
         protected override DataTable Lista() { return DokNota.pDokNota_lst(App.SQLConnection, null, Id, 0, 0); }

@@ -20,7 +20,6 @@ namespace SytaVo.DokZao
     /// </summary>
     public class frm_wyc_dok_zao_edit : OknoEdycji
     {
-        private readonly bool _czy_podglad;
         private readonly TextBox txt_nazwa;
         private readonly DateTimePicker dtp_data = new DateTimePicker { Format = DateTimePickerFormat.Short };
         private readonly DateTimePicker dtp_data_end = new DateTimePicker { Format = DateTimePickerFormat.Short };
@@ -36,11 +35,9 @@ namespace SytaVo.DokZao
         public long ZaoWyc_id { get { return Id; } }
 
         public frm_wyc_dok_zao_edit(long zaowyc_id, bool czy_podglad)
-            : base("Wycena" + (czy_podglad ? " - podgląd" : zaowyc_id > 0 ? " - edycja" : " - nowa"), zaowyc_id)
+            : base("Wycena", zaowyc_id, czy_podglad, " - nowa")
         {
-            _czy_podglad = czy_podglad;
             DokTyp = Obiekt.DokZaoRoboczo;
-            Rodzaj = czy_podglad ? FormListRodzaj.Podglad : FormListRodzaj.Edycja;
             Width = 800;
             Height = 640;
             txt_nazwa = Tekst("Nazwa", "nazwa");
@@ -71,8 +68,6 @@ namespace SytaVo.DokZao
                 Tuple.Create("Edytuj płatność", (Action)(() => Platnosc(dtg_plat.CurrentRow))), Tuple.Create("Usuń płatność", (Action)UsunPlatnosc)));
             Controls.Add(zakladki);
             Controls.SetChildIndex(zakladki, 1);
-            Pola.Enabled = !czy_podglad;
-            ((Control)AcceptButton).Visible = !czy_podglad;
         }
 
         protected override DataTable Lista() { return DokZaoWyc.pDokZaoWyc_lst(App.SQLConnection, null, Id); }
