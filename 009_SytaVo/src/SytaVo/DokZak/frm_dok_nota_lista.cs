@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using SytaVo.Controls;
 using SytaVo.SQL;
 
 namespace SytaVo.DokZak
@@ -9,16 +8,13 @@ namespace SytaVo.DokZak
     /// The list of correction notes (main menu, purchase): adds, edits and shows a note in
     /// frm_dok_nota_edit, prints the chosen note (Wdr_DokNota) and deletes.
     /// </summary>
-    public class frm_dok_nota_lista : FormListaSiatka
+    public class frm_dok_nota_lista : ListaDokumentow
     {
         public frm_dok_nota_lista()
-            : base("Noty korygujące", "nota_id", () => DokNota.pDokNota_lst(App.SQLConnection, null, 0, 0, 0))
+            : base("Noty korygujące", Obiekt.NotaKorygujaca, "nota_id", () => DokNota.pDokNota_lst(App.SQLConnection, null, 0, 0, 0),
+                (id, podglad) => new frm_dok_nota_edit(id, podglad),
+                id => (SqlTransaction t, ref short blad, ref string info) => DokNota.pDokNota_del(App.SQLConnection, t, id, PS_Usr.Nazwa, ref blad, ref info))
         {
-            DokTyp = Obiekt.NotaKorygujaca;
-            Edycja = id => App.OknoGlowne.ShowMdiChildForm(new frm_dok_nota_edit(id, false), this);
-            Podglad = id => App.OknoGlowne.ShowMdiChildForm(new frm_dok_nota_edit(id, true), this);
-            Usuwanie = row => (SqlTransaction t, ref short blad, ref string info) =>
-                DokNota.pDokNota_del(App.SQLConnection, t, Convert.ToInt64(row.Cells["nota_id"].Value), PS_Usr.Nazwa, ref blad, ref info);
         }
 
         public override EventHandler PrintItemClick
