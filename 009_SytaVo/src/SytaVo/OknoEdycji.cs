@@ -165,19 +165,25 @@ namespace SytaVo
             Procedura.Zapisz(App.SQLConnection, t, _procZapisu, "@" + _idKolumna, ref Id, ref blad, ref info, p.ToArray());
         }
 
+        /// <summary>Whether the row has a value in the column; a new record (no row, null) has none, and S/B/D/L/N read their default.</summary>
+        private static bool Ma(DataRow r, string kolumna)
+        {
+            return r != null && r.Table.Columns.Contains(kolumna) && r[kolumna] != DBNull.Value;
+        }
+
         protected static string S(DataRow r, string kolumna)
         {
-            return r.Table.Columns.Contains(kolumna) && r[kolumna] != DBNull.Value ? r[kolumna].ToString() : "";
+            return Ma(r, kolumna) ? r[kolumna].ToString() : "";
         }
 
         protected static bool B(DataRow r, string kolumna)
         {
-            return r.Table.Columns.Contains(kolumna) && r[kolumna] is bool && (bool)r[kolumna];
+            return Ma(r, kolumna) && r[kolumna] is bool && (bool)r[kolumna];
         }
 
         protected static decimal D(DataRow r, string kolumna)
         {
-            return r.Table.Columns.Contains(kolumna) && r[kolumna] != DBNull.Value ? Convert.ToDecimal(r[kolumna]) : 0;
+            return Ma(r, kolumna) ? Convert.ToDecimal(r[kolumna]) : 0;
         }
 
         protected static long L(DataRow r, string kolumna)
@@ -188,7 +194,7 @@ namespace SytaVo
         /// <summary>The column's value as read, null when the row has none.</summary>
         protected static T? N<T>(DataRow r, string kolumna) where T : struct
         {
-            return r.Table.Columns.Contains(kolumna) && r[kolumna] != DBNull.Value ? (T)Convert.ChangeType(r[kolumna], typeof(T)) : (T?)null;
+            return Ma(r, kolumna) ? (T)Convert.ChangeType(r[kolumna], typeof(T)) : (T?)null;
         }
 
         /// <summary>A drop-down list of a list procedure's rows, showing their name.</summary>

@@ -70,19 +70,13 @@ namespace SytaVo.DokKas
             return Wymagane(cmb_rodzaj, "Rodzaj");
         }
 
-        /// <summary>The value of the saved document's column that the window does not show, 0 for a new one.</summary>
-        protected long Stare(string kolumna)
-        {
-            return Rekord != null ? L(Rekord, kolumna) : 0;
-        }
-
-        protected long Raport_id { get { return _raport_id > 0 ? _raport_id : Stare("raport_id"); } }
+        protected long Raport_id { get { return _raport_id > 0 ? _raport_id : L(Rekord, "raport_id"); } }
 
         protected string Kontrahent_nazwa { get { return cmb_kontrahent.SelectedItem != null ? cmb_kontrahent.SelectedItem.Nazwa : cmb_kontrahent.Text; } }
 
         protected string Kontrahent_adres
         {
-            get { return cmb_kontrahent.SelectedItem != null ? cmb_kontrahent.SelectedItem.AdresCaly1Linia : Rekord != null ? S(Rekord, "kontrahent_adres") : ""; }
+            get { return cmb_kontrahent.SelectedItem != null ? cmb_kontrahent.SelectedItem.AdresCaly1Linia : S(Rekord, "kontrahent_adres"); }
         }
     }
 }

@@ -25,7 +25,7 @@ namespace SytaVo.DokKas
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
             SQL.DokKas.pDokKas(App.SQLConnection, t, ref Id, Raport_id, Wartosc(cmb_rodzaj), dtp_data.Value.Date, Wartosc(cmb_konto),
-                Stare("pracownik_id"), cmb_kontrahent.SelectedItemID, Kontrahent_nazwa, Kontrahent_adres, num_kwota.Value, txt_opis.Text,
+                L(Rekord, "pracownik_id"), cmb_kontrahent.SelectedItemID, Kontrahent_nazwa, Kontrahent_adres, num_kwota.Value, txt_opis.Text,
                 PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info);
         }
     }

@@ -170,7 +170,7 @@ namespace SytaVo.DokZao
             long id = Id;
             decimal brutto = 0;
             Classes.Kontrahent k = cmb_kontrahent.SelectedItem;
-            DokZaoWyc.pDokZaoWyc(App.SQLConnection, t, ref id, Rekord != null && B(Rekord, "czy_close"), Rekord != null ? L(Rekord, "dokzao_id") : 0,
+            DokZaoWyc.pDokZaoWyc(App.SQLConnection, t, ref id, B(Rekord, "czy_close"), L(Rekord, "dokzao_id"),
                 chb_czy_brutto.Checked, txt_nazwa.Text, dtp_data.Value.Date, dtp_data_end.Value.Date, k?.Kontrahent_id ?? 0,
                 k?.Nazwa ?? cmb_kontrahent.Text, k?.AdresCaly ?? "", k?.Nip ?? "", k?.Pesel ?? "",
                 txt_opis.Text, txt_uwagi.Text, txt_osoba.Text, txt_osoba_telefon.Text, txt_osoba_email.Text, Wartosc(cmb_waluta), _kurs_id, num_kurs.Value,

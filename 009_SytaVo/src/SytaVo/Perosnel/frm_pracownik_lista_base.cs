@@ -72,7 +72,7 @@ namespace SytaVo.Perosnel
 
             protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
             {
-                DataRow r = Rekord ?? new DataTable().NewRow();
+                DataRow r = Rekord;
                 Pracownik.pPracownik(App.SQLConnection, t, 0, ref Id, L(r, "pracownik_id_nad"), L(r, "kierownik_id"),
                     chb_czy_pracownik.Checked, chb_czy_kierowca.Checked, chb_czy_handlowiec.Checked, B(r, "czy_tymczasowy"), B(r, "czy_uczen"), S(r, "uczen_klasa"), S(r, "uczen_umowa"),
                     L(r, "grupa_id"), L(r, "wyplata_id"), L(r, "komorka_id"), L(r, "grafik_id"), txt_nrakt.Text, (int)num_nrewid.Value, txt_identyfikator.Text,

@@ -63,7 +63,7 @@ namespace SytaVo.Pojazdy
 
             protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
             {
-                DataRow r = Rekord ?? new DataTable().NewRow();
+                DataRow r = Rekord;
                 Sam.pSamPojazd(App.SQLConnection, t, ref Id, txt_numer.Text.Trim(), L(r, "marka_id"), Convert.ToInt64(cmb_typ.SelectedValue), (short)num_pojemnosc.Value,
                     chb_czy_firma.Checked, B(r, "czy_wlasciciel"), B(r, "czy_pracownik"), L(r, "pracownik_id"), S(r, "dysponent"), L(r, "kontrahent_id"), (short)num_limit.Value,
                     txt_opis.Text, (short)num_rokprod.Value, txt_nrsilnik.Text, txt_nrnadwozie.Text, txt_paliwo.Text, (short)num_zbiornik.Value, S(r, "umowa_zak"), D(r, "koszty_wsp"),

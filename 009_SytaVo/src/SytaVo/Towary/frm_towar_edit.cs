@@ -83,7 +83,7 @@ namespace SytaVo.Towary
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            DataRow r = Rekord ?? new DataTable().NewRow();
+            DataRow r = Rekord;
             long id = Towar_id;
             long gtu = Wybrany(cmb_gtu, r, "gtu_id");
             Towar.pTowar(App.SQLConnection, t, ref id, chb_aktywny.Checked, chb_czy_komplet.Checked, B(r, "czy_opakow"), L(r, "opakowanie_id"),

@@ -50,7 +50,7 @@ namespace SytaVo.Usr
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            DataRow r = Rekord ?? new DataTable().NewRow();
+            DataRow r = Rekord;
             string haslo = txt_haslo.Text.Length > 0 ? App.HashAlgoritm.Encrypt(txt_haslo.Text) : S(r, "haslo");
             if (_zmiana_hasla)
             {

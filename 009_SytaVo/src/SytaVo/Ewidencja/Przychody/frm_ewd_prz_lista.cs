@@ -69,7 +69,7 @@ namespace SytaVo.Ewidencja.Przychody
                 Classes.Kontrahent k = cmb_kontrahent.SelectedItem;
                 decimal[] kw = Array.ConvertAll(num_kwoty, n => n.Value);
                 EwdPrz.pEwdPrz(App.SQLConnection, t, ref Id, (int)num_numer.Value, dtp_data_wpr.Value.Date, dtp_data_prz.Value.Date, txt_dokument.Text, txt_ksefnr.Text,
-                    Rekord != null ? L(Rekord, "dokspr_id") : 0, cmb_kontrahent.SelectedItemID, k != null ? k.Kraj_id : 0, k != null ? k.Nip : "",
+                    L(Rekord, "dokspr_id"), cmb_kontrahent.SelectedItemID, k != null ? k.Kraj_id : 0, k != null ? k.Nip : "",
                     kw[0], kw[1], kw[2], kw[3], kw[4], kw[5], kw[6], kw[7], kw[8], kw[9], kw[10], txt_uwagi.Text, PS_Usr.Nazwa, ref blad, ref info);
             }
         }
