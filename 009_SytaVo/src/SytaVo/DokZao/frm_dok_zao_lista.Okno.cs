@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using IReports;
+using SytaVo.Controls;
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
 
@@ -145,7 +146,7 @@ namespace SytaVo.DokZao
             if (MessageBox.Show(this, "Czy usunąć zamówienie " + row.Cells[dtg_lista_symbol.Index].Value + " ?", "Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
             long dokzao_id = (long)row.Cells[dtg_lista_dokzao_id.Index].Value;
-            Wykonaj("usuwania zamówienia", (SqlTransaction t, ref short blad, ref string info) =>
+            FormListaSiatka.Wykonaj(this, "usuwania zamówienia", (SqlTransaction t, ref short blad, ref string info) =>
                 SQL.DokZao.pDokZao_del(App.SQLConnection, t, dokzao_id, row.Cells[dtg_lista_symbol.Index].Value.ToString(),
                     (DateTime)row.Cells[dtg_lista_data.Index].Value, 0, PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info));
             dtg_lista_load(dokzao_id);
@@ -154,7 +155,7 @@ namespace SytaVo.DokZao
         private void DokClose(DataGridViewSelectedRowCollection rows)
         {
             DDane ids = Zaznaczone(rows);
-            Wykonaj("zatwierdzania zamówień", (SqlTransaction t, ref short blad, ref string info) =>
+            FormListaSiatka.Wykonaj(this, "zatwierdzania zamówień", (SqlTransaction t, ref short blad, ref string info) =>
                 SQL.DokZao.pDokZao_close(App.SQLConnection, t, 0, ids, PS_Usr.Nazwa, PS_Usr.UsrId, ref blad, ref info));
             dtg_lista_load(0);
         }
@@ -162,7 +163,7 @@ namespace SytaVo.DokZao
         private void DokCloseUndo(DataGridViewSelectedRowCollection rows)
         {
             DDane ids = Zaznaczone(rows);
-            Wykonaj("cofania zatwierdzenia zamówień", (SqlTransaction t, ref short blad, ref string info) =>
+            FormListaSiatka.Wykonaj(this, "cofania zatwierdzenia zamówień", (SqlTransaction t, ref short blad, ref string info) =>
                 SQL.DokZao.pDokZao_close_undo(App.SQLConnection, t, 0, ids, PS_Usr.Nazwa, PS_Usr.UsrId, ref blad, ref info));
             dtg_lista_load(0);
         }
@@ -173,12 +174,6 @@ namespace SytaVo.DokZao
             foreach (DataGridViewRow row in rows)
                 ids.Add(new DDane.Poz((long)row.Cells[dtg_lista_dokzao_id.Index].Value, ""));
             return ids;
-        }
-
-        /// <summary>Runs one procedure in its own transaction (FormListaSiatka.Wykonaj).</summary>
-        private void Wykonaj(string opis, SytaVo.Controls.FormListaSiatka.Operacja operacja)
-        {
-            SytaVo.Controls.FormListaSiatka.Wykonaj(this, opis, operacja);
         }
     }
 }
