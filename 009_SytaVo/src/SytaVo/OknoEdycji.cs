@@ -32,6 +32,18 @@ namespace SytaVo
             _procZapisu = procZapisu;
         }
 
+        /// <summary>
+        /// A record opened to change it or (podglad) only to see it, its title telling which (nowy: the
+        /// word for a new one); in preview nothing can be changed or saved.
+        /// </summary>
+        protected OknoEdycji(string tytul, long id, bool podglad, string nowy = " - nowy")
+            : this(tytul + (podglad ? " - podgląd" : id > 0 ? " - edycja" : nowy), id)
+        {
+            Rodzaj = podglad ? FormListRodzaj.Podglad : FormListRodzaj.Edycja;
+            Pola.Enabled = !podglad;
+            ((Control)AcceptButton).Visible = !podglad;
+        }
+
         /// <summary>A window with its own title and no save procedure of the base.</summary>
         protected OknoEdycji(string tytul, long id = 0)
         {
@@ -134,7 +146,7 @@ namespace SytaVo
         /// <summary>Sends the fields to the entity's procedure inside the transaction.</summary>
         protected virtual void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            var p = new List<object> { Procedura.WeWy("@" + _idKolumna, Id) };
+            var p = new List<object>();
             foreach (var k in _kolumny)
             {
                 p.Add("@" + k.Key);
@@ -150,24 +162,28 @@ namespace SytaVo
                     p.Add(k.Value.Text);
             }
             p.AddRange(Parametry());
-            using (SqlCommand cmd = Procedura.Wykonaj(App.SQLConnection, t, _procZapisu, ref blad, ref info, p.ToArray()))
-                if (blad > -100)
-                    Id = Convert.ToInt64(cmd.Parameters["@" + _idKolumna].Value);
+            Procedura.Zapisz(App.SQLConnection, t, _procZapisu, "@" + _idKolumna, ref Id, ref blad, ref info, p.ToArray());
+        }
+
+        /// <summary>Whether the row has a value in the column; a new record (no row, null) has none, and S/B/D/L/N read their default.</summary>
+        private static bool Ma(DataRow r, string kolumna)
+        {
+            return r != null && r.Table.Columns.Contains(kolumna) && r[kolumna] != DBNull.Value;
         }
 
         protected static string S(DataRow r, string kolumna)
         {
-            return r.Table.Columns.Contains(kolumna) && r[kolumna] != DBNull.Value ? r[kolumna].ToString() : "";
+            return Ma(r, kolumna) ? r[kolumna].ToString() : "";
         }
 
         protected static bool B(DataRow r, string kolumna)
         {
-            return r.Table.Columns.Contains(kolumna) && r[kolumna] is bool && (bool)r[kolumna];
+            return Ma(r, kolumna) && r[kolumna] is bool && (bool)r[kolumna];
         }
 
         protected static decimal D(DataRow r, string kolumna)
         {
-            return r.Table.Columns.Contains(kolumna) && r[kolumna] != DBNull.Value ? Convert.ToDecimal(r[kolumna]) : 0;
+            return Ma(r, kolumna) ? Convert.ToDecimal(r[kolumna]) : 0;
         }
 
         protected static long L(DataRow r, string kolumna)
@@ -178,7 +194,19 @@ namespace SytaVo
         /// <summary>The column's value as read, null when the row has none.</summary>
         protected static T? N<T>(DataRow r, string kolumna) where T : struct
         {
-            return r.Table.Columns.Contains(kolumna) && r[kolumna] != DBNull.Value ? (T)Convert.ChangeType(r[kolumna], typeof(T)) : (T?)null;
+            return Ma(r, kolumna) ? (T)Convert.ChangeType(r[kolumna], typeof(T)) : (T?)null;
+        }
+
+        /// <summary>A drop-down list of a list procedure's rows, showing their name.</summary>
+        protected static ComboBox Wybor(string kolumna_id)
+        {
+            return new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "nazwa", ValueMember = kolumna_id };
+        }
+
+        /// <summary>The id chosen in a drop-down list, 0 when none.</summary>
+        protected static long Wartosc(ComboBox cmb)
+        {
+            return cmb.SelectedValue is IConvertible ? Convert.ToInt64(cmb.SelectedValue) : 0;
         }
 
         /// <summary>The one row a list procedure gives for an id, or null.</summary>

@@ -20,7 +20,6 @@ namespace SytaVo.DokZao
     /// </summary>
     public class frm_wyc_dok_zao_edit : OknoEdycji
     {
-        private readonly bool _czy_podglad;
         private readonly TextBox txt_nazwa;
         private readonly DateTimePicker dtp_data = new DateTimePicker { Format = DateTimePickerFormat.Short };
         private readonly DateTimePicker dtp_data_end = new DateTimePicker { Format = DateTimePickerFormat.Short };
@@ -36,11 +35,9 @@ namespace SytaVo.DokZao
         public long ZaoWyc_id { get { return Id; } }
 
         public frm_wyc_dok_zao_edit(long zaowyc_id, bool czy_podglad)
-            : base("Wycena" + (czy_podglad ? " - podgląd" : zaowyc_id > 0 ? " - edycja" : " - nowa"), zaowyc_id)
+            : base("Wycena", zaowyc_id, czy_podglad, " - nowa")
         {
-            _czy_podglad = czy_podglad;
             DokTyp = Obiekt.DokZaoRoboczo;
-            Rodzaj = czy_podglad ? FormListRodzaj.Podglad : FormListRodzaj.Edycja;
             Width = 800;
             Height = 640;
             txt_nazwa = Tekst("Nazwa", "nazwa");
@@ -71,11 +68,7 @@ namespace SytaVo.DokZao
                 Tuple.Create("Edytuj płatność", (Action)(() => Platnosc(dtg_plat.CurrentRow))), Tuple.Create("Usuń płatność", (Action)UsunPlatnosc)));
             Controls.Add(zakladki);
             Controls.SetChildIndex(zakladki, 1);
-            Pola.Enabled = !czy_podglad;
-            ((Control)AcceptButton).Visible = !czy_podglad;
         }
-
-        private static long Wartosc(ComboBox cmb) { return cmb.SelectedValue is IConvertible ? Convert.ToInt64(cmb.SelectedValue) : 0; }
 
         protected override DataTable Lista() { return DokZaoWyc.pDokZaoWyc_lst(App.SQLConnection, null, Id); }
 
@@ -160,11 +153,9 @@ namespace SytaVo.DokZao
         private void UsunPozycje()
         {
             long poz_id = FormListaSiatka.Wybrany(dtg_poz, "zaowyc_poz_id");
-            if (poz_id <= 0 || MessageBox.Show(this, "Czy usunąć zaznaczoną pozycję ?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                return;
             long nad = FormListaSiatka.Wartosc<long>(dtg_poz, "zaowyc_poz_id_nad");
             decimal suma = 0;
-            if (FormListaSiatka.Wykonaj(this, "usuwania", (SqlTransaction t, ref short blad, ref string info) =>
+            if (poz_id > 0 && FormListaSiatka.Usun(this, (SqlTransaction t, ref short blad, ref string info) =>
                 DokZaoWyc.pDokZaoWycPoz_del(App.SQLConnection, t, poz_id, Id, nad, ref suma, ref blad, ref info)))
                 WczytajPozycje();
         }
@@ -179,7 +170,7 @@ namespace SytaVo.DokZao
             long id = Id;
             decimal brutto = 0;
             Classes.Kontrahent k = cmb_kontrahent.SelectedItem;
-            DokZaoWyc.pDokZaoWyc(App.SQLConnection, t, ref id, Rekord != null && B(Rekord, "czy_close"), Rekord != null ? L(Rekord, "dokzao_id") : 0,
+            DokZaoWyc.pDokZaoWyc(App.SQLConnection, t, ref id, B(Rekord, "czy_close"), L(Rekord, "dokzao_id"),
                 chb_czy_brutto.Checked, txt_nazwa.Text, dtp_data.Value.Date, dtp_data_end.Value.Date, k?.Kontrahent_id ?? 0,
                 k?.Nazwa ?? cmb_kontrahent.Text, k?.AdresCaly ?? "", k?.Nip ?? "", k?.Pesel ?? "",
                 txt_opis.Text, txt_uwagi.Text, txt_osoba.Text, txt_osoba_telefon.Text, txt_osoba_email.Text, Wartosc(cmb_waluta), _kurs_id, num_kurs.Value,
