@@ -20,7 +20,7 @@ namespace SytaVo.DokBank
 
         public frm_dok_bank_edit(long bank_id, long raport_id, DateTime data_od, DateTime data_do, long dokban_id,
             long kontrahent_id, long waluta_id, string opis, TrybEdit tryb)
-            : base("Dokument bankowy", dokban_id, raport_id, Obiekt.DokumentBankowy, "kasa_id", "Kasa", kontrahent_id, tryb == TrybEdit.Preview)
+            : base("Dokument bankowy", dokban_id, raport_id, "kasa_id", "Kasa", kontrahent_id, tryb == TrybEdit.Preview)
         {
             _waluta_id = waluta_id;
             num_kurs = Liczba("Kurs", "kurs", 4);

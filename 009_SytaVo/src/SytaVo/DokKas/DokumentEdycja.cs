@@ -1,7 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
 using SytaVo.Controls;
-using SytaVo.Slowniki;
 using SytaVo.SQL;
 using DateTimePicker = System.Windows.Forms.DateTimePicker;
 
@@ -10,7 +9,7 @@ namespace SytaVo.DokKas
     /// <summary>
     /// The plain editor of a cash or bank document of a report: its kind, day, contractor, the
     /// other side's bank account or cash desk (for the kinds that move money between them), amount
-    /// and description; a saved document shows its currency lots (frm_waluta_partia_dok_lista).
+    /// and description.
     /// In preview nothing is saved. The kinds, the accounts and the saving are the document's own.
     /// </summary>
     public abstract class DokumentEdycja : OknoEdycji
@@ -21,10 +20,9 @@ namespace SytaVo.DokKas
         protected readonly NumericUpDown num_kwota;
         protected readonly TextBox txt_opis;
         private readonly long _raport_id, _kontrahent_id;
-        private readonly Obiekt _obiekt;
         private readonly bool _czy_podglad;
 
-        protected DokumentEdycja(string tytul, long id, long raport_id, Obiekt obiekt, string konto, string konto_nazwa, long kontrahent_id, bool czy_podglad)
+        protected DokumentEdycja(string tytul, long id, long raport_id, string konto, string konto_nazwa, long kontrahent_id, bool czy_podglad)
             : base(tytul + (czy_podglad ? " - podgląd" : id > 0 ? " - edycja" : " - nowy"), id)
         {
             _raport_id = raport_id;
@@ -35,19 +33,16 @@ namespace SytaVo.DokKas
             cmb_konto = Pole(konto_nazwa, konto, Wybor(konto));
             num_kwota = Liczba("Kwota", "kwota", 2);
             txt_opis = Tekst("Opis", "opis");
-            _obiekt = obiekt;
             _czy_podglad = czy_podglad;
         }
 
-        /// <summary>After the fields of the document: in preview they are locked, and a saved document gets its currency lots.</summary>
+        /// <summary>After the fields of the document: in preview they are locked.</summary>
         protected override void OnLoad(System.EventArgs e)
         {
             base.OnLoad(e);
             foreach (Control c in Pola.Controls)
                 c.Enabled = !_czy_podglad;
             ((Control)AcceptButton).Enabled = !_czy_podglad;
-            if (Id > 0)
-                Pole("", new Button { Text = "Partie walut" }).Click += delegate { App.OknoGlowne.ShowMdiChildForm(new frm_waluta_partia_dok_lista(_obiekt, Id), this); };
         }
 
         /// <summary>The kinds of the document.</summary>

@@ -12,7 +12,7 @@ namespace SytaVo.DokKas
     public class frm_dok_kas_edit : DokumentEdycja
     {
         public frm_dok_kas_edit(long dokkas_id, long raport_id, long kasa_id, long kontrahent_id, bool czy_podglad)
-            : base("Dokument kasowy", dokkas_id, raport_id, Obiekt.DokumentKasowy, "bank_id", "Rachunek", kontrahent_id, czy_podglad)
+            : base("Dokument kasowy", dokkas_id, raport_id, "bank_id", "Rachunek", kontrahent_id, czy_podglad)
         {
         }
 

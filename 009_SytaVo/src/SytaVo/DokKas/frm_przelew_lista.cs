@@ -11,7 +11,7 @@ namespace SytaVo.DokKas
     public class frm_przelew_lista : FormListaSiatka
     {
         public frm_przelew_lista()
-            : base("Standardy przelewów", "przelew_typ_id", () => PrzelewTyp.pPrzelewTyp_lst(App.SQLConnection, null, 0))
+            : base("Lista przelewów", "przelew_typ_id", () => PrzelewTyp.pPrzelewTyp_lst(App.SQLConnection, null, 0))
         {
             Edycja = id => App.OknoGlowne.ShowMdiChildForm(new frm_przelew_typ_edit(id), this);
         }

@@ -6,8 +6,7 @@ namespace SytaVo.Slowniki
 {
     /// <summary>
     /// The currency lots of cash and bank accounts (main menu, pWalutaPartia_lst), added and
-    /// edited in frm_waluta_partia_edit; Podgląd shows the rates of the lot's currency
-    /// (frm_waluta_kurs_lista).
+    /// edited in frm_waluta_partia_edit.
     /// </summary>
     public class frm_waluta_partia_lista : FormListaSiatka
     {
@@ -15,7 +14,6 @@ namespace SytaVo.Slowniki
             : base("Partie walut", "partia_id", () => WalutaPartia.pWalutaPartia_lst(App.SQLConnection, null, PS_Usr.UsrId, 0, 0, true, true).Tables[0])
         {
             Edycja = id => App.OknoGlowne.ShowMdiChildForm(new frm_waluta_partia_edit(id), this);
-            Podglad = id => App.OknoGlowne.ShowMdiChildForm(new frm_waluta_kurs_lista(Wybrany(dtg_lista, "waluta_id"), Wartosc(dtg_lista, "waluta", "")), this);
         }
     }
 }
