@@ -65,23 +65,6 @@ namespace SytaVo.DokSpr
                 return false;
             }
         }
-        /// <summary>
-        /// Opens the cost in its editor (null: a new one); on OK the cost is saved against the
-        /// selected document and a new one joins the grid.
-        /// </summary>
-        private void dtg_koszt_edit(DokSprKoszt koszt)
-        {
-            var okno = App.OknoGlowne.ShowMdiChildForm(new frm_dok_spr_koszt_edit(koszt), this);
-            okno.FormClosed += delegate
-            {
-                if (IsDisposed || okno.DialogResult != DialogResult.OK || !dtg_koszt_zapisz(okno.Koszt))
-                    return;
-                if (koszt == null)
-                    (dtg_koszt.DataSource as BindingSource).Add(okno.Koszt);
-                dtg_koszt.Refresh();
-            };
-        }
-
         private void cena_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Control characters pass so Backspace still works. Minus and comma are allowed

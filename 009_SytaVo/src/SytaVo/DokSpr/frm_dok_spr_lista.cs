@@ -346,15 +346,15 @@ namespace SytaVo.DokSpr
             get
             {
                 // The toolbar add acts on whichever control last had focus. On the list it needs
-                // AllowAddNew and opens an empty document. On the cost grid it opens a new cost in
-                // its editor. Otherwise the base handler is used.
+                // AllowAddNew and opens an empty document. On the cost grid it appends a new item
+                // to its BindingSource. Otherwise the base handler is used.
                 return _cuurentControl == dtg_lista && AllowAddNew ? new System.EventHandler(delegate(Object o, EventArgs a)
                 {
                     Edytuj(null, false);
                 })
                 : _cuurentControl == dtg_koszt && dtg_koszt.DataSource is BindingSource ? new System.EventHandler(delegate(Object o, EventArgs a)
                 {
-                    dtg_koszt_edit(null);
+                    (dtg_koszt.DataSource as BindingSource).AddNew();
                 }) :
                 base.AddItemClick;
             }
@@ -381,7 +381,9 @@ namespace SytaVo.DokSpr
                 })
                 : _cuurentControl == dtg_koszt && dtg_koszt.SelectedRows.Count == 1 ? new System.EventHandler(delegate(Object o, EventArgs a)
                 {
-                    dtg_koszt_edit(dtg_koszt.SelectedRows[0].DataBoundItem as DokSprKoszt);
+                    // Costs are edited in place in the grid. BeginEdit(true) selects the whole
+                    // cell text.
+                    dtg_koszt.BeginEdit(true);
                 })
                 : null;
             }
