@@ -56,7 +56,10 @@ namespace SytaVo.RozDok
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
             if (Rekord == null)
+            {
+                blad = 0; // nothing read, nothing to store: not an error
                 return;
+            }
             SQL.RozDokDataPla.pRozDokDataPla(App.SQLConnection, t, Id, dtp_data_pla.Value.Date, PS_Usr.Nazwa, ref blad, ref info);
             if (blad <= -100 || txt_infdod.Text == S(Rekord, "infdod"))
                 return;
