@@ -60,10 +60,6 @@ namespace SytaVo.DokKas
             cmb_kontrahent.SelectedItemID = Rekord != null ? L(Rekord, "kontrahent_id") : _kontrahent_id;
         }
 
-        protected override bool Sprawdz()
-        {
-            return Wymagane(cmb_rodzaj, "Rodzaj");
-        }
 
         protected long Raport_id { get { return _raport_id > 0 ? _raport_id : L(Rekord, "raport_id"); } }
 

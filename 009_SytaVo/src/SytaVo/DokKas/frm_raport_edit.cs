@@ -71,10 +71,6 @@ namespace SytaVo.DokKas
             num_stan_pocz.Value = num_stan_kon.Value = stan_pocz;
         }
 
-        protected override bool Sprawdz()
-        {
-            return Wymagane(cmb_konto, _czy_bank ? "Rachunek" : "Kasa");
-        }
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {

@@ -82,10 +82,6 @@ namespace SytaVo.DokMag
             if (_magazyn_pod_id > 0) cmb_magazyn_pod.SelectedValue = _magazyn_pod_id;
         }
 
-        protected override bool Sprawdz()
-        {
-            return base.Sprawdz() && Wymagane(cmb_magazyn, "Magazyn") && (!CzyPrzesuniecie || Wymagane(cmb_magazyn_pod, "Magazyn docelowy"));
-        }
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {

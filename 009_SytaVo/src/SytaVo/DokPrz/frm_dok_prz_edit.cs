@@ -41,10 +41,6 @@ namespace SytaVo.DokPrz
             App.OknoGlowne.ShowMdiChildForm(okno, this);
         }
 
-        protected override bool Sprawdz()
-        {
-            return base.Sprawdz() && Wymagane(cmb_magazyn, "Magazyn");
-        }
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {

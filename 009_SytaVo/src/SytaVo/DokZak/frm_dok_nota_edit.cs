@@ -76,10 +76,6 @@ namespace SytaVo.DokZak
             App.OknoGlowne.ShowMdiChildForm(okno, this);
         }
 
-        protected override bool Sprawdz()
-        {
-            return Wymagane(cmb_kontrahent, "Kontrahent");
-        }
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {

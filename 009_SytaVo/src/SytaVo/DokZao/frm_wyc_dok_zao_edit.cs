@@ -160,10 +160,6 @@ namespace SytaVo.DokZao
                 WczytajPozycje();
         }
 
-        protected override bool Sprawdz()
-        {
-            return Wymagane(txt_nazwa, "Nazwa") && Wymagane(cmb_waluta, "Waluta");
-        }
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {

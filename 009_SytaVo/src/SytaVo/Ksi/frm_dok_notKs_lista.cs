@@ -64,7 +64,6 @@ namespace SytaVo.Ksi
                     _pozycje.Add(new DDaneDod.Poz(L(r, "nota_poz_id"), S(r, "opis")) { Wart1 = D(r, "kwota") });
             }
 
-            protected override bool Sprawdz() { return Wymagane(cmb_kontrahent, "Kontrahent") && Wymagane(cmb_platnosc, "Płatność"); }
 
             protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
             {

@@ -66,7 +66,6 @@ namespace SytaVo.Perosnel
                 dtp_data_zwol.Checked = N<DateTime>(Rekord, "data_zwol") != null;
             }
 
-            protected override bool Sprawdz() { return Wymagane(txt_nazwisko, "Nazwisko") && Wymagane(txt_imie, "Imię"); }
 
             private static DateTime? Data(DateTimePicker dtp) { return dtp.Checked ? dtp.Value.Date : (DateTime?)null; }
 

@@ -59,7 +59,6 @@ namespace SytaVo.Pojazdy
                 base.Wczytaj();
             }
 
-            protected override bool Sprawdz() { return Wymagane(txt_numer, "Numer rejestracyjny") && Wymagane(cmb_typ, "Rodzaj"); }
 
             protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
             {

@@ -71,10 +71,6 @@ namespace SytaVo.Towary
                 cmb_gtu.SelectedIndex = -1;
         }
 
-        protected override bool Sprawdz()
-        {
-            return Wymagane(txt_symbol, "Symbol") && Wymagane(txt_nazwa, "Nazwa");
-        }
 
         private static long Wybrany(ComboBox cmb, DataRow r, string kolumna)
         {

@@ -44,8 +44,7 @@ namespace SytaVo.Usr
         {
             if (_zmiana_hasla && !Wymagane(txt_haslo, "Nowe hasło"))
                 return false;
-            return (txt_haslo.Text.Length == 0 || PS_Usr.HasloCheck(txt_haslo))
-                && (_zmiana_hasla || Wymagane(txt_symbol, "Symbol (login)") && Wymagane(txt_nazwa, "Nazwa"));
+            return txt_haslo.Text.Length == 0 || PS_Usr.HasloCheck(txt_haslo);
         }
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)

@@ -73,7 +73,6 @@ namespace SytaVo.Ewidencja.KPiR
             }
         }
 
-        protected override bool Sprawdz() { return Wymagane(txt_opis, "Opis zdarzenia"); }
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {

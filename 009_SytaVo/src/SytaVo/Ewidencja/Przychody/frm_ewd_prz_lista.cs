@@ -62,7 +62,6 @@ namespace SytaVo.Ewidencja.Przychody
                     cmb_kontrahent.SelectedItemID = L(Rekord, "kontrahent_id");
             }
 
-            protected override bool Sprawdz() { return Wymagane(txt_dokument, "Dokument"); }
 
             protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
             {
