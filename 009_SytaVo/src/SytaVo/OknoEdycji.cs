@@ -228,10 +228,17 @@ namespace SytaVo
             }
         }
 
-        /// <summary>The Zapisz button: the checks, then the save in one transaction; true closes the window with OK.</summary>
+        /// <summary>
+        /// The Zapisz button: the checks, then the save in one transaction; true closes the window with OK.
+        /// A save not committed leaves the id as it was, whatever the procedure wrote back.
+        /// </summary>
         protected virtual bool Zapisz()
         {
-            return Sprawdz() && FormListaSiatka.Wykonaj(this, "zapisu danych", Zapisz);
+            long id = Id;
+            if (Sprawdz() && FormListaSiatka.Wykonaj(this, "zapisu danych", Zapisz))
+                return true;
+            Id = id;
+            return false;
         }
     }
 }

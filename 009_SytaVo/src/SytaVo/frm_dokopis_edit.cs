@@ -44,10 +44,7 @@ namespace SytaVo
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
-            DokOpis.pDokOpis(App.SQLConnection, t, ref id, _opis.Text, _tresc.Text, _kontrahent_id, _spr.Checked, _zak.Checked, _mag.Checked, _kas.Checked, _ban.Checked, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
+            DokOpis.pDokOpis(App.SQLConnection, t, ref Id, _opis.Text, _tresc.Text, _kontrahent_id, _spr.Checked, _zak.Checked, _mag.Checked, _kas.Checked, _ban.Checked, ref blad, ref info);
         }
     }
 }

@@ -38,14 +38,11 @@ namespace SytaVo.DokBank
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
-            SQL.DokBank.pDokBan(App.SQLConnection, t, ref id, 0, Raport_id, Wartosc(cmb_rodzaj), dtp_data.Value.Date, Wartosc(cmb_konto),
+            SQL.DokBank.pDokBan(App.SQLConnection, t, ref Id, 0, Raport_id, Wartosc(cmb_rodzaj), dtp_data.Value.Date, Wartosc(cmb_konto),
                 L(Rekord, "pracownik_id"), cmb_kontrahent.SelectedItemID, Kontrahent_nazwa, Kontrahent_adres, num_kwota.Value,
                 _waluta_id > 0 ? _waluta_id : L(Rekord, "waluta_id"), false, num_kurs.Value, L(Rekord, "kurs_id"), Math.Round(num_kwota.Value * num_kurs.Value, 2),
                 D(Rekord, "kwota_blk"), L(Rekord, "partia_id"), L(Rekord, "konto_id"), txt_opis.Text, PS_Usr.UsrId, PS_Usr.Nazwa, null,
                 ref blad, ref info);
-            if (blad > -100)
-                Id = id;
         }
     }
 }

@@ -74,15 +74,12 @@ namespace SytaVo.DokKas
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
             if (_czy_bank)
-                SQL.DokBank.pDokBanRap(App.SQLConnection, t, ref id, Konto_id, (int)num_numer.Value, dtp_data_od.Value.Date, dtp_data_do.Value.Date,
+                SQL.DokBank.pDokBanRap(App.SQLConnection, t, ref Id, Konto_id, (int)num_numer.Value, dtp_data_od.Value.Date, dtp_data_do.Value.Date,
                     num_stan_pocz.Value, num_stan_kon.Value, PS_Usr.Nazwa, ref blad, ref info);
             else
-                SQL.DokKas.pDokKasRap(App.SQLConnection, t, ref id, Konto_id, (int)num_numer.Value, dtp_data_od.Value.Date, dtp_data_do.Value.Date,
+                SQL.DokKas.pDokKasRap(App.SQLConnection, t, ref Id, Konto_id, (int)num_numer.Value, dtp_data_od.Value.Date, dtp_data_do.Value.Date,
                     num_stan_pocz.Value, num_stan_kon.Value, PS_Usr.Nazwa, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
         }
     }
 }

@@ -79,12 +79,9 @@ namespace SytaVo.DokZak
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
             Classes.Kontrahent k = cmb_kontrahent.SelectedItem;
-            DokNota.pDokNota(App.SQLConnection, t, ref id, dtp_data_wys.Value.Date, k?.Kontrahent_id ?? 0, k?.Nazwa ?? cmb_kontrahent.Text, k?.AdresCaly ?? "", k?.Nip ?? "",
+            DokNota.pDokNota(App.SQLConnection, t, ref Id, dtp_data_wys.Value.Date, k?.Kontrahent_id ?? 0, k?.Nazwa ?? cmb_kontrahent.Text, k?.AdresCaly ?? "", k?.Nip ?? "",
                 txt_tresc_old.Text, txt_tresc_new.Text, PS_Usr.Nazwa, PS_Usr.Nazwa, _dokumenty, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
         }
     }
 }

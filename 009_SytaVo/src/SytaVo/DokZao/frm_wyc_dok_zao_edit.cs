@@ -163,16 +163,13 @@ namespace SytaVo.DokZao
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
             decimal brutto = 0;
             Classes.Kontrahent k = cmb_kontrahent.SelectedItem;
-            DokZaoWyc.pDokZaoWyc(App.SQLConnection, t, ref id, B(Rekord, "czy_close"), L(Rekord, "dokzao_id"),
+            DokZaoWyc.pDokZaoWyc(App.SQLConnection, t, ref Id, B(Rekord, "czy_close"), L(Rekord, "dokzao_id"),
                 chb_czy_brutto.Checked, txt_nazwa.Text, dtp_data.Value.Date, dtp_data_end.Value.Date, k?.Kontrahent_id ?? 0,
                 k?.Nazwa ?? cmb_kontrahent.Text, k?.AdresCaly ?? "", k?.Nip ?? "", k?.Pesel ?? "",
                 txt_opis.Text, txt_uwagi.Text, txt_osoba.Text, txt_osoba_telefon.Text, txt_osoba_email.Text, Wartosc(cmb_waluta), _kurs_id, num_kurs.Value,
                 PS_Usr.Nazwa, Platnosci(_platnosci), ref brutto, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
         }
     }
 }

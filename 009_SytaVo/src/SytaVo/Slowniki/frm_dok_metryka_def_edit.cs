@@ -40,11 +40,8 @@ namespace SytaVo.Slowniki
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
-            DokMetrykaDef.pDokMetrykaDef(App.SQLConnection, t, ref id, (int)_obiekt_nad, _rodzaj_id, _slownik.SelectedValue is long ? (long)_slownik.SelectedValue : 0,
+            DokMetrykaDef.pDokMetrykaDef(App.SQLConnection, t, ref Id, (int)_obiekt_nad, _rodzaj_id, _slownik.SelectedValue is long ? (long)_slownik.SelectedValue : 0,
                 _nazwa.Text, _opis.Text, _symbol.Text, _maska.Text, _wartosc.Text, PS_Usr.Nazwa, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
         }
     }
 }

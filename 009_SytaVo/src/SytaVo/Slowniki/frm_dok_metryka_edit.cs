@@ -43,11 +43,8 @@ namespace SytaVo.Slowniki
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
             var poz = _slownik.SelectedItem as DataRowView;
-            long id = Id;
-            DokMetryka.pDokMetryka(App.SQLConnection, t, ref id, (int)_obiekt_nad, _doknag_id, poz != null ? L(poz.Row, "metryka_def_id") : 0,
+            DokMetryka.pDokMetryka(App.SQLConnection, t, ref Id, (int)_obiekt_nad, _doknag_id, poz != null ? L(poz.Row, "metryka_def_id") : 0,
                 poz != null ? L(poz.Row, "slownik_uid") : 0, _tekst.Text, _opis.Text, _liczba.Value, 0, PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
         }
     }
 }

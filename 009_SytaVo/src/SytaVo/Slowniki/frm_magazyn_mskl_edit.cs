@@ -42,11 +42,8 @@ namespace SytaVo.Slowniki
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
-            MSkl.pMagazynMSklDefPoz(App.SQLConnection, t, ref id, _miejsce_id_nad, Miejsce_def_id, _kod.Text, (short)_ilosc.Value, (short)_dlugosc.Value,
+            MSkl.pMagazynMSklDefPoz(App.SQLConnection, t, ref Id, _miejsce_id_nad, Miejsce_def_id, _kod.Text, (short)_ilosc.Value, (short)_dlugosc.Value,
                 (short)_start.Value, _obciazenie.Value, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
         }
     }
 }

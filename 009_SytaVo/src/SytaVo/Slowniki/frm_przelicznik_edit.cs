@@ -36,10 +36,7 @@ namespace SytaVo.Slowniki
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
-            Jm.pJmPrzelicz(App.SQLConnection, t, ref id, Jm_id, _jm_na.SelectedValue is long ? (long)_jm_na.SelectedValue : 0, _mnoznik.Value, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
+            Jm.pJmPrzelicz(App.SQLConnection, t, ref Id, Jm_id, _jm_na.SelectedValue is long ? (long)_jm_na.SelectedValue : 0, _mnoznik.Value, ref blad, ref info);
         }
     }
 }

@@ -26,10 +26,7 @@ namespace SytaVo.Slowniki
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
-            Slownik.pSlownik(App.SQLConnection, t, ref id, _nazwa.Text, _czy_sql.Checked, _sqlexe.Text, (long)_obiekt.Value, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
+            Slownik.pSlownik(App.SQLConnection, t, ref Id, _nazwa.Text, _czy_sql.Checked, _sqlexe.Text, (long)_obiekt.Value, ref blad, ref info);
         }
     }
 }

@@ -27,10 +27,7 @@ namespace SytaVo.Slowniki
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
-            SlownikPoz.pSlownikPoz(App.SQLConnection, t, ref id, Slownik_id, _nazwa.Text, _konto.Text, _aktywny.Checked, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
+            SlownikPoz.pSlownikPoz(App.SQLConnection, t, ref Id, Slownik_id, _nazwa.Text, _konto.Text, _aktywny.Checked, ref blad, ref info);
         }
     }
 }

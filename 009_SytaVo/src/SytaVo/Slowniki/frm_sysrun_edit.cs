@@ -40,12 +40,9 @@ namespace SytaVo.Slowniki
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
-            SysRun.pSysRun(App.SQLConnection, t, ref id, _nazwa.Text, _forms.Text, _procedura.Text, _program.Text, _doknag.Checked, _nagmulti.Checked,
+            SysRun.pSysRun(App.SQLConnection, t, ref Id, _nazwa.Text, _forms.Text, _procedura.Text, _program.Text, _doknag.Checked, _nagmulti.Checked,
                 _dokpoz.Checked, _plik_in.Checked, _strkod_in.Text, _plik_out.Checked, _strkod_out.Text, _separator.Text, _frm_out.Checked,
                 _wdrdok.Checked, _defprm.Checked, (short)_sort.Value, _aktywny.Checked, PS_Usr.Nazwa, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
         }
     }
 }
