@@ -16,7 +16,7 @@ namespace SytaVo.Kontrahenci
     public partial class frm_kontrahent_lista : FormList, SysRunInterface, ISysRunEdiFolder, IObiektAtr
     {
         /// <summary>
-        /// "Odśwież": the whole list read again.
+        /// Reakcja na wciśnięcie przycisku "Odśwież": ponowne wczytanie całej listy
         /// </summary>
         public override EventHandler RefreshItemClick
         {
@@ -24,8 +24,9 @@ namespace SytaVo.Kontrahenci
         }
 
         /// <summary>
-        /// "Dodaj": a new entry of the focused grid (its editor given no row), else a new contractor;
-        /// the grids of a contractor's entries need the one contractor selected.
+        /// Reakcja na wciśnięcie przycisku "Dodaj" w zależności od zaznaczonego grida: nowa pozycja tego
+        /// grida (jego edytor bez wiersza), w innym razie nowy kontrahent; gridy pozycji kontrahenta
+        /// wymagają zaznaczenia jednego kontrahenta
         /// </summary>
         public override EventHandler AddItemClick
         {
