@@ -75,7 +75,7 @@ namespace SytaVo.Towary
                 return delegate
                 {
                     decimal cenaz = Convert.ToDecimal(dtg_lista.SelectedRows[0].Cells[dtg_lista_cenaz.Index].Value);
-                    Otworz(new frm_towar_ceny_edit(Id(row, dtg_cennik_towar_ceny_id), towar_id,
+                    Otworz((MdiParent as frm__okno_glowne).Show_frm_towar_ceny_edit(Id(row, dtg_cennik_towar_ceny_id), towar_id,
                         Convert.ToDecimal(dtg_lista.SelectedRows[0].Cells[dtg_lista_cenan.Index].Value), Convert.ToDecimal(dtg_lista.SelectedRows[0].Cells[dtg_lista_cenab.Index].Value)),
                         o => dtg_cennik_load(0, towar_id, cenaz));
                 };
