@@ -76,19 +76,12 @@ namespace SytaVo.DokZak
             App.OknoGlowne.ShowMdiChildForm(okno, this);
         }
 
-        protected override bool Sprawdz()
-        {
-            return Wymagane(cmb_kontrahent, "Kontrahent");
-        }
 
         protected override void Zapisz(SqlTransaction t, ref short blad, ref string info)
         {
-            long id = Id;
             Classes.Kontrahent k = cmb_kontrahent.SelectedItem;
-            DokNota.pDokNota(App.SQLConnection, t, ref id, dtp_data_wys.Value.Date, k?.Kontrahent_id ?? 0, k?.Nazwa ?? cmb_kontrahent.Text, k?.AdresCaly ?? "", k?.Nip ?? "",
+            DokNota.pDokNota(App.SQLConnection, t, ref Id, dtp_data_wys.Value.Date, k?.Kontrahent_id ?? 0, k?.Nazwa ?? cmb_kontrahent.Text, k?.AdresCaly ?? "", k?.Nip ?? "",
                 txt_tresc_old.Text, txt_tresc_new.Text, PS_Usr.Nazwa, PS_Usr.Nazwa, _dokumenty, ref blad, ref info);
-            if (blad > -100)
-                Id = id;
         }
     }
 }
