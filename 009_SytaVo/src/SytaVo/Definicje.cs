@@ -51,7 +51,11 @@ namespace SytaVo
 
         private Zakladka Biezaca { get { return tab.SelectedIndex >= 0 && tab.SelectedIndex < _zakladki.Count ? _zakladki[tab.SelectedIndex] : null; } }
 
-        private long Wybrany { get { return Biezaca != null ? FormListaSiatka.Wybrany(Biezaca.Siatka, Biezaca.Kolumna) : 0; } }
+        /// <summary>The number of the tab shown.</summary>
+        protected int Numer { get { return tab.SelectedIndex; } }
+
+        /// <summary>The id of the row chosen in the tab shown, 0 when none.</summary>
+        protected long Wybrany { get { return Biezaca != null ? FormListaSiatka.Wybrany(Biezaca.Siatka, Biezaca.Kolumna) : 0; } }
 
         protected override void OnShown(EventArgs e)
         {
@@ -66,9 +70,10 @@ namespace SytaVo
             FormListaSiatka.Ukryj(z.Siatka);
         }
 
-        private void Otworz(Zakladka z, long id)
+        /// <summary>Opens a window over the definitions; the tab shown is read anew when it closes.</summary>
+        protected void Otworz(Form okno)
         {
-            Form okno = z.Edycja(id);
+            Zakladka z = Biezaca;
             okno.FormClosed += delegate { if (!IsDisposed) Wczytaj(z); };
             App.OknoGlowne.ShowMdiChildForm(okno, this);
         }
@@ -77,12 +82,12 @@ namespace SytaVo
 
         public override EventHandler AddItemClick
         {
-            get { Zakladka z = Biezaca; return z != null && z.Edycja != null && z.Nowy ? (EventHandler)delegate { Otworz(z, 0); } : null; }
+            get { Zakladka z = Biezaca; return z != null && z.Edycja != null && z.Nowy ? (EventHandler)delegate { Otworz(z.Edycja(0)); } : null; }
         }
 
         public override EventHandler EditItemClick
         {
-            get { Zakladka z = Biezaca; long id = Wybrany; return z != null && z.Edycja != null && id > 0 ? (EventHandler)delegate { Otworz(z, id); } : null; }
+            get { Zakladka z = Biezaca; long id = Wybrany; return z != null && z.Edycja != null && id > 0 ? (EventHandler)delegate { Otworz(z.Edycja(id)); } : null; }
         }
 
         public override EventHandler DellItemClick
