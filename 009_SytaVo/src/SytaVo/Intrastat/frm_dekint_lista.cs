@@ -22,6 +22,31 @@ namespace SytaVo.Intrastat
                 DekInt.pDekInt_del(App.SQLConnection, t, Convert.ToInt64(row.Cells["dekint_id"].Value), PS_Usr.Nazwa, ref blad, ref info);
         }
 
+        /// <summary>The selected declaration's report (DeklaracjaINT.GetRaport: its version and direction as the row gives them).</summary>
+        public override EventHandler PrintItemClick
+        {
+            get
+            {
+                long id = Wybrany_id;
+                if (id <= 0) return null;
+                return delegate (object sender, EventArgs e)
+                {
+                    WdrDekINT raport;
+                    try
+                    {
+                        raport = DeklaracjaINT.GetRaport(this, Convert.ToString(Wartosc<object>(dtg_lista, "wersja")), id,
+                            (WdrDekINT.IntrastatTyp)Convert.ToInt32(Wartosc<object>(dtg_lista, "typ")));
+                    }
+                    catch (Exception err)
+                    {
+                        App.OnError(this, "wydruku deklaracji", err);
+                        return;
+                    }
+                    Drukuj(sender, e, raport);
+                };
+            }
+        }
+
         /// <summary>A declaration: its direction (WdrDekINT.IntrastatTyp), date and description; its period kept as read, the current one for a new one.</summary>
         private class Deklaracja : OknoEdycji
         {
