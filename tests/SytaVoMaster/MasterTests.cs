@@ -1,4 +1,6 @@
 ﻿using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BindingFiltering;
@@ -61,6 +63,43 @@ namespace Tests.SytaVoMaster
                 okno.FiltrSymbol = "A'";
                 Assert.Equal("A'1", dt.DefaultView[0]["symbol"]);
                 Assert.Equal(1, dt.DefaultView.Count);
+            }
+        }
+
+        // Wybór towaru ze stanami, jak go otwiera pozycja dokumentu magazynowego: magazyn dokumentu
+        // idzie do pTowar_lst, a z kontrolą stanów lista pokazuje tylko towary, których stan
+        // pokrywa ilość nowej pozycji.
+        [Fact]
+        public void WyborTowaruMagazynu_MagazynIKontrolaStanow()
+        {
+            SqlCommand cmd = null;
+            var conn = new global::ZenriBex.RalberiaSQLConnection();
+            conn.SQLCommandCreated += (s, e) => cmd = e.Command;
+            var stare = global::SytaVo.App.SQLConnection;
+            global::SytaVo.App.SQLConnection = conn;
+            try
+            {
+                using (var okno = new frm_towar_select(0, default(global::SytaVo.SQL.Obiekt), 0, 4, "M1", false, 1, "", 1, 0, System.DateTime.Today, null)
+                    { CzyStanyMagazynowe = true, Czy_KontrolaStanow = true })
+                {
+                    var towary = typeof(frm_towar_select).GetMethod("Towary", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Assert.ThrowsAny<System.Exception>(() => towary.Invoke(okno, null));
+                    Assert.Equal("pTowar_lst", cmd.CommandText);
+                    Assert.Equal(4L, Assert.Single<DDane.Poz>((DDane)cmd.Parameters["@dMagazyn"].Value).Dane_id);
+
+                    var dt = new DataTable();
+                    dt.Columns.Add("symbol");
+                    dt.Columns.Add("stan", typeof(decimal));
+                    dt.Rows.Add("A1", 0m);
+                    dt.Rows.Add("A2", 3m);
+                    typeof(frm_towar_select).GetField("_dt", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(okno, dt);
+                    okno.FiltrSymbol = "A";
+                    Assert.Equal("A2", Assert.Single(dt.DefaultView.Cast<DataRowView>())["symbol"]);
+                }
+            }
+            finally
+            {
+                global::SytaVo.App.SQLConnection = stare;
             }
         }
 

@@ -6,13 +6,15 @@ using System.Windows.Forms;
 using SytaVo.Classes;
 using SytaVo.Controls;
 using SytaVo.SQL;
+using SytaVo.SQL.Typy;
 using Towar = SytaVo.Classes.Towar;
 
 namespace SytaVo.Towary
 {
     /// <summary>
-    /// Okno wyboru towaru do pozycji dokumentu: towary z pTowar_lst_lista, zawężane tekstem
-    /// w wybranej kolumnie. Enter albo podwójne kliknięcie wybiera towar. Gdy wołający podał
+    /// Okno wyboru towaru do pozycji dokumentu: towary z pTowar_lst_lista (przy stanach
+    /// magazynowych towary magazynu ze stanami, Towary), zawężane tekstem w wybranej kolumnie.
+    /// Enter albo podwójne kliknięcie wybiera towar. Gdy wołający podał
     /// edytowaną pozycję (poz), wybór zastępuje ją (Pozycja) i zamyka okno; inaczej towar
     /// dochodzi do wybranych (SelectedTowary), a F2 zamyka okno z wynikiem OK.
     /// </summary>
@@ -63,6 +65,7 @@ namespace SytaVo.Towary
         public bool CzyPartie { get; set; }
         public bool CzyStanyMagazynowe { get; set; }
         public bool CzyKalkulatorCen { get; set; }
+        public bool Czy_KontrolaStanow { get; set; }
 
         /// <summary>
         /// Towar wybrany w miejsce edytowanej pozycji; null, gdy nie podano pozycji albo nic nie wybrano.
@@ -87,7 +90,7 @@ namespace SytaVo.Towary
             try
             {
                 Cursor = Cursors.WaitCursor;
-                _dt = SQL.Towar.pTowar_lst_lista(App.SQLConnection, null, 0, PS_Usr.UsrId, null, null, null, null, null);
+                _dt = Towary();
                 dtg_lista.DataSource = _dt.DefaultView;
                 Filtruj();
                 Cursor = Cursors.Default;
@@ -100,14 +103,29 @@ namespace SytaVo.Towary
             txt_filtr.Select();
         }
 
+        /// <summary>Przy stanach magazynowych towary magazynu (wszystkich, gdy go nie podano) ze stanami z pTowar_lst.</summary>
+        private DataTable Towary()
+        {
+            if (!CzyStanyMagazynowe)
+                return SQL.Towar.pTowar_lst_lista(App.SQLConnection, null, 0, PS_Usr.UsrId, null, null, null, null, null);
+            var magazyny = new DDane();
+            if (Magazyn_id > 0)
+                magazyny.Add(Magazyn_id);
+            return SQL.Towar.pTowar_lst(App.SQLConnection, null, 0, null, null, null, magazyny, null, null, 0, 0, false, null, false);
+        }
+
         private void Filtruj()
         {
             if (_dt == null)
                 return;
             string kolumna = cmb_column.CurrentColumnName;
-            _dt.DefaultView.RowFilter = _dt.Columns.Contains(kolumna) && FiltrSymbol.Length > 0
+            string filtr = _dt.Columns.Contains(kolumna) && FiltrSymbol.Length > 0
                 ? string.Format("Convert([{0}], 'System.String') LIKE '%{1}%'", kolumna, FiltrSymbol.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]"))
                 : "";
+            // Z kontrolą stanów tylko towary, których stan pokrywa ilość nowej pozycji (1, DokumentPoz).
+            if (Czy_KontrolaStanow)
+                filtr = "[stan] >= 1" + (filtr.Length > 0 ? " AND " + filtr : "");
+            _dt.DefaultView.RowFilter = filtr;
         }
 
         private void Wybierz()

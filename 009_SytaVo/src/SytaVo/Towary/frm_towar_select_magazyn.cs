@@ -19,7 +19,6 @@ namespace SytaVo.Towary
             CzyStanyMagazynowe = true;
         }
 
-        public bool Czy_KontrolaStanow { get; set; }
         public bool Czy_Przychod { get; set; }
         public bool Czy_Zewnetrzny { get; set; }
         public bool Czy_Przesuniecie { get; set; }
