@@ -103,6 +103,27 @@ namespace Tests.SytaVoMaster
             }
         }
 
+        // Bufor zakupu: zaznaczenie pozycji odświeża polecenia okna głównego, więc Usuń działa od razu.
+        [Fact]
+        public void BuforZakupu_ZaznaczenieWlaczaUsun()
+        {
+            using (var okno = new global::miroTra.Bufor.frm_bufor())
+            {
+                var dtg = Pole<DataGridView>(okno, "dtg_lista");
+                var dt = new DataTable();
+                dt.Columns.Add("bufor_id", typeof(long));
+                dt.Rows.Add(3L);
+                dt.Rows.Add(4L);
+                okno.BindingContext = new BindingContext();
+                dtg.DataSource = dt;
+                dtg.ClearSelection();
+                System.EventHandler usun = null;
+                okno.TopMenuItemsChanged += delegate { usun = okno.DellItemClick; };
+                dtg.Rows[1].Selected = true;
+                Assert.NotNull(usun);
+            }
+        }
+
         // Drukarki stanowisk: lista drukarek filtrowana po komputerze (BindingSource.Filter),
         // a drukarka dodana do OriginalList widać po zdjęciu i ponownym nałożeniu filtra.
         [Fact]

@@ -21,6 +21,7 @@ namespace miroTra.Bufor
             Text = "Bufor zakupu";
             Size = new System.Drawing.Size(800, 450);
             dtg_lista = FormListaSiatka.Siatka(this);
+            dtg_lista.SelectionChanged += delegate { OnTopMenuItemsChanged(); };
         }
 
         /// <summary>Saves the position into the buffer; returns the id of the buffer line, 0 when it was not saved.</summary>
