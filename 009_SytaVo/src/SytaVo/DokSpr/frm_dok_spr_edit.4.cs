@@ -399,6 +399,7 @@ namespace SytaVo.DokSpr
           // leaves _dokspr_id at its old value.
           if (!this.dtg_koszt_zapis(dokspr_id, sqlTransaction) || !this.skonto_zapis(dokspr_id, sqlTransaction))
             return false;
+          sqlTransaction.Commit();
           this._dokspr_id = dokspr_id;
           // Reloads the symbol assigned by the database for the new document.
           this.dokspr_load_symbol(this._dokspr_id);
@@ -516,6 +517,7 @@ namespace SytaVo.DokSpr
               result = (short) 0;
               continue;
             }
+            sqlTransaction.Commit();
             // The result is 0 or a positive confirmed code here, so the form is marked saved.
             if ((int) result >= 0)
               this.DataChenged = false;
