@@ -603,6 +603,16 @@ namespace SytaVo.DokSpr
             OnReportsChanged();
             OnSelectedAtrObiektChanged(sender, e, false);
         }
+        private void dtg_koszt_Enter(object sender, EventArgs e)
+        {
+            _cuurentControl = dtg_koszt;
+            OnTopMenuItemsChanged();
+        }
+        private void dtg_partia_Enter(object sender, EventArgs e)
+        {
+            _cuurentControl = dtg_partia;
+            OnTopMenuItemsChanged();
+        }
         private void zapiszOpis(DataGridViewRow row)
         {
             if (row != null)
