@@ -65,6 +65,38 @@ namespace SytaVo.DokSpr
                 return false;
             }
         }
+        /// <summary>
+        /// The cost whose cell the grid committed last, saved whole once the user leaves its row.
+        /// </summary>
+        private DokSprKoszt _koszt_zmieniony;
+
+        private void dtg_koszt_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                _koszt_zmieniony = dtg_koszt.Rows[e.RowIndex].DataBoundItem as DokSprKoszt;
+        }
+
+        /// <summary>
+        /// Another row (or none) is current: the changed cost is saved. Under .NET and under Mono,
+        /// whose grid raises no RowValidated, this and Validated follow the cell's commit.
+        /// </summary>
+        private void dtg_koszt_CurrentCellChanged(object sender, EventArgs e)
+        {
+            if (dtg_koszt.CurrentRow == null || dtg_koszt.CurrentRow.DataBoundItem != _koszt_zmieniony)
+                dtg_koszt_Validated(sender, e);
+        }
+
+        /// <summary>
+        /// The grid is left: the changed cost is saved, unless it is no longer in the grid (deleted,
+        /// or the costs of another document loaded).
+        /// </summary>
+        private void dtg_koszt_Validated(object sender, EventArgs e)
+        {
+            DokSprKoszt koszt = _koszt_zmieniony;
+            _koszt_zmieniony = null;
+            if (koszt != null && dtg_koszt.DataSource is BindingSource koszty && koszty.Contains(koszt))
+                dtg_koszt_zapisz(koszt);
+        }
         private void cena_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Control characters pass so Backspace still works. Minus and comma are allowed

@@ -1116,7 +1116,9 @@ namespace SytaVo.DokSpr
             this.txt_infdod.TextChanged += this.txt_infdod_TextChanged;
             this.txt_opis.TextChanged += this.txt_opis_TextChanged;
             this.dtg_lista.MouseClick += this.dtg_lista_MouseClick;
-            this.dtg_koszt.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && this.dtg_koszt.Rows[e.RowIndex].DataBoundItem is SytaVo.SQL.DokSprKoszt koszt) this.dtg_koszt_zapisz(koszt); };
+            this.dtg_koszt.CellValueChanged += this.dtg_koszt_CellValueChanged;
+            this.dtg_koszt.CurrentCellChanged += this.dtg_koszt_CurrentCellChanged;
+            this.dtg_koszt.Validated += this.dtg_koszt_Validated;
             this.dtg_koszt.EditingControlShowing += (s, e) => { e.Control.KeyPress -= this.cena_KeyPress; if (this.dtg_koszt.CurrentCell.ColumnIndex == this.dtg_koszt_kwota.Index || this.dtg_koszt.CurrentCell.ColumnIndex == this.dtg_koszt_procent.Index) e.Control.KeyPress += this.cena_KeyPress; };
             this.chb_czy_intrastat.CheckedChanged += this.intrastat_Changed;
             this.cmb_dostawa.SelectedValueChanged += this.intrastat_Changed;
