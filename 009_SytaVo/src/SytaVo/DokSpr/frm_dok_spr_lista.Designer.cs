@@ -1113,6 +1113,8 @@ namespace SytaVo.DokSpr
             this.dtg_poz.SelectionChanged += this.dtg_poz_SelectionChanged;
             this.dtg_koszt.Enter += this.dtg_koszt_Enter;
             this.dtg_partia.Enter += this.dtg_partia_Enter;
+            this.dtg_koszt.SelectionChanged += (s, e) => this.OnTopMenuItemsChanged();
+            this.dtg_partia.SelectionChanged += (s, e) => this.OnTopMenuItemsChanged();
             this.txt_infdod.TextChanged += this.txt_infdod_TextChanged;
             this.txt_opis.TextChanged += this.txt_opis_TextChanged;
             this.dtg_lista.MouseClick += this.dtg_lista_MouseClick;
