@@ -45,5 +45,31 @@ namespace Tests.SytaVoMaster
                 Assert.Null(okno.DellItemClick);
             }
         }
+
+        private static T Pole<T>(frm_towar_lista okno, string nazwa)
+        {
+            return (T)typeof(frm_towar_lista).GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno);
+        }
+
+        // Na .NET Framework strona zakładek dodana do czegoś innego niż TabControl rzuca wyjątek:
+        // każda strona okna leży w TabControl, a jednostki i dodatki kompletu mają swoją stronę
+        // tab_szczegoly.
+        [Fact]
+        public void StronyZakladekLezaWTabControl()
+        {
+            using (var okno = new frm_towar_lista())
+            {
+                var strony = new System.Collections.Generic.List<TabPage>();
+                Action<Control> zbierz = null;
+                zbierz = c => { foreach (Control k in c.Controls) { if (k is TabPage) strony.Add((TabPage)k); zbierz(k); } };
+                zbierz(okno);
+                Assert.NotEmpty(strony);
+                Assert.All(strony, s => Assert.IsAssignableFrom<TabControl>(s.Parent));
+                var strona = Pole<TabPage>(okno, "tabp_komplet_dod");
+                Assert.Same(Pole<TabControl>(okno, "tab_szczegoly"), strona.Parent);
+                Assert.Same(strona, Pole<Control>(okno, "dtg_komplet_dod").Parent);
+                Assert.Same(strona, Pole<Control>(okno, "dtg_jm").Parent);
+            }
+        }
     }
 }
