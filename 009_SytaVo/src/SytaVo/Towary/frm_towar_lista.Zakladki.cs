@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using SytaVo.SQL;
+using SytaVo.SQL.Typy;
 
 namespace SytaVo.Towary
 {
@@ -107,9 +108,34 @@ namespace SytaVo.Towary
             szczegoly_load(dtg_cennik, dtg_cennik_towar_ceny_id, towar_id, towar_ceny_id, "cen", () => TowarCeny.pTowarCeny_lst(App.SQLConnection, null, towar_ceny_id, towar_id));
         }
 
+        /// <summary>The batches of the goods (the first result of pTowar_lst_partia) and, when it gives a second, their stock by warehouse; then their documents.</summary>
         private void dtg_partia_load(long towar_id)
         {
-            szczegoly_load(dtg_partia, null, towar_id, 0, "partii", () => Procedura.Lista(App.SQLConnection, null, "pTowarPartia_lst", "@towar_id", towar_id));
+            DataSet partie = null;
+            szczegoly_load(dtg_partia_poz, null, towar_id, 0, "partii", () => (partie = Towar.pTowar_lst_partia(App.SQLConnection, null, towar_id)).Tables[0]);
+            dtg_partia.DataSource = partie != null && partie.Tables.Count > 1 ? partie.Tables[1] : null;
+            dtg_partia_detale_load(towar_id);
+        }
+
+        /// <summary>The documents of the chosen batch (of all the batches when none is chosen): those of the warehouse, the others, as the two boxes let through.</summary>
+        private void dtg_partia_detale_load(long towar_id)
+        {
+            var partie = new DDane();
+            foreach (DataGridViewRow row in dtg_partia_poz.SelectedRows)
+                partie.Add((long)row.Cells[dtg_partia_poz_partia_id.Index].Value);
+            szczegoly_load(dtg_partia_detale, null, towar_id, 0, "dokumentów partii", () =>
+            {
+                DataTable dt = Towar.pTowar_lst_partia_detale(App.SQLConnection, null, towar_id, partie);
+                dt.DefaultView.RowFilter = chb_partia_detale_magazyn.Checked
+                    ? (chb_partia_detale_inne.Checked ? "" : "czy_magazyn = true")
+                    : (chb_partia_detale_inne.Checked ? "czy_magazyn = false" : "1 = 0");
+                return dt;
+            });
+        }
+
+        private void dtg_partia_detale_Changed(object sender, EventArgs e)
+        {
+            dtg_partia_detale_load(Towar_id);
         }
 
         private void dtg_koszt_load(long towar_id, long towar_koszt_id)
