@@ -451,7 +451,6 @@ namespace SytaVo.Towary
             this.dtg_cennik.AllowUserToAddRows = false;
             this.dtg_cennik.ReadOnly = true;
             this.dtg_cennik.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dtg_cennik.MultiSelect = false;
             this.tabp_grupy_i_partie.Name = "tabp_grupy_i_partie";
             this.tabp_grupy_i_partie.Text = "grupy_i_partie";
             this.dtg_partia_poz.Name = "dtg_partia_poz";
