@@ -1477,6 +1477,7 @@ namespace SytaVo.Towary
             flp_3.Controls.Add(this.lbl_liczba);
             flp_3.Controls.Add(this.chb_czy_cenaz_zero);
             flp_3.Controls.Add(this.label15);
+            flp_3.Controls.Add(this.chb_czy_printbar);
             flp_3.Controls.Add(this.grb_printbar);
             flp_3.Controls.Add(this.chb_czy_waga);
             flp_3.Controls.Add(this.txt_kodcn);
@@ -1575,7 +1576,6 @@ namespace SytaVo.Towary
             var flp_8 = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Top, AutoSize = true };
             flp_8.Controls.Add(this.cmb_printbar);
             flp_8.Controls.Add(this.chb_czy_printbar_skl);
-            flp_8.Controls.Add(this.chb_czy_printbar);
             this.grb_printbar.Controls.Add(flp_8);
             this.tabp_nazwa.Controls.Add(this.dtg_nazwa);
             this.dtg_nazwa.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1631,6 +1631,9 @@ namespace SytaVo.Towary
             this.dtg_lista.CellContentClick += this.dtg_lista_CellContentClick;
             this.dtg_lista.DataBindingComplete += this.dtg_lista_DataBindingComplete;
             this.dtg_lista.SelectionChanged += this.dtg_lista_SelectionChanged;
+            this.cmb_printbar.SelectedValueChanged += this.printbar_Changed;
+            this.chb_czy_printbar_skl.CheckedChanged += this.printbar_Changed;
+            this.chb_czy_printbar.CheckedChanged += this.printbar_Changed;
             this.dtg_partia_poz.SelectionChanged += this.dtg_partia_detale_Changed;
             this.chb_partia_detale_magazyn.CheckedChanged += this.dtg_partia_detale_Changed;
             this.chb_partia_detale_inne.CheckedChanged += this.dtg_partia_detale_Changed;
