@@ -1609,6 +1609,7 @@ namespace SytaVo.Towary
             this.dtg_nazwa.MouseClick += this.dtg_nazwa_MouseClick;
             this.dtg_nazwa.RowPrePaint += this.dtg_nazwa_RowPrePaint;
             this.dtg_atrybuty.Enter += this.dtg_atrybuty_Enter;
+            this.dtg_atrybuty.SelectionChanged += this.dtg_atrybuty_Enter;
             this.dtg_atrybuty.MouseClick += this.dtg_atrybuty_MouseClick;
             this.dtg_atrybuty.CellDoubleClick += this.dtg_atrybuty_CellDoubleClick;
             this.dtg_atrybuty.CellFormatting += this.dtg_atrybuty_CellFormatting;
