@@ -44,23 +44,23 @@ namespace SytaVo.SQL
         }
 
         public static void pAppFormsFiltr(RalberiaSQLConnection connection, SqlTransaction transakcja, long usr_id,
-            string forms, string pole, string strfiltr, ref short blad, ref string info)
+            string forms, string pole, string filtr, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pAppFormsFiltr", ref blad, ref info, "@usr_id", usr_id,
-                "@forms", forms, "@pole", pole, "@strfiltr", strfiltr).Dispose();
+                "@forms", forms, "@pole", pole, "@filtr", filtr).Dispose();
         }
 
         public static void pAppFormsFiltrReset(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long usr_id, string form_name, ref short blad, ref string info)
+            long usr_id, string forms, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pAppFormsFiltrReset", ref blad, ref info, "@usr_id", usr_id,
-                "@form_name", form_name).Dispose();
+                "@forms", forms).Dispose();
         }
 
         public static DataTable pAppFormsFiltr_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long usr_id, string form_name)
+            long usr_id, string forms)
         {
-            return Procedura.Lista(connection, transakcja, "pAppFormsFiltr_lst", "@usr_id", usr_id, "@form_name", form_name);
+            return Procedura.Lista(connection, transakcja, "pAppFormsFiltr_lst", "@usr_id", usr_id, "@forms", forms);
         }
     }
 }

@@ -13,10 +13,10 @@ namespace SytaVo.SQL
     public class CRM_rodzaj
     {
         public static void pKontrahentCRMRodz_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long rodz_rodzaj_id, ref short blad, ref string info)
+            long rodzaj_id, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pKontrahentCRMRodz_del", ref blad, ref info,
-                "@rodz_rodzaj_id", rodz_rodzaj_id).Dispose();
+                "@rodzaj_id", rodzaj_id).Dispose();
         }
 
         public static DataTable pKontrahentCRMRodz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,

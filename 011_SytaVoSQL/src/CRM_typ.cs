@@ -13,10 +13,10 @@ namespace SytaVo.SQL
     public class CRM_typ
     {
         public static void pKontrahentCRMTyp_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long typ_typ_id, ref short blad, ref string info)
+            long typ_id, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pKontrahentCRMTyp_del", ref blad, ref info,
-                "@typ_typ_id", typ_typ_id).Dispose();
+                "@typ_id", typ_id).Dispose();
         }
 
         public static DataTable pKontrahentCRMTyp_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,

@@ -13,11 +13,11 @@ namespace SytaVo.SQL
     public class DekVAT27
     {
         public static void pDekVat27Poz_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long poz_dekvat_27_poz_id, long poz_dekvat_27_id, string usr_ins, ref short blad, ref string info)
+            long dekvat_27_poz_id, long dekvat_27_id, string usr_del, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pDekVat27Poz_del", ref blad, ref info,
-                "@poz_dekvat_27_poz_id", poz_dekvat_27_poz_id, "@poz_dekvat_27_id", poz_dekvat_27_id,
-                "@usr_ins", usr_ins).Dispose();
+                "@dekvat_27_poz_id", dekvat_27_poz_id, "@dekvat_27_id", dekvat_27_id,
+                "@usr_del", usr_del).Dispose();
         }
 
         public static DataTable pDekVat27Poz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
@@ -27,35 +27,35 @@ namespace SytaVo.SQL
                 "@dekvat_27_id", dekvat_27_id);
         }
 
-        public static void pDekVat27_close(RalberiaSQLConnection connection, SqlTransaction transakcja, short ok_del,
-            DDane active_id, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pDekVat27_close(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb,
+            DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pDekVat27_close", ref blad, ref info, "@ok_del", ok_del,
-                "@active_id", active_id, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
+            Procedura.Wykonaj(connection, transakcja, "pDekVat27_close", ref blad, ref info, "@tryb", tryb,
+                "@DokNag", DokNag, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 
         public static void pDekVat27_close_undo(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            short ok_cancel, DDane active_id, long usr_id, string usr_ins, ref short blad, ref string info)
+            short tryb, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pDekVat27_close_undo", ref blad, ref info,
-                "@ok_cancel", ok_cancel, "@active_id", active_id, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
+                "@tryb", tryb, "@DokNag", DokNag, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 
         public static void pDekVat27_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long dekvat_27_id, short ok_dell, long usr_id, string usr_ins, ref short blad, ref string info)
+            long dekvat_27_id, short tryb, long usr_id, string usr_del, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pDekVat27_del", ref blad, ref info,
-                "@dekvat_27_id", dekvat_27_id, "@ok_dell", ok_dell, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
+                "@dekvat_27_id", dekvat_27_id, "@tryb", tryb, "@usr_id", usr_id, "@usr_del", usr_del).Dispose();
         }
 
-        public static void pDekVat27_kor(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long id,
-            long dekvat_27_id, short zatwierdz, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pDekVat27_kor(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dekvat_27_id,
+            long dekvat_27_id_kor, short tryb, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDekVat27_kor", ref blad, ref info,
-                Procedura.WeWy("@id", id), "@dekvat_27_id", dekvat_27_id, "@zatwierdz", zatwierdz, "@usr_id", usr_id,
+                Procedura.WeWy("@dekvat_27_id", dekvat_27_id), "@dekvat_27_id_kor", dekvat_27_id_kor, "@tryb", tryb, "@usr_id", usr_id,
                 "@usr_ins", usr_ins))
             {
-                id = Convert.ToInt64(cmd.Parameters["@id"].Value);
+                dekvat_27_id = Convert.ToInt64(cmd.Parameters["@dekvat_27_id"].Value);
             }
         }
 
@@ -65,9 +65,9 @@ namespace SytaVo.SQL
             return Procedura.Lista(connection, transakcja, "pDekVat27_lst", "@dekvat_27_id", dekvat_27_id);
         }
 
-        public static DataTable rDekVat_27(RalberiaSQLConnection connection, SqlTransaction transakcja, long dek_id)
+        public static DataTable rDekVat_27(RalberiaSQLConnection connection, SqlTransaction transakcja, long dekvat_27_id)
         {
-            return Procedura.Lista(connection, transakcja, "rDekVat_27", "@dek_id", dek_id);
+            return Procedura.Lista(connection, transakcja, "rDekVat_27", "@dekvat_27_id", dekvat_27_id);
         }
     }
 }

@@ -13,10 +13,10 @@ namespace SytaVo.SQL
     public class DekVatXML
     {
         public static void pDekVatXML_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long xml_dekvat_xml_id, long usr_id, string usr_ins, ref short blad, ref string info)
+            long dekvat_xml_id, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pDekVatXML_del", ref blad, ref info,
-                "@xml_dekvat_xml_id", xml_dekvat_xml_id, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
+                "@dekvat_xml_id", dekvat_xml_id, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pDekVatXML_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
@@ -25,27 +25,27 @@ namespace SytaVo.SQL
             return Procedura.Lista(connection, transakcja, "pDekVatXML_lst", "@dekvat_xml_id", dekvat_xml_id);
         }
 
-        public static DataTable pDekVatXML_lst_xml(RalberiaSQLConnection connection, SqlTransaction transakcja, long id)
+        public static DataTable pDekVatXML_lst_xml(RalberiaSQLConnection connection, SqlTransaction transakcja, long dekvat_xml_id)
         {
-            return Procedura.Lista(connection, transakcja, "pDekVatXML_lst_xml", "@id", id);
+            return Procedura.Lista(connection, transakcja, "pDekVatXML_lst_xml", "@dekvat_xml_id", dekvat_xml_id);
         }
 
-        public static void pDekVatXML_upo(RalberiaSQLConnection connection, SqlTransaction transakcja, object refid,
-            short status, object statusopis, object upo, DateTime? data_podpisu, long usr_id, string usr_ins,
+        public static void pDekVatXML_upo(RalberiaSQLConnection connection, SqlTransaction transakcja, object refnr,
+            short status_nr, object status_opis, object upo, DateTime? data_upo, long usr_id, string usr_ins,
             ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pDekVatXML_upo", ref blad, ref info, "@refid", refid,
-                "@status", status, "@statusopis", statusopis, "@upo", upo, "@data_podpisu", data_podpisu,
+            Procedura.Wykonaj(connection, transakcja, "pDekVatXML_upo", ref blad, ref info, "@refnr", refnr,
+                "@status_nr", status_nr, "@status_opis", status_opis, "@upo", upo, "@data_upo", data_upo,
                 "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 
-        public static void pDekVatXML_wyslij(RalberiaSQLConnection connection, SqlTransaction transakcja, object id,
-            object refid, short status, object statusopis, long usr_id, string usr_ins, object czy_real,
+        public static void pDekVatXML_wyslij(RalberiaSQLConnection connection, SqlTransaction transakcja, object dekvat_xml_id,
+            object refnr, short status_nr, object status_opis, long usr_id, string usr_ins, object czy_tryb_real,
             ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pDekVatXML_wyslij", ref blad, ref info, "@id", id,
-                "@refid", refid, "@status", status, "@statusopis", statusopis, "@usr_id", usr_id,
-                "@usr_ins", usr_ins, "@czy_real", czy_real).Dispose();
+            Procedura.Wykonaj(connection, transakcja, "pDekVatXML_wyslij", ref blad, ref info, "@dekvat_xml_id", dekvat_xml_id,
+                "@refnr", refnr, "@status_nr", status_nr, "@status_opis", status_opis, "@usr_id", usr_id,
+                "@usr_ins", usr_ins, "@czy_tryb_real", czy_tryb_real).Dispose();
         }
     }
 }

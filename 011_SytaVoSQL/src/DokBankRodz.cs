@@ -12,21 +12,21 @@ namespace SytaVo.SQL
     /// </summary>
     public class DokBankRodz
     {
-        public static void pDokBanRodz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long id,
+        public static void pDokBanRodz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long rodzaj_id,
             bool aktywny, bool czy_bo, bool czy_kp, bool czy_zaliczka, bool czy_dokspr, bool czy_dokzak,
             bool czy_dokzao, bool czy_dokzad, bool czy_kasa, bool czy_kontrahent, bool czy_pracownik,
             bool czy_kurs_roznica, string symbol, string nazwa, string konto, string konto_get, short sort,
             ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokBanRodz", ref blad, ref info,
-                Procedura.WeWy("@id", id), "@aktywny", aktywny, "@czy_bo", czy_bo, "@czy_kp", czy_kp,
+                Procedura.WeWy("@rodzaj_id", rodzaj_id), "@aktywny", aktywny, "@czy_bo", czy_bo, "@czy_kp", czy_kp,
                 "@czy_zaliczka", czy_zaliczka, "@czy_dokspr", czy_dokspr, "@czy_dokzak", czy_dokzak,
                 "@czy_dokzao", czy_dokzao, "@czy_dokzad", czy_dokzad, "@czy_kasa", czy_kasa,
                 "@czy_kontrahent", czy_kontrahent, "@czy_pracownik", czy_pracownik,
                 "@czy_kurs_roznica", czy_kurs_roznica, "@symbol", symbol, "@nazwa", nazwa, "@konto", konto,
                 "@konto_get", konto_get, "@sort", sort))
             {
-                id = Convert.ToInt64(cmd.Parameters["@id"].Value);
+                rodzaj_id = Convert.ToInt64(cmd.Parameters["@rodzaj_id"].Value);
             }
         }
 

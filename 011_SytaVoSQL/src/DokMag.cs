@@ -12,23 +12,6 @@ namespace SytaVo.SQL
     /// </summary>
     public class DokMag
     {
-        public static DataTable pDokMag_new_zleceniaSkladniki(RalberiaSQLConnection connection, object this1,
-            long dokzao_id, object my_type, object dok_spr_id, long usr_id, object uzid, object grid, string usr_ins,
-            object jednid, ref long newdokid, ref string error_msg)
-        {
-            using (SqlCommand cmd = Procedura.Utworz(connection, null, "pDokMag_new_zleceniaSkladniki",
-                "@this1", this1, "@dokzao_id", dokzao_id, "@my_type", my_type, "@dok_spr_id", dok_spr_id,
-                "@usr_id", usr_id, "@uzid", uzid, "@grid", grid, "@usr_ins", usr_ins, "@jednid", jednid,
-                Procedura.WeWy("@newdokid", newdokid), Procedura.WeWy("@error_msg", error_msg)))
-            {
-                DataTable wynik = new DataTable();
-                connection.Fill(cmd, wynik);
-                newdokid = Convert.ToInt64(cmd.Parameters["@newdokid"].Value);
-                error_msg = Convert.ToString(cmd.Parameters["@error_msg"].Value);
-                return wynik;
-            }
-        }
-
         public static void rDokMagPoz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
             object dokmag_id, object rodzaj_ids, object magazyn_ids, object wycena_id, object kontrahent_id,
             object okres_od, object okres_do, object towar_id, object towar_rodzaj_id, object opis_n,

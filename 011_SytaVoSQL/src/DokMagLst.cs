@@ -24,12 +24,12 @@ namespace SytaVo.SQL
         /// <summary>Adds (dokmag_id 0, the new id comes back) or saves a warehouse document with its lines.</summary>
         public static void pDokMag(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokmag_id,
             long dokmag_id_kor, long rodzaj_id, System.DateTime data_dok, long magazyn_id, long magazyn_pod_id,
-            long kontrahent_id, long odbiorca_id, int typ_nad, DDane doknad, string opis, long usr_id, string usr_ins,
+            long kontrahent_id, long odbiorca_id, int obiekt_id, DDane DokNag, string opis, long usr_id, string usr_ins,
             DDokZakPoz DokPoz, ref short blad, ref string info)
         {
             Procedura.Zapisz(connection, transakcja, "pDokMag", "@dokmag_id", ref dokmag_id, ref blad, ref info, "@dokmag_id_kor", dokmag_id_kor,
                 "@rodzaj_id", rodzaj_id, "@data_dok", data_dok, "@magazyn_id", magazyn_id, "@magazyn_pod_id", magazyn_pod_id,
-                "@kontrahent_id", kontrahent_id, "@odbiorca_id", odbiorca_id, "@typ_nad", typ_nad, "@doknad", doknad,
+                "@kontrahent_id", kontrahent_id, "@odbiorca_id", odbiorca_id, "@obiekt_id", obiekt_id, "@DokNag", DokNag,
                 "@opis", opis, "@usr_id", usr_id, "@usr_ins", usr_ins, "@DokPoz", DokPoz);
         }
 

@@ -47,11 +47,11 @@ namespace SytaVo.SQL
         /// parent documents, whose id comes back); guessed from the lot editor's fields.
         /// </summary>
         public static void pDokPrzPartia(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokprz_id,
-            DDane doknag, int doknag_typ, long towar_id, decimal ilosc, decimal cena, string opis, bool czy_spisano, string usr_ins,
+            DDane DokNag, int obiekt_id, long towar_id, decimal ilosc, decimal cena, string opis, bool czy_spisano, string usr_ins,
             ref short blad, ref string info)
         {
-            Procedura.Zapisz(connection, transakcja, "pDokPrzPartia", "@dokprz_id", ref dokprz_id, ref blad, ref info, "@doknag", doknag,
-                "@doknag_typ", doknag_typ, "@towar_id", towar_id, "@ilosc", ilosc, "@cena", cena, "@opis", opis, "@czy_spisano", czy_spisano,
+            Procedura.Zapisz(connection, transakcja, "pDokPrzPartia", "@dokprz_id", ref dokprz_id, ref blad, ref info, "@DokNag", DokNag,
+                "@obiekt_id", obiekt_id, "@towar_id", towar_id, "@ilosc", ilosc, "@cena", cena, "@opis", opis, "@czy_spisano", czy_spisano,
                 "@usr_ins", usr_ins);
         }
     }

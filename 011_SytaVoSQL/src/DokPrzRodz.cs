@@ -13,22 +13,22 @@ namespace SytaVo.SQL
     public class DokPrzRodz
     {
         public static void pDokPrzRodz(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            ref long rodzaj_id, bool aktywny, string nazwa, string maska, short er_dl, string er_znak, short sort,
+            ref long rodzaj_id, bool aktywny, string nazwa, string maska, short numer_dl, string numer_zn, short sort,
             ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokPrzRodz", ref blad, ref info,
                 Procedura.WeWy("@rodzaj_id", rodzaj_id), "@aktywny", aktywny, "@nazwa", nazwa, "@maska", maska,
-                "@er_dl", er_dl, "@er_znak", er_znak, "@sort", sort))
+                "@numer_dl", numer_dl, "@numer_zn", numer_zn, "@sort", sort))
             {
                 rodzaj_id = Convert.ToInt64(cmd.Parameters["@rodzaj_id"].Value);
             }
         }
 
         public static void pDokPrzRodz_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long rodzaj_id, string nazwa, string usr_ins, ref short blad, ref string info)
+            long rodzaj_id, string nazwa, string usr_nazwa, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pDokPrzRodz_del", ref blad, ref info, "@rodzaj_id", rodzaj_id,
-                "@nazwa", nazwa, "@usr_ins", usr_ins).Dispose();
+                "@nazwa", nazwa, "@usr_nazwa", usr_nazwa).Dispose();
         }
 
         public static DataTable pDokPrzRodz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,

@@ -13,15 +13,15 @@ namespace SytaVo.SQL
     public class DokSprTypKsi
     {
         public static void pDokSprTypKsi(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            ref long itypksi_id, string nazwa_typu, bool aktywny, short sort, string konto, long podrycz,
+            ref long typksi_id, string nazwa, bool aktywny, short sort, string konto, long podrycz_id,
             bool czy_towar, bool czy_usluga, bool czy_stw, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokSprTypKsi", ref blad, ref info,
-                Procedura.WeWy("@itypksi_id", itypksi_id), "@nazwa_typu", nazwa_typu, "@aktywny", aktywny,
-                "@sort", sort, "@konto", konto, "@podrycz", podrycz, "@czy_towar", czy_towar,
+                Procedura.WeWy("@typksi_id", typksi_id), "@nazwa", nazwa, "@aktywny", aktywny,
+                "@sort", sort, "@konto", konto, "@podrycz_id", podrycz_id, "@czy_towar", czy_towar,
                 "@czy_usluga", czy_usluga, "@czy_stw", czy_stw, "@usr_ins", usr_ins))
             {
-                itypksi_id = Convert.ToInt64(cmd.Parameters["@itypksi_id"].Value);
+                typksi_id = Convert.ToInt64(cmd.Parameters["@typksi_id"].Value);
             }
         }
 

@@ -13,14 +13,14 @@ namespace SytaVo.SQL
     public class DokSprTypRej
     {
         public static void pDokSprTypRej(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            ref long l_typrej_id, string nazwa, bool aktywny, bool czy_vat, bool czy_vat_ue, bool czy_ksi,
+            ref long typrej_id, string nazwa, bool aktywny, bool czy_vat, bool czy_vat_ue, bool czy_ksi,
             bool czy_jpk, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokSprTypRej", ref blad, ref info,
-                Procedura.WeWy("@l_typrej_id", l_typrej_id), "@nazwa", nazwa, "@aktywny", aktywny,
+                Procedura.WeWy("@typrej_id", typrej_id), "@nazwa", nazwa, "@aktywny", aktywny,
                 "@czy_vat", czy_vat, "@czy_vat_ue", czy_vat_ue, "@czy_ksi", czy_ksi, "@czy_jpk", czy_jpk))
             {
-                l_typrej_id = Convert.ToInt64(cmd.Parameters["@l_typrej_id"].Value);
+                typrej_id = Convert.ToInt64(cmd.Parameters["@typrej_id"].Value);
             }
         }
 

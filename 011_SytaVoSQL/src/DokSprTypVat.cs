@@ -13,14 +13,14 @@ namespace SytaVo.SQL
     public class DokSprTypVat
     {
         public static void pDokSprTypVat(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            object typ_vat_id, bool czy_kraj, bool czy_ue, bool? checkstate, bool czy_towar, bool czy_usluga,
-            bool czy_stw, bool? checkstate9, string usr_ins, DDane vat_ewdspr, DDane vat_ewdzak, ref short blad,
+            object typ_vat_id, bool czy_kraj, bool czy_ue, bool? czy_kraj_ue, bool czy_towar, bool czy_usluga,
+            bool czy_stw, bool? czy_dokwew, string usr_ins, DDane ewdspr, DDane ewdzak, ref short blad,
             ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pDokSprTypVat", ref blad, ref info, "@typ_vat_id", typ_vat_id,
-                "@czy_kraj", czy_kraj, "@czy_ue", czy_ue, "@checkstate", checkstate, "@czy_towar", czy_towar,
-                "@czy_usluga", czy_usluga, "@czy_stw", czy_stw, "@checkstate9", checkstate9, "@usr_ins", usr_ins,
-                "@vat_ewdspr", vat_ewdspr, "@vat_ewdzak", vat_ewdzak).Dispose();
+                "@czy_kraj", czy_kraj, "@czy_ue", czy_ue, "@czy_kraj_ue", czy_kraj_ue, "@czy_towar", czy_towar,
+                "@czy_usluga", czy_usluga, "@czy_stw", czy_stw, "@czy_dokwew", czy_dokwew, "@usr_ins", usr_ins,
+                "@ewdspr", ewdspr, "@ewdzak", ewdzak).Dispose();
         }
 
         public static DataSet pDokSprTypVat_lst(RalberiaSQLConnection connection, long typ_vat_id)

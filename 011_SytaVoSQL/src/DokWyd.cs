@@ -34,11 +34,11 @@ namespace SytaVo.SQL
         /// guessed in the pattern of pDokMag, with the delivery of the orders it is made from.
         /// </summary>
         public static void pDokWyd(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long dokwyd_id,
-            long rodzaj_id, DateTime data_dok, long kontrahent_id, string dostawa, int typ_nad, DDane doknad, string opis,
+            long rodzaj_id, DateTime data_dok, long kontrahent_id, string dostawa, int obiekt_id, DDane DokNag, string opis,
             long usr_id, string usr_ins, DDokZakPoz DokPoz, ref short blad, ref string info)
         {
             Procedura.Zapisz(connection, transakcja, "pDokWyd", "@dokwyd_id", ref dokwyd_id, ref blad, ref info, "@rodzaj_id", rodzaj_id,
-                "@data_dok", data_dok, "@kontrahent_id", kontrahent_id, "@dostawa", dostawa, "@typ_nad", typ_nad, "@doknad", doknad,
+                "@data_dok", data_dok, "@kontrahent_id", kontrahent_id, "@dostawa", dostawa, "@obiekt_id", obiekt_id, "@DokNag", DokNag,
                 "@opis", opis, "@usr_id", usr_id, "@usr_ins", usr_ins, "@DokPoz", DokPoz);
         }
     }

@@ -12,22 +12,22 @@ namespace SytaVo.SQL
     /// </summary>
     public class DokWydRodz
     {
-        public static void pDokWydRodz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long rodz_id,
-            bool aktywny, string nazwa, string maska, short er_dl, string er_znak, ref short blad, ref string info)
+        public static void pDokWydRodz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long rodzaj_id,
+            bool aktywny, string nazwa, string maska, short numer_dl, string numer_zn, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokWydRodz", ref blad, ref info,
-                Procedura.WeWy("@rodz_id", rodz_id), "@aktywny", aktywny, "@nazwa", nazwa, "@maska", maska,
-                "@er_dl", er_dl, "@er_znak", er_znak))
+                Procedura.WeWy("@rodzaj_id", rodzaj_id), "@aktywny", aktywny, "@nazwa", nazwa, "@maska", maska,
+                "@numer_dl", numer_dl, "@numer_zn", numer_zn))
             {
-                rodz_id = Convert.ToInt64(cmd.Parameters["@rodz_id"].Value);
+                rodzaj_id = Convert.ToInt64(cmd.Parameters["@rodzaj_id"].Value);
             }
         }
 
         public static void pDokWydRodz_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long rodzaj_id, string nazwa, string usr_ins, ref short blad, ref string info)
+            long rodzaj_id, string nazwa, string usr_nazwa, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pDokWydRodz_del", ref blad, ref info, "@rodzaj_id", rodzaj_id,
-                "@nazwa", nazwa, "@usr_ins", usr_ins).Dispose();
+                "@nazwa", nazwa, "@usr_nazwa", usr_nazwa).Dispose();
         }
 
         public static DataTable pDokWydRodz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,

@@ -12,16 +12,16 @@ namespace SytaVo.SQL
     /// </summary>
     public class DokZadRodz
     {
-        public static void pDokZadRodz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long out_id,
-            bool aktywny, string nazwa, string maska, short er_dl, string er_znak, string konto, long wdrdokid,
+        public static void pDokZadRodz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long rodzaj_id,
+            bool aktywny, string nazwa, string maska, short numer_dl, string numer_zn, string konto, long wdrdok_id,
             string prefiks, short sort, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokZadRodz", ref blad, ref info,
-                Procedura.WeWy("@out_id", out_id), "@aktywny", aktywny, "@nazwa", nazwa, "@maska", maska,
-                "@er_dl", er_dl, "@er_znak", er_znak, "@konto", konto, "@wdrdokid", wdrdokid, "@prefiks", prefiks,
+                Procedura.WeWy("@rodzaj_id", rodzaj_id), "@aktywny", aktywny, "@nazwa", nazwa, "@maska", maska,
+                "@numer_dl", numer_dl, "@numer_zn", numer_zn, "@konto", konto, "@wdrdok_id", wdrdok_id, "@prefiks", prefiks,
                 "@sort", sort))
             {
-                out_id = Convert.ToInt64(cmd.Parameters["@out_id"].Value);
+                rodzaj_id = Convert.ToInt64(cmd.Parameters["@rodzaj_id"].Value);
             }
         }
 

@@ -13,10 +13,10 @@ namespace SytaVo.SQL
     public class EwdOpis
     {
         public static void pEwdOpis(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long opis_id,
-            bool czy_spr, bool czy_zak, string opis, string konto, ref short blad, ref string info)
+            bool czy_zak, bool czy_spr, string opis, string konto, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pEwdOpis", ref blad, ref info,
-                Procedura.WeWy("@opis_id", opis_id), "@czy_spr", czy_spr, "@czy_zak", czy_zak, "@opis", opis,
+                Procedura.WeWy("@opis_id", opis_id), "@czy_zak", czy_zak, "@czy_spr", czy_spr, "@opis", opis,
                 "@konto", konto))
             {
                 opis_id = Convert.ToInt64(cmd.Parameters["@opis_id"].Value);
@@ -24,16 +24,16 @@ namespace SytaVo.SQL
         }
 
         public static void pEwdOpis_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long platnosc_typ_id, string ksi_zak_opis, string usr_ins, ref short blad, ref string info)
+            long opis_id, string opis, string usr_ins, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pEwdOpis_del", ref blad, ref info,
-                "@platnosc_typ_id", platnosc_typ_id, "@ksi_zak_opis", ksi_zak_opis, "@usr_ins", usr_ins).Dispose();
+                "@opis_id", opis_id, "@opis", opis, "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pEwdOpis_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long opis_id, bool p3, bool p4)
+            long opis_id, bool czy_zak, bool czy_spr)
         {
-            return Procedura.Lista(connection, transakcja, "pEwdOpis_lst", "@opis_id", opis_id, "@p3", p3, "@p4", p4);
+            return Procedura.Lista(connection, transakcja, "pEwdOpis_lst", "@opis_id", opis_id, "@czy_zak", czy_zak, "@czy_spr", czy_spr);
         }
     }
 }

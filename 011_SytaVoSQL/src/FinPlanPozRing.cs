@@ -13,21 +13,21 @@ namespace SytaVo.SQL
     public class FinPlanPozRing
     {
         public static void pFinPlanPozRing(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            ref long plan_poz_ring_id, long plan_id, long plan_poz_id, short tag, ref short blad, ref string info)
+            ref long ring_id, long plan_id, long plan_poz_id, short krgkos, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pFinPlanPozRing", ref blad, ref info,
-                Procedura.WeWy("@plan_poz_ring_id", plan_poz_ring_id), "@plan_id", plan_id,
-                "@plan_poz_id", plan_poz_id, "@tag", tag))
+                Procedura.WeWy("@ring_id", ring_id), "@plan_id", plan_id,
+                "@plan_poz_id", plan_poz_id, "@krgkos", krgkos))
             {
-                plan_poz_ring_id = Convert.ToInt64(cmd.Parameters["@plan_poz_ring_id"].Value);
+                ring_id = Convert.ToInt64(cmd.Parameters["@ring_id"].Value);
             }
         }
 
         public static DataTable pFinPlanPozRing_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long finplanpozring_id, long plan_id)
+            long ring_id, long plan_id)
         {
             return Procedura.Lista(connection, transakcja, "pFinPlanPozRing_lst",
-                "@finplanpozring_id", finplanpozring_id, "@plan_id", plan_id);
+                "@ring_id", ring_id, "@plan_id", plan_id);
         }
     }
 }

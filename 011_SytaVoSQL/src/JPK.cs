@@ -12,30 +12,30 @@ namespace SytaVo.SQL
     /// </summary>
     public class JPK
     {
-        public static void pJPK(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long jpk_id2,
-            string jpk_, short jpk_vat, short wariantformularza, string wersjaschemy, DateTime dataod,
-            DateTime datado, byte[] data, bool czy_typ, bool czy_korekta, bool czy_import, bool msg_info,
-            string msg_info14, string usr_ins, DDane djpk, ref short blad, ref string info)
+        public static void pJPK(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long jpk_id,
+            string rodzaj, short jpk_vat, short wersja, string wersja_schemy, DateTime data_od,
+            DateTime data_do, byte[] dane, bool czy_typ, bool czy_korekta, bool czy_import, bool czy_blad,
+            string blad_info, string usr_ins, DDane djpk, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pJPK", ref blad, ref info,
-                Procedura.WeWy("@jpk_id2", jpk_id2), "@jpk_", jpk_, "@jpk_vat", jpk_vat,
-                "@wariantformularza", wariantformularza, "@wersjaschemy", wersjaschemy, "@dataod", dataod,
-                "@datado", datado, "@data", data, "@czy_typ", czy_typ, "@czy_korekta", czy_korekta,
-                "@czy_import", czy_import, "@msg_info", msg_info, "@msg_info14", msg_info14, "@usr_ins", usr_ins,
+                Procedura.WeWy("@jpk_id", jpk_id), "@rodzaj", rodzaj, "@jpk_vat", jpk_vat,
+                "@wersja", wersja, "@wersja_schemy", wersja_schemy, "@data_od", data_od,
+                "@data_do", data_do, "@dane", dane, "@czy_typ", czy_typ, "@czy_korekta", czy_korekta,
+                "@czy_import", czy_import, "@czy_blad", czy_blad, "@blad_info", blad_info, "@usr_ins", usr_ins,
                 "@djpk", djpk))
             {
-                jpk_id2 = Convert.ToInt64(cmd.Parameters["@jpk_id2"].Value);
+                jpk_id = Convert.ToInt64(cmd.Parameters["@jpk_id"].Value);
             }
         }
 
-        public static void pJPKOUT(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long jpk_id2,
-            long jpk_id, object filename, object url, object part, string message, ref short blad, ref string info)
+        public static void pJPKOUT(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long jpkout_id,
+            long jpk_id, object filename, object url, object dane, string message, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pJPKOUT", ref blad, ref info,
-                Procedura.WeWy("@jpk_id2", jpk_id2), "@jpk_id", jpk_id, "@filename", filename, "@url", url,
-                "@part", part, "@message", message))
+                Procedura.WeWy("@jpkout_id", jpkout_id), "@jpk_id", jpk_id, "@filename", filename, "@url", url,
+                "@dane", dane, "@message", message))
             {
-                jpk_id2 = Convert.ToInt64(cmd.Parameters["@jpk_id2"].Value);
+                jpkout_id = Convert.ToInt64(cmd.Parameters["@jpkout_id"].Value);
             }
         }
 
@@ -69,25 +69,25 @@ namespace SytaVo.SQL
         }
 
         public static void pJPK_out(RalberiaSQLConnection connection, SqlTransaction transakcja, long jpk_id,
-            bool czy_tryb_real, byte[] key, object notafter, string usr_ins, string xml, ref short blad,
+            bool czy_tryb_real, byte[] key, object cert, string usr_ins, string xml, ref short blad,
             ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pJPK_out", ref blad, ref info, "@jpk_id", jpk_id,
-                "@czy_tryb_real", czy_tryb_real, "@key", key, "@notafter", notafter, "@usr_ins", usr_ins, "@xml", xml).Dispose();
+                "@czy_tryb_real", czy_tryb_real, "@key", key, "@cert", cert, "@usr_ins", usr_ins, "@xml", xml).Dispose();
         }
 
         public static void pJPK_refnr(RalberiaSQLConnection connection, SqlTransaction transakcja, long jpk_id,
-            object referencenumber, ref short blad, ref string info)
+            object refnr, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pJPK_refnr", ref blad, ref info, "@jpk_id", jpk_id,
-                "@referencenumber", referencenumber).Dispose();
+                "@refnr", refnr).Dispose();
         }
 
         public static void pJPK_status(RalberiaSQLConnection connection, SqlTransaction transakcja, long jpk_id,
-            short code, object description, object upo, DateTime? czas_podpisu, ref short blad, ref string info)
+            short status_nr, object status_opis, object upo, DateTime? upo_data, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pJPK_status", ref blad, ref info, "@jpk_id", jpk_id,
-                "@code", code, "@description", description, "@upo", upo, "@czas_podpisu", czas_podpisu).Dispose();
+                "@status_nr", status_nr, "@status_opis", status_opis, "@upo", upo, "@upo_data", upo_data).Dispose();
         }
 
         public static void pJPK_typ(RalberiaSQLConnection connection, SqlTransaction transakcja, long jpk_id,
@@ -98,9 +98,9 @@ namespace SytaVo.SQL
         }
 
         public static DataSet pJpkGet_VAT_1_from_FA_1(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            string daneenc)
+            string dane)
         {
-            return Procedura.Zestaw(connection, transakcja, "pJpkGet_VAT_1_from_FA_1", "@daneenc", daneenc);
+            return Procedura.Zestaw(connection, transakcja, "pJpkGet_VAT_1_from_FA_1", "@dane", dane);
         }
 
         public static DataSet pJpkGet_VAT_1_from_txt(RalberiaSQLConnection connection, SqlTransaction transakcja,
@@ -110,20 +110,20 @@ namespace SytaVo.SQL
         }
 
         public static void pJpkImp2(RalberiaSQLConnection connection, SqlTransaction transakcja, object procedura,
-            short stat, ref short blad, ref string info)
+            short tryb, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pJpkImp2", ref blad, ref info, "@procedura", procedura,
-                "@stat", stat).Dispose();
+                "@tryb", tryb).Dispose();
         }
 
         public static void pJpkImp2(RalberiaSQLConnection connection, SqlTransaction transakcja, object procedura,
-            object outerxml, long typ_rej_spr_id, long typ_spr_id, long typ_ksi_spr_id, long typ_rej_zak_id,
-            long typ_zak_id, long typ_ksi_zak_id, short stat, ref short blad, ref string info)
+            object xml, long typ_rej_spr_id, long typ_spr_id, long typ_ksi_spr_id, long typ_rej_zak_id,
+            long typ_zak_id, long typ_ksi_zak_id, short tryb, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pJpkImp2", ref blad, ref info, "@procedura", procedura,
-                "@outerxml", outerxml, "@typ_rej_spr_id", typ_rej_spr_id, "@typ_spr_id", typ_spr_id,
+                "@xml", xml, "@typ_rej_spr_id", typ_rej_spr_id, "@typ_spr_id", typ_spr_id,
                 "@typ_ksi_spr_id", typ_ksi_spr_id, "@typ_rej_zak_id", typ_rej_zak_id, "@typ_zak_id", typ_zak_id,
-                "@typ_ksi_zak_id", typ_ksi_zak_id, "@stat", stat).Dispose();
+                "@typ_ksi_zak_id", typ_ksi_zak_id, "@tryb", tryb).Dispose();
         }
 
         public static DataSet rJPK(RalberiaSQLConnection connection, SqlTransaction transakcja, object jpk_id)

@@ -13,30 +13,30 @@ namespace SytaVo.SQL
     public class KasyFis_dok
     {
         public static void pKasyFisDok(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            ref long kf_dok_id, bool czy_import, long kasyfis_def_id, string usr_ins, dKasyFisPoz pozycje, ref short blad,
+            ref long kasyfis_dok_id, bool czy_import, long kasyfis_def_id, string usr_ins, dKasyFisPoz DokPoz, ref short blad,
             ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pKasyFisDok", ref blad, ref info,
-                Procedura.WeWy("@kf_dok_id", kf_dok_id), "@czy_import", czy_import, "@kasyfis_def_id", kasyfis_def_id,
-                "@usr_ins", usr_ins, "@pozycje", pozycje))
+                Procedura.WeWy("@kasyfis_dok_id", kasyfis_dok_id), "@czy_import", czy_import, "@kasyfis_def_id", kasyfis_def_id,
+                "@usr_ins", usr_ins, "@DokPoz", DokPoz))
             {
-                kf_dok_id = Convert.ToInt64(cmd.Parameters["@kf_dok_id"].Value);
+                kasyfis_dok_id = Convert.ToInt64(cmd.Parameters["@kasyfis_dok_id"].Value);
             }
         }
 
         public static void pKasyFisDokPoz_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            short reworkpar, long kasyfis_dok_poz_id, string towar, string usr_ins, ref short blad, ref string info)
+            short tryb, long kasyfis_dok_poz_id, string towar, string usr_ins, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pKasyFisDokPoz_del", ref blad, ref info,
-                "@reworkpar", reworkpar, "@kasyfis_dok_poz_id", kasyfis_dok_poz_id, "@towar", towar,
+                "@tryb", tryb, "@kasyfis_dok_poz_id", kasyfis_dok_poz_id, "@towar", towar,
                 "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pKasyFisDokPoz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long kasyfis_dok_id, long kasyfis_dok_poz_id, long p4)
+            long kasyfis_dok_id, long kasyfis_dok_poz_id, long towar_id)
         {
             return Procedura.Lista(connection, transakcja, "pKasyFisDokPoz_lst", "@kasyfis_dok_id", kasyfis_dok_id,
-                "@kasyfis_dok_poz_id", kasyfis_dok_poz_id, "@p4", p4);
+                "@kasyfis_dok_poz_id", kasyfis_dok_poz_id, "@towar_id", towar_id);
         }
 
         public static void pKasyFisDok_close(RalberiaSQLConnection connection, SqlTransaction transakcja,
@@ -47,17 +47,17 @@ namespace SytaVo.SQL
         }
 
         public static void pKasyFisDok_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            short reworkpar, long kasyfis_dok_id, string kasa, string usr_ins, ref short blad, ref string info)
+            short tryb, long kasyfis_dok_id, string kasa, string usr_ins, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pKasyFisDok_del", ref blad, ref info, "@reworkpar", reworkpar,
+            Procedura.Wykonaj(connection, transakcja, "pKasyFisDok_del", ref blad, ref info, "@tryb", tryb,
                 "@kasyfis_dok_id", kasyfis_dok_id, "@kasa", kasa, "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pKasyFisDok_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long kasyfis_dok_id, long towar_id, string p4)
+            long kasyfis_dok_id, long towar_id, string towar)
         {
             return Procedura.Lista(connection, transakcja, "pKasyFisDok_lst", "@kasyfis_dok_id", kasyfis_dok_id,
-                "@towar_id", towar_id, "@p4", p4);
+                "@towar_id", towar_id, "@towar", towar);
         }
     }
 }

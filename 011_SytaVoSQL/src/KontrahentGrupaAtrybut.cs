@@ -13,9 +13,9 @@ namespace SytaVo.SQL
     public class KontrahentGrupaAtrybut
     {
         public static void pKontrahentGrupaAtr_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long p2, ref short blad, ref string info)
+            long atrybut_id, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pKontrahentGrupaAtr_del", ref blad, ref info, "@p2", p2).Dispose();
+            Procedura.Wykonaj(connection, transakcja, "pKontrahentGrupaAtr_del", ref blad, ref info, "@atrybut_id", atrybut_id).Dispose();
         }
 
         public static DataTable pKontrahentGrupaAtr_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,

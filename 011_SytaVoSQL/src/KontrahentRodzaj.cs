@@ -13,14 +13,14 @@ namespace SytaVo.SQL
     public class KontrahentRodzaj
     {
         public static void pKontrahentRodzaj(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            ref long r_id, long rodzaj_id_tmp, bool podrzedny, string nazwa, string konto, int konto_anl_od,
+            ref long rodzaj_id, long rodzaj_id_tmp, bool czy_podrzedny, string nazwa, string konto, int konto_anl_od,
             int konto_anl_do, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pKontrahentRodzaj", ref blad,
-                ref info, Procedura.WeWy("@r_id", r_id), "@rodzaj_id_tmp", rodzaj_id_tmp, "@podrzedny", podrzedny,
+                ref info, Procedura.WeWy("@rodzaj_id", rodzaj_id), "@rodzaj_id_tmp", rodzaj_id_tmp, "@czy_podrzedny", czy_podrzedny,
                 "@nazwa", nazwa, "@konto", konto, "@konto_anl_od", konto_anl_od, "@konto_anl_do", konto_anl_do))
             {
-                r_id = Convert.ToInt64(cmd.Parameters["@r_id"].Value);
+                rodzaj_id = Convert.ToInt64(cmd.Parameters["@rodzaj_id"].Value);
             }
         }
 

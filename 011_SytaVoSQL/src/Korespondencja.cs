@@ -13,9 +13,9 @@ namespace SytaVo.SQL
     public class Korespondencja
     {
         public static DataTable rKontrahentKoperta(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            DDane kontr, bool czy_faktura)
+            DDane dKontrahent, bool czy_faktura)
         {
-            return Procedura.Lista(connection, transakcja, "rKontrahentKoperta", "@kontr", kontr,
+            return Procedura.Lista(connection, transakcja, "rKontrahentKoperta", "@dKontrahent", dKontrahent,
                 "@czy_faktura", czy_faktura);
         }
 

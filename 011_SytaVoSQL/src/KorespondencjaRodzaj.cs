@@ -13,10 +13,10 @@ namespace SytaVo.SQL
     public class KorespondencjaRodzaj
     {
         public static void pKorespondencjaRodzaj_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long kor_rodzaj_id, string kor_nazwa, string usr_ins, ref short blad, ref string info)
+            long rodzaj_id, string nazwa, string usr_ins, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pKorespondencjaRodzaj_del", ref blad, ref info,
-                "@kor_rodzaj_id", kor_rodzaj_id, "@kor_nazwa", kor_nazwa, "@usr_ins", usr_ins).Dispose();
+                "@rodzaj_id", rodzaj_id, "@nazwa", nazwa, "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pKorespondencjaRodzaj_lst(RalberiaSQLConnection connection,

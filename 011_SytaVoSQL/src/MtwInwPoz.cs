@@ -12,18 +12,18 @@ namespace SytaVo.SQL
     /// </summary>
     public class MtwInwPoz
     {
-        public static void pMtwInwPoz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long rec_id,
+        public static void pMtwInwPoz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long mtwinw_poz_id,
             long mtwinw_id, long karta_id, string karta, string nazwa, long miejsce_id, long osoba_id, short ilosc,
             long miejsce_id_s, long osoba_id_s, short ilosc_s, bool czy_blokada_ope, string opis, string usr_ins,
             ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pMtwInwPoz", ref blad, ref info,
-                Procedura.WeWy("@rec_id", rec_id), "@mtwinw_id", mtwinw_id, "@karta_id", karta_id, "@karta", karta,
+                Procedura.WeWy("@mtwinw_poz_id", mtwinw_poz_id), "@mtwinw_id", mtwinw_id, "@karta_id", karta_id, "@karta", karta,
                 "@nazwa", nazwa, "@miejsce_id", miejsce_id, "@osoba_id", osoba_id, "@ilosc", ilosc,
                 "@miejsce_id_s", miejsce_id_s, "@osoba_id_s", osoba_id_s, "@ilosc_s", ilosc_s,
                 "@czy_blokada_ope", czy_blokada_ope, "@opis", opis, "@usr_ins", usr_ins))
             {
-                rec_id = Convert.ToInt64(cmd.Parameters["@rec_id"].Value);
+                mtwinw_poz_id = Convert.ToInt64(cmd.Parameters["@mtwinw_poz_id"].Value);
             }
         }
 

@@ -20,9 +20,9 @@ namespace SytaVo.SQL
         }
 
         public static DataTable pPrcSloGrupa_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long prcslogrupa_id)
+            long grupa_id)
         {
-            return Procedura.Lista(connection, transakcja, "pPrcSloGrupa_lst", "@prcslogrupa_id", prcslogrupa_id);
+            return Procedura.Lista(connection, transakcja, "pPrcSloGrupa_lst", "@grupa_id", grupa_id);
         }
     }
 }

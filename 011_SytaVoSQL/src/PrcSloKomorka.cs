@@ -13,17 +13,17 @@ namespace SytaVo.SQL
     public class PrcSloKomorka
     {
         public static void pPrcSloKomorka_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long tgv_komorka_komorka_id, string tgv_komorka_nazwa, string usr_ins, ref short blad, ref string info)
+            long komorka_id, string nazwa, string usr_ins, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pPrcSloKomorka_del", ref blad, ref info,
-                "@tgv_komorka_komorka_id", tgv_komorka_komorka_id, "@tgv_komorka_nazwa", tgv_komorka_nazwa,
+                "@komorka_id", komorka_id, "@nazwa", nazwa,
                 "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pPrcSloKomorka_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long prcslokomorka_id)
+            long komorka_id)
         {
-            return Procedura.Lista(connection, transakcja, "pPrcSloKomorka_lst", "@prcslokomorka_id", prcslokomorka_id);
+            return Procedura.Lista(connection, transakcja, "pPrcSloKomorka_lst", "@komorka_id", komorka_id);
         }
     }
 }

@@ -20,9 +20,9 @@ namespace SytaVo.SQL
         }
 
         public static DataTable pPrcSloWyplata_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long prcslowyplata_id)
+            long wyplata_id)
         {
-            return Procedura.Lista(connection, transakcja, "pPrcSloWyplata_lst", "@prcslowyplata_id", prcslowyplata_id);
+            return Procedura.Lista(connection, transakcja, "pPrcSloWyplata_lst", "@wyplata_id", wyplata_id);
         }
     }
 }

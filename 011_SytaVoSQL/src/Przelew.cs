@@ -12,9 +12,9 @@ namespace SytaVo.SQL
     /// </summary>
     public class Przelew
     {
-        public static DataTable rPrzelewLista(RalberiaSQLConnection connection, DDane przelewy, bool isgrup)
+        public static DataTable rPrzelewLista(RalberiaSQLConnection connection, DDane dane, bool czy_grupa)
         {
-            return Procedura.Lista(connection, null, "rPrzelewLista", "@przelewy", przelewy, "@isgrup", isgrup);
+            return Procedura.Lista(connection, null, "rPrzelewLista", "@dane", dane, "@czy_grupa", czy_grupa);
         }
     }
 }

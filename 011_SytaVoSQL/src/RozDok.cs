@@ -30,66 +30,66 @@ namespace SytaVo.SQL
         }
 
         public static DataTable pRozDokRoz_lst_dok(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long rozdok_id, long dokspr_id, long dokzak_id, long usr_id, object selecteditemid, bool filtr_czy_nal,
-            bool filtr_czy_zob, bool filtr_czy_zaplacone_nie, bool filtr_czy_zaplacone_cze,
-            bool filtr_czy_zaplacone_all, bool filtr_czy_termin_po, DateTime filtr_termin_data,
-            short filtr_termin_dni, bool? p15, bool? p16, DateTime? filtr_data_dok_od, DateTime? filtr_data_dok_do,
-            DateTime? filtr_data_pla_od, DateTime? filtr_data_pla_do)
+            long rozdok_id, long dokspr_id, long dokzak_id, long usr_id, object kontrahent_id, bool czy_nal,
+            bool czy_zob, bool czy_zaplacone_nie, bool czy_zaplacone_cze,
+            bool czy_zaplacone_all, bool czy_termin_po, DateTime termin_data,
+            short termin_dni, bool? czy_windykacja, bool? czy_split_payment, DateTime? data_dok_od, DateTime? data_dok_do,
+            DateTime? data_pla_od, DateTime? data_pla_do)
         {
             return Procedura.Lista(connection, transakcja, "pRozDokRoz_lst_dok", "@rozdok_id", rozdok_id,
                 "@dokspr_id", dokspr_id, "@dokzak_id", dokzak_id, "@usr_id", usr_id,
-                "@selecteditemid", selecteditemid, "@filtr_czy_nal", filtr_czy_nal, "@filtr_czy_zob", filtr_czy_zob,
-                "@filtr_czy_zaplacone_nie", filtr_czy_zaplacone_nie,
-                "@filtr_czy_zaplacone_cze", filtr_czy_zaplacone_cze,
-                "@filtr_czy_zaplacone_all", filtr_czy_zaplacone_all, "@filtr_czy_termin_po", filtr_czy_termin_po,
-                "@filtr_termin_data", filtr_termin_data, "@filtr_termin_dni", filtr_termin_dni, "@p15", p15,
-                "@p16", p16, "@filtr_data_dok_od", filtr_data_dok_od, "@filtr_data_dok_do", filtr_data_dok_do,
-                "@filtr_data_pla_od", filtr_data_pla_od, "@filtr_data_pla_do", filtr_data_pla_do);
+                "@kontrahent_id", kontrahent_id, "@czy_nal", czy_nal, "@czy_zob", czy_zob,
+                "@czy_zaplacone_nie", czy_zaplacone_nie,
+                "@czy_zaplacone_cze", czy_zaplacone_cze,
+                "@czy_zaplacone_all", czy_zaplacone_all, "@czy_termin_po", czy_termin_po,
+                "@termin_data", termin_data, "@termin_dni", termin_dni, "@czy_windykacja", czy_windykacja,
+                "@czy_split_payment", czy_split_payment, "@data_dok_od", data_dok_od, "@data_dok_do", data_dok_do,
+                "@data_pla_od", data_pla_od, "@data_pla_do", data_pla_do);
         }
 
         public static DataTable pRozDokRoz_lst_pla(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long rozpla_id, long selecteditemid)
+            long rozpla_id, long kontrahent_id)
         {
             return Procedura.Lista(connection, transakcja, "pRozDokRoz_lst_pla", "@rozpla_id", rozpla_id,
-                "@selecteditemid", selecteditemid);
+                "@kontrahent_id", kontrahent_id);
         }
 
-        public static void pRozDokWindykacja(RalberiaSQLConnection connection, SqlTransaction transakcja, long id,
+        public static void pRozDokWindykacja(RalberiaSQLConnection connection, SqlTransaction transakcja, long rozdok_id,
             long usr_id, string usr_ins, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pRozDokWindykacja", ref blad, ref info, "@id", id,
+            Procedura.Wykonaj(connection, transakcja, "pRozDokWindykacja", ref blad, ref info, "@rozdok_id", rozdok_id,
                 "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 
-        public static void pRozDokZap(RalberiaSQLConnection connection, SqlTransaction transakcja, long id_sp,
-            long id_zak, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pRozDokZap(RalberiaSQLConnection connection, SqlTransaction transakcja, long dokspr_id,
+            long dokzak_id, long usr_id, string usr_ins, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pRozDokZap", ref blad, ref info, "@id_sp", id_sp,
-                "@id_zak", id_zak, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
+            Procedura.Wykonaj(connection, transakcja, "pRozDokZap", ref blad, ref info, "@dokspr_id", dokspr_id,
+                "@dokzak_id", dokzak_id, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pRozPla_add(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            ref long rozplaid, DDane dane, long platnosc_typ, DateTime data, decimal wartosc, string opis,
+            ref long rozpla_id, DDane dane, long platnosc_typ_id, DateTime data, decimal wartosc, string opis,
             string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "pRozPla_add",
-                Procedura.WeWy("@rozplaid", rozplaid), "@dane", dane, "@platnosc_typ", platnosc_typ, "@data", data,
+                Procedura.WeWy("@rozpla_id", rozpla_id), "@dane", dane, "@platnosc_typ_id", platnosc_typ_id, "@data", data,
                 "@wartosc", wartosc, "@opis", opis, "@usr_ins", usr_ins))
             {
                 DataTable wynik = new DataTable();
                 Procedura.DodajBlad(cmd);
                 connection.Fill(cmd, wynik);
                 Procedura.CzytajBlad(cmd, ref blad, ref info);
-                rozplaid = Convert.ToInt64(cmd.Parameters["@rozplaid"].Value);
+                rozpla_id = Convert.ToInt64(cmd.Parameters["@rozpla_id"].Value);
                 return wynik;
             }
         }
 
         public static void pRozPla_edit(RalberiaSQLConnection connection, SqlTransaction transakcja, long rozpla_id,
-            long rozpla_objid, ref short blad, ref string info)
+            long obiekt_id, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pRozPla_edit", ref blad, ref info, "@rozpla_id", rozpla_id,
-                "@rozpla_objid", rozpla_objid).Dispose();
+                "@obiekt_id", obiekt_id).Dispose();
         }
 
         public static DataTable rRozDokDokumenty(RalberiaSQLConnection connection, SqlTransaction transakcja,
@@ -99,9 +99,9 @@ namespace SytaVo.SQL
         }
 
         public static DataTable rRozDokWezwanie(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            DDane dane, DateTime data, bool p4)
+            DDane dane, DateTime data, bool czy_nota)
         {
-            return Procedura.Lista(connection, transakcja, "rRozDokWezwanie", "@dane", dane, "@data", data, "@p4", p4);
+            return Procedura.Lista(connection, transakcja, "rRozDokWezwanie", "@dane", dane, "@data", data, "@czy_nota", czy_nota);
         }
     }
 }

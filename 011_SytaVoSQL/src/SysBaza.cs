@@ -13,11 +13,11 @@ namespace SytaVo.SQL
     public class SysBaza
     {
         public static void pSysBazaRozl_MailDok(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            string baza, long rozliczenie_id, object adressemail, byte[] pdf, long usr_id, ref short blad,
+            string baza, long rozliczenie_id, object email, byte[] pdf, long usr_id, ref short blad,
             ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pSysBazaRozl_MailDok", ref blad, ref info, "@baza", baza,
-                "@rozliczenie_id", rozliczenie_id, "@adressemail", adressemail, "@pdf", pdf, "@usr_id", usr_id).Dispose();
+                "@rozliczenie_id", rozliczenie_id, "@email", email, "@pdf", pdf, "@usr_id", usr_id).Dispose();
         }
 
         public static void pSysBaza_create(RalberiaSQLConnection connection, SqlTransaction transakcja, string nazwa,

@@ -13,17 +13,17 @@ namespace SytaVo.SQL
     public class TowarAtrybut
     {
         public static void pTowarAtrybut(RalberiaSQLConnection connection, SqlTransaction transakcja, long towar_id,
-            long attrib_id, long attrib_pos, string p5, decimal p6, DateTime today, ref short blad, ref string info)
+            long atrybut_id, long atrybut_poz_id, string tekst, decimal wartosc, DateTime data, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pTowarAtrybut", ref blad, ref info, "@towar_id", towar_id,
-                "@attrib_id", attrib_id, "@attrib_pos", attrib_pos, "@p5", p5, "@p6", p6, "@today", today).Dispose();
+                "@atrybut_id", atrybut_id, "@atrybut_poz_id", atrybut_poz_id, "@tekst", tekst, "@wartosc", wartosc, "@data", data).Dispose();
         }
 
         public static void pTowarAtrybut_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long towar_id, long attr_id, string usr_ins, ref short blad, ref string info)
+            long towar_id, long atrybut_id, string usr_ins, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pTowarAtrybut_del", ref blad, ref info, "@towar_id", towar_id,
-                "@attr_id", attr_id, "@usr_ins", usr_ins).Dispose();
+                "@atrybut_id", atrybut_id, "@usr_ins", usr_ins).Dispose();
         }
     }
 }

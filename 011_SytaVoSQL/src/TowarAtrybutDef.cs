@@ -13,10 +13,10 @@ namespace SytaVo.SQL
     public class TowarAtrybutDef
     {
         public static DataTable pTowarAtrybutDef_lst_poz(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long rowindex, long p3)
+            long atrybut_id, long atrybut_poz_id)
         {
-            return Procedura.Lista(connection, transakcja, "pTowarAtrybutDef_lst_poz", "@rowindex", rowindex,
-                "@p3", p3);
+            return Procedura.Lista(connection, transakcja, "pTowarAtrybutDef_lst_poz", "@atrybut_id", atrybut_id,
+                "@atrybut_poz_id", atrybut_poz_id);
         }
     }
 }

@@ -13,25 +13,25 @@ namespace SytaVo.SQL
     /// </summary>
     public class TowarCennik
     {
-        public static void pTowarCennikPoz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long id,
+        public static void pTowarCennikPoz(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long cennik_poz_id,
             long cennik_id, long rodzaj_id, string nazwa, decimal marza, decimal zaokr, short zaokr_typ,
-            bool poz_czy_brutto, bool poz_czy_detal, bool czy_aktywny, DateTime? data_od, DateTime? data_do,
+            bool czy_brutto, bool czy_detal, bool czy_aktywny, DateTime? data_od, DateTime? data_do,
             long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pTowarCennikPoz", ref blad, ref info,
-                Procedura.WeWy("@id", id), "@cennik_id", cennik_id, "@rodzaj_id", rodzaj_id, "@nazwa", nazwa,
-                "@marza", marza, "@zaokr", zaokr, "@zaokr_typ", zaokr_typ, "@poz_czy_brutto", poz_czy_brutto,
-                "@poz_czy_detal", poz_czy_detal, "@czy_aktywny", czy_aktywny, "@data_od", data_od,
+                Procedura.WeWy("@cennik_poz_id", cennik_poz_id), "@cennik_id", cennik_id, "@rodzaj_id", rodzaj_id, "@nazwa", nazwa,
+                "@marza", marza, "@zaokr", zaokr, "@zaokr_typ", zaokr_typ, "@czy_brutto", czy_brutto,
+                "@czy_detal", czy_detal, "@czy_aktywny", czy_aktywny, "@data_od", data_od,
                 "@data_do", data_do, "@usr_id", usr_id, "@usr_ins", usr_ins))
             {
-                id = Convert.ToInt64(cmd.Parameters["@id"].Value);
+                cennik_poz_id = Convert.ToInt64(cmd.Parameters["@cennik_poz_id"].Value);
             }
         }
 
         public static DataTable pTowarCennik_lst_poz(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long towarcennik_id, long cennik_poz_id)
+            long cennik_id, long cennik_poz_id)
         {
-            return Procedura.Lista(connection, transakcja, "pTowarCennik_lst_poz", "@towarcennik_id", towarcennik_id,
+            return Procedura.Lista(connection, transakcja, "pTowarCennik_lst_poz", "@cennik_id", cennik_id,
                 "@cennik_poz_id", cennik_poz_id);
         }
 

@@ -13,14 +13,14 @@ namespace SytaVo.SQL
     public class TowarMaskaZmn
     {
         public static void pTowarMaskaZmn(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            ref long versys, long mskzmn_id_nad, string symbol, string nazwa, bool aktywny, bool czy_txt,
+            ref long mskzmn_id, long mskzmn_id_nad, string symbol, string nazwa, bool aktywny, bool czy_txt,
             bool czy_nazwa, string maska, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pTowarMaskaZmn", ref blad, ref info,
-                Procedura.WeWy("@versys", versys), "@mskzmn_id_nad", mskzmn_id_nad, "@symbol", symbol,
+                Procedura.WeWy("@mskzmn_id", mskzmn_id), "@mskzmn_id_nad", mskzmn_id_nad, "@symbol", symbol,
                 "@nazwa", nazwa, "@aktywny", aktywny, "@czy_txt", czy_txt, "@czy_nazwa", czy_nazwa, "@maska", maska))
             {
-                versys = Convert.ToInt64(cmd.Parameters["@versys"].Value);
+                mskzmn_id = Convert.ToInt64(cmd.Parameters["@mskzmn_id"].Value);
             }
         }
 

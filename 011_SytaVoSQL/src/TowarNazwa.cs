@@ -22,10 +22,10 @@ namespace SytaVo.SQL
         }
 
         public static void pTowarNazwa_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long towar_id, long jezyk_id, string nazwa_jezyk, string usr_ins, ref short blad, ref string info)
+            long towar_id, long jezyk_id, string symbol, string usr_ins, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pTowarNazwa_del", ref blad, ref info, "@towar_id", towar_id,
-                "@jezyk_id", jezyk_id, "@nazwa_jezyk", nazwa_jezyk, "@usr_ins", usr_ins).Dispose();
+                "@jezyk_id", jezyk_id, "@symbol", symbol, "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pTowar_lst_nazwa(RalberiaSQLConnection connection, SqlTransaction transakcja,

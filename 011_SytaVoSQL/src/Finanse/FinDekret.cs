@@ -13,18 +13,18 @@ namespace SytaVo.SQL.Finanse
     public class FinDekret
     {
         public static void pFinDekretCreate(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long doknag_id, long operacja_id, long obiekt, ref short blad, ref string info)
+            long doknag_id, long operacja_id, long obiekt_id, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pFinDekretCreate", ref blad, ref info,
-                "@doknag_id", doknag_id, "@operacja_id", operacja_id, "@obiekt", obiekt).Dispose();
+                "@doknag_id", doknag_id, "@operacja_id", operacja_id, "@obiekt_id", obiekt_id).Dispose();
         }
 
         public static DataTable pFinDekretEdit_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long findekretedit_id, long obiekt, long doknag_id, long dokpoz_id, long operacja_id, ref bool czy_edit,
+            long findekretedit_id, long obiekt_id, long doknag_id, long dokpoz_id, long operacja_id, ref bool czy_edit,
             ref string status)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "pFinDekretEdit_lst",
-                "@findekretedit_id", findekretedit_id, "@obiekt", obiekt, "@doknag_id", doknag_id,
+                "@findekretedit_id", findekretedit_id, "@obiekt_id", obiekt_id, "@doknag_id", doknag_id,
                 "@dokpoz_id", dokpoz_id, "@operacja_id", operacja_id, Procedura.WeWy("@czy_edit", czy_edit),
                 Procedura.WeWy("@status", status)))
             {
@@ -37,9 +37,9 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static void pFinDekretEdit_undo(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long obiekt, long doknag_id, long operacja_id, ref short blad, ref string info)
+            long obiekt_id, long doknag_id, long operacja_id, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pFinDekretEdit_undo", ref blad, ref info, "@obiekt", obiekt,
+            Procedura.Wykonaj(connection, transakcja, "pFinDekretEdit_undo", ref blad, ref info, "@obiekt_id", obiekt_id,
                 "@doknag_id", doknag_id, "@operacja_id", operacja_id).Dispose();
         }
 
@@ -59,9 +59,9 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static DataTable pFinDekret_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long obiekt, long doknag_id, long dokpoz_id, long operacja_id)
+            long obiekt_id, long doknag_id, long dokpoz_id, long operacja_id)
         {
-            return Procedura.Lista(connection, transakcja, "pFinDekret_lst", "@obiekt", obiekt,
+            return Procedura.Lista(connection, transakcja, "pFinDekret_lst", "@obiekt_id", obiekt_id,
                 "@doknag_id", doknag_id, "@dokpoz_id", dokpoz_id, "@operacja_id", operacja_id);
         }
 

@@ -12,14 +12,14 @@ namespace SytaVo.SQL.Finanse
     /// </summary>
     public class FinDok
     {
-        public static void pFinDok(RalberiaSQLConnection connection, SqlTransaction transakcja, short ret2,
+        public static void pFinDok(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb,
             ref long findok_id, long plan_id, long folder_id, long findoktyp_id, string identyfikator,
             DateTime data_ksi, DateTime data_dok, DateTime data_ope, bool czy_krgkos, bool czy_rkurs,
             bool czy_dok_bz, string opis, string ksefnr, decimal kwota_ope, string usr_ins, ref short blad,
             ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pFinDok", ref blad, ref info,
-                "@ret2", ret2, Procedura.WeWy("@findok_id", findok_id), "@plan_id", plan_id, "@folder_id", folder_id,
+                "@tryb", tryb, Procedura.WeWy("@findok_id", findok_id), "@plan_id", plan_id, "@folder_id", folder_id,
                 "@findoktyp_id", findoktyp_id, "@identyfikator", identyfikator, "@data_ksi", data_ksi,
                 "@data_dok", data_dok, "@data_ope", data_ope, "@czy_krgkos", czy_krgkos, "@czy_rkurs", czy_rkurs,
                 "@czy_dok_bz", czy_dok_bz, "@opis", opis, "@ksefnr", ksefnr, "@kwota_ope", kwota_ope,
@@ -29,19 +29,19 @@ namespace SytaVo.SQL.Finanse
             }
         }
 
-        public static void pFinDokBO(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long id,
-            long plan_id, long plan_id_get, long folder_id, long findok_typ_id, string identyfikator,
+        public static void pFinDokBO(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long findok_id,
+            long plan_id, long plan_id_get, long folder_id, long findoktyp_id, string identyfikator,
             DateTime data_ksi, DateTime data_dok, DateTime data_ope, bool czy_robocze, long konta_rozrach,
-            bool? checkstate, long plan_id_start, string opis, string usr_ins, ref short blad, ref string info)
+            bool? czy_rozrach, long plan_id_start, string opis, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pFinDokBO", ref blad, ref info,
-                Procedura.WeWy("@id", id), "@plan_id", plan_id, "@plan_id_get", plan_id_get, "@folder_id", folder_id,
-                "@findok_typ_id", findok_typ_id, "@identyfikator", identyfikator, "@data_ksi", data_ksi,
+                Procedura.WeWy("@findok_id", findok_id), "@plan_id", plan_id, "@plan_id_get", plan_id_get, "@folder_id", folder_id,
+                "@findoktyp_id", findoktyp_id, "@identyfikator", identyfikator, "@data_ksi", data_ksi,
                 "@data_dok", data_dok, "@data_ope", data_ope, "@czy_robocze", czy_robocze,
-                "@konta_rozrach", konta_rozrach, "@checkstate", checkstate, "@plan_id_start", plan_id_start,
+                "@konta_rozrach", konta_rozrach, "@czy_rozrach", czy_rozrach, "@plan_id_start", plan_id_start,
                 "@opis", opis, "@usr_ins", usr_ins))
             {
-                id = Convert.ToInt64(cmd.Parameters["@id"].Value);
+                findok_id = Convert.ToInt64(cmd.Parameters["@findok_id"].Value);
             }
         }
 
@@ -59,15 +59,15 @@ namespace SytaVo.SQL.Finanse
             }
         }
 
-        public static void pFinDokCopy(RalberiaSQLConnection connection, SqlTransaction transakcja, short ret2,
-            bool czy_storno, ref long findok_id, long findok_id_get, long plan, long folder_id, long findoktyp_id,
+        public static void pFinDokCopy(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb,
+            bool czy_storno, ref long findok_id, long findok_id_get, long plan_id, long folder_id, long findoktyp_id,
             string identyfikator, DateTime data_ksi, DateTime data_dok, DateTime data_ope, bool czy_krgkos,
             bool czy_rkurs, bool czy_dok_bz, string opis, string ksefnr, decimal kwota_ope, string usr_ins,
             ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pFinDokCopy", ref blad, ref info,
-                "@ret2", ret2, "@czy_storno", czy_storno, Procedura.WeWy("@findok_id", findok_id),
-                "@findok_id_get", findok_id_get, "@plan", plan, "@folder_id", folder_id,
+                "@tryb", tryb, "@czy_storno", czy_storno, Procedura.WeWy("@findok_id", findok_id),
+                "@findok_id_get", findok_id_get, "@plan_id", plan_id, "@folder_id", folder_id,
                 "@findoktyp_id", findoktyp_id, "@identyfikator", identyfikator, "@data_ksi", data_ksi,
                 "@data_dok", data_dok, "@data_ope", data_ope, "@czy_krgkos", czy_krgkos, "@czy_rkurs", czy_rkurs,
                 "@czy_dok_bz", czy_dok_bz, "@opis", opis, "@ksefnr", ksefnr, "@kwota_ope", kwota_ope,
@@ -114,27 +114,27 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static void pFinDokPozSort(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long findokpoz_id, bool p3)
+            long findokpoz_id, bool typ)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "pFinDokPozSort",
-                "@findokpoz_id", findokpoz_id, "@p3", p3))
+                "@findokpoz_id", findokpoz_id, "@typ", typ))
             {
                 connection.ExecuteScalar(cmd);
             }
         }
 
-        public static void pFinDokPoz_del(RalberiaSQLConnection connection, SqlTransaction transakcja, short result2,
+        public static void pFinDokPoz_del(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb,
             long findokpoz_id, long usr_id, string usr_ins, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pFinDokPoz_del", ref blad, ref info, "@result2", result2,
+            Procedura.Wykonaj(connection, transakcja, "pFinDokPoz_del", ref blad, ref info, "@tryb", tryb,
                 "@findokpoz_id", findokpoz_id, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pFinDokRing(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            DDane findok_ids, bool p3, ref short blad, ref string info)
+            DDane DokNag, bool czy_krgkos, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "pFinDokRing",
-                "@findok_ids", findok_ids, "@p3", p3))
+                "@DokNag", DokNag, "@czy_krgkos", czy_krgkos))
             {
                 DataTable wynik = new DataTable();
                 Procedura.DodajBlad(cmd);
@@ -145,10 +145,10 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static DataTable pFinDok_close(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            short tryb, object fautomat, long usr_id, string usr_ins, ref short blad, ref string info)
+            short tryb, object DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "pFinDok_close", "@tryb", tryb,
-                "@fautomat", fautomat, "@usr_id", usr_id, "@usr_ins", usr_ins))
+                "@DokNag", DokNag, "@usr_id", usr_id, "@usr_ins", usr_ins))
             {
                 DataTable wynik = new DataTable();
                 Procedura.DodajBlad(cmd);
@@ -159,10 +159,10 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static DataTable pFinDok_close_undo(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            short tryb, DDane fautomat, long usr_id, string usr_ins, ref short blad, ref string info)
+            short tryb, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "pFinDok_close_undo", "@tryb", tryb,
-                "@fautomat", fautomat, "@usr_id", usr_id, "@usr_ins", usr_ins))
+                "@DokNag", DokNag, "@usr_id", usr_id, "@usr_ins", usr_ins))
             {
                 DataTable wynik = new DataTable();
                 Procedura.DodajBlad(cmd);
@@ -172,18 +172,18 @@ namespace SytaVo.SQL.Finanse
             }
         }
 
-        public static void pFinDok_del(RalberiaSQLConnection connection, SqlTransaction transakcja, short result2,
+        public static void pFinDok_del(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb,
             long findok_id, string symbol, long usr_id, string usr_ins, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pFinDok_del", ref blad, ref info, "@result2", result2,
+            Procedura.Wykonaj(connection, transakcja, "pFinDok_del", ref blad, ref info, "@tryb", tryb,
                 "@findok_id", findok_id, "@symbol", symbol, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pFinDok_ksi(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb,
-            DDane fautomat, long usr_id, string usr_ins, ref short blad, ref string info)
+            DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "pFinDok_ksi", "@tryb", tryb,
-                "@fautomat", fautomat, "@usr_id", usr_id, "@usr_ins", usr_ins))
+                "@DokNag", DokNag, "@usr_id", usr_id, "@usr_ins", usr_ins))
             {
                 DataTable wynik = new DataTable();
                 Procedura.DodajBlad(cmd);
@@ -194,10 +194,10 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static DataTable pFinDok_ksi_undo(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            short tryb, DDane fautomat, long usr_id, string usr_ins, ref short blad, ref string info)
+            short tryb, DDane DokNag, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "pFinDok_ksi_undo", "@tryb", tryb,
-                "@fautomat", fautomat, "@usr_id", usr_id, "@usr_ins", usr_ins))
+                "@DokNag", DokNag, "@usr_id", usr_id, "@usr_ins", usr_ins))
             {
                 DataTable wynik = new DataTable();
                 Procedura.DodajBlad(cmd);
@@ -208,12 +208,12 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static DataTable pFinDok_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long findok_id, long plan_id, long findokkwota_id, DateTime filtr_data_od, DateTime filtr_data_do,
-            DDane nazwafolder_id)
+            long findok_id, long plan_id, long findokkwota_id, DateTime data_od, DateTime data_do,
+            DDane dFolder)
         {
             return Procedura.Lista(connection, transakcja, "pFinDok_lst", "@findok_id", findok_id,
-                "@plan_id", plan_id, "@findokkwota_id", findokkwota_id, "@filtr_data_od", filtr_data_od,
-                "@filtr_data_do", filtr_data_do, "@nazwafolder_id", nazwafolder_id);
+                "@plan_id", plan_id, "@findokkwota_id", findokkwota_id, "@data_od", data_od,
+                "@data_do", data_do, "@dFolder", dFolder);
         }
 
         public static DataTable pFinDok_lst_Folder(RalberiaSQLConnection connection, SqlTransaction transakcja,
@@ -230,10 +230,10 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static DataTable pFinDok_lst_brak(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            DateTime filtr_data_od, DateTime filtr_data_do)
+            DateTime data_od, DateTime data_do)
         {
-            return Procedura.Lista(connection, transakcja, "pFinDok_lst_brak", "@filtr_data_od", filtr_data_od,
-                "@filtr_data_do", filtr_data_do);
+            return Procedura.Lista(connection, transakcja, "pFinDok_lst_brak", "@data_od", data_od,
+                "@data_do", data_do);
         }
 
         public static DataSet rFinDok(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane)

@@ -13,10 +13,10 @@ namespace SytaVo.SQL.Finanse
     public class FinDokTyp
     {
         public static void pFinDokTypUsr(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long findoktyp_id, DDane a, ref short blad, ref string info)
+            long findoktyp_id, DDane dUsr, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pFinDokTypUsr", ref blad, ref info,
-                "@findoktyp_id", findoktyp_id, "@a", a).Dispose();
+                "@findoktyp_id", findoktyp_id, "@dUsr", dUsr).Dispose();
         }
 
         public static DataSet pFinDokTypUsr_lst_Usr(RalberiaSQLConnection connection, long findoktyp_id)
@@ -24,10 +24,10 @@ namespace SytaVo.SQL.Finanse
             return Procedura.Zestaw(connection, null, "pFinDokTypUsr_lst_Usr", "@findoktyp_id", findoktyp_id);
         }
 
-        public static void pFinDokTyp_del(RalberiaSQLConnection connection, SqlTransaction transakcja, short flagdel,
+        public static void pFinDokTyp_del(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb,
             long findoktyp_id, string nazwa, long usr_id, string usr_ins, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pFinDokTyp_del", ref blad, ref info, "@flagdel", flagdel,
+            Procedura.Wykonaj(connection, transakcja, "pFinDokTyp_del", ref blad, ref info, "@tryb", tryb,
                 "@findoktyp_id", findoktyp_id, "@nazwa", nazwa, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 

@@ -13,23 +13,23 @@ namespace SytaVo.SQL.Finanse
     public class FinDziennik
     {
         public static void pFinDziennik_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            short flagdel, long dziennik_id, string nazwa, long usr_id, string usr_ins, ref short blad,
+            short tryb, long dziennik_id, string nazwa, long usr_id, string usr_ins, ref short blad,
             ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pFinDziennik_del", ref blad, ref info, "@flagdel", flagdel,
+            Procedura.Wykonaj(connection, transakcja, "pFinDziennik_del", ref blad, ref info, "@tryb", tryb,
                 "@dziennik_id", dziennik_id, "@nazwa", nazwa, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 
-        public static DataTable pFinDziennik_lst(RalberiaSQLConnection connection, long findziennik_id)
+        public static DataTable pFinDziennik_lst(RalberiaSQLConnection connection, long dziennik_id)
         {
-            return Procedura.Lista(connection, null, "pFinDziennik_lst", "@findziennik_id", findziennik_id);
+            return Procedura.Lista(connection, null, "pFinDziennik_lst", "@dziennik_id", dziennik_id);
         }
 
         public static void rFinDziennik2(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane,
-            object data_od, bool p4, DataSet dataset)
+            object data_od, bool czy_robocze, DataSet dataset)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rFinDziennik2", "@dane", dane,
-                "@data_od", data_od, "@p4", p4))
+                "@data_od", data_od, "@czy_robocze", czy_robocze))
             {
                 Procedura.Wypelnij(connection, cmd, dataset);
             }

@@ -13,27 +13,27 @@ namespace SytaVo.SQL.Finanse
     public class FinFolder
     {
         public static void pFinFolderUsr(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long findoktyp_id, DDane a, ref short blad, ref string info)
+            long folder_id, DDane dUsr, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pFinFolderUsr", ref blad, ref info,
-                "@findoktyp_id", findoktyp_id, "@a", a).Dispose();
+                "@folder_id", folder_id, "@dUsr", dUsr).Dispose();
         }
 
-        public static DataSet pFinFolderUsr_lst_Usr(RalberiaSQLConnection connection, long lst_folder_id)
+        public static DataSet pFinFolderUsr_lst_Usr(RalberiaSQLConnection connection, long folder_id)
         {
-            return Procedura.Zestaw(connection, null, "pFinFolderUsr_lst_Usr", "@lst_folder_id", lst_folder_id);
+            return Procedura.Zestaw(connection, null, "pFinFolderUsr_lst_Usr", "@folder_id", folder_id);
         }
 
-        public static void pFinFolder_del(RalberiaSQLConnection connection, SqlTransaction transakcja, short flagdel,
-            long lst_folder_id, string lst_nazwa, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pFinFolder_del(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb,
+            long folder_id, string nazwa, long usr_id, string usr_ins, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pFinFolder_del", ref blad, ref info, "@flagdel", flagdel,
-                "@lst_folder_id", lst_folder_id, "@lst_nazwa", lst_nazwa, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
+            Procedura.Wykonaj(connection, transakcja, "pFinFolder_del", ref blad, ref info, "@tryb", tryb,
+                "@folder_id", folder_id, "@nazwa", nazwa, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 
-        public static DataTable pFinFolder_lst(RalberiaSQLConnection connection, long finfolder_id)
+        public static DataTable pFinFolder_lst(RalberiaSQLConnection connection, long folder_id)
         {
-            return Procedura.Lista(connection, null, "pFinFolder_lst", "@finfolder_id", finfolder_id);
+            return Procedura.Lista(connection, null, "pFinFolder_lst", "@folder_id", folder_id);
         }
     }
 }

@@ -13,11 +13,11 @@ namespace SytaVo.SQL.Finanse
     public class FinKonto
     {
         public static void pFinKontoGet(RalberiaSQLConnection connection, SqlTransaction transakcja, long plan_id,
-            object sqlfinkonto, ref long rodzajx, ref string rodzajsymbol, ref string rodzajnazwa, ref long rodzajkb,
+            object dFinKonto, ref long rodzajx, ref string rodzajsymbol, ref string rodzajnazwa, ref long rodzajkb,
             ref long rodzajmr, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pFinKontoGet", ref blad, ref info,
-                "@plan_id", plan_id, "@sqlfinkonto", sqlfinkonto, Procedura.WeWy("@rodzajx", rodzajx),
+                "@plan_id", plan_id, "@dFinKonto", dFinKonto, Procedura.WeWy("@rodzajx", rodzajx),
                 Procedura.WeWy("@rodzajsymbol", rodzajsymbol), Procedura.WeWy("@rodzajnazwa", rodzajnazwa),
                 Procedura.WeWy("@rodzajkb", rodzajkb), Procedura.WeWy("@rodzajmr", rodzajmr)))
             {
@@ -34,42 +34,42 @@ namespace SytaVo.SQL.Finanse
             return Procedura.Lista(connection, null, "pFinKontoGetX", "@konto_ma_id", konto_ma_id);
         }
 
-        public static void pFinKontoKonto(RalberiaSQLConnection connection, SqlTransaction transakcja, long p2,
+        public static void pFinKontoKonto(RalberiaSQLConnection connection, SqlTransaction transakcja, long plan_id,
             long plan_poz_id, long skor_id)
         {
-            using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "pFinKontoKonto", "@p2", p2,
+            using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "pFinKontoKonto", "@plan_id", plan_id,
                 "@plan_poz_id", plan_poz_id, "@skor_id", skor_id))
             {
                 connection.ExecuteScalar(cmd);
             }
         }
 
-        public static void pFinKontoStringDekret(RalberiaSQLConnection connection, long konto_get_plan_id,
-            string konto_get, bool p3, ref short dekret_ile, ref string wiel_wyst, ref long l1_id, ref long l2_id,
-            ref long l3_id, ref long l4_id, ref long l5_id, ref long l6_id, ref long l7_id, ref long l8_id,
-            ref long l9_id, ref long l10_id)
+        public static void pFinKontoStringDekret(RalberiaSQLConnection connection, long plan_id,
+            string konto, bool czy_add, ref short dekret_ile, ref string wiel_wyst, ref long konto0_id, ref long konto1_id,
+            ref long konto2_id, ref long konto3_id, ref long konto4_id, ref long konto5_id, ref long konto6_id, ref long konto7_id,
+            ref long konto8_id, ref long konto9_id)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, null, "pFinKontoStringDekret",
-                "@konto_get_plan_id", konto_get_plan_id, "@konto_get", konto_get, "@p3", p3,
+                "@plan_id", plan_id, "@konto", konto, "@czy_add", czy_add,
                 Procedura.WeWy("@dekret_ile", dekret_ile), Procedura.WeWy("@wiel_wyst", wiel_wyst),
-                Procedura.WeWy("@l1_id", l1_id), Procedura.WeWy("@l2_id", l2_id), Procedura.WeWy("@l3_id", l3_id),
-                Procedura.WeWy("@l4_id", l4_id), Procedura.WeWy("@l5_id", l5_id), Procedura.WeWy("@l6_id", l6_id),
-                Procedura.WeWy("@l7_id", l7_id), Procedura.WeWy("@l8_id", l8_id), Procedura.WeWy("@l9_id", l9_id),
-                Procedura.WeWy("@l10_id", l10_id)))
+                Procedura.WeWy("@konto0_id", konto0_id), Procedura.WeWy("@konto1_id", konto1_id), Procedura.WeWy("@konto2_id", konto2_id),
+                Procedura.WeWy("@konto3_id", konto3_id), Procedura.WeWy("@konto4_id", konto4_id), Procedura.WeWy("@konto5_id", konto5_id),
+                Procedura.WeWy("@konto6_id", konto6_id), Procedura.WeWy("@konto7_id", konto7_id), Procedura.WeWy("@konto8_id", konto8_id),
+                Procedura.WeWy("@konto9_id", konto9_id)))
             {
                 connection.ExecuteScalar(cmd);
                 dekret_ile = Convert.ToInt16(cmd.Parameters["@dekret_ile"].Value);
                 wiel_wyst = Convert.ToString(cmd.Parameters["@wiel_wyst"].Value);
-                l1_id = Convert.ToInt64(cmd.Parameters["@l1_id"].Value);
-                l2_id = Convert.ToInt64(cmd.Parameters["@l2_id"].Value);
-                l3_id = Convert.ToInt64(cmd.Parameters["@l3_id"].Value);
-                l4_id = Convert.ToInt64(cmd.Parameters["@l4_id"].Value);
-                l5_id = Convert.ToInt64(cmd.Parameters["@l5_id"].Value);
-                l6_id = Convert.ToInt64(cmd.Parameters["@l6_id"].Value);
-                l7_id = Convert.ToInt64(cmd.Parameters["@l7_id"].Value);
-                l8_id = Convert.ToInt64(cmd.Parameters["@l8_id"].Value);
-                l9_id = Convert.ToInt64(cmd.Parameters["@l9_id"].Value);
-                l10_id = Convert.ToInt64(cmd.Parameters["@l10_id"].Value);
+                konto0_id = Convert.ToInt64(cmd.Parameters["@konto0_id"].Value);
+                konto1_id = Convert.ToInt64(cmd.Parameters["@konto1_id"].Value);
+                konto2_id = Convert.ToInt64(cmd.Parameters["@konto2_id"].Value);
+                konto3_id = Convert.ToInt64(cmd.Parameters["@konto3_id"].Value);
+                konto4_id = Convert.ToInt64(cmd.Parameters["@konto4_id"].Value);
+                konto5_id = Convert.ToInt64(cmd.Parameters["@konto5_id"].Value);
+                konto6_id = Convert.ToInt64(cmd.Parameters["@konto6_id"].Value);
+                konto7_id = Convert.ToInt64(cmd.Parameters["@konto7_id"].Value);
+                konto8_id = Convert.ToInt64(cmd.Parameters["@konto8_id"].Value);
+                konto9_id = Convert.ToInt64(cmd.Parameters["@konto9_id"].Value);
             }
         }
 

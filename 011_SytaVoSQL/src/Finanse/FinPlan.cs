@@ -18,20 +18,20 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static void pFinPlanCopy(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long fin_plan_id, ref long plan_id_nowy, string usr_ins, ref short blad, ref string info)
+            long plan_id_get, ref long plan_id_put, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pFinPlanCopy", ref blad, ref info,
-                "@fin_plan_id", fin_plan_id, Procedura.WeWy("@plan_id_nowy", plan_id_nowy), "@usr_ins", usr_ins))
+                "@plan_id_get", plan_id_get, Procedura.WeWy("@plan_id_put", plan_id_put), "@usr_ins", usr_ins))
             {
-                plan_id_nowy = Convert.ToInt64(cmd.Parameters["@plan_id_nowy"].Value);
+                plan_id_put = Convert.ToInt64(cmd.Parameters["@plan_id_put"].Value);
             }
         }
 
         public static void pFinPlanXmlExport(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long fin_plan_id, ref string xml_data, ref short blad, ref string info)
+            long plan_id, ref string xml_data, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pFinPlanXmlExport", ref blad,
-                ref info, "@fin_plan_id", fin_plan_id, Procedura.WeWy("@xml_data", xml_data)))
+                ref info, "@plan_id", plan_id, Procedura.WeWy("@xml_data", xml_data)))
             {
                 xml_data = Convert.ToString(cmd.Parameters["@xml_data"].Value);
             }
@@ -48,10 +48,10 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static void pFinPlan_del(RalberiaSQLConnection connection, SqlTransaction transakcja, short tryb,
-            long fin_plan_id, string fin_nazwa, long usr_id, string usr_ins, ref short blad, ref string info)
+            long plan_id, string nazwa, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pFinPlan_del", ref blad, ref info, "@tryb", tryb,
-                "@fin_plan_id", fin_plan_id, "@fin_nazwa", fin_nazwa, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
+                "@plan_id", plan_id, "@nazwa", nazwa, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pFinPlan_lst(RalberiaSQLConnection connection, long plan_id)
@@ -60,11 +60,11 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static void pFinSkor_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            short io_confirm, long lst_skor_id, long lst_plan_id, string lst_nazwa, long usr_id, string usr_ins,
+            short tryb, long skor_id, long plan_id, string nazwa, long usr_id, string usr_ins,
             ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pFinSkor_del", ref blad, ref info, "@io_confirm", io_confirm,
-                "@lst_skor_id", lst_skor_id, "@lst_plan_id", lst_plan_id, "@lst_nazwa", lst_nazwa, "@usr_id", usr_id,
+            Procedura.Wykonaj(connection, transakcja, "pFinSkor_del", ref blad, ref info, "@tryb", tryb,
+                "@skor_id", skor_id, "@plan_id", plan_id, "@nazwa", nazwa, "@usr_id", usr_id,
                 "@usr_ins", usr_ins).Dispose();
         }
     }

@@ -13,11 +13,11 @@ namespace SytaVo.SQL.Finanse
     public class FinPlanPoz
     {
         public static void pFinPlanPoz_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            short force_del, long plan_poz_id, string fin_poz_konto, long usr_id, string usr_ins, ref short blad,
+            short tryb, long plan_poz_id, string konto, long usr_id, string usr_ins, ref short blad,
             ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pFinPlanPoz_del", ref blad, ref info, "@force_del", force_del,
-                "@plan_poz_id", plan_poz_id, "@fin_poz_konto", fin_poz_konto, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
+            Procedura.Wykonaj(connection, transakcja, "pFinPlanPoz_del", ref blad, ref info, "@tryb", tryb,
+                "@plan_poz_id", plan_poz_id, "@konto", konto, "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pFinPlanPoz_lst(RalberiaSQLConnection connection, long plan_id, long plan_poz_id)

@@ -12,26 +12,26 @@ namespace SytaVo.SQL.Finanse
     /// </summary>
     public class FinRap
     {
-        public static void pFinRapCopy(RalberiaSQLConnection connection, SqlTransaction transakcja, long finrap_id,
-            ref long p3, string usr_ins, ref short blad, ref string info)
+        public static void pFinRapCopy(RalberiaSQLConnection connection, SqlTransaction transakcja, long finrap_id_get,
+            ref long finrap_id_put, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pFinRapCopy", ref blad, ref info,
-                "@finrap_id", finrap_id, Procedura.WeWy("@p3", p3), "@usr_ins", usr_ins))
+                "@finrap_id_get", finrap_id_get, Procedura.WeWy("@finrap_id_put", finrap_id_put), "@usr_ins", usr_ins))
             {
-                p3 = Convert.ToInt64(cmd.Parameters["@p3"].Value);
+                finrap_id_put = Convert.ToInt64(cmd.Parameters["@finrap_id_put"].Value);
             }
         }
 
-        public static void pFinRapGetBO(RalberiaSQLConnection connection, SqlTransaction transakcja, long tag,
-            long bo, string usr_ins, ref short blad, ref string info)
+        public static void pFinRapGetBO(RalberiaSQLConnection connection, SqlTransaction transakcja, long finrap_id,
+            long finrap_id_get, string usr_ins, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pFinRapGetBO", ref blad, ref info, "@tag", tag, "@bo", bo,
+            Procedura.Wykonaj(connection, transakcja, "pFinRapGetBO", ref blad, ref info, "@finrap_id", finrap_id, "@finrap_id_get", finrap_id_get,
                 "@usr_ins", usr_ins).Dispose();
         }
 
-        public static DataTable pFinRapGetBO_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long tag)
+        public static DataTable pFinRapGetBO_lst(RalberiaSQLConnection connection, SqlTransaction transakcja, long finrap_id)
         {
-            return Procedura.Lista(connection, transakcja, "pFinRapGetBO_lst", "@tag", tag);
+            return Procedura.Lista(connection, transakcja, "pFinRapGetBO_lst", "@finrap_id", finrap_id);
         }
 
         public static DataTable pFinRapXLS(RalberiaSQLConnection connection, SqlTransaction transakcja, long finrap_id)
@@ -66,11 +66,11 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static void pFinRap_przelicz(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long finrap_id, long p3, long finrap_def_id, DateTime today, string usr_ins, ref short blad,
+            long finrap_id, long finrap_poz_id, long finrap_def_id, DateTime data, string usr_ins, ref short blad,
             ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pFinRap_przelicz", ref blad, ref info,
-                "@finrap_id", finrap_id, "@p3", p3, "@finrap_def_id", finrap_def_id, "@today", today,
+                "@finrap_id", finrap_id, "@finrap_poz_id", finrap_poz_id, "@finrap_def_id", finrap_def_id, "@data", data,
                 "@usr_ins", usr_ins).Dispose();
         }
 

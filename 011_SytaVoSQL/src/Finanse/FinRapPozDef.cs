@@ -19,9 +19,9 @@ namespace SytaVo.SQL.Finanse
                 "@finrap_def_id", finrap_def_id, "@konto", konto, "@usr_ins", usr_ins).Dispose();
         }
 
-        public static DataTable pFinRapPozDef_lst(RalberiaSQLConnection connection, long finrap_poz_id, object p2)
+        public static DataTable pFinRapPozDef_lst(RalberiaSQLConnection connection, long finrap_poz_id, object finrap_def_id)
         {
-            return Procedura.Lista(connection, null, "pFinRapPozDef_lst", "@finrap_poz_id", finrap_poz_id, "@p2", p2);
+            return Procedura.Lista(connection, null, "pFinRapPozDef_lst", "@finrap_poz_id", finrap_poz_id, "@finrap_def_id", finrap_def_id);
         }
     }
 }

@@ -13,24 +13,24 @@ namespace SytaVo.SQL.Finanse
     public class FinRoz
     {
         public static void pFinRozRozRKursDok(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long finrozr_id, long tmp_findok, ref short blad, ref string info)
+            long finrozr_id, long findok_id, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pFinRozRozRKursDok", ref blad, ref info,
-                "@finrozr_id", finrozr_id, "@tmp_findok", tmp_findok).Dispose();
+                "@finrozr_id", finrozr_id, "@findok_id", findok_id).Dispose();
         }
 
         public static DataTable pFinRoz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long finroz_id_zap, long plan_id, long okres_id, bool czy_robocze, DFinKonto konto, bool czy_kontrahent,
-            bool? czy_rozliczone, DateTime? filtr_data_ksi_od, DateTime? filtr_data_ksi_do, DateTime? filtr_data_dok_od,
-            DateTime? filtr_data_dok_do, DateTime? filtr_data_pla_od, DateTime? filtr_data_pla_do,
-            bool filtr_findok_rkurs_brak)
+            long finroz_id, long plan_id, long okres_id, bool czy_robocze, DFinKonto konto, bool czy_kontrahent,
+            bool? czy_rozliczone, DateTime? data_ksi_od, DateTime? data_ksi_do, DateTime? data_dok_od,
+            DateTime? data_dok_do, DateTime? data_pla_od, DateTime? data_pla_do,
+            bool findok_rkurs_brak)
         {
-            return Procedura.Lista(connection, transakcja, "pFinRoz_lst", "@finroz_id_zap", finroz_id_zap,
+            return Procedura.Lista(connection, transakcja, "pFinRoz_lst", "@finroz_id", finroz_id,
                 "@plan_id", plan_id, "@okres_id", okres_id, "@czy_robocze", czy_robocze, "@konto", konto,
-                "@czy_kontrahent", czy_kontrahent, "@czy_rozliczone", czy_rozliczone, "@filtr_data_ksi_od", filtr_data_ksi_od,
-                "@filtr_data_ksi_do", filtr_data_ksi_do, "@filtr_data_dok_od", filtr_data_dok_od,
-                "@filtr_data_dok_do", filtr_data_dok_do, "@filtr_data_pla_od", filtr_data_pla_od,
-                "@filtr_data_pla_do", filtr_data_pla_do, "@filtr_findok_rkurs_brak", filtr_findok_rkurs_brak);
+                "@czy_kontrahent", czy_kontrahent, "@czy_rozliczone", czy_rozliczone, "@data_ksi_od", data_ksi_od,
+                "@data_ksi_do", data_ksi_do, "@data_dok_od", data_dok_od,
+                "@data_dok_do", data_dok_do, "@data_pla_od", data_pla_od,
+                "@data_pla_do", data_pla_do, "@findok_rkurs_brak", findok_rkurs_brak);
         }
 
         public static void pFinRoz_lst_clear(RalberiaSQLConnection connection, SqlTransaction transakcja)
@@ -42,18 +42,18 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static DataTable pFinRoz_lst_get_poz(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            string filter)
+            string filtr)
         {
-            return Procedura.Lista(connection, transakcja, "pFinRoz_lst_get_poz", "@filter", filter);
+            return Procedura.Lista(connection, transakcja, "pFinRoz_lst_get_poz", "@filtr", filtr);
         }
 
         public static void rFinOdsetki(RalberiaSQLConnection connection, SqlTransaction transakcja, DDane dane,
-            long plan_id, DateTime data, bool p5, DateTime? data_ksi_od, DateTime? data_ksi_do,
+            long plan_id, DateTime data, bool czy_nota, DateTime? data_ksi_od, DateTime? data_ksi_do,
             DateTime? data_dok_od, DateTime? data_dok_do, DateTime? data_pla_od, DateTime? data_pla_do,
             DataSet dataset)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rFinOdsetki", "@dane", dane,
-                "@plan_id", plan_id, "@data", data, "@p5", p5, "@data_ksi_od", data_ksi_od,
+                "@plan_id", plan_id, "@data", data, "@czy_nota", czy_nota, "@data_ksi_od", data_ksi_od,
                 "@data_ksi_do", data_ksi_do, "@data_dok_od", data_dok_od, "@data_dok_do", data_dok_do,
                 "@data_pla_od", data_pla_od, "@data_pla_do", data_pla_do))
             {
@@ -81,13 +81,13 @@ namespace SytaVo.SQL.Finanse
         }
 
         public static void rFinRoz_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long finroz_id_zap, long plan_id, long p4, bool czy_robocze, DFinKonto filtr_konto, bool czy_kontrahent,
+            long finroz_id, long plan_id, long okres_id, bool czy_robocze, DFinKonto konto, bool czy_kontrahent,
             bool? czy_rozliczone, DateTime? data_ksi_od, DateTime? data_ksi_do, DateTime? data_dok_od,
             DateTime? data_dok_do, DateTime? data_pla_od, DateTime? data_pla_do, DataSet dataset)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, transakcja, "rFinRoz_lst",
-                "@finroz_id_zap", finroz_id_zap, "@plan_id", plan_id, "@p4", p4, "@czy_robocze", czy_robocze,
-                "@filtr_konto", filtr_konto, "@czy_kontrahent", czy_kontrahent, "@czy_rozliczone", czy_rozliczone,
+                "@finroz_id", finroz_id, "@plan_id", plan_id, "@okres_id", okres_id, "@czy_robocze", czy_robocze,
+                "@konto", konto, "@czy_kontrahent", czy_kontrahent, "@czy_rozliczone", czy_rozliczone,
                 "@data_ksi_od", data_ksi_od, "@data_ksi_do", data_ksi_do, "@data_dok_od", data_dok_od,
                 "@data_dok_do", data_dok_do, "@data_pla_od", data_pla_od, "@data_pla_do", data_pla_do))
             {

@@ -13,10 +13,10 @@ namespace SytaVo.SQL.Finanse
     public class FinSkor
     {
         public static void pFinSkorCopy(RalberiaSQLConnection connection, SqlTransaction transakcja, long plan_id,
-            DDaneDod d, string usr_ins, ref short blad, ref string info)
+            DDaneDod dane, string usr_ins, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pFinSkorCopy", ref blad, ref info, "@plan_id", plan_id,
-                "@d", d, "@usr_ins", usr_ins).Dispose();
+                "@dane", dane, "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pFinSkorCopy_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,

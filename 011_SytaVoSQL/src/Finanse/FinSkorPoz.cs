@@ -13,24 +13,24 @@ namespace SytaVo.SQL.Finanse
     public class FinSkorPoz
     {
         public static void pFinSkorPoz_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            short io_confirm, long skor_poz_id, string nazwa, long usr_id, string usr_ins, ref short blad,
+            short tryb, long skor_poz_id, string nazwa, long usr_id, string usr_ins, ref short blad,
             ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pFinSkorPoz_del", ref blad, ref info,
-                "@io_confirm", io_confirm, "@skor_poz_id", skor_poz_id, "@nazwa", nazwa, "@usr_id", usr_id,
+                "@tryb", tryb, "@skor_poz_id", skor_poz_id, "@nazwa", nazwa, "@usr_id", usr_id,
                 "@usr_ins", usr_ins).Dispose();
         }
 
-        public static DataTable pFinSkorPoz_lst(RalberiaSQLConnection connection, string lst_sqlexe)
+        public static DataTable pFinSkorPoz_lst(RalberiaSQLConnection connection, string sqlexe)
         {
-            return Procedura.Lista(connection, null, "pFinSkorPoz_lst", "@lst_sqlexe", lst_sqlexe);
+            return Procedura.Lista(connection, null, "pFinSkorPoz_lst", "@sqlexe", sqlexe);
         }
 
-        public static DataTable pFinSkorPoz_lst(RalberiaSQLConnection connection, long skor_poz_id, long plan_kont,
-            long lst_skor_id)
+        public static DataTable pFinSkorPoz_lst(RalberiaSQLConnection connection, long skor_poz_id, long plan_id,
+            long skor_id)
         {
             return Procedura.Lista(connection, null, "pFinSkorPoz_lst", "@skor_poz_id", skor_poz_id,
-                "@plan_kont", plan_kont, "@lst_skor_id", lst_skor_id);
+                "@plan_id", plan_id, "@skor_id", skor_id);
         }
     }
 }

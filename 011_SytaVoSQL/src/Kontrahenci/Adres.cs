@@ -26,9 +26,9 @@ namespace SytaVo.SQL.Kontrahenci
         }
 
         public static DataTable pKontrahentAdres_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long adres_id, long p3)
+            long adres_id, long kontrahent_id)
         {
-            return Procedura.Lista(connection, transakcja, "pKontrahentAdres_lst", "@adres_id", adres_id, "@p3", p3);
+            return Procedura.Lista(connection, transakcja, "pKontrahentAdres_lst", "@adres_id", adres_id, "@kontrahent_id", kontrahent_id);
         }
     }
 }

@@ -13,10 +13,10 @@ namespace SytaVo.SQL.Kontrahenci
     public class AtrybutDef
     {
         public static void pKontrahentAtrybutDef_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long atrybut_atrybut_id, ref short blad, ref string info)
+            long atrybut_id, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pKontrahentAtrybutDef_del", ref blad, ref info,
-                "@atrybut_atrybut_id", atrybut_atrybut_id).Dispose();
+                "@atrybut_id", atrybut_id).Dispose();
         }
 
         public static DataTable pKontrahentAtrybutDef_lst(RalberiaSQLConnection connection,

@@ -13,17 +13,17 @@ namespace SytaVo.SQL.Kontrahenci
     public class AtrybutDefPoz
     {
         public static void pKontrahentAtrybutDefPoz_del(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long atrybut_poz_atrybut_poz_id, ref short blad, ref string info)
+            long atrybut_poz_id, ref short blad, ref string info)
         {
             Procedura.Wykonaj(connection, transakcja, "pKontrahentAtrybutDefPoz_del", ref blad, ref info,
-                "@atrybut_poz_atrybut_poz_id", atrybut_poz_atrybut_poz_id).Dispose();
+                "@atrybut_poz_id", atrybut_poz_id).Dispose();
         }
 
         public static DataTable pKontrahentAtrybutDefPoz_lst(RalberiaSQLConnection connection,
-            SqlTransaction transakcja, long atrybut_atrybut_id, long atrybut_poz_id)
+            SqlTransaction transakcja, long atrybut_id, long atrybut_poz_id)
         {
             return Procedura.Lista(connection, transakcja, "pKontrahentAtrybutDefPoz_lst",
-                "@atrybut_atrybut_id", atrybut_atrybut_id, "@atrybut_poz_id", atrybut_poz_id);
+                "@atrybut_id", atrybut_id, "@atrybut_poz_id", atrybut_poz_id);
         }
     }
 }

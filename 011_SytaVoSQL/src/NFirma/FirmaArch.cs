@@ -12,38 +12,38 @@ namespace SytaVo.SQL.NFirma
     /// </summary>
     public class FirmaArch
     {
-        public static void pFirmaArch(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long firmaid,
-            bool czy_osobafizyczna, bool czy_zpchr, string symbol,
-            string nazwa, string nazwisko, string imie, DateTime? data_ur,
+        public static void pFirmaArch(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long firma_id,
+            bool czy_osfiz, bool czy_zpchr, string symbol,
+            string nazwa, string nazwisko, string imie, DateTime? data_urodz,
             string kraj, string wojewodztwo, string powiat, string gmina,
-            string ulica, string firma_nrdomu, string firma_nrlokalu, string miejscowosc,
+            string ulica, string nrdom, string nrlokal, string miejscowosc,
             string kodpoczt, string poczta, string nip, string pesel,
-            string regon, string ekd, string krs, object selectedtext, string dokument,
+            string regon, string ekd, string krs, object dokument_typ, string dokument,
             string konbanzus, string konbanvat, string konbanpit,
-            string konbancit, long uskarbowy, string firma_info1, string firma_info2, string firma_info3,
-            string konto, byte[] logobin, DateTime data_od, DateTime data_do, ref short blad,
+            string konbancit, long uskarbowy_id, string info1, string info2, string info3,
+            string konto, byte[] logo, DateTime data_od, DateTime data_do, ref short blad,
             ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pFirmaArch", ref blad, ref info,
-                Procedura.WeWy("@firmaid", firmaid), "@czy_osobafizyczna", czy_osobafizyczna,
+                Procedura.WeWy("@firma_id", firma_id), "@czy_osfiz", czy_osfiz,
                 "@czy_zpchr", czy_zpchr, "@symbol", symbol,
                 "@nazwa", nazwa, "@nazwisko", nazwisko,
-                "@imie", imie, "@data_ur", data_ur,
+                "@imie", imie, "@data_urodz", data_urodz,
                 "@kraj", kraj, "@wojewodztwo", wojewodztwo,
                 "@powiat", powiat, "@gmina", gmina,
-                "@ulica", ulica, "@firma_nrdomu", firma_nrdomu,
-                "@firma_nrlokalu", firma_nrlokalu, "@miejscowosc", miejscowosc,
+                "@ulica", ulica, "@nrdom", nrdom,
+                "@nrlokal", nrlokal, "@miejscowosc", miejscowosc,
                 "@kodpoczt", kodpoczt, "@poczta", poczta,
                 "@nip", nip, "@pesel", pesel,
                 "@regon", regon, "@ekd", ekd,
-                "@krs", krs, "@selectedtext", selectedtext, "@dokument", dokument,
+                "@krs", krs, "@dokument_typ", dokument_typ, "@dokument", dokument,
                 "@konbanzus", konbanzus, "@konbanvat", konbanvat,
                 "@konbanpit", konbanpit, "@konbancit", konbancit,
-                "@uskarbowy", uskarbowy, "@firma_info1", firma_info1, "@firma_info2", firma_info2,
-                "@firma_info3", firma_info3, "@konto", konto, "@logobin", logobin,
+                "@uskarbowy_id", uskarbowy_id, "@info1", info1, "@info2", info2,
+                "@info3", info3, "@konto", konto, "@logo", logo,
                 "@data_od", data_od, "@data_do", data_do))
             {
-                firmaid = Convert.ToInt64(cmd.Parameters["@firmaid"].Value);
+                firma_id = Convert.ToInt64(cmd.Parameters["@firma_id"].Value);
             }
         }
 

@@ -12,17 +12,17 @@ namespace SytaVo.SQL.NFirma
     /// </summary>
     public class FirmaBank
     {
-        public static void pFirmaBank_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long p2,
-            string p3, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static void pFirmaBank_del(RalberiaSQLConnection connection, SqlTransaction transakcja, long bank_id,
+            string nazwa, long usr_id, string usr_ins, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pFirmaBank_del", ref blad, ref info, "@p2", p2, "@p3", p3,
+            Procedura.Wykonaj(connection, transakcja, "pFirmaBank_del", ref blad, ref info, "@bank_id", bank_id, "@nazwa", nazwa,
                 "@usr_id", usr_id, "@usr_ins", usr_ins).Dispose();
         }
 
         public static DataTable pFirmaBank_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long firmabank_id)
+            long bank_id)
         {
-            return Procedura.Lista(connection, transakcja, "pFirmaBank_lst", "@firmabank_id", firmabank_id);
+            return Procedura.Lista(connection, transakcja, "pFirmaBank_lst", "@bank_id", bank_id);
         }
     }
 }

@@ -12,16 +12,16 @@ namespace SytaVo.SQL.Sys
     /// </summary>
     public class SysRodo
     {
-        public static void pSysRodo(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long l_rodo_id,
+        public static void pSysRodo(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long rodo_id,
             long pracownik_id, long kontrahent_id, long kontakt_id, object cel_id, DateTime data_od,
             DateTime? data_do, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pSysRodo", ref blad, ref info,
-                Procedura.WeWy("@l_rodo_id", l_rodo_id), "@pracownik_id", pracownik_id,
+                Procedura.WeWy("@rodo_id", rodo_id), "@pracownik_id", pracownik_id,
                 "@kontrahent_id", kontrahent_id, "@kontakt_id", kontakt_id, "@cel_id", cel_id, "@data_od", data_od,
                 "@data_do", data_do, "@usr_ins", usr_ins))
             {
-                l_rodo_id = Convert.ToInt64(cmd.Parameters["@l_rodo_id"].Value);
+                rodo_id = Convert.ToInt64(cmd.Parameters["@rodo_id"].Value);
             }
         }
 
@@ -40,10 +40,10 @@ namespace SytaVo.SQL.Sys
         }
 
         public static DataTable pSysRodo_lst_cel(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long rodo_id, long p3, long kontrahent_id, long p5)
+            long rodo_id, long pracownik_id, long kontrahent_id, long kontakt_id)
         {
-            return Procedura.Lista(connection, transakcja, "pSysRodo_lst_cel", "@rodo_id", rodo_id, "@p3", p3,
-                "@kontrahent_id", kontrahent_id, "@p5", p5);
+            return Procedura.Lista(connection, transakcja, "pSysRodo_lst_cel", "@rodo_id", rodo_id, "@pracownik_id", pracownik_id,
+                "@kontrahent_id", kontrahent_id, "@kontakt_id", kontakt_id);
         }
     }
 }

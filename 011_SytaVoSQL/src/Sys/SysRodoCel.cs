@@ -13,10 +13,10 @@ namespace SytaVo.SQL.Sys
     public class SysRodoCel
     {
         public static DataTable pSysRodoCel_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long sysrodocel_id, object l_pracownik_id, object l_kontrahent_id, object l_kontakt_id)
+            long cel_id, object pracownik_id, object kontrahent_id, object kontakt_id)
         {
-            return Procedura.Lista(connection, transakcja, "pSysRodoCel_lst", "@sysrodocel_id", sysrodocel_id,
-                "@l_pracownik_id", l_pracownik_id, "@l_kontrahent_id", l_kontrahent_id, "@l_kontakt_id", l_kontakt_id);
+            return Procedura.Lista(connection, transakcja, "pSysRodoCel_lst", "@cel_id", cel_id,
+                "@pracownik_id", pracownik_id, "@kontrahent_id", kontrahent_id, "@kontakt_id", kontakt_id);
         }
     }
 }

@@ -99,15 +99,15 @@ namespace SytaVo.SQL.WdrRap
         /// <summary>Imports a report with its source; both ids come back.</summary>
         public static void pWdrRapDefImport(RalberiaSQLConnection connection, SqlTransaction transakcja, ref long rapdef_id, ref long rapdef_id_zrodlo,
             long obiekt_id, string symbol, string nazwa, string exe_sql, bool czy_ok, bool czy_edit, bool czy_filtr, bool czy_pionowo,
-            byte[] xml, int typ, string listaK, string listaW, string listaD, bool? sumKolumn, bool? sumWierszy, string param,
-            short check, string opis, string opis_zrodlo, ref short blad, ref string info)
+            byte[] xml, int typ, string listaK, string listaW, string listaD, bool? sumKolumn, bool? sumWierszy, string parametry,
+            short tryb, string opis, string opis_zrodlo, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pWdrRapDefImport", ref blad, ref info,
                 Procedura.WeWy("@rapdef_id", rapdef_id), Procedura.WeWy("@rapdef_id_zrodlo", rapdef_id_zrodlo), "@obiekt_id", obiekt_id,
                 "@symbol", symbol, "@nazwa", nazwa, "@exe_sql", exe_sql, "@czy_ok", czy_ok, "@czy_edit", czy_edit, "@czy_filtr", czy_filtr,
                 "@czy_pionowo", czy_pionowo, new SqlParameter("@xml", SqlDbType.VarBinary, -1) { Value = (object)xml ?? DBNull.Value },
                 "@typ", typ, "@listaK", listaK, "@listaW", listaW, "@listaD", listaD, "@sumKolumn", sumKolumn, "@sumWierszy", sumWierszy,
-                "@param", param, "@check", check, "@opis", opis, "@opis_zrodlo", opis_zrodlo))
+                "@parametry", parametry, "@tryb", tryb, "@opis", opis, "@opis_zrodlo", opis_zrodlo))
             {
                 rapdef_id = (long)cmd.Parameters["@rapdef_id"].Value;
                 rapdef_id_zrodlo = (long)cmd.Parameters["@rapdef_id_zrodlo"].Value;
@@ -117,11 +117,11 @@ namespace SytaVo.SQL.WdrRap
         /// <summary>Imports one parameter of an imported report (check: the import's running status).</summary>
         public static void pWdrRapDefPrmImport(RalberiaSQLConnection connection, SqlTransaction transakcja, long rapdefprm_id, long rapdef_id,
             short typ_id, short sort, string label, string param1, string param2, string combo, short combo_typ,
-            ref short blad, ref string info, short check)
+            ref short blad, ref string info, short tryb)
         {
             Procedura.Wykonaj(connection, transakcja, "pWdrRapDefPrmImport", ref blad, ref info, "@rapdefprm_id", rapdefprm_id,
                 "@rapdef_id", rapdef_id, "@typ_id", typ_id, "@sort", sort, "@label", label, "@param1", param1, "@param2", param2,
-                "@combo", combo, "@combo_typ", combo_typ, "@check", check).Dispose();
+                "@combo", combo, "@combo_typ", combo_typ, "@tryb", tryb).Dispose();
         }
 
         /// <summary>
