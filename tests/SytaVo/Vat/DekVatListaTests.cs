@@ -14,15 +14,17 @@ namespace Tests.SytaVo.Vat
         private const BindingFlags Prywatne = BindingFlags.Instance | BindingFlags.NonPublic;
 
         // The VAT returns list's Edytuj opens the chosen VAT-7 return in the editor of its version
-        // (the row's table) beside the list, which stays disabled until the editor closes. Without
-        // SQL Server the editor's load only says so; its message boxes are closed here.
+        // (the row's table) beside the list, which stays disabled until the editor closes; the
+        // editor's OK closes it with OK, and the list then recalculates the return (pDekVat_init,
+        // which without SQL Server ends in its "Błąd" message). The message boxes are closed here.
         [Fact]
-        public void Edytuj_OpensTheEditorOfTheRowsVersion()
+        public void Edytuj_OpensTheEditorOfTheRowsVersion_AndItsOkRecalculates()
         {
             typeof(PS_Usr).GetField("_dusr", BindingFlags.Static | BindingFlags.NonPublic)
                 .SetValue(null, new global::SytaVo.SQL.User.Usr(0, "", "", 0, "", DateTime.MinValue, "", false, "", "", 0, 0, "", 0, ""));
+            var komunikaty = new System.Collections.Generic.List<string>();
             var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { komunikaty.Add(f.Text); f.Close(); } };
             timer.Start();
             try
             {
@@ -46,8 +48,13 @@ namespace Tests.SytaVo.Vat
 
                     var edytor = Assert.IsType<frm_dekvat_edit_20>(Assert.Single(glowne.MdiChildren));
                     Assert.False(lista.Enabled);
-                    edytor.Close();
+                    Application.DoEvents();
+                    komunikaty.Clear();
+                    ((Button)typeof(frm_dekvat_edit_20).GetField("btn_ok", Prywatne).GetValue(edytor)).PerformClick();
+
+                    Assert.Equal(DialogResult.OK, edytor.DialogResult);
                     Assert.True(lista.Enabled);
+                    Assert.Contains("Błąd", komunikaty);
                 }
             }
             finally

@@ -601,6 +601,17 @@ namespace SytaVo.Ewidencja.DekVAT
             return control.Name.StartsWith("P") ? control.Name.Remove(0, 1).TrimStart('0') : "";
         }
 
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void btn_anuluj_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         /// <summary>Fills the fields from the stored return or from the audit file; errors are reported.</summary>
         private void LadujDane()
         {

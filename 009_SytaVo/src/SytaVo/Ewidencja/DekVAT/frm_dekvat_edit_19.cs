@@ -585,6 +585,17 @@ namespace SytaVo.Ewidencja.DekVAT
 
         #endregion
     
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void btn_anuluj_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         /// <summary>Fills the fields from the stored return or from the audit file; errors are reported.</summary>
         private void LadujDane()
         {

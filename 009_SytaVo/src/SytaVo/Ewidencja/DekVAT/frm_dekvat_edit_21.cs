@@ -162,6 +162,17 @@ namespace SytaVo.Ewidencja.DekVAT
 
         #endregion
 
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void btn_anuluj_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         /// <summary>
         /// The print action depends on the selected tab, so the top menu is rebuilt on every tab
         /// change to pick up PrintItemClick again.

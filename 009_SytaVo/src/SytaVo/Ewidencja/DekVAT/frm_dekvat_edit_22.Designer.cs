@@ -796,10 +796,12 @@ namespace SytaVo.Ewidencja.DekVAT
             this.btn_anuluj.Name = "btn_anuluj";
             this.btn_anuluj.Text = "anuluj";
             this.btn_anuluj.AutoSize = true;
+            this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             buttons.Controls.Add(this.btn_anuluj);
             this.btn_ok.Name = "btn_ok";
             this.btn_ok.Text = "ok";
             this.btn_ok.AutoSize = true;
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             buttons.Controls.Add(this.btn_ok);
             this.panel17.Name = "panel17";
             this.P035.Name = "P035";

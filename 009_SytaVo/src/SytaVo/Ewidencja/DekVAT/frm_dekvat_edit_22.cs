@@ -521,6 +521,17 @@ namespace SytaVo.Ewidencja.DekVAT
         }
         #endregion
         #region Tools
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void btn_anuluj_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         private void TC1_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The menu is rebuilt on every tab change so PrintItemClick is read again for the new

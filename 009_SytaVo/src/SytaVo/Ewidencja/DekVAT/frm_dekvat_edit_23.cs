@@ -516,6 +516,17 @@ namespace SytaVo.Ewidencja.DekVAT
             this.DataChenged = false;
         }
 
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void btn_anuluj_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         private void TC1_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Rebuilds the top menu items so that PrintItemClick is read again for the newly
