@@ -25,6 +25,8 @@ namespace SytaVo.DokKas
             _otworz = otworz;
         }
 
+        public override bool CanClose { get { return true; } }
+
         public override EventHandler CloseItemClick { get { return Zmiana(false, "zatwierdzania", _zamknij); } }
 
         public override EventHandler CloseUndoItemClick { get { return Zmiana(true, "odtwierdzania", _otworz); } }
