@@ -18,7 +18,7 @@ namespace SytaVo.SQL.Finanse
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pFinRap", ref blad, ref info,
                 Procedura.WeWy("@finrap_id", finrap_id), "@plan_id", plan_id, "@nazwa", nazwa, "@opis", opis, "@czy_grupa", czy_grupa,
                 "@czy_robocze", czy_robocze, "@czy_okres_wdr", czy_okres_wdr, "@data_od", data_od, "@data", data, "@naglowek", naglowek,
-                "@etykieta0", etykieta0, "@etykieta1", etykieta1, "@etykieta2", etykieta2, "@stopka", stopka, "@info", info_rap, "@usr_ins", usr_ins))
+                "@etykieta0", etykieta0, "@etykieta1", etykieta1, "@etykieta2", etykieta2, "@stopka", stopka, "@finrap_info", info_rap, "@usr_ins", usr_ins))
             {
                 finrap_id = Convert.ToInt64(cmd.Parameters["@finrap_id"].Value);
             }
