@@ -315,7 +315,7 @@ namespace SytaVo.Parametry
                     firma_txt_regon.Text,
                     firma_txt_ekd.Text,
                     firma_txt_krs.Text,
-                    cmb_dokument_typ.SelectedText,
+                    cmb_dokument_typ.SelectedValue as string ?? "",
                     txt_dokument.Text,
                     firma_txt_konbanzus.Text,
                     firma_txt_konbanvat.Text,
