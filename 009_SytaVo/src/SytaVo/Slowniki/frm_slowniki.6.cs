@@ -439,9 +439,15 @@ namespace SytaVo.Slowniki
 
         private void dtg_opis_ksi_zak_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            opis_ksi_zapisz(dtg_opis_ksi_zak, dtg_opis_ksi_zak_opis_id, dtg_opis_ksi_zak_opis, dtg_opis_ksi_zak_konto, true, e);
+        }
+
+        /// <summary>A purchase (czy_zak) or sales description whose cell changed, saved through pEwdOpis.</summary>
+        private void opis_ksi_zapisz(DataGridView dtg, DataGridViewColumn kol_opis_id, DataGridViewColumn kol_opis, DataGridViewColumn kol_konto, bool czy_zak, DataGridViewCellEventArgs e)
+        {
             // Only changes to the description or account columns are saved, and each change is
             // saved right away in its own transaction. Row -1, the header, is skipped.
-            if (e.RowIndex >= 0 && (e.ColumnIndex == dtg_opis_ksi_zak_opis.Index || e.ColumnIndex == dtg_opis_ksi_zak_konto.Index))
+            if (e.RowIndex >= 0 && (e.ColumnIndex == kol_opis.Index || e.ColumnIndex == kol_konto.Index))
             {
                 SqlTransaction tran = null;
                 try
@@ -456,9 +462,9 @@ namespace SytaVo.Slowniki
                     Int64 _opis_id = 0;
                     // A row not yet saved has no Int64 id, so 0 is passed. The id returned by ref
                     // is written back on commit, so later edits of the row pass that id.
-                    if (dtg_opis_ksi_zak[dtg_opis_ksi_zak_opis_id.Index, e.RowIndex].Value is Int64) _opis_id = (Int64)dtg_opis_ksi_zak[dtg_opis_ksi_zak_opis_id.Index, e.RowIndex].Value;
+                    if (dtg[kol_opis_id.Index, e.RowIndex].Value is Int64) _opis_id = (Int64)dtg[kol_opis_id.Index, e.RowIndex].Value;
 
-                    EwdOpis.pEwdOpis(App.SQLConnection, tran, ref _opis_id, true, false, dtg_opis_ksi_zak[dtg_opis_ksi_zak_opis.Index, e.RowIndex].Value.ToString(), dtg_opis_ksi_zak[dtg_opis_ksi_zak_konto.Index, e.RowIndex].Value.ToString(), ref _reterr, ref _msg);
+                    EwdOpis.pEwdOpis(App.SQLConnection, tran, ref _opis_id, czy_zak, !czy_zak, dtg[kol_opis.Index, e.RowIndex].Value.ToString(), dtg[kol_konto.Index, e.RowIndex].Value.ToString(), ref _reterr, ref _msg);
                     if (_reterr <= -100)
                     {
                         tran.Rollback();
@@ -471,7 +477,7 @@ namespace SytaVo.Slowniki
                         tran.Commit();
                         // Writing the id raises CellValueChanged again. That column is excluded by
                         // the check at the top, so it does not save twice.
-                        dtg_opis_ksi_zak[dtg_opis_ksi_zak_opis_id.Index, e.RowIndex].Value = _opis_id;
+                        dtg[kol_opis_id.Index, e.RowIndex].Value = _opis_id;
                         Cursor = Cursors.Default;
                         // A non-empty _msg after a successful save is shown as information.
                         if (!String.IsNullOrEmpty(_msg)) MessageBox.Show(this, _msg, "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -489,6 +495,11 @@ namespace SytaVo.Slowniki
         #endregion
 
         #region Opis księgowania sprzedaż
+
+        private void dtg_opis_ksi_spr_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            opis_ksi_zapisz(dtg_opis_ksi_spr, dtg_opis_ksi_spr_opis_id, dtg_opis_ksi_spr_opis, dtg_opis_ksi_spr_konto, false, e);
+        }
 
         private void Edytuj_opis_ksi_spr(DataGridViewRow row)
         {

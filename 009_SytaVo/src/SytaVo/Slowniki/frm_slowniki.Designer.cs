@@ -1031,6 +1031,7 @@ namespace SytaVo.Slowniki
             this.dtg_opis_ksi_spr.SelectionChanged += this.dtg_opis_ksi_spr_SelectionChanged;
             this.dtg_opis_ksi_spr.MouseClick += this.dtg_opis_ksi_spr_MouseClick;
             this.dtg_opis_ksi_spr.RowPrePaint += this.dtg_opis_ksi_spr_RowPrePaint;
+            this.dtg_opis_ksi_spr.CellValueChanged += this.dtg_opis_ksi_spr_CellValueChanged;
             this.filtr_jm_nazwa.FilterChange += this.dtg_slownik_FilterChange;
             this.filtr_jm_symbol.FilterChange += this.dtg_slownik_FilterChange;
             this.dtg_slownik.MouseClick += this.dtg_slownik_MouseClick;
