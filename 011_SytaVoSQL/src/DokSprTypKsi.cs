@@ -13,21 +13,21 @@ namespace SytaVo.SQL
     public class DokSprTypKsi
     {
         public static void pDokSprTypKsi(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            ref long typksi_id, string nazwa, bool aktywny, short sort, string konto, long podrycz_id,
+            ref long typ_ksi_id, string nazwa, bool aktywny, short sort, string konto, long podrycz_id,
             bool czy_towar, bool czy_usluga, bool czy_stw, string usr_ins, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokSprTypKsi", ref blad, ref info,
-                Procedura.WeWy("@typksi_id", typksi_id), "@nazwa", nazwa, "@aktywny", aktywny,
+                Procedura.WeWy("@typ_ksi_id", typ_ksi_id), "@nazwa", nazwa, "@aktywny", aktywny,
                 "@sort", sort, "@konto", konto, "@podrycz_id", podrycz_id, "@czy_towar", czy_towar,
                 "@czy_usluga", czy_usluga, "@czy_stw", czy_stw, "@usr_ins", usr_ins))
             {
-                typksi_id = Convert.ToInt64(cmd.Parameters["@typksi_id"].Value);
+                typ_ksi_id = Convert.ToInt64(cmd.Parameters["@typ_ksi_id"].Value);
             }
         }
 
-        public static DataTable pDokSprTypKsi_lst(RalberiaSQLConnection connection, long typksi_id)
+        public static DataTable pDokSprTypKsi_lst(RalberiaSQLConnection connection, long typ_ksi_id)
         {
-            return Procedura.Lista(connection, null, "pDokSprTypKsi_lst", "@typksi_id", typksi_id);
+            return Procedura.Lista(connection, null, "pDokSprTypKsi_lst", "@typ_ksi_id", typ_ksi_id);
         }
     }
 }

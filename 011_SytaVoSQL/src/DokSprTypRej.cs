@@ -13,20 +13,20 @@ namespace SytaVo.SQL
     public class DokSprTypRej
     {
         public static void pDokSprTypRej(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            ref long typrej_id, string nazwa, bool aktywny, bool czy_vat, bool czy_vat_ue, bool czy_ksi,
+            ref long typ_rej_id, string nazwa, bool aktywny, bool czy_vat, bool czy_vat_ue, bool czy_ksi,
             bool czy_jpk, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pDokSprTypRej", ref blad, ref info,
-                Procedura.WeWy("@typrej_id", typrej_id), "@nazwa", nazwa, "@aktywny", aktywny,
+                Procedura.WeWy("@typ_rej_id", typ_rej_id), "@nazwa", nazwa, "@aktywny", aktywny,
                 "@czy_vat", czy_vat, "@czy_vat_ue", czy_vat_ue, "@czy_ksi", czy_ksi, "@czy_jpk", czy_jpk))
             {
-                typrej_id = Convert.ToInt64(cmd.Parameters["@typrej_id"].Value);
+                typ_rej_id = Convert.ToInt64(cmd.Parameters["@typ_rej_id"].Value);
             }
         }
 
-        public static DataTable pDokSprTypRej_lst(RalberiaSQLConnection connection, long typrej_id)
+        public static DataTable pDokSprTypRej_lst(RalberiaSQLConnection connection, long typ_rej_id)
         {
-            return Procedura.Lista(connection, null, "pDokSprTypRej_lst", "@typrej_id", typrej_id);
+            return Procedura.Lista(connection, null, "pDokSprTypRej_lst", "@typ_rej_id", typ_rej_id);
         }
     }
 }

@@ -21,8 +21,8 @@ namespace SytaVo.DokSpr
             DataGridView dtg_typ = null;
             dtg_typ = Dodaj("Typy", "typ_id", () => SQL.DokSprTyp.pDokSprTyp_lst(App.SQLConnection, 0),
                 id => new frm_dok_spr_typ_edit(id, id > 0 ? id : FormListaSiatka.Wartosc<long>(dtg_typ, "typ_id"), false));
-            Dodaj("Rejestry", "typrej_id", () => SQL.DokSprTypRej.pDokSprTypRej_lst(App.SQLConnection, 0), id => new frm_dok_spr_typrej_edit(id));
-            Dodaj("Księgowanie", "typksi_id", () => SQL.DokSprTypKsi.pDokSprTypKsi_lst(App.SQLConnection, 0), id => new frm_dok_spr_typksi_edit(id));
+            Dodaj("Rejestry", "typ_rej_id", () => SQL.DokSprTypRej.pDokSprTypRej_lst(App.SQLConnection, 0), id => new frm_dok_spr_typrej_edit(id));
+            Dodaj("Księgowanie", "typ_ksi_id", () => SQL.DokSprTypKsi.pDokSprTypKsi_lst(App.SQLConnection, 0), id => new frm_dok_spr_typksi_edit(id));
             DataGridView dtg_typ_vat = null;
             dtg_typ_vat = Dodaj("Typy VAT", "typ_vat_id", () => Tabela(SQL.DokSprTypVat.pDokSprTypVat_lst(App.SQLConnection, 0)),
                 id => new frm_dok_spr_typ_vat_edit(id, FormListaSiatka.Wartosc(dtg_typ_vat, "nazwa", "")), false);
