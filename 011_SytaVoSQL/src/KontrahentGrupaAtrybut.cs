@@ -19,10 +19,10 @@ namespace SytaVo.SQL
         }
 
         public static DataTable pKontrahentGrupaAtr_lst(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long kontrahentgrupaatr_id, long atrybut_id)
+            long numer, long atrybut_id)
         {
             return Procedura.Lista(connection, transakcja, "pKontrahentGrupaAtr_lst",
-                "@kontrahentgrupaatr_id", kontrahentgrupaatr_id, "@atrybut_id", atrybut_id);
+                "@numer", numer, "@atrybut_id", atrybut_id);
         }
     }
 }

@@ -29,9 +29,9 @@ namespace SytaVo.SQL.Finanse
             }
         }
 
-        public static DataTable pFinKontoGetX(RalberiaSQLConnection connection, long konto_ma_id)
+        public static DataTable pFinKontoGetX(RalberiaSQLConnection connection, long konto_id)
         {
-            return Procedura.Lista(connection, null, "pFinKontoGetX", "@konto_ma_id", konto_ma_id);
+            return Procedura.Lista(connection, null, "pFinKontoGetX", "@konto_id", konto_id);
         }
 
         public static void pFinKontoKonto(RalberiaSQLConnection connection, SqlTransaction transakcja, long plan_id,
@@ -73,17 +73,17 @@ namespace SytaVo.SQL.Finanse
             }
         }
 
-        public static DataTable pFinKontoWyborX(RalberiaSQLConnection connection, long plan_id, long konto_x_old)
+        public static DataTable pFinKontoWyborX(RalberiaSQLConnection connection, long plan_id, long konto_x)
         {
             return Procedura.Lista(connection, null, "pFinKontoWyborX", "@plan_id", plan_id,
-                "@konto_x_old", konto_x_old);
+                "@konto_x", konto_x);
         }
 
-        public static DataTable pFinKontoWyborXD(RalberiaSQLConnection connection, ref long plan_id, long rodzajx,
+        public static DataTable pFinKontoWyborXD(RalberiaSQLConnection connection, ref long plan_id, long konto_x,
             DateTime data)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, null, "pFinKontoWyborXD",
-                Procedura.WeWy("@plan_id", plan_id), "@rodzajx", rodzajx, "@data", data))
+                Procedura.WeWy("@plan_id", plan_id), "@konto_x", konto_x, "@data", data))
             {
                 DataTable wynik = new DataTable();
                 connection.Fill(cmd, wynik);
