@@ -17,15 +17,15 @@ namespace SytaVo.SQL.Finanse
             ref long rodzajmr, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pFinKontoGet", ref blad, ref info,
-                "@plan_id", plan_id, "@dFinKonto", dFinKonto, Procedura.WeWy("@rodzajx", rodzajx),
-                Procedura.WeWy("@rodzajsymbol", rodzajsymbol), Procedura.WeWy("@rodzajnazwa", rodzajnazwa),
-                Procedura.WeWy("@rodzajkb", rodzajkb), Procedura.WeWy("@rodzajmr", rodzajmr)))
+                "@plan_id", plan_id, "@dFinKonto", dFinKonto, Procedura.WeWy("@konto_x", rodzajx),
+                Procedura.WeWy("@symbol", rodzajsymbol), Procedura.WeWy("@nazwa", rodzajnazwa),
+                Procedura.WeWy("@kb", rodzajkb), Procedura.WeWy("@mr", rodzajmr)))
             {
-                rodzajx = Convert.ToInt64(cmd.Parameters["@rodzajx"].Value);
-                rodzajsymbol = Convert.ToString(cmd.Parameters["@rodzajsymbol"].Value);
-                rodzajnazwa = Convert.ToString(cmd.Parameters["@rodzajnazwa"].Value);
-                rodzajkb = Convert.ToInt64(cmd.Parameters["@rodzajkb"].Value);
-                rodzajmr = Convert.ToInt64(cmd.Parameters["@rodzajmr"].Value);
+                rodzajx = Convert.ToInt64(cmd.Parameters["@konto_x"].Value);
+                rodzajsymbol = Convert.ToString(cmd.Parameters["@symbol"].Value);
+                rodzajnazwa = Convert.ToString(cmd.Parameters["@nazwa"].Value);
+                rodzajkb = Convert.ToInt64(cmd.Parameters["@kb"].Value);
+                rodzajmr = Convert.ToInt64(cmd.Parameters["@mr"].Value);
             }
         }
 
