@@ -17,21 +17,21 @@ namespace SytaVo.SQL.Finanse
             ref long rodzajmr, ref short blad, ref string info)
         {
             using (SqlCommand cmd = Procedura.Wykonaj(connection, transakcja, "pFinKontoGet", ref blad, ref info,
-                "@plan_id", plan_id, "@dFinKonto", dFinKonto, Procedura.WeWy("@rodzajx", rodzajx),
-                Procedura.WeWy("@rodzajsymbol", rodzajsymbol), Procedura.WeWy("@rodzajnazwa", rodzajnazwa),
-                Procedura.WeWy("@rodzajkb", rodzajkb), Procedura.WeWy("@rodzajmr", rodzajmr)))
+                "@plan_id", plan_id, "@dFinKonto", dFinKonto, Procedura.WeWy("@konto_x", rodzajx),
+                Procedura.WeWy("@symbol", rodzajsymbol), Procedura.WeWy("@nazwa", rodzajnazwa),
+                Procedura.WeWy("@kb", rodzajkb), Procedura.WeWy("@mr", rodzajmr)))
             {
-                rodzajx = Convert.ToInt64(cmd.Parameters["@rodzajx"].Value);
-                rodzajsymbol = Convert.ToString(cmd.Parameters["@rodzajsymbol"].Value);
-                rodzajnazwa = Convert.ToString(cmd.Parameters["@rodzajnazwa"].Value);
-                rodzajkb = Convert.ToInt64(cmd.Parameters["@rodzajkb"].Value);
-                rodzajmr = Convert.ToInt64(cmd.Parameters["@rodzajmr"].Value);
+                rodzajx = Convert.ToInt64(cmd.Parameters["@konto_x"].Value);
+                rodzajsymbol = Convert.ToString(cmd.Parameters["@symbol"].Value);
+                rodzajnazwa = Convert.ToString(cmd.Parameters["@nazwa"].Value);
+                rodzajkb = Convert.ToInt64(cmd.Parameters["@kb"].Value);
+                rodzajmr = Convert.ToInt64(cmd.Parameters["@mr"].Value);
             }
         }
 
-        public static DataTable pFinKontoGetX(RalberiaSQLConnection connection, long konto_ma_id)
+        public static DataTable pFinKontoGetX(RalberiaSQLConnection connection, long konto_id)
         {
-            return Procedura.Lista(connection, null, "pFinKontoGetX", "@konto_ma_id", konto_ma_id);
+            return Procedura.Lista(connection, null, "pFinKontoGetX", "@konto_id", konto_id);
         }
 
         public static void pFinKontoKonto(RalberiaSQLConnection connection, SqlTransaction transakcja, long plan_id,
@@ -73,17 +73,17 @@ namespace SytaVo.SQL.Finanse
             }
         }
 
-        public static DataTable pFinKontoWyborX(RalberiaSQLConnection connection, long plan_id, long konto_x_old)
+        public static DataTable pFinKontoWyborX(RalberiaSQLConnection connection, long plan_id, long konto_x)
         {
             return Procedura.Lista(connection, null, "pFinKontoWyborX", "@plan_id", plan_id,
-                "@konto_x_old", konto_x_old);
+                "@konto_x", konto_x);
         }
 
-        public static DataTable pFinKontoWyborXD(RalberiaSQLConnection connection, ref long plan_id, long rodzajx,
+        public static DataTable pFinKontoWyborXD(RalberiaSQLConnection connection, ref long plan_id, long konto_x,
             DateTime data)
         {
             using (SqlCommand cmd = Procedura.Utworz(connection, null, "pFinKontoWyborXD",
-                Procedura.WeWy("@plan_id", plan_id), "@rodzajx", rodzajx, "@data", data))
+                Procedura.WeWy("@plan_id", plan_id), "@konto_x", konto_x, "@data", data))
             {
                 DataTable wynik = new DataTable();
                 connection.Fill(cmd, wynik);
