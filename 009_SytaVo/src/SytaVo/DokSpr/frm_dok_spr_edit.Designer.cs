@@ -269,6 +269,7 @@ namespace SytaVo.DokSpr
             this.lbl_netto.AutoSize = true;
             flow_tab_naglowek.Controls.Add(this.lbl_netto);
             this.dtg_poz.Name = "dtg_poz";
+            this.dtg_poz.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_poz.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.dtg_poz);
             this.tabControl1.Name = "tabControl1";
@@ -293,6 +294,7 @@ namespace SytaVo.DokSpr
             flow_tab_naglowek.Controls.Add(new System.Windows.Forms.Label { Text = "kontrahent adres", AutoSize = true, Margin = new System.Windows.Forms.Padding(3, 7, 0, 0) });
             flow_tab_naglowek.Controls.Add(this.txt_kontrahent_adres);
             this.dtg_platnosc.Name = "dtg_platnosc";
+            this.dtg_platnosc.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_platnosc.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tab_platnosci.Controls.Add(this.dtg_platnosc);
             this.label18.Name = "label18";
@@ -300,6 +302,7 @@ namespace SytaVo.DokSpr
             flow_tab_naglowek.Controls.Add(new System.Windows.Forms.Label { Text = "cennik rodzaj", AutoSize = true, Margin = new System.Windows.Forms.Padding(3, 7, 0, 0) });
             flow_tab_naglowek.Controls.Add(this.cmb_cennik_rodzaj);
             this.dtg_partia.Name = "dtg_partia";
+            this.dtg_partia.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_partia.Dock = System.Windows.Forms.DockStyle.Right;
             this.Controls.Add(this.dtg_partia);
             this.poz_st_vat.Name = "poz_st_vat";
@@ -398,6 +401,7 @@ namespace SytaVo.DokSpr
             this.btn_fiskalizuj.Dock = System.Windows.Forms.DockStyle.Right;
             this.glassPanel1.Controls.Add(this.btn_fiskalizuj);
             this.dtg_suma_vat.Name = "dtg_suma_vat";
+            this.dtg_suma_vat.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_suma_vat.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabp_vat.Controls.Add(this.dtg_suma_vat);
             this.dtg_suma_vat_vat_id.Name = "dtg_suma_vat_vat_id";
@@ -491,6 +495,7 @@ namespace SytaVo.DokSpr
             this.chb_czy_kursc.Name = "chb_czy_kursc";
             flow_tab_naglowek.Controls.Add(this.chb_czy_kursc);
             this.dtg_koszt.Name = "dtg_koszt";
+            this.dtg_koszt.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_koszt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabPage1.Controls.Add(this.dtg_koszt);
             this.dtg_koszt_dokspr_koszt_id.Name = "dtg_koszt_dokspr_koszt_id";

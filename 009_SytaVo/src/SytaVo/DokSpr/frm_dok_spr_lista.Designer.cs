@@ -290,6 +290,7 @@ namespace SytaVo.DokSpr
             this.chb_obiektatr_show = new BiznesCheckBox();
             this.SuspendLayout();
             this.dtg_lista.Name = "dtg_lista";
+            this.dtg_lista.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_lista.Dock = System.Windows.Forms.DockStyle.Fill;
             this.biznesSplitContainer1.Panel1.Controls.Add(this.dtg_lista);
             this.groupBox1.Name = "groupBox1";
@@ -339,6 +340,7 @@ namespace SytaVo.DokSpr
             flow_tabp_szczegoly.Controls.Add(new System.Windows.Forms.Label { Text = "fisk data", AutoSize = true, Margin = new System.Windows.Forms.Padding(3, 7, 0, 0) });
             flow_tabp_szczegoly.Controls.Add(this.txt_fisk_data);
             this.dtg_poz.Name = "dtg_poz";
+            this.dtg_poz.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_poz.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabp_pozycje.Controls.Add(this.dtg_poz);
             this.txt_poz_opis.Name = "txt_poz_opis";
@@ -413,6 +415,7 @@ namespace SytaVo.DokSpr
             this.chb_filtr_czy_fisk.Name = "chb_filtr_czy_fisk";
             flow_tab_filtr_naglowek.Controls.Add(this.chb_filtr_czy_fisk);
             this.dtg_platnosc.Name = "dtg_platnosc";
+            this.dtg_platnosc.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_platnosc.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabp_platnosci.Controls.Add(this.dtg_platnosc);
             this.lbl_suma_brutto.Name = "lbl_suma_brutto";
@@ -428,6 +431,7 @@ namespace SytaVo.DokSpr
             this.lbl_suma_netto.AutoSize = true;
             flow_groupBox1.Controls.Add(this.lbl_suma_netto);
             this.dtg_vat.Name = "dtg_vat";
+            this.dtg_vat.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_vat.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabPage2.Controls.Add(this.dtg_vat);
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
@@ -455,6 +459,7 @@ namespace SytaVo.DokSpr
             this.dtg_vat_brutto.HeaderText = "brutto";
             this.dtg_vat.Columns.Add(this.dtg_vat_brutto);
             this.dtg_paragony.Name = "dtg_paragony";
+            this.dtg_paragony.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_paragony.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabPage4.Controls.Add(this.dtg_paragony);
             this.dtg_paragony_dokspr_par_id.Name = "dtg_paragony_dokspr_par_id";
@@ -592,6 +597,7 @@ namespace SytaVo.DokSpr
             this.btn_poz_partie.Name = "btn_poz_partie";
             flow_tabp_szczegoly.Controls.Add(this.btn_poz_partie);
             this.dtg_partia.Name = "dtg_partia";
+            this.dtg_partia.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_partia.Dock = System.Windows.Forms.DockStyle.Right;
             this.tabp_pozycje.Controls.Add(this.dtg_partia);
             this.chb_filtr_czy_moje.Name = "chb_filtr_czy_moje";
@@ -744,6 +750,7 @@ namespace SytaVo.DokSpr
             this.dtg_partia_dokmag.HeaderText = "dokmag";
             this.dtg_partia.Columns.Add(this.dtg_partia_dokmag);
             this.dtg_koszt.Name = "dtg_koszt";
+            this.dtg_koszt.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtg_koszt.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.tabp_platnosci.Controls.Add(this.dtg_koszt);
             this.dtg_koszt_dokspr_koszt_id.Name = "dtg_koszt_dokspr_koszt_id";
