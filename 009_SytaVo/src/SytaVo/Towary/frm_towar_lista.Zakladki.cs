@@ -25,10 +25,22 @@ namespace SytaVo.Towary
             }
         }
 
-        /// <summary>The list is read when the window is first shown.</summary>
+        /// <summary>The filters' and the bar printer's lists (pAppCombo), then the list, are read when the window is first shown.</summary>
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                foreach (Control combo in new Control[] { cmb_filtr_grupa, cmb_filtr_rodzaj, cmb_filtr_magazyn, cmb_filtr_kasyfis_def, cmb_filtr_odp, cmb_filtr_gtu, cmb_printbar })
+                    App.ComboLoad(App.SQLConnection, null, combo);
+                Cursor = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                Cursor = Cursors.Default;
+                App.OnError(this, "pobierania słowników", ex);
+            }
             dtg_lista_load(0);
         }
 
@@ -37,9 +49,30 @@ namespace SytaVo.Towary
         /// <summary>The detail tab follows the selected goods; the menu and the reports follow the selection.</summary>
         private void dtg_lista_SelectionChanged(object sender, EventArgs e)
         {
+            printbar_load();
             tab_szczegoly_SelectedIndexChanged(sender, e);
             OnReportsChanged();
             OnTopMenuItemsChanged();
+        }
+
+        /// <summary>
+        /// The bar printer options of the selected goods (czy_printbar, printbar_id, czy_printbar_skl), shown with
+        /// printbar_Changed detached, as it detaches itself when it resets them, so showing them saves nothing.
+        /// </summary>
+        private void printbar_load()
+        {
+            DataGridViewRow row = dtg_lista.SelectedRows.Count == 1 ? dtg_lista.SelectedRows[0] : null;
+            chb_czy_printbar.CheckedChanged -= printbar_Changed;
+            cmb_printbar.SelectedValueChanged -= printbar_Changed;
+            chb_czy_printbar_skl.CheckedChanged -= printbar_Changed;
+            chb_czy_printbar.Checked = row != null && row.Cells[dtg_lista_czy_printbar.Index].Value is bool && (bool)row.Cells[dtg_lista_czy_printbar.Index].Value;
+            if (cmb_printbar.DataSource != null)
+                cmb_printbar.SelectedValue = row != null && row.Cells[dtg_lista_printbar_id.Index].Value is long ? row.Cells[dtg_lista_printbar_id.Index].Value : 0L;
+            chb_czy_printbar_skl.Checked = row != null && row.Cells[dtg_lista_czy_printbar_skl.Index].Value is bool && (bool)row.Cells[dtg_lista_czy_printbar_skl.Index].Value;
+            grb_printbar.Enabled = chb_czy_printbar.Checked;
+            chb_czy_printbar.CheckedChanged += printbar_Changed;
+            cmb_printbar.SelectedValueChanged += printbar_Changed;
+            chb_czy_printbar_skl.CheckedChanged += printbar_Changed;
         }
 
         /// <summary>The count of the goods that the filters leave.</summary>
