@@ -114,7 +114,7 @@ namespace SytaVo.SQL.WdrRap
             }
         }
 
-        /// <summary>Imports one parameter of an imported report (check: the import's running status).</summary>
+        /// <summary>Imports one parameter of an imported report (tryb: the import's running status).</summary>
         public static void pWdrRapDefPrmImport(RalberiaSQLConnection connection, SqlTransaction transakcja, long rapdefprm_id, long rapdef_id,
             short typ_id, short sort, string label, string param1, string param2, string combo, short combo_typ,
             ref short blad, ref string info, short tryb)
