@@ -10,7 +10,8 @@ namespace SytaVo.DokKas
     /// The plain editor of a cash or bank document of a report: its kind, day, contractor, the
     /// other side's bank account or cash desk (for the kinds that move money between them), amount
     /// and description.
-    /// In preview nothing is saved. The kinds, the accounts and the saving are the document's own.
+    /// In preview (OknoEdycji's) nothing is changed or saved. The kinds, the accounts and the saving
+    /// are the document's own.
     /// </summary>
     public abstract class DokumentEdycja : OknoEdycji
     {
@@ -20,10 +21,9 @@ namespace SytaVo.DokKas
         protected readonly NumericUpDown num_kwota;
         protected readonly TextBox txt_opis;
         private readonly long _raport_id, _kontrahent_id;
-        private readonly bool _czy_podglad;
 
         protected DokumentEdycja(string tytul, long id, long raport_id, string konto, string konto_nazwa, long kontrahent_id, bool czy_podglad)
-            : base(tytul + (czy_podglad ? " - podgląd" : id > 0 ? " - edycja" : " - nowy"), id)
+            : base(tytul, id, czy_podglad)
         {
             _raport_id = raport_id;
             _kontrahent_id = kontrahent_id;
@@ -33,16 +33,6 @@ namespace SytaVo.DokKas
             cmb_konto = Pole(konto_nazwa, konto, Wybor(konto));
             num_kwota = Liczba("Kwota", "kwota", 2);
             txt_opis = Tekst("Opis", "opis");
-            _czy_podglad = czy_podglad;
-        }
-
-        /// <summary>After the fields of the document: in preview they are locked.</summary>
-        protected override void OnLoad(System.EventArgs e)
-        {
-            base.OnLoad(e);
-            foreach (Control c in Pola.Controls)
-                c.Enabled = !_czy_podglad;
-            ((Control)AcceptButton).Enabled = !_czy_podglad;
         }
 
         /// <summary>The kinds of the document.</summary>
