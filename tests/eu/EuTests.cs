@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -50,6 +51,35 @@ namespace Tests.eu
                 var file = downloader.GetFileUrl(new Version(1, 2, 3, 0), DownloaderBiznes.FileType.Upgrade);
                 Assert.Equal(downloader.BaseUrl + "/wersje/1.2.3/up.zip", file.link);
                 Assert.Equal("12", file.id);
+            }
+        }
+
+        // The tools and business lookups give files without a target folder: they land in the working folder.
+        [Fact]
+        public void Downloader_FileWithoutTargetFolder_IsUnpackedInWorkingFolder()
+        {
+            var tcp = new TcpListener(IPAddress.Loopback, 0);
+            tcp.Start();
+            int port = ((IPEndPoint)tcp.LocalEndpoint).Port;
+            tcp.Stop();
+            using (var http = new HttpListener())
+            {
+                http.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                http.Start();
+                var served = Task.Run(() =>
+                {
+                    var ctx = http.GetContext();
+                    var zip = Convert.FromBase64String("UEsDBBQAAAAAAFABjl1H3dx5AgAAAAIAAAAUAAAAZXUtZG93bmxvYWQtdGVzdC50eHRva1BLAQIUAxQAAAAAAFABjl1H3dx5AgAAAAIAAAAUAAAAAAAAAAAAAACAAQAAAABldS1kb3dubG9hZC10ZXN0LnR4dFBLBQYAAAAAAQABAEIAAAA0AAAAAAA=");
+                    ctx.Response.OutputStream.Write(zip, 0, zip.Length);
+                    ctx.Response.Close();
+                });
+
+                string file = new Downloader(false).DownloadFile(new Download_file("http://127.0.0.1:" + port + "/eu-download-test.zip", "", null));
+                served.Wait();
+
+                Assert.Equal("eu-download-test.txt", file);
+                Assert.Equal("ok", File.ReadAllText(file));
+                File.Delete(file);
             }
         }
 

@@ -82,7 +82,7 @@ namespace eu.miroTra
                 url = f.link;
             }
 
-            if (!Directory.Exists(f.path))
+            if (!String.IsNullOrEmpty(f.path) && !Directory.Exists(f.path))
             {
                 Directory.CreateDirectory(f.path);
             }
@@ -139,7 +139,7 @@ namespace eu.miroTra
                     archive.Dispose();
                 }
 
-                ZipFile.ExtractToDirectory(localFilePath, f.path);
+                ZipFile.ExtractToDirectory(localFilePath, String.IsNullOrEmpty(f.path) ? "." : f.path);
                 File.Delete(localFilePath);
 
                 localFilePath = Path.Combine(f.path, extractFileName);
