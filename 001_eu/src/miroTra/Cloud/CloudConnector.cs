@@ -120,6 +120,9 @@ namespace miroTra.Cloud
             else if (create)
             {
                 _local = new CloudConfigOpenVpn();
+                _local.OpenVPN = new CloudOpenVpnConfig();
+                _local.OpenVPN.Interface = "";
+                _local.OpenVPN.Path = _openVPNWrapper.OpenVPNAppPath;
             }
             if (_local != null)
             {
@@ -179,9 +182,9 @@ namespace miroTra.Cloud
             _openVPNWrapper.ConfigFile = _tmpConfigPath;
             _openVPNWrapper.Arguments = _remote.Args;
 
-            if (!string.IsNullOrEmpty(_local.OpenVPN?.Interface))
+            if (!string.IsNullOrEmpty(_local?.OpenVPN?.Interface))
             {
-                _openVPNWrapper.Interface = _local.OpenVPN?.Interface;
+                _openVPNWrapper.Interface = _local?.OpenVPN?.Interface;
             }
             else
             {
