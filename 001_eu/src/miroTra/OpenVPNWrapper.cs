@@ -53,7 +53,7 @@ namespace miroTra
             args += "--config \"" + ConfigFile + "\"";
             if (!string.IsNullOrEmpty(Interface))
             {
-                args += " --dev-node " + Interface;
+                args += " --dev-node \"" + Interface + "\"";
             }
             if (!string.IsNullOrEmpty(Arguments))
                 args += " " + Arguments;
