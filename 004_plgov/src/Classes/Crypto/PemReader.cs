@@ -91,12 +91,12 @@ namespace pl.gov.Classes.Crypto
             byte[] encryptedBytes = null;
             HMAC hmac;
 
-            // The PBKDF2 password is always 32 bytes. UTF-8 passwords longer than 32 bytes are
-            // replaced by their SHA-256 hash, and shorter ones are copied into the zero-filled
+            // The PBKDF2 password is at least 32 bytes. UTF-8 passwords longer than 32 bytes are
+            // used as they are, and shorter ones are copied into the zero-filled
             // buffer, so "abc" becomes 61 62 63 followed by 29 zero bytes.
             if (UTF8Encoding.UTF8.GetByteCount(pass) > 32)
             {
-                SHA256.Create().ComputeHash(UTF8Encoding.UTF8.GetBytes(pass)).CopyTo(passKey, 0);
+                passKey = UTF8Encoding.UTF8.GetBytes(pass);
             }
             else
             {
@@ -194,7 +194,11 @@ namespace pl.gov.Classes.Crypto
                 hmac = new HMACSHA256();
             }
 
-            if (!r.MoveNext() || !r.IsConstructed)
+            if (!r.MoveNext())
+                ThrowException();
+            if (r.GetTagObject().Tag == (int)Asn1Reader.TagType.Null && !r.MoveNext())
+                ThrowException();
+            if (!r.IsConstructed)
                 ThrowException();
 
             if (!r.MoveNext())
@@ -369,11 +373,11 @@ namespace pl.gov.Classes.Crypto
             {
                 p.D = getBytesFromAsn1Integer(f3);
 
-                // D is forced to 256 bytes, the length of a 2048-bit modulus, because RSA
+                // D is forced to the length of Modulus, because RSA
                 // parameter import expects D as long as Modulus. DER drops leading zero bytes, so
-                // a 255-byte D gets one zero byte in front.
-                if (p.D.Length != 256)
-                    p.D = getBytesFromAsn1Integer(f3, 256);
+                // a D one byte shorter gets one zero byte in front.
+                if (p.D.Length != p.Modulus.Length)
+                    p.D = getBytesFromAsn1Integer(f3, p.Modulus.Length);
             }
             else
                 ThrowException();
