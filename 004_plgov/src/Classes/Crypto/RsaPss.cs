@@ -18,7 +18,7 @@ namespace pl.gov.Classes.Crypto
             uint cbOutputMaxSize = 0;
             // Passing a null output buffer makes NCrypt only report the needed size. The second
             // call then fills a buffer of that size. Any nonzero status is a failure.
-            uint resDecrypt = NCrypt.NCryptDecrypt(key.Handle, cipherText, cbInput, ref paddingInfo, null, 0, out cbOutputMaxSize, 8u);
+            uint resDecrypt = NCrypt.NCryptDecrypt(key.Handle, cipherText, cbInput, ref paddingInfo, null, 0, out cbOutputMaxSize, 4u);
             if (resDecrypt != 0)
             {
                 throw new CryptographicException(String.Format("NCrypt.Decrypt() (plaintext buffer size) failed with status code:{0}", resDecrypt));
@@ -26,7 +26,7 @@ namespace pl.gov.Classes.Crypto
             // decrypt
             byte[] plainText = new byte[cbOutputMaxSize];
             uint cbOutput = 0;
-            resDecrypt = NCrypt.NCryptDecrypt(key.Handle, cipherText, cbInput, ref paddingInfo, plainText, cbOutputMaxSize, out cbOutput, 8u);
+            resDecrypt = NCrypt.NCryptDecrypt(key.Handle, cipherText, cbInput, ref paddingInfo, plainText, cbOutputMaxSize, out cbOutput, 4u);
             if (resDecrypt != 0)
             {
                 throw new CryptographicException(String.Format("NCrypt.Decrypt() failed with status code:{0}", resDecrypt));
@@ -51,7 +51,7 @@ namespace pl.gov.Classes.Crypto
             uint bufferSize1 = 0;
             // Same two-call pattern as Decrypt: ask for the ciphertext size first, then encrypt
             // into a buffer of that size.
-            uint res1 = NCrypt.NCryptEncrypt(key.Handle, plainText, plainTextSize, ref paddingInfo, null, 0, out bufferSize1, 8u);
+            uint res1 = NCrypt.NCryptEncrypt(key.Handle, plainText, plainTextSize, ref paddingInfo, null, 0, out bufferSize1, 4u);
             if (res1 != 0)
             {
                 throw new CryptographicException(String.Format("NCrypt.Encrypt() (ciphertext buffer size) failed with status code:{0}", res1));
@@ -60,7 +60,7 @@ namespace pl.gov.Classes.Crypto
             // encrypt
             byte[] cipherText = new byte[bufferSize1];
             uint bufferSize2 = 0;
-            uint resEncrypt = NCrypt.NCryptEncrypt(key.Handle, plainText, plainTextSize, ref paddingInfo, cipherText, bufferSize1, out bufferSize2, 8u);
+            uint resEncrypt = NCrypt.NCryptEncrypt(key.Handle, plainText, plainTextSize, ref paddingInfo, cipherText, bufferSize1, out bufferSize2, 4u);
             if (resEncrypt != 0)
             {
                 throw new CryptographicException(String.Format("NCrypt.Encrypt() failed with status code:{0}", resEncrypt));
