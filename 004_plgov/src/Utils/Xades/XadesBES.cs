@@ -255,9 +255,9 @@ namespace pl.gov.Utils.Xades
                 referenceXades.Id = "SigRef_" + Guid.NewGuid();
                 referenceXades.Uri = "#" + this._qualifingProperties.SignedProperties.Id;
                 referenceXades.Type = "http://uri.etsi.org/01903#SignedProperties";
-                // The XmlDsigC14NTransform class is used, but its Algorithm URI is overwritten to
-                // the exclusive C14N URL, so that exclusive URI is what goes into the Reference.
-                XmlDsigC14NTransform xmlDsigC14NTransform = new XmlDsigC14NTransform();
+                // The XmlDsigExcC14NTransform class is used, so the exclusive C14N URL is what goes
+                // into the Reference and matches the canonicalization applied to the digest.
+                XmlDsigExcC14NTransform xmlDsigC14NTransform = new XmlDsigExcC14NTransform();
                 xmlDsigC14NTransform.Algorithm = XmlDsigExcC14NTransformUrl;
                 referenceXades.AddTransform(xmlDsigC14NTransform);
                 referenceXades.DigestMethod = XmlDsigSHA256Url;
