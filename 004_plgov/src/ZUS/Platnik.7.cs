@@ -709,14 +709,14 @@ namespace pl.gov.ZUS
                 }
                 // t_RIXDRA exists only in the v5 schema versions. v4 has no section of this type.
                 dra.IX = new KEDUv5.t_RIXDRA();
-                if (!dr_dokument.IsNull("VI_01"))
+                if (!dr_dokument.IsNull("IX_01"))
                 {
-                    dra.IX.p1 = Rount2d((decimal)dr_dokument["VI_01"]);
+                    dra.IX.p1 = Rount2d((decimal)dr_dokument["IX_01"]);
                     dra.IX.p1Specified = true;
                 }
-                if (!dr_dokument.IsNull("VI_02"))
+                if (!dr_dokument.IsNull("IX_02"))
                 {
-                    dra.IX.p2 = Rount2d((decimal)dr_dokument["VI_02"]);
+                    dra.IX.p2 = Rount2d((decimal)dr_dokument["IX_02"]);
                     dra.IX.p2Specified = true;
                 }
                 // Same generation-date rule as in v4: local today at midnight, not a date from the
@@ -1044,14 +1044,14 @@ namespace pl.gov.ZUS
                     dra.VIII.p3Specified = true;
                 }
                 dra.IX = new KEDUv5_2.t_RIXDRA();
-                if (!dr_dokument.IsNull("VI_01"))
+                if (!dr_dokument.IsNull("IX_01"))
                 {
-                    dra.IX.p1 = Rount2d((decimal)dr_dokument["VI_01"]);
+                    dra.IX.p1 = Rount2d((decimal)dr_dokument["IX_01"]);
                     dra.IX.p1Specified = true;
                 }
-                if (!dr_dokument.IsNull("VI_02"))
+                if (!dr_dokument.IsNull("IX_02"))
                 {
-                    dra.IX.p2 = Rount2d((decimal)dr_dokument["VI_02"]);
+                    dra.IX.p2 = Rount2d((decimal)dr_dokument["IX_02"]);
                     dra.IX.p2Specified = true;
                 }
                 // The generation date is local today, as in every branch up to this one.
@@ -1376,14 +1376,14 @@ namespace pl.gov.ZUS
                     dra.VIII.p3Specified = true;
                 }
                 dra.IX = new KEDUv5_3.t_RIXDRA();
-                if (!dr_dokument.IsNull("VI_01"))
+                if (!dr_dokument.IsNull("IX_01"))
                 {
-                    dra.IX.p1 = Rount2d((decimal)dr_dokument["VI_01"]);
+                    dra.IX.p1 = Rount2d((decimal)dr_dokument["IX_01"]);
                     dra.IX.p1Specified = true;
                 }
-                if (!dr_dokument.IsNull("VI_02"))
+                if (!dr_dokument.IsNull("IX_02"))
                 {
-                    dra.IX.p2 = Rount2d((decimal)dr_dokument["VI_02"]);
+                    dra.IX.p2 = Rount2d((decimal)dr_dokument["IX_02"]);
                     dra.IX.p2Specified = true;
                 }
                 dra.XI = new KEDUv5_3.t_OPLS();
@@ -1703,14 +1703,14 @@ namespace pl.gov.ZUS
                     dra.VIII.p3Specified = true;
                 }
                 dra.IX = new KEDUv5_4.t_RIXDRA();
-                if (!dr_dokument.IsNull("VI_01"))
+                if (!dr_dokument.IsNull("IX_01"))
                 {
-                    dra.IX.p1 = Rount2d((decimal)dr_dokument["VI_01"]);
+                    dra.IX.p1 = Rount2d((decimal)dr_dokument["IX_01"]);
                     dra.IX.p1Specified = true;
                 }
-                if (!dr_dokument.IsNull("VI_02"))
+                if (!dr_dokument.IsNull("IX_02"))
                 {
-                    dra.IX.p2 = Rount2d((decimal)dr_dokument["VI_02"]);
+                    dra.IX.p2 = Rount2d((decimal)dr_dokument["IX_02"]);
                     dra.IX.p2Specified = true;
                 }
                 // From this schema version on, the generation date goes into section XIII rather
@@ -2051,14 +2051,14 @@ namespace pl.gov.ZUS
                     dra.VIII.p3Specified = true;
                 }
                 dra.IX = new KEDUv5_5.t_RIXDRA();
-                if (!dr_dokument.IsNull("VI_01"))
+                if (!dr_dokument.IsNull("IX_01"))
                 {
-                    dra.IX.p1 = Rount2d((decimal)dr_dokument["VI_01"]);
+                    dra.IX.p1 = Rount2d((decimal)dr_dokument["IX_01"]);
                     dra.IX.p1Specified = true;
                 }
-                if (!dr_dokument.IsNull("VI_02"))
+                if (!dr_dokument.IsNull("IX_02"))
                 {
-                    dra.IX.p2 = Rount2d((decimal)dr_dokument["VI_02"]);
+                    dra.IX.p2 = Rount2d((decimal)dr_dokument["IX_02"]);
                     dra.IX.p2Specified = true;
                 }
                 // The date goes into XIII, as in v5_4. It is the local date at midnight when the
