@@ -180,9 +180,9 @@ namespace pl.gov.ZUS
         }
         private decimal Rount2d(decimal d)
         {
-            // decimal.Round uses banker's rounding by default. For example, 2.345 becomes 2.34 and
-            // 2.355 becomes 2.36, not 2.35 and 2.36.
-            return decimal.Round(d, 2);
+            // Half-up rounding, as for contribution amounts: 2.345 becomes 2.35 and 2.355 becomes
+            // 2.36, where decimal.Round's default banker's rounding would give 2.34 for the first.
+            return decimal.Round(d, 2, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>
