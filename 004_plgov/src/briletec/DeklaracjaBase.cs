@@ -187,17 +187,20 @@ namespace pl.gov.briletec
 
             // Określamy zdarzenie które będzie obsługiwać sytuację błędnego
             // dokumentu
-            settings.ValidationEventHandler += delegate(object sender, ValidationEventArgs e)
+            ValidationEventHandler handler = delegate(object sender, ValidationEventArgs e)
             {
                 valid = false;
                 _info += e.Message;
                 if (e.Exception != null)
                     _info += Environment.NewLine + "Linia: " + e.Exception.LineNumber + ", " + e.Exception.LinePosition + Environment.NewLine;
             };
+            settings.ValidationEventHandler += handler;
           
             // Z domyślnymi ustawieniami wczytujemy dokument. Podczas parsowania
             // dokumentu zostanie on zwalidowany.
            
+            try
+            {
             using (MemoryStream dek = new MemoryStream())
             {
                 // The text is written as UTF-8 bytes, and the reader detects the encoding from the
@@ -209,6 +212,11 @@ namespace pl.gov.briletec
                 {
                     while (reader.Read()) ;
                 }
+            }
+            }
+            finally
+            {
+                settings.ValidationEventHandler -= handler;
             }
             // All validation messages are collected and then thrown together as one exception.
             if (!valid)
