@@ -116,6 +116,7 @@ namespace pl.gov.briletec.JPK {
                 Faktura[i].P_13_3 = GetValueDecimal(curRow, "P_13_3");
                 Faktura[i].P_13_4 = GetValueDecimal(curRow, "P_13_4");
                 Faktura[i].P_13_5 = GetValueDecimal(curRow, "P_13_5");
+                Faktura[i].P_13_5Specified = curRow["P_13_5"] is decimal;
                 if (curRow["P_13_6"] is decimal) {
                     Faktura[i].P_13_6 = GetValueDecimal(curRow, "P_13_6");
                     Faktura[i].P_13_6Specified = true;
@@ -257,6 +258,7 @@ namespace pl.gov.briletec.JPK {
                             listZamowienia.Add(zam);
                         }
                         zam = new JPKZamowienie();
+                        lastZamId = GetValueString(curRow, "P_2AZ");
                         listZamowieniaWiersze = new System.Collections.Generic.List<JPKZamowienieZamowienieWiersz>();
                     }
                     zam.P_2AZ = GetValueString(curRow, "P_2AZ");
@@ -359,6 +361,7 @@ namespace pl.gov.briletec.JPK {
                 vNdrp.P_13_3 = ndrp.P_13_3;
                 vNdrp.P_13_4 = ndrp.P_13_4;
                 vNdrp.P_13_5 = ndrp.P_13_5;
+                vNdrp.P_13_5Specified = ndrp.P_13_5Specified;
                 vNdrp.P_13_6 = ndrp.P_13_6;
                 vNdrp.P_13_6Specified = ndrp.P_13_6Specified;
                 vNdrp.P_13_7 = ndrp.P_13_7;
