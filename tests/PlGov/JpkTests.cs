@@ -143,5 +143,27 @@ namespace Tests.PlGov
             Assert.Equal("2", v1.ZakupCtrl.LiczbaWierszyZakupow);
             v1.Validate();
         }
+
+        // Two JPK_VAT(2) files read back as the list merges them, one with a sales row only and one
+        // with a purchase row only: merged either way they keep both rows, and the sales row its K_39.
+        [Fact]
+        public void VatV2_MergeOfFilesWithoutSalesOrPurchases_KeepsBothRows()
+        {
+            var sprzedaz = new JPK_VAT_v2 { SprzedazWiersz = new[] { new JPK_VAT_v2.TSprzedazWiersz { DowodSprzedazy = "FV/1", K_39 = 5m, K_39Specified = true } },
+                SprzedazCtrl = new JPK_VAT_v2.TSprzedazCtrl { LiczbaWierszySprzedazy = "1", PodatekNalezny = -5m } };
+            var zakup = new JPK_VAT_v2 { ZakupWiersz = new[] { new JPK_VAT_v2.TZakupWiersz { DowodZakupu = "FZ/1", K_46 = 23m, K_46Specified = true } },
+                ZakupCtrl = new JPK_VAT_v2.TZakupCtrl { LiczbaWierszyZakupow = "1", PodatekNaliczony = 23m } };
+            Func<JPK_VAT_v2, JPK_VAT_v2> plik = j => (JPK_VAT_v2)j.DeSerialize(Encoding.UTF8.GetBytes(j.Serialize()));
+
+            var a = plik(sprzedaz);
+            a.Merge(plik(zakup));
+            Assert.Equal(new[] { "FV/1", "FZ/1" }, new[] { a.SprzedazWiersz[0].DowodSprzedazy, a.ZakupWiersz[0].DowodZakupu });
+
+            var b = plik(zakup);
+            b.Merge(plik(sprzedaz));
+            Assert.Equal(new[] { "FV/1", "FZ/1" }, new[] { b.SprzedazWiersz[0].DowodSprzedazy, b.ZakupWiersz[0].DowodZakupu });
+            Assert.Equal(5m, b.SprzedazWiersz[0].K_39);
+            Assert.Contains("<K_39>5</K_39>", b.Serialize());
+        }
     }
 }

@@ -287,6 +287,11 @@ namespace pl.gov.briletec.JPK
                     SprzedazWiersz[z].K_38 = GetValueDecimal(inData, "K_38");
                     SprzedazWiersz[z].K_38Specified = true;
                 }
+                if (inData.Table.Columns.Contains("K_39") && inData["K_39"] is decimal)
+                {
+                    SprzedazWiersz[z].K_39 = GetValueDecimal(inData, "K_39");
+                    SprzedazWiersz[z].K_39Specified = true;
+                }
             }
             if (SprzedazWiersz != null && SprzedazWiersz.Length > 0 && data.Tables[3].Rows.Count > 0)
             {
@@ -373,7 +378,9 @@ namespace pl.gov.briletec.JPK
             if (!(jpk is JPK_VAT_v2)) throw new Exception("Nieprawidłowy typ pliku JPK do połączenia");
             JPK_VAT_v2 jpk2=jpk as JPK_VAT_v2;
 
-            TSprzedazWiersz[] newArray_SprzedazWiersz= new TSprzedazWiersz[SprzedazWiersz.Length+jpk2.SprzedazWiersz.Length];
+            if (SprzedazWiersz == null) SprzedazWiersz = new TSprzedazWiersz[0];
+            TSprzedazWiersz[] jpk2SprzedazWiersz = jpk2.SprzedazWiersz ?? new TSprzedazWiersz[0];
+            TSprzedazWiersz[] newArray_SprzedazWiersz= new TSprzedazWiersz[SprzedazWiersz.Length+jpk2SprzedazWiersz.Length];
             int k = 0;
             for (int i = 0; i < SprzedazWiersz.Length; i++) 
             {
@@ -381,7 +388,7 @@ namespace pl.gov.briletec.JPK
                 k = i + 1;
             }
 
-            foreach (TSprzedazWiersz row in jpk2.SprzedazWiersz)
+            foreach (TSprzedazWiersz row in jpk2SprzedazWiersz)
             {
                 TSprzedazWiersz newRow = new TSprzedazWiersz();
                 newRow.LpSprzedazy = row.LpSprzedazy;
@@ -451,20 +458,24 @@ namespace pl.gov.briletec.JPK
                 newRow.K_37Specified = row.K_37Specified;
                 newRow.K_38 = row.K_38;
                 newRow.K_38Specified = row.K_38Specified;
+                newRow.K_39 = row.K_39;
+                newRow.K_39Specified = row.K_39Specified;
                 newRow.typ = row.typ;
                 newArray_SprzedazWiersz[k] = newRow;
                 k++;
             }
             SprzedazWiersz = newArray_SprzedazWiersz;
 
-            if (SprzedazWiersz!=null && SprzedazWiersz.Length>0) //przeliczenie podsumowania
+            if (SprzedazWiersz!=null && SprzedazWiersz.Length>0 && jpk2.SprzedazCtrl != null) //przeliczenie podsumowania
             {
                 if (SprzedazCtrl == null) SprzedazCtrl = new TSprzedazCtrl();
                 SprzedazCtrl.LiczbaWierszySprzedazy = (Convert.ToInt64(SprzedazCtrl.LiczbaWierszySprzedazy) + Convert.ToInt64(jpk2.SprzedazCtrl.LiczbaWierszySprzedazy)).ToString();
                 SprzedazCtrl.PodatekNalezny = SprzedazCtrl.PodatekNalezny + jpk2.SprzedazCtrl.PodatekNalezny;
             }
 
-            TZakupWiersz[] newArray_ZakupWiersz = new TZakupWiersz[ZakupWiersz.Length + jpk2.ZakupWiersz.Length];
+            if (ZakupWiersz == null) ZakupWiersz = new TZakupWiersz[0];
+            TZakupWiersz[] jpk2ZakupWiersz = jpk2.ZakupWiersz ?? new TZakupWiersz[0];
+            TZakupWiersz[] newArray_ZakupWiersz = new TZakupWiersz[ZakupWiersz.Length + jpk2ZakupWiersz.Length];
             k = 0;
             for (int i = 0; i < ZakupWiersz.Length; i++)
             {
@@ -472,7 +483,7 @@ namespace pl.gov.briletec.JPK
                 k = i + 1;
             }
 
-            foreach (TZakupWiersz row in jpk2.ZakupWiersz)
+            foreach (TZakupWiersz row in jpk2ZakupWiersz)
             {
                 TZakupWiersz newRow = new TZakupWiersz();
                 newRow.LpZakupu = row.LpZakupu;
@@ -504,7 +515,7 @@ namespace pl.gov.briletec.JPK
                 k++;
             }
             ZakupWiersz = newArray_ZakupWiersz;
-            if (ZakupWiersz != null && ZakupWiersz.Length > 0) //przeliczenie podsumowania
+            if (ZakupWiersz != null && ZakupWiersz.Length > 0 && jpk2.ZakupCtrl != null) //przeliczenie podsumowania
             {
                 if (ZakupCtrl == null) ZakupCtrl = new TZakupCtrl();
                 ZakupCtrl.LiczbaWierszyZakupow = (Convert.ToInt64(ZakupCtrl.LiczbaWierszyZakupow) + Convert.ToInt64(jpk2.ZakupCtrl.LiczbaWierszyZakupow)).ToString();
