@@ -34,6 +34,7 @@ namespace pl.gov.briletec.PIT.PIT_11v20 {
                 Naglowek.KodFormularza.rodzajZobowiazania = "Z";
                 Naglowek.KodFormularza.Value = TKodFormularza1.PIT11;
                 Naglowek.KodFormularza.wersjaSchemy = "1-0E";
+                Naglowek.WariantFormularza = 20;
                 pl.gov.briletec.StrukturyDanych_v3.IdentyfikatorOsobyFizycznej2 Item = new pl.gov.briletec.StrukturyDanych_v3.IdentyfikatorOsobyFizycznej2();
                 pl.gov.briletec.StrukturyDanych_v3.IdentyfikatorOsobyNiefizycznej Item1 = new pl.gov.briletec.StrukturyDanych_v3.IdentyfikatorOsobyNiefizycznej();
                 DeklaracjaPodmiot2 _podmiot2 = new DeklaracjaPodmiot2();
@@ -623,7 +624,7 @@ namespace pl.gov.briletec.PIT.PIT_11v20 {
             this._reportName = DeklaracjaPIT.DefaultReportsNamespace + ".rap_Pit11(20).rdlc";
             this._pitNumer = DeklaracjaPIT_Numer.PIT_11;
         
-            XmlShemaNamespaces.Add(new ShemaNamespaceInfo("http://briletec.gov.pl/wzor/2013/10/11/1327/", DeklaracjaBase.DefaultXSDNamespace + ".PIT-11(20).xsd"));
+            XmlShemaNamespaces.Add(new ShemaNamespaceInfo("http://briletec.gov.pl/wzor/2014/12/08/1887/", DeklaracjaBase.DefaultXSDNamespace + ".PIT-11(20).xsd"));
                 //Dodanie struktur
                 this.AddSchemaStrukturyDanych();
             
