@@ -9,8 +9,8 @@ namespace pl.gov.briletec.PIT.PIT_40v20
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://briletec.gov.pl/wzor/2013/11/25/1389/", AnonymousType=true)]
-    [System.Xml.Serialization.XmlRootAttribute("Deklaracja", Namespace="http://briletec.gov.pl/wzor/2013/11/25/1389/", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://briletec.gov.pl/wzor/2014/12/12/1921/", AnonymousType=true)]
+    [System.Xml.Serialization.XmlRootAttribute("Deklaracja", Namespace="http://briletec.gov.pl/wzor/2014/12/12/1921/", IsNullable=false)]
     public class Deklaracja : DeklaracjaPIT
     {
         public const string KOD_SYSTEMOWY = "PIT-40 (20)";
