@@ -259,7 +259,7 @@ namespace pl.gov.briletec
                         if ((osel = el as XmlSchemaElement) != null && osel.SchemaTypeName != null && !osel.SchemaTypeName.IsEmpty)
                         {
                             el = getSchemaElement(sh.Items, osel.SchemaTypeName.Name);
-                            if (el == null)
+                            if (el == null || el == osel)
                                 break;
                         }
                         else
