@@ -34,6 +34,21 @@ namespace Tests.PlGov
         }
 
         [Fact]
+        public void VatUek_Serialized_CarriesItsOwnFormCode()
+        {
+            DeklaracjaVAT d = DeklaracjaVAT.Generuj("VAT-UEK (4)", "");
+            var t = new DataTable();
+            foreach (var c in new[] { "P001", "P004", "P005", "P006", "P007", "P008_nazwa", "P008_regon", "poz_a", "poz_b", "poz_c", "poz_d", "pozb_a", "pozb_b", "pozb_c", "pozb_d" })
+                t.Columns.Add(c);
+            foreach (var c in new[] { "czy_towar_dostawa", "czy_towar_nabycie", "czy_usluga_dostawa" })
+                t.Columns.Add(c, typeof(bool));
+            t.Rows.Add("5260001246", "3", "2025", "1471", "1", "Firma", "012345678", "DE", "DE123", "900", "1", "DE", "DE123", "1000", "1", true, false, false);
+            d.LoadData(t);
+
+            Assert.Contains("kodSystemowy=\"VAT-UEK (4)\"", d.Serialize());
+        }
+
+        [Fact]
         public void Vat7_WithOrdZuAndVatZd_SerializesAndReadsBack()
         {
             var d = (pl.gov.briletec.VAT.VAT_7v20.Deklaracja)DeklaracjaVAT.Generuj("VAT-7 (20)", "");

@@ -306,7 +306,7 @@ namespace pl.gov.briletec.VAT.VAT_UE {
 
             public TNaglowekKodFormularza()
             {
-                this.kodSystemowyField = "VATUEK (4)";
+                this.kodSystemowyField = "VAT-UEK (4)";
                 this.wersjaSchemyField = "1-0E";
             }
 
