@@ -460,11 +460,11 @@ namespace pl.gov.eDokumenty
         {
             try
             {
-                // Any exception, including an HTTP error status or a parse failure, counts as not
-                // installed. Any reply that raises nothing counts as installed.
+                // An exception counts as not installed only when no HTTP reply arrived. Any HTTP
+                // reply, error status included, counts as installed.
                 var ret = Status("1111111111111111111");
             }
-            catch (Exception) { return false; }
+            catch (Exception) { return LastResponseStatusCode != 0; }
 
             return true;
         }
