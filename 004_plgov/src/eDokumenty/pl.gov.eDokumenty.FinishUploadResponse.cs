@@ -21,7 +21,7 @@ namespace pl.gov.eDokumenty
         public static FinishUploadResponse Parse(string json)
         {
             var ser = new DataContractJsonSerializer(typeof(FinishUploadResponse));
-            return ser.ReadObject(new MemoryStream(Encoding.Default.GetBytes(json))) as FinishUploadResponse;
+            return ser.ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(json))) as FinishUploadResponse;
         }
 
         public string Message

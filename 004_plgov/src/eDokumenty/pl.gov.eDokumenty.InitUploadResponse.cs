@@ -145,13 +145,13 @@ namespace pl.gov.eDokumenty
         }
 
         /// <summary>
-        /// The text is re-encoded with Encoding.Default before deserializing. A null json throws
+        /// The text is re-encoded with Encoding.UTF8 before deserializing. A null json throws
         /// ArgumentNullException from GetBytes.
         /// </summary>
         public static InitUploadResponse Parse(string json)
         {
             var ser = new DataContractJsonSerializer(typeof(InitUploadResponse));
-            return ser.ReadObject(new MemoryStream(Encoding.Default.GetBytes(json))) as InitUploadResponse;
+            return ser.ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(json))) as InitUploadResponse;
         }
 
         [System.Runtime.Serialization.DataContractAttribute()]
