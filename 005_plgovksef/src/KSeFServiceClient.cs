@@ -104,14 +104,13 @@ namespace pl.gov.ksef
 
 
         /// <summary>
-        /// The finalizer disposes the HttpClient that was passed to the constructor. A caller that
-        /// shares that client with other code may find it disposed after this object is collected.
+        /// The finalizer releases the reference to the HttpClient that was passed to the
+        /// constructor. The caller owns that client and remains responsible for disposing it.
         /// </summary>
         ~KSeFServiceClient()
         {
             if (_httpClient != null)
             {
-                _httpClient.Dispose();
                 _httpClient = null;
             }
         }
@@ -348,10 +347,10 @@ namespace pl.gov.ksef
                         serializer2.Serialize(w1, authTokenRequest, new XmlSerializerNamespaces(new XmlQualifiedName[] { new XmlQualifiedName("", "http://ksef.mf.gov.pl/auth/token/2.0") }));
                         stream.Seek(0, System.IO.SeekOrigin.Begin);
                         document.Load(stream);
-                        // The unsigned XML from the buffer is what the external signer receives.
+                        // The unsigned XML from the stream is what the external signer receives.
                         // Cancelling in the signing form raises an exception, which the catch
                         // turns into a cleared sign-in.
-                        xml = Encoding.UTF8.GetString(stream.GetBuffer());
+                        xml = Encoding.UTF8.GetString(stream.ToArray());
 
                         bool cancel;
                         xml = PuapSigner.SignForm(form, xml, out cancel, "auth_" + System.DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".xml");
@@ -876,8 +875,8 @@ namespace pl.gov.ksef
 
         public byte[] InvoiceExportDownload(string referenceNumber)
         {
-            // On failure CheckException rethrows API errors, but any other error is swallowed and
-            // an empty array is returned.
+            // On failure CheckException rethrows API errors, and any other error is thrown as
+            // well.
             byte[] result = new byte[] { };
 
             try
@@ -948,7 +947,7 @@ namespace pl.gov.ksef
             }
             catch (Exception exc)
             {
-                CheckException(exc);
+                throw CheckException(exc);
             }
             return result;
         }
@@ -1070,13 +1069,9 @@ namespace pl.gov.ksef
             }
             catch (Exception exc)
             {
-                // A non-API error is swallowed here, and the method returns null with bytesToSend
-                // set to null.
-                CheckException(exc);
+                // A non-API error is thrown to the caller as well.
+                throw CheckException(exc);
             }
-             
-            bytesToSend = null;
-            return null;
         }
 
         private void checkSesionToken()

@@ -64,5 +64,35 @@ namespace Tests.KSeF2
             Assert.Equal(21405, error.StatusCode);
             Assert.Equal("", client.InvoiceSendReferneceNumber);
         }
+
+        [Fact]
+        public void An_export_part_of_the_wrong_size_stops_the_download_instead_of_giving_an_empty_package()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/v2/";
+            probe.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            var answers = new[] { "{\"status\":{\"code\":200},\"package\":{\"parts\":[{\"ordinalNumber\":1,\"partName\":\"p1\",\"url\":\"" + url + "p1\",\"encryptedPartSize\":16}]}}", "abc" };
+            var server = Task.Run(() =>
+            {
+                foreach (var answer in answers)
+                {
+                    var context = listener.GetContext();
+                    byte[] body = Encoding.UTF8.GetBytes(answer);
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+                listener.Close();
+            });
+            var client = new KSeFServiceClient(url, new HttpClient(KSeFHttpClientHandler.Create(1, "Test")));
+            client.BaseClient.AccessToken = new TokenInfo { Token = "abc" };
+
+            var error = Assert.Throws<Exception>(() => client.InvoiceExportDownload("20250101-EX-1"));
+            server.Wait();
+            Assert.Equal("Nieprawdłowa wielkość częsci paczki p1", error.Message);
+        }
     }
 }
