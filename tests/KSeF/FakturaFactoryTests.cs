@@ -33,6 +33,20 @@ namespace Tests.KSeF
             Assert.Equal("1234567890", read.SprzedawcaNIP);
         }
 
+        [Fact]
+        public void An_invoice_saved_through_its_base_keeps_its_own_root_and_is_read_back()
+        {
+            var fa = new FA3.Faktura { Podmiot1 = new FA3.FakturaPodmiot1 { DaneIdentyfikacyjne = new FA3.TPodmiot1 { NIP = "1234567890" } },
+                Fa = new FA3.FakturaFA { P_1 = new DateTime(2025, 3, 5), P_2 = "FV/1" } };
+            string xml = fa.Serialize();
+
+            var doc = new System.Xml.XmlDocument();
+            doc.LoadXml(xml);
+            Assert.Equal("{" + FA3.Faktura.NS + "}Faktura", "{" + doc.DocumentElement.NamespaceURI + "}" + doc.DocumentElement.LocalName);
+            var read = Assert.IsType<FA3.Faktura>(pl.gov.DokumentBase.Deserialize(xml));
+            Assert.Equal("FV/1", read.Fa.P_2);
+        }
+
         private static byte[] Invoice(string kodSystemowy)
         {
             return Encoding.UTF8.GetBytes("<Faktura xmlns=\"" + FA3.Faktura.NS + "\"><Naglowek><KodFormularza kodSystemowy=\"" + kodSystemowy + "\" wersjaSchemy=\"1-0E\">FA</KodFormularza>"

@@ -127,24 +127,32 @@ namespace pl.gov
 
             // Collects every reported problem instead of stopping at the first, adding the
             // position when known, so the thrown message lists them all.
-            settings.ValidationEventHandler += delegate(object sender, ValidationEventArgs e)
+            ValidationEventHandler handler = delegate(object sender, ValidationEventArgs e)
             {
                 valid = false;
                 _info += e.Message;
                 if (e.Exception != null)
                     _info += Environment.NewLine + "Linia: " + e.Exception.LineNumber + ", " + e.Exception.LinePosition + Environment.NewLine;
             };
+            settings.ValidationEventHandler += handler;
 
-            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            try
             {
-                // The string is fed to the reader as UTF-8 bytes.
-                ms.Write(Encoding.UTF8.GetBytes(dekleracja_xml), 0, Encoding.UTF8.GetByteCount(dekleracja_xml));
-                ms.Seek(0, System.IO.SeekOrigin.Begin);
-                using (XmlReader r = XmlReader.Create(ms, settings))
+                using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
                 {
-                    // Reading to the end is what drives validation, so the loop body is empty.
-                    while (r.Read()) { }
+                    // The string is fed to the reader as UTF-8 bytes.
+                    ms.Write(Encoding.UTF8.GetBytes(dekleracja_xml), 0, Encoding.UTF8.GetByteCount(dekleracja_xml));
+                    ms.Seek(0, System.IO.SeekOrigin.Begin);
+                    using (XmlReader r = XmlReader.Create(ms, settings))
+                    {
+                        // Reading to the end is what drives validation, so the loop body is empty.
+                        while (r.Read()) { }
+                    }
                 }
+            }
+            finally
+            {
+                settings.ValidationEventHandler -= handler;
             }
 
             // Returns normally only when no validation event fired; otherwise everything is thrown
@@ -161,29 +169,14 @@ namespace pl.gov
 
         #region Serializacja
 
-        /// <summary>
-        /// Created on first use and then reused by Serialize and Deserialize.
-        /// </summary>
-        private static XmlSerializer Serializer
-        {
-            get
-            {
-                if (serializer == null)
-                {
-                    serializer = new XmlSerializer(typeof(DokumentBase));
-                }
-                return serializer;
-            }
-        }
-        private static XmlSerializer serializer;
-
         public virtual string Serialize()
         {
             using (var ms = new System.IO.MemoryStream())
             {
                 // AddNamespaces controls the prefixes written, so subclasses can change them by
-                // overriding it.
-                Serializer.Serialize(ms, this, AddNamespaces());
+                // overriding it. The serializer is made for the document's own type, whose element
+                // is the root.
+                new XmlSerializer(GetType()).Serialize(ms, this, AddNamespaces());
                 ms.Seek(0, System.IO.SeekOrigin.Begin);
                 using (var sr = new System.IO.StreamReader(ms))
                     return sr.ReadToEnd();
@@ -233,10 +226,19 @@ namespace pl.gov
         public static DokumentBase Deserialize(string xml)
         {
             // The text is already decoded, so an encoding named in the XML prolog has no effect
-            // here.
+            // here. The document type is the one of this library whose root element the XML has.
             using (var sr = new System.IO.StringReader(xml))
             using (var rdr = XmlReader.Create(sr))
-                return (DokumentBase)Serializer.Deserialize(rdr);
+            {
+                foreach (Type t in typeof(DokumentBase).Assembly.GetTypes())
+                    if (t.IsSubclassOf(typeof(DokumentBase)) && !t.IsAbstract)
+                    {
+                        XmlSerializer serializer = new XmlSerializer(t);
+                        if (serializer.CanDeserialize(rdr))
+                            return (DokumentBase)serializer.Deserialize(rdr);
+                    }
+                throw new NotSupportedException("Nieobsługiwany format dokumentu");
+            }
         }
 
         /// <summary>
