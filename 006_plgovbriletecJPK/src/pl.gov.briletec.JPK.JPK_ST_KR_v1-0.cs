@@ -61,7 +61,7 @@ namespace pl.gov.briletec.JPK {
                 this.Naglowek.DataWytworzeniaJPK = rr.GetValueDateTime(@"DataWytworzeniaJPK");
                 this.Naglowek.RokDataOd = rr.GetValueDateTime(@"RokDataOd");
                 this.Naglowek.RokDataDo = rr.GetValueDateTime(@"RokDataDo");
-                this.Naglowek.RokPdDataOd = rr.GetValueDateTimeString(@"RokPdDataDo");
+                this.Naglowek.RokPdDataOd = rr.GetValueDateTimeString(@"RokPdDataOd");
                 this.Naglowek.RokPdDataDo = rr.GetValueDateTimeString(@"RokPdDataDo");
                 try {
                     this.Naglowek.DomyslnyKodWaluty = rr.GetValueEnum<TKodWaluty>(@"DomyslnyKodWaluty");

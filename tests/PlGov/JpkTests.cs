@@ -144,6 +144,23 @@ namespace Tests.PlGov
             v1.Validate();
         }
 
+        // The tax year of a JPK_ST_KR header runs from its own start column to its end column.
+        [Fact]
+        public void StKr_HeaderTaxYear_FromItsStartAndEndColumns()
+        {
+            var ds = new DataSet();
+            ds.Tables.Add(Table(new[] { "KodFormularza", "WariantFormularza", "WersjaSchemy", "CelZlozenia", "DataWytworzeniaJPK", "RokDataOd", "RokDataDo", "RokPdDataOd", "RokPdDataDo", "DomyslnyKodWaluty", "KodUrzedu" },
+                new object[] { "JPK_ST_KR", "1", "1-0", "1", "2025-05-01T10:00:00", "2024-04-01", "2025-03-31", "2024-04-01", "2025-03-31", "PLN", "1471" }));
+            ds.Tables.Add(Table(new[] { "NIP", "PelnaNazwa", "REGON", "Gmina", "KodKraju", "KodPocztowy", "Miejscowosc", "NrDomu", "NrLokalu", "Powiat", "Ulica", "Wojewodztwo" },
+                new object[] { "5260001246", "Firma", "012345678", "Gmina", "PL", "00-001", "Miasto", "1", "", "Powiat", "", "mazowieckie" }));
+            ds.Tables.Add(new DataTable());
+            var jpk = new JPK_ST_KR_v1();
+            jpk.LoadData(ds);
+            string xml = jpk.Serialize();
+            Assert.Contains("<RokPdDataOd>2024-04-01</RokPdDataOd>", xml);
+            Assert.Contains("<RokPdDataDo>2025-03-31</RokPdDataDo>", xml);
+        }
+
         // Two JPK_VAT(2) files read back as the list merges them, one with a sales row only and one
         // with a purchase row only: merged either way they keep both rows, and the sales row its K_39.
         [Fact]
