@@ -211,7 +211,7 @@ namespace pl.gov.briletec.JPK
 					return @"Dane firmy";
 				}
 				if (p.LocalName == @"EWPWiersz") {
-					foreach (System.Xml.XmlNode p2 in p.ChildNodes) {
+					for (System.Xml.XmlNode p2 = node; p2 != null && p2 != p; p2 = p2.ParentNode) {
 						if (p2.LocalName == @"K_1") return @"Lp.";
 						if (p2.LocalName == @"K_2") return @"Data wpisu";
 						if (p2.LocalName == @"K_3") return @"Data uzyskania przychodu";
@@ -226,7 +226,7 @@ namespace pl.gov.briletec.JPK
 					break;
 				}
 				if (p.LocalName == @"EWPCtrl") {
-					foreach (System.Xml.XmlNode p2 in p.ChildNodes) {
+					for (System.Xml.XmlNode p2 = node; p2 != null && p2 != p; p2 = p2.ParentNode) {
 						if (p2.LocalName == @"LiczbaWierszy") return @"Liczba wierszy (zapisów) ewidencji przychodów, w okresie którego dotyczy JPK_EWP";
 						if (p2.LocalName == @"SumaPrzychodow") return @"Łączna wartość przychodów (K_8) w ewidencji przychodów w okresie, którego dotyczy JPK_EWP";
 					}
