@@ -95,6 +95,7 @@ namespace POS.BaseClasses
             Encoding.GetEncoding(20127).GetBytes(terminalId.ToCharArray(), 0, 8, terminalID, 0);
 
             broadcastClient = new UdpClient();
+            broadcastClient.EnableBroadcast = true;
 
             IPEndPoint broadcastPoint;
 
@@ -119,6 +120,7 @@ namespace POS.BaseClasses
             
 
             udpClient = new UdpClient();
+            udpClient.EnableBroadcast = true;
             udpClient.Connect(broadcastPoint);
             // Only the two low bytes of the port are used, swapped into big-endian order. This
             // assumes a little-endian machine.
@@ -300,6 +302,7 @@ namespace POS.BaseClasses
                 dataAvaible++;
             }
 
+            responseStream.Position = responseStream.Length;
             responseStream.Write(response, 0, response.Length);
 
         }
