@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using POS.BaseClasses;
 using Xunit;
 
@@ -18,6 +19,14 @@ namespace Tests.POS
             Assert.Equal(0x1F, BitConverter.ToInt32(buf, 0));
             Assert.Equal(2, BitConverter.ToInt32(buf, 4));
             Assert.Equal(new byte[] { 0xAB, 0xCD }, new[] { buf[8], buf[9] });
+        }
+
+        [Fact]
+        public void Parse_ZeroLengthDateTagLeavesTodayInPaymentResult()
+        {
+            var result = new DoPaymentResult(0, 0, TLVTag.Parse("9A00").ToArray());
+
+            Assert.Equal(DateTime.Today, result.TransactionDate);
         }
     }
 }

@@ -100,6 +100,7 @@ namespace POS.BaseClasses
                 {
                     // Balances the loop increment for a zero-length tag, so parsing resumes right
                     // after its header.
+                    tag.Value = new byte[0];
                     i--;
                 }
 
