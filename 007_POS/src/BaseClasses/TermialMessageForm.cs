@@ -98,8 +98,9 @@ namespace POS.BaseClasses
                     }
                     break;
                 case TerminalUserMessageType.Amount:
-                    // btn_ok keeps whatever Tag and text an earlier YesNo call gave it; before any
-                    // such call its Tag is null.
+                    // btn_ok is reset to OK here, whatever Tag and text an earlier YesNo call gave it.
+                    this.btn_ok.Tag = TerminalMainKey.OK;
+                    this.btn_ok.Text = "OK";
                     this.flp_contener.Controls.Add(this.pan_ok);
                     this.Height += this.pan_ok.Height;
                     break;
