@@ -44,7 +44,7 @@ namespace POS.Bitel {
         /// <summary>
         /// Bypasses the WCF channel: posts an empty form to "identification" under the endpoint's
         /// listen URI and deserializes the XML reply. The raw reply is also written to lll.txt in
-        /// the working directory, overwriting it on each call.
+        /// the working directory, overwriting it on each call; a failed write is ignored.
         /// </summary>
         public IdentificationResponse identification() {
             IdentificationResponse ret = null;
@@ -56,7 +56,9 @@ namespace POS.Bitel {
                 // slash, so the endpoint address should end in "/".
                 System.Uri.TryCreate(address, "identification", out address);
                 var response = webClient.UploadValues(address, "POST", new System.Collections.Specialized.NameValueCollection());
-                System.IO.File.WriteAllBytes("lll.txt",response);
+                try { System.IO.File.WriteAllBytes("lll.txt", response); }
+                catch (System.IO.IOException) { }
+                catch (System.UnauthorizedAccessException) { }
                 using (var stream = new System.IO.MemoryStream(response))
                 {
                     var serializer = new System.Xml.Serialization.XmlSerializer(typeof(IdentificationResponse));
@@ -85,7 +87,9 @@ namespace POS.Bitel {
                 // 1234. Amounts above about 21 million overflow the int cast.
                 data.Add("Amount", ((int)(amount*100)).ToString());
                 var response = webClient.UploadValues(address, "POST", data);
-                System.IO.File.WriteAllBytes("lll.txt", response);
+                try { System.IO.File.WriteAllBytes("lll.txt", response); }
+                catch (System.IO.IOException) { }
+                catch (System.UnauthorizedAccessException) { }
                 using (var stream = new System.IO.MemoryStream(response))
                 {
                     var serializer = new System.Xml.Serialization.XmlSerializer(typeof(PaymentResponse));
