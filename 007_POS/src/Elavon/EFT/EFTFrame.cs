@@ -66,13 +66,13 @@ namespace POS.Elavon.EFT
 			if (lenght >= 8)
 			{
 				int length = BitConverter.ToInt32(bufer, start_index);
-				// The ID is read at offset 7, one byte later than Write places it, and tags start
-				// at offset 9. Parse and Write do not mirror each other.
-				ramka._iD = (EFTMessageID)BitConverter.ToUInt16(bufer, start_index + 7);
-				if(length > 0 && lenght > 9)
+				// The ID is read at offset 6, where Write places it, and tags start
+				// at offset 8. Parse and Write mirror each other.
+				ramka._iD = (EFTMessageID)BitConverter.ToUInt16(bufer, start_index + 6);
+				if(length > 0 && lenght > 8)
 				{
 					List<EFTTag> lsttag = new List<EFTTag>();
-					int indeks = start_index +9;
+					int indeks = start_index +8;
 					int koniec = start_index + lenght;
 					while(indeks < koniec)
 					{
