@@ -153,9 +153,9 @@ namespace POS.Elavon
             ClearBuffer();
             int length_place = 0;
             int length = 0;
-            // The first byte is stored at index 0. length_place then becomes 2, so the first Read
-            // writes from index 2 and byte 1 stays zero.
-            _buffer[length_place++] = (byte)stream.ReadByte();
+            // The first byte is stored at index 0. length_place then becomes 1, so the first Read
+            // writes from index 1.
+            _buffer[length_place] = (byte)stream.ReadByte();
             length++;
             length_place += length;
             while (stream.DataAvailable)
@@ -385,6 +385,7 @@ namespace POS.Elavon
 				_client_eft.ReceiveTimeout = 3000;
 				PortWrite(stream, ramka);
 
+				status = EftPedState.BUSY;
 				thrPoling = new Thread(paramThStart);
 				thrPoling.Start(ramka);
 	
