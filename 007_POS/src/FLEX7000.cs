@@ -96,7 +96,7 @@ namespace POS
             public IdentificationResponse Identyfication()
             {
 
-                using (var ms = new MemoryStream(this.Send("identification", null)))
+                using (var ms = new MemoryStream(this.Send("identification", new NameValueCollection())))
                 {
                     var ser = new XmlSerializer(typeof(IdentificationResponse));
                     return (IdentificationResponse)ser.Deserialize(ms);
