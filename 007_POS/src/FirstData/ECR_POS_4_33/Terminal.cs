@@ -216,6 +216,7 @@ namespace POS.FirstData.ECR_POS_4_33
                     if (this.DataAvailable)
                     {
                         ramka = this.PortRead();
+                        if (ramka == null) { continue; }
                         switch (ramka.ID)
                         {
                             case MessageID.pinpad_stop_display:
@@ -438,11 +439,11 @@ namespace POS.FirstData.ECR_POS_4_33
             {
                 int message_lenght = 1;
                 // On serial, the reader blocks for the first byte and then drains whatever
-                // follows, pausing 100 ms between reads. Everything that arrives in that window
-                // counts as one frame.
+                // follows, pausing 100 ms between reads, at least until ETX and the check byte
+                // have arrived. Everything read this way counts as one frame.
                 _buffer[0] = (byte)_baseStream.ReadByte();
                 text = _encoding.GetString(_buffer, 0, message_lenght);
-                while (this.DataAvailable)
+                while (this.DataAvailable || text.IndexOf((char)ETX) < 0 || text.IndexOf((char)ETX) > text.Length - 2)
                 {
                     message_lenght = this._baseStream.Read(_buffer, 0, BUFFER_LENGHT);
                     text += _encoding.GetString(_buffer, 0, message_lenght);
@@ -477,18 +478,24 @@ namespace POS.FirstData.ECR_POS_4_33
                 if (buffer_lenght > 2)
                 {
                     int firsst_message_lenght = BitConverter.ToUInt16(new byte[] { this._buffer[buffer_index + 1], this._buffer[buffer_index + 0] }, 0);
-                    // A frame is taken only when it has fully arrived. A partial frame throws away
-                    // the whole buffer instead of waiting for more bytes.
+                    // A frame is taken only when it has fully arrived. A partial frame stays in
+                    // the buffer until more bytes arrive, unless it can never fit in the buffer.
                     if (firsst_message_lenght + 2 <= buffer_lenght)
                     {
                         text = _encoding.GetString(this._buffer, buffer_index + 2, firsst_message_lenght);
                         buffer_index += firsst_message_lenght + 2;
                         buffer_lenght -= (firsst_message_lenght + 2);
                     }
-                    else
+                    else if (firsst_message_lenght + 2 > BUFFER_LENGHT)
                     {
                         buffer_index = 0;
                         buffer_lenght = 0;
+                    }
+                    else
+                    {
+                        // The callers poll again at once while bytes are buffered, so this pause
+                        // gives the rest of the frame time to arrive.
+                        System.Threading.Thread.Sleep(100);
                     }
                 }
                 else
@@ -498,10 +505,10 @@ namespace POS.FirstData.ECR_POS_4_33
                 }
 
 
-                // Once the read position passes one third of the buffer, leftover bytes are moved
-                // to the front. This keeps room for the next read.
+                // Once the read position passes one third of the buffer, or a partial frame is
+                // waiting, leftover bytes are moved to the front. This keeps room for the next read.
                 if (this.buffer_lenght < 1) { buffer_index = 0; }
-                else if (buffer_index > _buffer.Length / 3)
+                else if (buffer_index > _buffer.Length / 3 || string.IsNullOrEmpty(text))
                 {
                     for (int i = 0; i < buffer_lenght; i++)
                     {
