@@ -27,6 +27,7 @@ namespace POS.FirstData.ECR_POS_4_33
         protected static TerminalConnectionInfo _defaultConnectionInfo = new TerminalConnectionInfo(TerminalConnectionInfo.ConnectionType.COM);
 
         byte[] _buffer;
+        private readonly object _portLock = new object();
 
         private bool _busy;
         public bool Zajety { get { return _busy; } }
@@ -155,9 +156,16 @@ namespace POS.FirstData.ECR_POS_4_33
                 Thread bw_userMassage = null;
                 while (repeatDelay > DateTime.Now)
                 {
-                    if (IsDataAvalible)
+                    response = null;
+                    lock (_portLock)
                     {
-                        response = PortRead();
+                        if (IsDataAvalible)
+                        {
+                            response = PortRead();
+                        }
+                    }
+                    if (response != null)
+                    {
                         switch (response.ID)
                         {
                             case MessageID.pinpad_stop_display:
@@ -252,7 +260,7 @@ namespace POS.FirstData.ECR_POS_4_33
 
 
         /// <summary>
-        /// The reply must be ACKed. A missing ACK throws on this background thread, where DoPayment
+        /// The reply must be ACKed. A missing ACK is caught on this background thread, since DoPayment
         /// cannot catch it.
         /// </summary>
         private void bw_user_message_DoWork(object obj)
@@ -308,13 +316,23 @@ namespace POS.FirstData.ECR_POS_4_33
                 if (args.Result != null)
                 {
                     string userMessageResult = args.Result.ToString();
-                    PortWrite(new VerifoneFrame(MessageID.ecr_display,
-                                                message.Parametry[3].PadLeft(2, '0'),
-                                                userMessageResult.Length.ToString().PadLeft(3, '0'),
-                                                userMessageResult));
-                    if (!readACK())
+                    try
                     {
-                        throw new Exception("Brak ACK");
+                        lock (_portLock)
+                        {
+                            PortWrite(new VerifoneFrame(MessageID.ecr_display,
+                                                        message.Parametry[3].PadLeft(2, '0'),
+                                                        userMessageResult.Length.ToString().PadLeft(3, '0'),
+                                                        userMessageResult));
+                            if (!readACK())
+                            {
+                                throw new Exception("Brak ACK");
+                            }
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // Brak potwierdzenia; płatność dalej czeka na wynik z terminala.
                     }
                 }
             }
@@ -524,6 +542,7 @@ namespace POS.FirstData.ECR_POS_4_33
             _buffer[0] = (byte)_port.ReadByte();
 
             string response = _encoding.GetString(_buffer, 0, readLenght);
+            Thread.Sleep(100);
 
             while (_port.BytesToRead > 0)
             {
