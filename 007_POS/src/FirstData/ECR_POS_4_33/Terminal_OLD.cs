@@ -15,8 +15,8 @@ namespace POS.FirstData.ECR_POS_4_33
     public class Terminal_OLD : TerminalPlatniczy
     {
         /// <summary>
-        /// Frames are built and read in this one shared buffer, so a request or a single read chunk
-        /// longer than this does not fit.
+        /// Frames are read in this buffer and built in one of the same size, so a request or a single
+        /// read chunk longer than this does not fit.
         /// </summary>
         private const int BUFFER_LENGHT = 1024;
         private const byte SEPARATOR = 0x7C;
@@ -422,24 +422,24 @@ namespace POS.FirstData.ECR_POS_4_33
         /// </summary>
         protected virtual void PortWrite(VerifoneFrame ramka)
         {
-            ClearBuffer();
+            byte[] buffer = new byte[BUFFER_LENGHT];
             int index = 0;
             int dataLenght = 0;
             string request = ramka.ToString();
             // The length counts characters; with ASCII that equals the number of bytes. The high
             // byte goes first, so 300 characters give 0x01 0x2C.
             byte[] bytesToSend = BitConverter.GetBytes((Int16)(request.Length));
-            _buffer[index++] = bytesToSend[1];
-            _buffer[index++] = bytesToSend[0];
-            index += _encoding.GetBytes(request, 0, request.Length, _buffer, index);
+            buffer[index++] = bytesToSend[1];
+            buffer[index++] = bytesToSend[0];
+            index += _encoding.GetBytes(request, 0, request.Length, buffer, index);
             dataLenght = index;
 
             if (WriteEvent != null)
             {
                 // Events see the payload without the two length bytes.
-                WriteEvent(this, new TerminalReadWriteEventArgs(_encoding.GetString(_buffer, 2, dataLenght - 2)));
+                WriteEvent(this, new TerminalReadWriteEventArgs(_encoding.GetString(buffer, 2, dataLenght - 2)));
             }
-            _client.GetStream().Write(_buffer, 0, dataLenght);
+            _client.GetStream().Write(buffer, 0, dataLenght);
         }
 
         /// <summary>
@@ -454,29 +454,31 @@ namespace POS.FirstData.ECR_POS_4_33
 
             // The first read must return at least the two length bytes; anything shorter counts as
             // no response.
-            int readLenght = _client.GetStream().Read(_buffer, 0, BUFFER_LENGHT);
+            int readLenght = _client.GetStream().Read(_buffer, 0, 2);
             string response = "";
+            int remaining = 0;
 
             if (readLenght >= 2)
             {
-                // The length prefix is skipped, not checked; the rest of the frame is gathered by
-                // the pauses below.
-                response = _encoding.GetString(_buffer, 2, readLenght - 2);
+                // The length prefix gives the number of bytes that follow, high byte first.
+                remaining = (_buffer[0] << 8) | _buffer[1];
             }
             else
             {
                 throw new TerminalException(TerminalExceptionType.NoResponse);
             }
 
-            // Further chunks are read while data keeps arriving within 300 ms pauses; a gap longer
-            // than that ends the frame.
-            Thread.Sleep(300);
-
-            while (_client.Available > 0)
+            // Further chunks are read until the announced length is complete, so a following
+            // frame stays on the socket.
+            while (remaining > 0)
             {
-                readLenght = _client.GetStream().Read(_buffer, 0, BUFFER_LENGHT);
+                readLenght = _client.GetStream().Read(_buffer, 0, Math.Min(remaining, BUFFER_LENGHT));
+                if (readLenght <= 0)
+                {
+                    throw new TerminalException(TerminalExceptionType.NoResponse);
+                }
                 response += _encoding.GetString(_buffer, 0, readLenght);
-                Thread.Sleep(300);
+                remaining -= readLenght;
             }
 
             if (ReadEvent != null)
