@@ -94,8 +94,7 @@ namespace POS.Ingenico
             bufer[start_index + 11] = (byte)(ID == ISelfMessageID.Reversal ? '0' : '0');
             bufer[start_index + 12] = (byte)'0';
             bufer[start_index + 13] = (byte)'0';
-            // An amount needing more than 8 digits makes the 8-character read past the padded
-            // string throw.
+            // An amount needing more than 8 digits is cut to its first 8 digits.
             ASCIIEncoding.ASCII.GetBytes(_amount.ToString().PadLeft(8, '0'), 0, 8, bufer, start_index + 14);
 
             bufer[start_index + 22] = (byte)'2';
