@@ -155,19 +155,6 @@ namespace POS.Ingenico
             // The checksum covers bytes 0 up to the ETX but not the checksum byte itself.
             _buffer[index++] = CRC(_buffer, 0, index - 1);
             length = index;
-            index = 0;
-
-            // The STX..CRC frame built above is overwritten from byte 0 onward, and length is
-            // reset to 8. Only these eight bytes are sent and logged.
-            _buffer[index++] = 0x00;
-            _buffer[index++] = 0x00;
-            _buffer[index++] = 0x00;
-            _buffer[index++] = 0x00;
-            _buffer[index++] = 0x00;
-            _buffer[index++] = 0x02;
-            _buffer[index++] = 0x00;
-            _buffer[index++] = 0x1C;
-            length = index;
 
             if (WriteEvent != null)
                 WriteEvent(this, new TerminalReadWriteEventArgs(_encoding.GetString(_buffer, 0, length)));
