@@ -300,12 +300,16 @@ namespace POS.PEP
 
                     }
                 }
-                // Reached only when the three-minute window ran out without a status 09 or, in the
-                // normal mode, an ENDTRANSACTION. The outcome is then unknown, so the last
+                // Reached only when the three-minute window ran out without a status 09 or an
+                // ENDTRANSACTION. The outcome is then unknown, so the last
                 // transaction is fetched to decide whether a reversal is needed.
-                if(startTime<DateTime.Now)
+                if(startTime<DateTime.Now && result == null)
                 {
                     DoPaymentResult Pagat = LastPaymentResult();
+                    if (Pagat == null)
+                    {
+                        throw new TimeoutException("Nie udało się ustalić wyniku transakcji.");
+                    }
 
                     string NumerAutoryzacji = Tag.SplitTagAndCode(((ResponseFrame)Pagat.OrginalResponseData).Parametry.FirstOrDefault(s => s.StartsWith("DF12")))[2];
                     // The terminal echoes the request id (tag 12) as DF12 in the last-transaction
@@ -600,6 +604,7 @@ namespace POS.PEP
 
         protected virtual void PortWrite(FrameBase ramka)
         {
+            bool sent = false;
             try
             {
                 ClearBuffer();
@@ -619,6 +624,7 @@ namespace POS.PEP
                 }
 
                 _baseStream.Write(_buffer, 0, readl);
+                sent = true;
                 ClearBuffer();
                 _baseStream.Flush();
                 readl = 1;
@@ -632,6 +638,7 @@ namespace POS.PEP
                 if (wyslanieOdeslane == "\x0015")
                 {
                     Thread.Sleep(5000);
+                    sent = false;
                     PortWrite(ramka);
                 }
             }
@@ -641,6 +648,10 @@ namespace POS.PEP
                 {
                     WriteEvent.Invoke(this, new TerminalReadWriteEventArgs(ex.Message));
                 }
+                // A frame that was never sent has no reply to wait for. Once it is sent, a failed
+                // read of the answer byte leaves the reply to PortRead.
+                if (!sent)
+                    throw;
             }
         }
 
