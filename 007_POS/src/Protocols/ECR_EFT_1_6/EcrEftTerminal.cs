@@ -274,7 +274,7 @@ namespace POS.Protocols.ECR_EFT_1_6
                     else
                     {
 
-                        if (result.Token == ramka.Token)
+                        if (result != null && result.Token == ramka.Token)
                         {
                             writeACK();
                             return result;
@@ -392,7 +392,7 @@ namespace POS.Protocols.ECR_EFT_1_6
             int start_index = -1, stop_index = -1;
             do
             {
-                this._buffer[0] = (byte)this._baseStream.ReadByte();
+                this._buffer[ilosc] = (byte)this._baseStream.ReadByte();
                 ilosc++;
                 while (this._baseStream.DataAvailable)
                 {
@@ -439,7 +439,7 @@ namespace POS.Protocols.ECR_EFT_1_6
                                         }
                                     }
                                 }
-                                if (ilosc == stop_index + 1)
+                                if (ilosc == stop_index + 2)
                                 {
                                     ilosc = 0;
                                 }
