@@ -36,6 +36,7 @@ namespace POS
             private BaseClasses.ComunicationStream _baseStream;
             private byte[] _buffer;
             private Boolean _busy;
+            private readonly object _busyLock = new object();
             private int _lastMessageSequenceNumber = 0;
 
             public string CSRNumber { get; set; } = "1";
@@ -574,10 +575,13 @@ namespace POS
             /// </summary>
             private ResponseFrame PortSendRead(FrameBase ramka)
             {
-                while (_busy)
-                    Thread.Sleep(50);
+                lock (this._busyLock)
+                {
+                    while (_busy)
+                        Thread.Sleep(50);
 
-                this._busy = true;
+                    this._busy = true;
+                }
 
                 try
                 {
@@ -882,7 +886,7 @@ namespace POS
                     this.PortSendRead(frame1);
 
                     var frame2 = new FrameBase(MessageID.TrRepGetTotal, CSRNumber);
-                    if (this.PortSendRead(frame2) is AnalysisReportGenerateResponse)
+                    if (this.PortSendRead(frame2) is AnalysisReportTotalResponse)
                     {
 
 
