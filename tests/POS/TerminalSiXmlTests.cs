@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -7,6 +8,8 @@ using System.Threading;
 using System.Xml.Linq;
 using POS.BaseClasses;
 using POS.WorldLine;
+using POS.DataExchange;
+using POS.WorldLine.SiXml;
 using Xunit;
 
 namespace Tests.POS
@@ -86,6 +89,29 @@ namespace Tests.POS
                 term.Dispose();
                 listener.Stop();
             }
+        }
+
+        /// <summary>Hands out the given chunks, one per Read, as a link that splits a frame does.</summary>
+        class ChunkStream : ComunicationStream
+        {
+            readonly Queue<byte[]> _chunks;
+            public ChunkStream(params byte[][] chunks) { _chunks = new Queue<byte[]>(chunks); }
+            public override int Read(byte[] buffer, int offset, int count)
+            {
+                if (_chunks.Count == 0) return 0;
+                byte[] c = _chunks.Dequeue();
+                Array.Copy(c, 0, buffer, offset, c.Length);
+                return c.Length;
+            }
+        }
+
+        [Fact]
+        public void Read_JoinsAFrameSplitAcrossTwoReads()
+        {
+            byte[] frame = Frame("<Notification xmlns=\"" + NS + "\" TransactionStatus=\"Idle\" ConnectionStatus=\"LoggedIn\" ManagementStatus=\"Open\"/>");
+            var stream = new ChunkStream(frame.Take(20).ToArray(), frame.Skip(20).ToArray());
+
+            Assert.IsType<SiXmlNotification>(new SiXmlWriter().Read(stream));
         }
     }
 }

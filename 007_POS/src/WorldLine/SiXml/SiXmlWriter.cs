@@ -122,8 +122,8 @@ namespace POS.WorldLine.SiXml
 
             string data = "";
 
-            // The stream is read only when nothing is buffered, so a call that finds leftover
-            // bytes never blocks on the stream.
+            // The stream is read only when nothing is buffered, so a call that finds a complete
+            // frame in leftover bytes never blocks on the stream.
             if (_dataLen == 0)
                 _dataLen = stream.Read(_buffer, 0, _buffer.Length);
 
@@ -133,16 +133,16 @@ namespace POS.WorldLine.SiXml
                 // bytes, so stale bytes past _dataLen can also match.
                 int headerIndex = SearchBytes(_buffer, PROTOCOL_HEADER);
 
-                if (headerIndex < 0)
-                    return null;
-
-                // If even the two length bytes are not yet in the buffer, everything buffered is
-                // dropped rather than waiting for more data.
-                if (headerIndex + PROTOCOL_HEADER_LEN + 2 > _dataLen)
+                if (headerIndex < 0 || headerIndex + PROTOCOL_HEADER_LEN > _dataLen)
                 {
                     _dataLen = 0;
                     return null;
                 }
+
+                // If the two length bytes are not yet in the buffer, more data is read from the
+                // stream to complete them.
+                if (headerIndex + PROTOCOL_HEADER_LEN + 2 > _dataLen && !FillBuffer(stream, headerIndex + PROTOCOL_HEADER_LEN + 2))
+                    return null;
 
                 // Rebuilds the big-endian length, e.g. bytes 0x01 0x2D give 301, which counts SOH
                 // plus a 300-byte body.
@@ -152,9 +152,9 @@ namespace POS.WorldLine.SiXml
                 // bytes plus the length, which already covers the SOH.
                 int start = headerIndex + len + PROTOCOL_HEADER_LEN + 2;
 
-                // A zero length or a frame running past the buffered bytes discards the whole
-                // buffer; a frame split across two stream reads is therefore lost, not joined.
-                if (len < 1 || start > _dataLen)
+                // A zero length discards the whole buffer; a frame running past the buffered
+                // bytes is completed from the stream.
+                if (len < 1 || (start > _dataLen && !FillBuffer(stream, start)))
                 {
                     _dataLen = 0;
                     return null;
@@ -181,11 +181,14 @@ namespace POS.WorldLine.SiXml
             }
 
             // Strips any leading characters before the first '<' so the XML reader starts at
-            // markup; data must hold a '<' for this loop to end.
-            while (data[0] != '<')
+            // markup; data without a '<' gives null.
+            while (data.Length > 0 && data[0] != '<')
             {
                 data = data.Remove(0, 1);
             }
+
+            if (data.Length == 0)
+                return null;
 
             var reader = XmlReader.Create(new StringReader(data));
 
@@ -223,6 +226,28 @@ namespace POS.WorldLine.SiXml
                 if (k == len) return i;
             }
             return -1;
+        }
+
+        private bool FillBuffer(ComunicationStream stream, int needed)
+        {
+            if (_buffer.Length < needed)
+                System.Array.Resize(ref _buffer, needed);
+
+            while (_dataLen < needed)
+            {
+                int n;
+                // A read that fails, e.g. on the read timeout, drops the partial frame too, so
+                // the next call does not wait on it again.
+                try { n = stream.Read(_buffer, _dataLen, needed - _dataLen); }
+                catch { _dataLen = 0; throw; }
+                if (n <= 0)
+                {
+                    _dataLen = 0;
+                    return false;
+                }
+                _dataLen += n;
+            }
+            return true;
         }
     }
 }
