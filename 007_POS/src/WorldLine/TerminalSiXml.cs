@@ -41,7 +41,7 @@ namespace POS.WorldLine
         /// <summary>
         /// Czy zajęty
         /// </summary>
-        public bool Zajety { get { return TransactionStatus == TransactionStatus.Idle; } }
+        public bool Zajety { get { return TransactionStatus != TransactionStatus.Idle; } }
         private TransactionStatus TransactionStatus;
         private ConnectionStatus ConnectionStatus;
         private ManagementStatus ManagementStatus;
@@ -268,9 +268,10 @@ namespace POS.WorldLine
                 }
                 
                 if(!UseShortest) {
-                    // Waits until a notification reports Idle before Deactivate and Logout. This
-                    // wait has no time limit.
-                    while (TransactionStatus != TransactionStatus.Idle)
+                    // Waits until a notification reports Idle before Deactivate and Logout, for at
+                    // most TIMEOUT_TRANSACTION.
+                    var idleTimeout = DateTime.Now.AddMilliseconds(TIMEOUT_TRANSACTION);
+                    while (TransactionStatus != TransactionStatus.Idle && DateTime.Now < idleTimeout)
                     {
                         Thread.Sleep(20);
                     }
@@ -294,10 +295,12 @@ namespace POS.WorldLine
                 if (ex is SiXmlException tmp)
                 {
                     // A cancel by the till or by the cardholder is not raised to the caller. After
-                    // the terminal is back to Idle, the result code is returned with -1.
+                    // the terminal is back to Idle, or after TIMEOUT_TRANSACTION, the result code
+                    // is returned with -1.
                     if (tmp.ResultCode == ResultCode.ApiCancelEcr || tmp.ResultCode == ResultCode.CardholderStop)
                     {
-                        while (TransactionStatus != TransactionStatus.Idle)
+                        var idleTimeout = DateTime.Now.AddMilliseconds(TIMEOUT_TRANSACTION);
+                        while (TransactionStatus != TransactionStatus.Idle && DateTime.Now < idleTimeout)
                         {
                             Thread.Sleep(20);
                         }
@@ -465,7 +468,8 @@ namespace POS.WorldLine
         protected SiXmlMessageBase Read()
         {                           
             var timeout = DateTime.Now.AddMilliseconds(_timeout);
-            while (bw_current_response.Count < 1)
+            SiXmlMessageBase message = null;
+            while (!TryDequeueResponse(out message))
             {
                 if (timeout < DateTime.Now)
                     throw new TimeoutException("Błąd odczytu danych");
@@ -473,7 +477,21 @@ namespace POS.WorldLine
                 Thread.Sleep(10);
             }            
                     
-            return bw_current_response.Dequeue();
+            return message;
+        }
+
+        private bool TryDequeueResponse(out SiXmlMessageBase message)
+        {
+            lock (bw_current_response)
+            {
+                if (bw_current_response.Count > 0)
+                {
+                    message = bw_current_response.Dequeue();
+                    return true;
+                }
+            }
+            message = null;
+            return false;
         }
 
         /// <summary>
@@ -585,7 +603,7 @@ namespace POS.WorldLine
                         _baseStream.ReadTimeout = TIMEOUT_DEFAULT;
 
                         _baseStream.Flush();
-                        bw_current_response.Clear();
+                        lock (bw_current_response) bw_current_response.Clear();
                         Thread.Sleep(200);                    
                     }
 
@@ -606,7 +624,7 @@ namespace POS.WorldLine
                             // its timeout.
                             if (bw_current_request_archive != null)
                             {
-                                bw_current_response.Enqueue(new SiXmlResponseError()
+                                lock (bw_current_response) bw_current_response.Enqueue(new SiXmlResponseError()
                                 {
                                     FunctionGroup = bw_current_request_archive.FunctionGroup,
                                     Function = bw_current_request_archive.Function,
@@ -628,7 +646,7 @@ namespace POS.WorldLine
                                 ProccessNotification(notification);
                             }
 
-                            bw_current_response.Enqueue(result);
+                            lock (bw_current_response) bw_current_response.Enqueue(result);
                         }
                     }
 
