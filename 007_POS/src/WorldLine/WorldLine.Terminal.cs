@@ -97,6 +97,7 @@ namespace POS.WorldLine
             : this(new TerminalSettings
             {
                 ConnectionIPString = adress.ToString(),
+                ConnectionIPPort = port,
                 ConnectionMode = Constants.ConnectionMode.IP,
             })
         {
@@ -245,14 +246,14 @@ namespace POS.WorldLine
 
             try
             {
-                // An authenticated terminal is assumed to be activated already, so only a new
-                // session logs in and activates.
+                // Only a new session logs in; the terminal is activated on every payment, since an
+                // authenticated session may have been deactivated by settlement.
                 if (_terminal.TerminalStatus.ConnectionStatus != Constants.ConnectionStatus.Authenticated)
                 {
                     _terminal.Login();
                     _terminal.ConfigData.Language = "pl";
-                    _terminal.Activate();
                 }
+                _terminal.Activate();
 
                 TransactionRequest request = new TransactionRequest();
                 // Set amount for request
@@ -268,10 +269,9 @@ namespace POS.WorldLine
                 _terminal.TransactionAsync(Constants.TransactionType.GoodsAndServices, request);
 
                 string disp = "";
-                // Exits only after the completion event has fired and the card reader reports a
-                // card present; until then the display is polled every 300 ms and forwarded only
-                // when its text changes.
-                while (completedEventArgs == null || _terminal.TerminalStatus.CardReaderStatus != Constants.CardReaderStatus.Present)
+                // Exits only after the completion event has fired; until then the display is
+                // polled every 300 ms and forwarded only when its text changes.
+                while (completedEventArgs == null)
                 {
                     var curdisp = String.Concat(_terminal.TerminalStatus.DisplayContent.ToArray());
                     if (disp != curdisp)
