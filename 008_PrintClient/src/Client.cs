@@ -1,6 +1,8 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.IO;
+using System.Text;
 using PrintClient.Receipt;
 
 namespace PrintClient
@@ -93,10 +95,19 @@ namespace PrintClient
 
                         networkStream.Write(producedBuffer, 0, producedBuffer.Length);
 
-                        // The reply must fit in the request size plus 1000 bytes. For example, a
-                        // 300-byte request frame allows a reply of at most 1300 bytes.
-                        producedBuffer = new byte[producedBuffer.Length + 1000];
-                        networkStream.Read(producedBuffer, 0, producedBuffer.Length);
+                        // The reply is read in chunks until its closing tag has come or the
+                        // server closes its side of the connection.
+                        byte[] chunk = new byte[producedBuffer.Length + 1000];
+                        using (MemoryStream reply = new MemoryStream())
+                        {
+                            int read;
+                            while (Encoding.UTF8.GetString(reply.ToArray()).IndexOf("</TcpFrame>") < 0
+                                && (read = networkStream.Read(chunk, 0, chunk.Length)) > 0)
+                            {
+                                reply.Write(chunk, 0, read);
+                            }
+                            producedBuffer = reply.ToArray();
+                        }
                         resFrame = TcpFrame.DeserializeFromXML(producedBuffer);
 
                         client.Client.Shutdown(SocketShutdown.Both);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -54,6 +55,29 @@ namespace Tests.PrintClient
             Assert.Equal("Chleb", received[0].Dokument.Pozycje[0].Nazwa);
             Assert.Equal(7.00m, received[0].Dokument.Pozycje[0].Brutto);
             Assert.Equal("zajęta", busy.Message);
+        }
+
+        [Fact]
+        public void GetZegar_ReadsAReplyThatComesInTwoPieces()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var when = new DateTime(2024, 3, 5, 14, 7, 0);
+            new Thread(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var s = client.GetStream();
+                    s.Read(new byte[65536], 0, 65536);
+                    var answer = new TcpFrame { Typ = TcpFrameTyp.OK, FunctionParam = { when.ToBinary().ToString() } }.SerializeToXML();
+                    s.Write(answer, 0, 100);
+                    Thread.Sleep(300);
+                    s.Write(answer, 100, answer.Length - 100);
+                }
+            }) { IsBackground = true }.Start();
+
+            Assert.Equal(when, new Client(IPAddress.Loopback, (ushort)((IPEndPoint)listener.LocalEndpoint).Port).getZegar());
+            listener.Stop();
         }
     }
 }
