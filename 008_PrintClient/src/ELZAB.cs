@@ -915,7 +915,8 @@ namespace PrintClient
         {
             //Odczyt wszystkiego co jest w porcie lub podanej liczby bajtów
             byte[] odczyt = new byte[(count == 0) ? ProtocolPort.Available : count];
-            ProtocolPort.Read(odczyt, 0, (count == 0) ? ProtocolPort.Available : count);
+            for (int i = 0; i < odczyt.Length; i++)
+                odczyt[i] = (byte)ProtocolPort.ReadByte();
             OnReadWriteEvent(new ProtocolReadWriteEventArgs(Encoder.GetString(odczyt), ProtocolReadWriteDirection.Recaive));
 
             return odczyt;
