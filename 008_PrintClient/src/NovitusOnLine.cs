@@ -33,8 +33,8 @@ namespace PrintClient
             }
 
                     // The numeric header fields are separated by ';' and closed by '$'. Each text
-                    // field after that ends with CR, even when empty. With no extra buyer rows, an
-                    // empty line is still emitted. Name1 becomes empty when there is no buyer
+                    // field after that ends with CR, even when empty. With no extra buyer rows, no
+                    // line is emitted for them. Name1 becomes empty when there is no buyer
                     // data. The payment name falls back to the FormaPlatnosci enum name.
                     ExecuteCommand(faktura.Pozycje.Count.ToString() + ";" +    // Liczba rabatow/darow/pozycji opisowych na fakturze
                             nazwy_nabywcy.Count.ToString() + ";" +   // Liczba dodatkowych wierszy informacyjnych
@@ -48,7 +48,7 @@ namespace PrintClient
                             "0" + ";" +   // Procentowa wartosc rabaty w całej sprzedaży (default-0)
                             "0" + "$" +   // Kwotowa wartość rabatu w całej sprzedaży
                             "h" + faktura.DokumenSymbol + "\x0D" +     // Symbol dokumenty                            
-                            string.Join("\x0D", nazwy_nabywcy.ToArray()) + "\x0D" +     // Dodatkowe wiersze z nazwami nabywcy 
+                            (nazwy_nabywcy.Count > 0 ? string.Join("\x0D", nazwy_nabywcy.ToArray()) + "\x0D" : "") +     // Dodatkowe wiersze z nazwami nabywcy 
                             ((faktura.DaneNabywcy != null && faktura.DaneNabywcy.Identifier != null) ? faktura.DaneNabywcy.Identifier.Identifier : "") + "\x0D" +     // Numer NIP odbiorcy                       
                             faktura.TerminPlatnosci + "\x0D" +   // Termin platnosci
                             (string.IsNullOrEmpty(faktura.NazwaFormyPlatnosci) ? faktura.FormaPlatnosci.ToString() : faktura.NazwaFormyPlatnosci) + "\x0D" + // Sposob platnosci 
