@@ -499,12 +499,12 @@ namespace PrintClient
 
             /// <summary>
             /// Splits a field into a two-character identifier and the rest; fields shorter than
-            /// three characters give null, which Add would then dereference.
+            /// two characters give null, which Add would then dereference.
             /// </summary>
             public static PolecenieParametr Parse(string dane)
             {
                 PolecenieParametr parametr = null;
-                if (dane.Length >= 3)
+                if (dane.Length >= 2)
                 {
                     parametr = new PolecenieParametr(dane.Substring(0, 2), dane.Substring(2, dane.Length - 2));
                 }
@@ -682,7 +682,7 @@ namespace PrintClient
                 new PolecenieParametr("na", pozycja.Nazwa),
                 new PolecenieParametr("vt", id_stawki.ToString()),
                 new PolecenieParametr("pr", this.KwotaToString(pozycja.Cena)),
-                new PolecenieParametr("il", pozycja.Ilosc.ToString("N3", CultureInfo.InvariantCulture)),
+                new PolecenieParametr("il", pozycja.Ilosc.ToString("F3", CultureInfo.InvariantCulture)),
                 new PolecenieParametr("wa", this.KwotaToString(pozycja.Brutto))
                 );
             if (!string.IsNullOrEmpty(pozycja.Opis))

@@ -74,6 +74,34 @@ namespace Tests.PrintClient
         }
 
         [Fact]
+        public void Posnet_QuantityFromAThousandGoesWithoutGroupSeparator()
+        {
+            var listener = Listen();
+            var frames = RunPeer(listener, "\u0003", f => f);
+            var printer = new Printer(new ProtocolPortTCPIP("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port), Printer.Protokoly.Posnet);
+            var doc = new Dokument();
+            doc.Pozycje.Add(new FiscalEntry("Wkret", 0.05m, 1000, "A", 50.00m));
+
+            printer.DrukujParagon(doc);
+            listener.Stop();
+
+            Assert.Contains("\til1000.000\t", frames[1]);
+        }
+
+        [Fact]
+        public void Posnet_ReplyFieldWithEmptyValueIsRead()
+        {
+            var listener = Listen();
+            // The unique number is not loaded: the reply carries "nu" with no value.
+            short crc = (short)typeof(Printer).Assembly.GetType("PrintClient.Protokol.CRC.CRC16").GetMethod("Calculate", new[] { typeof(string) }).Invoke(null, new object[] { "scomm\tnu\t" });
+            RunPeer(listener, "\u0003", f => "\u0002scomm\tnu\t#" + crc.ToString("X4") + "\u0003");
+            var printer = new Printer(new ProtocolPortTCPIP("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port), Printer.Protokoly.Posnet);
+
+            Assert.Equal("", printer.GetHardwareUnitNumber());
+            listener.Stop();
+        }
+
+        [Fact]
         public void NovitusOnline_ReceiptLinesCarryXorCheckSum()
         {
             var listener = Listen();
