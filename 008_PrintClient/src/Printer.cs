@@ -50,10 +50,12 @@ namespace PrintClient
         }
 
         /// <summary>
-        /// Held only while a caller waits in the IsUsing setter. This keeps waiters from stacking
-        /// up inside the 60 second wait.
+        /// Held while a caller sets IsUsing to true, including any wait. This keeps waiters from
+        /// stacking up inside the 60 second wait.
         /// </summary>
         private object m_sync = new object();
+
+        private volatile int m_owner;
 
         public object Sync
         {
@@ -81,7 +83,7 @@ namespace PrintClient
             }
         }
 
-        private bool m_isUsing;
+        private volatile bool m_isUsing;
 
         /// <summary>
         /// Setting true while already true waits up to 60 s, polling every 100 ms, then throws
@@ -93,7 +95,7 @@ namespace PrintClient
             get { return m_isUsing; }
             set
             {
-                if (m_isUsing && value)
+                if (value)
                 {
                     lock (m_sync)
                     {
@@ -207,8 +209,8 @@ namespace PrintClient
                 }
 
 
-                // The finally block closes the port again. closePort ignores errors from Close, so
-                // the second call only clears IsUsing.
+                // The finally block closes the port again. The second call does nothing because the
+                // first one already released the port.
                 closePort();
             }
             finally { closePort(); }
@@ -511,9 +513,9 @@ namespace PrintClient
 
         /// <summary>
         /// Marks the port busy first, which may block for up to 60 s. It opens the port only if it
-        /// is not already connected, then checks again. Any failure clears IsUsing and is wrapped
-        /// as "Otwarcie portu drukarki". pk.PrepareToComunication runs outside this try, so
-        /// clearing IsUsing after its failure relies on the caller's finally.
+        /// is not already connected, then checks again. Any failure releases the port if this call
+        /// took it and is wrapped as "Otwarcie portu drukarki". pk.PrepareToComunication runs
+        /// outside this try, so clearing IsUsing after its failure relies on the caller's finally.
         /// </summary>
         private void PrepareToComunication()
         {
@@ -524,6 +526,7 @@ namespace PrintClient
             try
             {
                 IsUsing = true;
+                m_owner = System.Threading.Thread.CurrentThread.ManagedThreadId;
 
                 if (!pk.ProtocolPort.Connected)
                 {
@@ -535,7 +538,7 @@ namespace PrintClient
             }
             catch (Exception e)
             {
-                IsUsing = false;
+                closePort();
                 throw new ProtokolKomunikacyjny.ProtokolException("Otwarcie portu drukarki", e);
             }
 
@@ -599,11 +602,15 @@ namespace PrintClient
         }
 
         /// <summary>
-        /// Errors from Close are ignored and IsUsing is always cleared, which releases anyone
+        /// Does nothing unless the calling thread opened the port in PrepareToComunication. Errors
+        /// from Close are ignored and IsUsing is then always cleared, which releases anyone
         /// waiting in the IsUsing setter.
         /// </summary>
         private void closePort()
         {
+            if (m_owner != System.Threading.Thread.CurrentThread.ManagedThreadId)
+                return;
+            m_owner = 0;
             try
             {
                 pk.ProtocolPort.Close();
