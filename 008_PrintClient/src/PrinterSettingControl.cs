@@ -104,7 +104,7 @@ namespace PrintClient
 
                 // The port is saved even when the error provider flags it as missing from the
                 // system.
-                if (_settingsFile != null)
+                if (_settingsFile != null && cmbPortCom.SelectedItem != null)
                 {
                     _settingsFile.WriteString("Drukarka", dane[1], cmbPortCom.SelectedItem.ToString());
                 }
