@@ -593,7 +593,7 @@ namespace PrintClient.Protokol.NovitusXML
 					if (start_time.AddSeconds(ProtocolPort.ReadTimeout / 1000) < DateTime.Now)
 						 throw new ProtokolKomunikacyjny.ProtokolException(244);
 				}
-				while (!odpowiedz_str.Contains("<pakiet>") && !odpowiedz_str.Contains("</pakiet>"));
+				while (!odpowiedz_str.Contains("</pakiet>"));
 
 
 
