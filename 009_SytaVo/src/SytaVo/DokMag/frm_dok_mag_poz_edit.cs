@@ -70,7 +70,8 @@ namespace SytaVo.DokMag
             // Setting the price fires num_cenaz_ValueChanged, which writes a rounded price times
             // quantity back into num_wartosc. Example: 10.00 / 3 gives 3.33, then 3.33 * 3 writes
             // 9.99.
-            num_cenaz.Value = decimal.Round(decimal.Divide(value, num_ilosc.Value), 2, MidpointRounding.AwayFromZero);
+            if (num_ilosc.Value != 0)
+                num_cenaz.Value = decimal.Round(decimal.Divide(value, num_ilosc.Value), 2, MidpointRounding.AwayFromZero);
 
             // Puts back the value captured before the price change, so the user's entry wins over
             // the value recomputed from the rounded price.
@@ -95,7 +96,8 @@ namespace SytaVo.DokMag
             // entered. Example: value 10.00 and quantity 3 give price 3.33; price times quantity
             // would turn the value into 9.99.
             num_cenaz.ValueChanged -= num_cenaz_ValueChanged;
-            num_cenaz.Value = decimal.Round(num_wartosc.Value / num_ilosc.Value, 2, MidpointRounding.AwayFromZero);
+            if (num_ilosc.Value != 0)
+                num_cenaz.Value = decimal.Round(num_wartosc.Value / num_ilosc.Value, 2, MidpointRounding.AwayFromZero);
             num_cenaz.ValueChanged += num_cenaz_ValueChanged;
 
             // dialog podzialu partii określ wartość
