@@ -240,7 +240,7 @@ namespace SytaVo.DokMag
         private void chb_czy_bo_CheckedChanged(object sender, EventArgs e)
         {
             // Opening balance clears kitting and inventory, then forces income and external on and
-            // locks them. Unchecking it later does not unlock them again.
+            // locks them. Unchecking it later unlocks them again.
             if (chb_czy_bo.Checked)
             {
                 chb_czy_komplet.Checked = false;
@@ -253,6 +253,11 @@ namespace SytaVo.DokMag
 
                 chb_czy_zewnetrzny.Checked = true;
                 chb_czy_zewnetrzny.Enabled = false;
+            }
+            else
+            {
+                chb_czy_przychod.Enabled = true;
+                chb_czy_zewnetrzny.Enabled = true;
             }
         }
         private void chb_czy_inwent_CheckedChanged(object sender, EventArgs e)
