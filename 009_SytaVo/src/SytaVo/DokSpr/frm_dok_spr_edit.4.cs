@@ -152,6 +152,8 @@ namespace SytaVo.DokSpr
                 sqlTransaction.Rollback();
                 if (MessageBox.Show((IWin32Window) this, zatw_message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                   zatw_orgresult = zatw_result;
+                else
+                  zatw_orgresult = (short) 0;
               }
               else if ((int) zatw_result <= -100)
               {
@@ -496,6 +498,8 @@ namespace SytaVo.DokSpr
             sqlTransaction.Rollback();
             if (MessageBox.Show((IWin32Window) this, message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
               result = (short) ((int) result1 * -1);
+            else
+              result = (short) 0;
           }
           else if ((int) result1 <= -100)
           {

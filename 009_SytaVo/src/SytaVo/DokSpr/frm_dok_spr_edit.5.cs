@@ -159,6 +159,8 @@ namespace SytaVo.DokSpr
                         // Yes opens a fresh transaction on the next pass.
                         if (MessageBox.Show(this, err_mes, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                             ret = (short)(err * -1);
+                        else
+                            ret = 0;
                     }
                     else if (err <= -100)
                     {
