@@ -378,7 +378,7 @@ namespace SytaVo.DokSpr
                                 // A line already linked to the same source line is refreshed in
                                 // place, so adding the same source again does not create a
                                 // duplicate.
-                                Classes.DokumentPoz dokumentPoz = this._pozycje.FirstOrDefault<Classes.DokumentPoz>((Func<Classes.DokumentPoz, bool>) (pp => pp.DokPoz_id_nad == (this._doknag_typ != SQL.Obiekt.DokSpr ? towar.DokPoz_id : towar.DokPoz_id_nad)));
+                                Classes.DokumentPoz dokumentPoz = this._pozycje.FirstOrDefault<Classes.DokumentPoz>((Func<Classes.DokumentPoz, bool>) (pp => pp.DokPoz_id_nad == (this._doknag_typ == SQL.Obiekt.DokMag ? towar.DokPoz_id : towar.DokPoz_id_nad)));
                                 if (dokumentPoz != null)
                                 {
                                     dokumentPoz.DokNag_id = towar.DokNag_id;
@@ -415,11 +415,11 @@ namespace SytaVo.DokSpr
                                     dokumentPoz.Czy_cena_brutto = this.chb_czy_brutto.Checked;
                                     // Turns the discounted source price back into the list price.
                                     // For example, net 90 at 10% discount gives 90 / 90 * 100 =
-                                    // 100. A 100% discount would divide by zero.
+                                    // 100. A 100% discount keeps the source price as it is.
                                     if (this.chb_czy_brutto.Checked)
-                                        dokumentPoz.Cena = dokumentPoz.Cenab / (new Decimal(100) - dokumentPoz.Rabat) * new Decimal(100);
+                                        dokumentPoz.Cena = dokumentPoz.Rabat == new Decimal(100) ? dokumentPoz.Cenab : dokumentPoz.Cenab / (new Decimal(100) - dokumentPoz.Rabat) * new Decimal(100);
                                     else
-                                        dokumentPoz.Cena = dokumentPoz.Cenan / (new Decimal(100) - dokumentPoz.Rabat) * new Decimal(100);
+                                        dokumentPoz.Cena = dokumentPoz.Rabat == new Decimal(100) ? dokumentPoz.Cenan : dokumentPoz.Cenan / (new Decimal(100) - dokumentPoz.Rabat) * new Decimal(100);
                                     // Drops the grid's pending new row before adding, so no empty
                                     // placeholder line is left behind.
                                     this._pozycje.CancelNew(this.dtg_poz.NewRowIndex);
