@@ -230,8 +230,8 @@ namespace SytaVo.DokZao
                 // The edit is retried in a loop: a status between -255 and -200 means the server
                 // asks a question (msg) and the whole transaction is rolled back; answering Yes
                 // reruns the save with czy_przeliczanie_poz set to the negated status, e.g. status
-                // -210 gives 210 on the next pass. Answering No leaves it at its previous value,
-                // which is 0 on the first pass and ends the loop.
+                // -210 gives 210 on the next pass. Answering No resets it to 0, which ends the
+                // loop.
                 do
                 {
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
@@ -262,6 +262,10 @@ namespace SytaVo.DokZao
                         if (MessageBox.Show(this, msg, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                         {
                             czy_przeliczanie_poz = (short)(status * -1);
+                        }
+                        else
+                        {
+                            czy_przeliczanie_poz = 0;
                         }
                     }
                     else if (status <= -100)

@@ -360,8 +360,8 @@ namespace SytaVo.Peryferia
                                     {
                                         this.Cursor = Cursors.WaitCursor;
                                         trans = App.SQLConnection.BeginTransaction();
-                                        // Unlike the delete loops, declining a warning here leaves
-                                        // reWorkPar at 0, which ends the loop. The procedure is
+                                        // Unlike the delete loops, declining a warning here sets
+                                        // reWorkPar to 0, which ends the loop. The procedure is
                                         // called again only when the user confirms.
                                         KasyFis_dok.pKasyFisDok_close(App.SQLConnection, trans, (long)row.Cells[dtg_lista_kasyfis_dok_id.Index].Value, (long)row.Cells[dtg_lista_kasyfis_def_id.Index].Value, PS_Usr.Nazwa, ref retVal, ref message);
                                         this.Cursor = Cursors.Default;
@@ -376,6 +376,8 @@ namespace SytaVo.Peryferia
                                             trans.Rollback();
                                             if (MessageBox.Show(this, message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                                                 reWorkPar = retVal;
+                                            else
+                                                reWorkPar = 0;
                                         }
                                         else if (retVal <= -100)
                                         {
@@ -507,6 +509,8 @@ namespace SytaVo.Peryferia
                                                     trans.Rollback();
                                                     if (MessageBox.Show(this, message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                                                         reWorkPar = retVal;
+                                                    else
+                                                        reWorkPar = 0;
                                                 }
                                                 else if (retVal <= -100)
                                                 {
