@@ -668,15 +668,15 @@ namespace SytaVo.DokZao
                     dtg_lista.SelectedRows[0].Cells[dtg_lista_kontrahent_nazwa.Index].Value.ToString(),
                     dtg_lista.SelectedRows[0].Cells[dtg_lista_kontrahent_adres.Index].Value.ToString());
 
+                long dokzao_id = (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_dokzao_id.Index].Value;
                 okno = App.OknoGlowne.ShowMdiChildForm<Form>(okno);
-                // Closing with OK reloads the list. The handler reads dtg_lista's selection again
-                // at that moment, so it needs an order to still be selected and the form to still
-                // exist.
+                // Closing with OK reloads the list for the order the correspondence was opened
+                // for, so it needs the form to still exist.
                 okno.FormClosed += delegate
                 {
                     if (okno.DialogResult == System.Windows.Forms.DialogResult.OK && !this.IsDisposed)
                     {
-                        dtg_lista_load((long)dtg_lista.SelectedRows[0].Cells[dtg_lista_dokzao_id.Index].Value);
+                        dtg_lista_load(dokzao_id);
                     }
                 };
             }

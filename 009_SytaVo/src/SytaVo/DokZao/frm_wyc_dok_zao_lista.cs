@@ -1421,13 +1421,13 @@ namespace SytaVo.DokZao
                     RPisPost_id = (long)btn_rej_pism.Tag;
 
                 Form okno = new Kontrahenci.frm_kores_edit(0, RPisPost_id, DokTyp, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_zaowyc_id.Index].Value, dtg_lista.SelectedRows[0].Cells[dtg_lista_symbol.Index].Value.ToString(), (dtg_lista.SelectedRows[0].Cells[dtg_lista_kontrahent_id.Index].Value is long ? (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_kontrahent_id.Index].Value : 0), dtg_lista.SelectedRows[0].Cells[dtg_lista_kontrahent_nazwa.Index].Value.ToString(), dtg_lista.SelectedRows[0].Cells[dtg_lista_kontrahent_adres.Index].Value.ToString());
+                long zaowyc_id = (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_zaowyc_id.Index].Value;
                 okno = App.OknoGlowne.ShowMdiChildForm<Form>(okno);
                 okno.FormClosed += (ss, ee) =>
                 {
-                    // Reads the current selection when the form closes, not the row that was
-                    // clicked, so a changed selection refreshes a different document.
+                    // Reloads the document the correspondence was opened for.
                     if ((okno.DialogResult == System.Windows.Forms.DialogResult.OK)&&(IsDisposed==false))
-                        dtg_lista_load((long)dtg_lista.SelectedRows[0].Cells[dtg_lista_zaowyc_id.Index].Value);
+                        dtg_lista_load(zaowyc_id);
                 };
             }
         }
