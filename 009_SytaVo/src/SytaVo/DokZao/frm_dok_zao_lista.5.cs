@@ -122,6 +122,10 @@ namespace SytaVo.DokZao
                                 {
                                     sw = 1;
                                 }
+                                else
+                                {
+                                    sw = 0;
+                                }
                             }
                             else if (err <= -100)
                             {
@@ -244,6 +248,10 @@ namespace SytaVo.DokZao
                         {
                             sw = 1;
                         }
+                        else
+                        {
+                            sw = 0;
+                        }
                     }
                     else if (err <= -100)
                     {
@@ -361,6 +369,10 @@ namespace SytaVo.DokZao
                                     MessageBoxIcon.Warning) == DialogResult.Yes)
                                 {
                                     sw = 1;
+                                }
+                                else
+                                {
+                                    sw = 0;
                                 }
                             }
                             else if (err <= -100)
