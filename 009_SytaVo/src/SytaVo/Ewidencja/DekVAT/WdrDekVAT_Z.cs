@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
@@ -171,16 +172,16 @@ namespace SytaVo.Ewidencja.DekVAT
                                                 row.poz_BG = i.P_BG;
                                                 // An empty or missing P_10 is stored as a database
                                                 // null rather than zero so the report can leave the
-                                                // field blank; decimal.Parse uses the current
+                                                // field blank; decimal.Parse uses the invariant
                                                 // culture and throws on a non-numeric value.
                                                 if (String.IsNullOrEmpty(zd_1v2.PozycjeSzczegolowe.P_10))
                                                     row.SetP010Null();
                                                 else
-                                                    row.P010 = decimal.Parse(zd_1v2.PozycjeSzczegolowe.P_10);
+                                                    row.P010 = decimal.Parse(zd_1v2.PozycjeSzczegolowe.P_10, CultureInfo.InvariantCulture);
                                                 if (String.IsNullOrEmpty(zd_1v2.PozycjeSzczegolowe.P_11))
                                                     row.SetP011Null();
                                                 else
-                                                    row.P011 = decimal.Parse(zd_1v2.PozycjeSzczegolowe.P_11);
+                                                    row.P011 = decimal.Parse(zd_1v2.PozycjeSzczegolowe.P_11, CultureInfo.InvariantCulture);
 
                                                 ds_VAT_ZD_1.v1.Addv1Row(row);
                                             }
@@ -238,11 +239,11 @@ namespace SytaVo.Ewidencja.DekVAT
                                                 if (String.IsNullOrEmpty(zd_1v3.PozycjeSzczegolowe.P_10))
                                                     row.SetP010Null();
                                                 else
-                                                    row.P010 = decimal.Parse(zd_1v3.PozycjeSzczegolowe.P_10);
+                                                    row.P010 = decimal.Parse(zd_1v3.PozycjeSzczegolowe.P_10, CultureInfo.InvariantCulture);
                                                 if (String.IsNullOrEmpty(zd_1v3.PozycjeSzczegolowe.P_11))
                                                     row.SetP011Null();
                                                 else
-                                                    row.P011 = decimal.Parse(zd_1v3.PozycjeSzczegolowe.P_11);
+                                                    row.P011 = decimal.Parse(zd_1v3.PozycjeSzczegolowe.P_11, CultureInfo.InvariantCulture);
 
                                                 ds_VAT_ZD_1.v1.Addv1Row(row);
                                             }
