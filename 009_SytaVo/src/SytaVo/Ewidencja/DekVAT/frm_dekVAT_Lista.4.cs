@@ -54,12 +54,16 @@ namespace SytaVo.Ewidencja.DekVAT
                         else if (result_id <= -200)
                         {
                             // The warning pass is rolled back before asking, so nothing is left
-                            // pending while the dialog is open. Answering No leaves ask_result as
-                            // it was. After the first pass that value is 0, which ends the loop.
+                            // pending while the dialog is open. Answering No sets ask_result to
+                            // 0, which ends the loop.
                             trans.Rollback();
                             if (MessageBox.Show(this, result_str, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 ask_result = result_id;
+                            }
+                            else
+                            {
+                                ask_result = 0;
                             }
                         }
                         else if (result_id <= -100)
