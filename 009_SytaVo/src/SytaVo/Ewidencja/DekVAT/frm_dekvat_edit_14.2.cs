@@ -477,12 +477,15 @@ namespace SytaVo.Ewidencja.DekVAT
         }
 
         /// <summary>
-        /// Runs on every change, unchecking included, so P08 ends up holding the value of whichever
-        /// box of the pair changed last, whether or not that box is now checked.
+        /// Runs on every change, but only the box becoming checked writes P08, so P08 follows
+        /// whichever box of the pair is now checked.
         /// </summary>
         private void cb_8_1_CheckedChanged(object sender, EventArgs e)
         {
-            this.P08 = true;
+            if (cb_8_1.Checked)
+            {
+                this.P08 = true;
+            }
         }
 
         /// <summary>
@@ -491,7 +494,10 @@ namespace SytaVo.Ewidencja.DekVAT
         /// </summary>
         private void cb_8_2_CheckedChanged(object sender, EventArgs e)
         {
-            this.P08 = false;
+            if (cb_8_2.Checked)
+            {
+                this.P08 = false;
+            }
         }
         #endregion
 
