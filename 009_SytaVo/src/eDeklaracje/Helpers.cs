@@ -1,6 +1,7 @@
 using SytaVo.SQL;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace eDeklaracje
 {
@@ -125,7 +126,7 @@ namespace eDeklaracje
             }
             // jezeli w ciągu jest kropka to zastąp ją przecinkiem
 
-            nowy_ciag = nowy_ciag.Replace(".", ",");
+            nowy_ciag = nowy_ciag.Replace(".", ",").Replace(",", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
 
             decimal wyn;
             // Anything the loop leaves unparseable, such as letters, gives null rather than an
@@ -214,7 +215,7 @@ namespace eDeklaracje
             }
             // jezeli w ciągu jest kropka to zastąp ją przecinkiem
 
-            nowy_ciag = nowy_ciag.Replace(".", ",");
+            nowy_ciag = nowy_ciag.Replace(".", ",").Replace(",", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
 
             decimal wyn;
             if (decimal.TryParse(nowy_ciag, out wyn))

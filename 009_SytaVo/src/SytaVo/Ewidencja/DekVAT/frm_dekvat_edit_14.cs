@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace SytaVo.Ewidencja.DekVAT
@@ -496,9 +497,9 @@ namespace SytaVo.Ewidencja.DekVAT
                 if (flaga == 0) { wynik += pom[x]; }//wypelnianie od poczatku
 
             }
-            // Dot and comma both end up as a comma before parsing. The parse therefore relies on
-            // the current culture reading a comma as the decimal mark.
-            wynik = wynik.Replace(".", ",");
+            // Dot and comma both end up as the current culture's decimal mark before parsing,
+            // and the parse uses the current culture.
+            wynik = wynik.Replace(".", ",").Replace(",", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
 
             // TryParse is used so that input it cannot read gives null instead of throwing.
             if(!decimal.TryParse(wynik, out decimal decimalowo))
@@ -553,7 +554,7 @@ namespace SytaVo.Ewidencja.DekVAT
                 if (flaga == 0) { wynik += pom[x]; }//wypelnianie od poczatku
 
             }
-            wynik = wynik.Replace(".", ",");
+            wynik = wynik.Replace(".", ",").Replace(",", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
 
             if (!decimal.TryParse(wynik, out decimal decimalowo))
             {

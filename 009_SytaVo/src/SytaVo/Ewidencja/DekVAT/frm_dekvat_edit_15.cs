@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using SytaVo.SQL;
 
@@ -513,10 +514,9 @@ namespace SytaVo.Ewidencja.DekVAT
                     liczba2 = liczba2 + wynik[i];
                 }
             }
-            // decimal.TryParse uses the current thread culture. The comma is read as the decimal
-            // mark only under a culture whose decimal separator is a comma. Under a culture that
-            // uses the comma for grouping, "12,34" reads as 1234.
-            liczba2 = liczba2.Replace(".", ",");
+            // Dot and comma both become the current culture's decimal mark, which
+            // decimal.TryParse then reads with the current thread culture.
+            liczba2 = liczba2.Replace(".", ",").Replace(",", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
             decimal number;
             if (!decimal.TryParse(liczba2, out number))
                 return null;
@@ -574,7 +574,7 @@ namespace SytaVo.Ewidencja.DekVAT
                     liczba2 = liczba2 + wynik[i];
                 }
             }
-            liczba2 = liczba2.Replace(".", ",");
+            liczba2 = liczba2.Replace(".", ",").Replace(",", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
             decimal number;
             if (!decimal.TryParse(liczba2, out number))
                 return null;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using SytaVo.Controls;
@@ -562,9 +563,9 @@ namespace SytaVo.Ewidencja.DekVAT
 
             }
 
-            // Both separators are normalised to a comma before TryParse, which uses the current
-            // culture's number format.
-            output = output.Replace(".", ",");
+            // Both separators are normalised to the current culture's decimal mark before
+            // TryParse, which uses the current culture's number format.
+            output = output.Replace(".", ",").Replace(",", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
 
             decimal ret;
             if (!decimal.TryParse(output, out ret))
@@ -634,7 +635,7 @@ namespace SytaVo.Ewidencja.DekVAT
 
             }
 
-            output = output.Replace(".", ",");
+            output = output.Replace(".", ",").Replace(",", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
 
             decimal ret;
             if (!decimal.TryParse(output, out ret))

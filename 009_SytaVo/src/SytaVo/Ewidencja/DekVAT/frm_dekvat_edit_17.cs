@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 
 using System.ServiceModel;
@@ -671,10 +672,9 @@ namespace SytaVo.Ewidencja.DekVAT
                     wynik += liczby[i];
                 }
             }
-            // Dots become commas before parsing, and decimal.TryParse uses the current culture
-            // with group separators allowed. This relies on a culture whose decimal separator is a
-            // comma; under en-US, "12,5" would parse as 125.
-            wynik = wynik.Replace(".", ",");
+            // Dots and commas become the current culture's decimal mark before parsing, and
+            // decimal.TryParse uses the current culture, so "12,5" and "12.5" both give 12.5.
+            wynik = wynik.Replace(".", ",").Replace(",", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
             decimal m;
             // Text that is still not a number, such as letters or spaces before the separator,
             // gives null rather than an exception.
@@ -733,7 +733,7 @@ namespace SytaVo.Ewidencja.DekVAT
                     wynik += liczby[i];
                 }
             }
-            wynik = wynik.Replace(".", ",");
+            wynik = wynik.Replace(".", ",").Replace(",", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
             decimal m;
             if (!decimal.TryParse(wynik, out m)) return null;
             return m;

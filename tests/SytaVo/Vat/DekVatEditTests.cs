@@ -1,0 +1,40 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using global::SytaVo;
+using global::SytaVo.Ewidencja.DekVAT;
+using pl.gov.briletec.ZAL;
+using Xunit;
+
+namespace Tests.SytaVo.Vat
+{
+    public class DekVatEditTests
+    {
+        private const BindingFlags Prywatne = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        private static T Pole<T>(object o, string nazwa)
+        {
+            return (T)o.GetType().GetField(nazwa, Prywatne).GetValue(o);
+        }
+
+        // Under English regional settings (comma groups thousands) a comma typed as the decimal
+        // mark still reads as one.
+        [Fact]
+        public void AmountParse_CommaDecimalUnderEnglishCulture()
+        {
+            CultureInfo dawna = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                Assert.Equal(7.5m, global::eDeklaracje.NumericTextHelper.StringToDecimalNullable("7,5"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = dawna;
+            }
+        }
+    }
+}
