@@ -246,7 +246,7 @@ namespace SytaVo.Ewidencja.DekVAT
 
     private void ReloadVATZZ()
     {
-      ZZ_P009.Text = _zalacznik_VATZZ.PozycjeSzczegolowe.P_8.ToString();
+      ZZ_P009.Text = _zalacznik_VATZZ.PozycjeSzczegolowe.P_9.ToString();
       // P_8 values 1 to 4 map to the four boxes. Any other value leaves all of them unchecked.
       ZZ_P008_1.Checked = (_zalacznik_VATZZ.PozycjeSzczegolowe.P_8 == 1);
       ZZ_P008_2.Checked = (_zalacznik_VATZZ.PozycjeSzczegolowe.P_8 == 2);
