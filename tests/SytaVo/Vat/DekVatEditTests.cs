@@ -20,6 +20,21 @@ namespace Tests.SytaVo.Vat
             return (T)o.GetType().GetField(nazwa, Prywatne).GetValue(o);
         }
 
+        // VAT-7 (17): P.41 is the sum of poz. 16 … 37 less poz. 38 and 39, recomputed as they are
+        // typed.
+        [Fact]
+        public void Edit17_P041_FollowsP037_AndSubtractsP039()
+        {
+            using (var frm = new frm_dekvat_edit_17(0, 0, 0, false))
+            {
+                Pole<TextBox>(frm, "P016").Text = "100";
+                Pole<TextBox>(frm, "P037").Text = "10";
+                Pole<TextBox>(frm, "P039").Text = "5";
+
+                Assert.Equal("105", Pole<TextBox>(frm, "P041").Text);
+            }
+        }
+
         // Under English regional settings (comma groups thousands) a comma typed as the decimal
         // mark still reads as one.
         [Fact]

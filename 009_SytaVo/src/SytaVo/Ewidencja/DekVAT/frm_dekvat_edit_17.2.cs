@@ -23,9 +23,9 @@ namespace SytaVo.Ewidencja.DekVAT
     }
     private void Sum_P041_TextChanged(object sender, EventArgs e)
     {
-      // P038 is subtracted, not added. P054 and P056 are recomputed here and in Sum_P051 because
-      // they depend on both totals.
-      P041.Text = (StringToDecimalNullableWith0(P016.Text) + StringToDecimalNullableWith0(P018.Text) + StringToDecimalNullableWith0(P020.Text) + StringToDecimalNullableWith0(P024.Text) + StringToDecimalNullableWith0(P026.Text) + StringToDecimalNullableWith0(P028.Text) + StringToDecimalNullableWith0(P030.Text) + StringToDecimalNullableWith0(P033.Text) + StringToDecimalNullableWith0(P035.Text) + StringToDecimalNullableWith0(P036.Text) + StringToDecimalNullableWith0(P037.Text) - StringToDecimalNullableWith0(P038.Text)).ToString();
+      // P038 and P039 are subtracted, not added. P054 and P056 are recomputed here and in
+      // Sum_P051 because they depend on both totals.
+      P041.Text = (StringToDecimalNullableWith0(P016.Text) + StringToDecimalNullableWith0(P018.Text) + StringToDecimalNullableWith0(P020.Text) + StringToDecimalNullableWith0(P024.Text) + StringToDecimalNullableWith0(P026.Text) + StringToDecimalNullableWith0(P028.Text) + StringToDecimalNullableWith0(P030.Text) + StringToDecimalNullableWith0(P033.Text) + StringToDecimalNullableWith0(P035.Text) + StringToDecimalNullableWith0(P036.Text) + StringToDecimalNullableWith0(P037.Text) - StringToDecimalNullableWith0(P038.Text) - StringToDecimalNullableWith0(P039.Text)).ToString();
 
       decimal diff = (StringToDecimalNullableWith0(P041.Text) - StringToDecimalNullableWith0(P051.Text)) ?? 0;
       // Refund side: when P051 >= P041, P056 = P051 - P041 + P055. Example: P051 400, P041 300,

@@ -1125,6 +1125,8 @@ namespace SytaVo.Ewidencja.DekVAT {
 			P039.Size = new Size(100, 21);
 			P039.TabIndex = 6;
 			P039.TextAlign = HorizontalAlignment.Right;
+			P039.TextChanged += new EventHandler(Sum_P041_TextChanged);
+			P039.KeyPress += new KeyPressEventHandler(decimal_KeyPress);
 
 			// 
 			// label39
@@ -1157,6 +1159,8 @@ namespace SytaVo.Ewidencja.DekVAT {
 			P037.Size = new Size(100, 21);
 			P037.TabIndex = 6;
 			P037.TextAlign = HorizontalAlignment.Right;
+			P037.TextChanged += new EventHandler(Sum_P041_TextChanged);
+			P037.KeyPress += new KeyPressEventHandler(decimal_KeyPress);
 
 			// 
 			// label24
