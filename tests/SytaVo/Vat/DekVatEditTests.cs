@@ -35,6 +35,14 @@ namespace Tests.SytaVo.Vat
             }
         }
 
+        // An amount typed with two decimals keeps both of them.
+        [Fact]
+        public void Edit17_AmountKeepsTwoDecimals()
+        {
+            using (var frm = new frm_dekvat_edit_17(0, 0, 0, false))
+                Assert.Equal(12.34m, frm.StringToDecimalNullable("12.34"));
+        }
+
         // Under English regional settings (comma groups thousands) a comma typed as the decimal
         // mark still reads as one.
         [Fact]

@@ -642,7 +642,7 @@ namespace SytaVo.Ewidencja.DekVAT
                     wynik += liczby[i];
                     break;
                 }
-                if (wielekropek == 3)
+                if (jest_wielekropek == 3)
                 {
                     wynik += liczby[i];
                     break;
@@ -703,7 +703,7 @@ namespace SytaVo.Ewidencja.DekVAT
                     wynik += liczby[i];
                     break;
                 }
-                if (wielekropek == 3)
+                if (jest_wielekropek == 3)
                 {
                     wynik += liczby[i];
                     break;
