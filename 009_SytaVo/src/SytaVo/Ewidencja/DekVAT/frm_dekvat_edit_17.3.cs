@@ -39,6 +39,7 @@ namespace SytaVo.Ewidencja.DekVAT
 
         private void ReloadVATZD()
         {
+            dtg_vatzd.Rows.Clear();
             // The array is null when the attachment has no entries, and then no rows are added.
             if (_zalacznik_VATZD.PozycjeSzczegolowe.P_B != null)
                 foreach (ZAL.VAT_ZD_1_v2.TPozycjeSzczegoloweP_B p in _zalacznik_VATZD.PozycjeSzczegolowe.P_B)

@@ -211,6 +211,7 @@ namespace SytaVo.Ewidencja.DekVAT
         }
         void ReloadVATZD()
         {
+            dtg_vatzd.Rows.Clear();
             if (_zalacznik_VATZD.PozycjeSzczegolowe.P_B != null)
             {
                 foreach (var l in _zalacznik_VATZD.PozycjeSzczegolowe.P_B)
