@@ -293,6 +293,14 @@ namespace SytaVo.Ewidencja.DekVAT
                         foreach (DataGridViewRow r in dtg_vatzd.Rows)
                             if (r.Tag == row.Tag)
                             {
+                                v2.TPozycjeSzczegoloweP_B zmieniona = (row.Tag as v2.TPozycjeSzczegoloweP_B);
+                                zmieniona.P_BB = okno.Pozycja.P_BB;
+                                zmieniona.P_BC = okno.Pozycja.P_BC;
+                                zmieniona.P_BD1 = okno.Pozycja.P_BD1;
+                                zmieniona.P_BD2 = okno.Pozycja.P_BD2;
+                                zmieniona.P_BE = okno.Pozycja.P_BE;
+                                zmieniona.P_BF = okno.Pozycja.P_BF;
+                                zmieniona.P_BG = okno.Pozycja.P_BG;
                                 dtg_vatzd_reloadRowData(row, okno.Pozycja);
                                 nowy = false;
                             }
