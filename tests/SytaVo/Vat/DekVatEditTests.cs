@@ -59,5 +59,41 @@ namespace Tests.SytaVo.Vat
                 Thread.CurrentThread.CurrentCulture = dawna;
             }
         }
+
+        // VAT-7 (20), VAT-ZD attachment: an entry edited with OK is changed in the attachment (not
+        // only in the grid), and showing the attachment again lists each entry once.
+        [Fact]
+        public void Edit20_VatZd_EditIsStored_AndReloadListsOnce()
+        {
+            using (var glowne = new global::SytaVo.Controls.OknoGlowneForm())
+            using (var frm = new frm_dekvat_edit_20(0, 0, 0, false))
+            {
+                App.OknoGlowne = glowne;
+                try
+                {
+                    glowne.Show();
+                    var zd = new VAT_ZD_1_v3();
+                    zd.PozycjeSzczegolowe.P_B = new[] { new VAT_ZD_1_v3.TPozycjeSzczegoloweP_B { P_BB = "Stary", P_BD2 = DateTime.Today, P_BE = DateTime.Today } };
+                    typeof(frm_dekvat_edit_20).GetField("_zalacznik_VATZD", Prywatne).SetValue(frm, zd);
+                    MethodInfo reload = typeof(frm_dekvat_edit_20).GetMethod("ReloadVATZD", Prywatne);
+                    reload.Invoke(frm, null);
+                    reload.Invoke(frm, null);
+                    var dtg = Pole<DataGridView>(frm, "dtg_vatzd");
+                    Assert.Single(dtg.Rows);
+
+                    typeof(frm_dekvat_edit_20).GetMethod("dtg_vatzd_edit", Prywatne).Invoke(frm, new object[] { dtg.Rows[0] });
+                    var okno = Assert.IsType<frm_dekvat_zd_edit>(Assert.Single(glowne.MdiChildren));
+                    var kontrolki = okno.Controls[0].Controls.Cast<Control>().ToList();
+                    kontrolki.OfType<TextBox>().First().Text = "Nowy";
+                    kontrolki.OfType<Button>().Single().PerformClick();
+
+                    Assert.Equal("Nowy", zd.PozycjeSzczegolowe.P_B[0].P_BB);
+                }
+                finally
+                {
+                    App.OknoGlowne = null;
+                }
+            }
+        }
     }
 }

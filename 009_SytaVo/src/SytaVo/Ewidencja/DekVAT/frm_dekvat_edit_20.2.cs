@@ -193,7 +193,7 @@ namespace SytaVo.Ewidencja.DekVAT
                 if (!(TC1.TabPages.Contains(tabp_VAT_ZD)))
                     TC1.TabPages.Add(tabp_VAT_ZD);
 
-                // This appends one grid row for each stored entry.
+                // The grid then shows one row for each stored entry.
                 ReloadVATZD();
             }
             else
@@ -234,6 +234,14 @@ namespace SytaVo.Ewidencja.DekVAT
                             // Rows are matched by reference to the same tag object.
                             if (row2.Tag == row.Tag)
                             {
+                                var t = (row.Tag as VAT_ZD_1_v3.TPozycjeSzczegoloweP_B);
+                                t.P_BB = okno.Pozycja.P_BB;
+                                t.P_BC = okno.Pozycja.P_BC;
+                                t.P_BD1 = okno.Pozycja.P_BD1;
+                                t.P_BD2 = okno.Pozycja.P_BD2;
+                                t.P_BE = okno.Pozycja.P_BE;
+                                t.P_BF = okno.Pozycja.P_BF;
+                                t.P_BG = okno.Pozycja.P_BG;
                                 dtg_vatzd_reloadRowData(row, okno.Pozycja);
                                 noweObiekty = false;
                             }
@@ -297,6 +305,7 @@ namespace SytaVo.Ewidencja.DekVAT
 
         private void ReloadVATZD()
         {
+            dtg_vatzd.Rows.Clear();
             if (_zalacznik_VATZD.PozycjeSzczegolowe.P_B != null)
             {
                 foreach (var item in _zalacznik_VATZD.PozycjeSzczegolowe.P_B)
