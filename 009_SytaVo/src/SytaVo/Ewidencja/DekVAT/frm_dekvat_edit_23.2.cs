@@ -383,6 +383,11 @@ namespace SytaVo.Ewidencja.DekVAT
                         this.P054.TextChanged -= new EventHandler(P062_Calculate);
                         this.P054.Text = NumericTextHelper.GetNullableNumericString(_pk.P_54, "0", "N0");
                         this.P054.TextChanged += new EventHandler(P062_Calculate);
+                        this.P055.Checked = _pk.P_55 == "1";
+                        this.P056.Checked = _pk.P_56 == "1";
+                        this.P560.Checked = _pk.P_560 == "1";
+                        this.P058.Checked = _pk.P_58 == "1";
+                        this.P540.Checked = _pk.P_540 == "1";
                         // A flag is ticked only when it is specified and equal to 1.
                         this.P059.Checked = _pk.P_59Specified && _pk.P_59 == 1;
                         this.P060.Text = NumericTextHelper.GetNullableNumericString(_pk.P_60, "0", "N0");
