@@ -162,13 +162,15 @@ namespace SytaVo.Ewidencja.DekVAT
                         else if (res <= -200)
                         {
                             transaction.Rollback();
-                            // Here only Yes reruns the procedure. Any other answer leaves ok_del
-                            // unchanged. That value is 0 unless an earlier warning was accepted,
-                            // in which case it still holds that earlier code and the loop repeats
-                            // with it.
+                            // Here only Yes reruns the procedure. Any other answer resets ok_del
+                            // to 0, so the loop ends.
                             if (MessageBox.Show(this, msg, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                             {
                                 ok_del = res;
+                            }
+                            else
+                            {
+                                ok_del = 0;
                             }
                         }
                         else
@@ -464,10 +466,14 @@ namespace SytaVo.Ewidencja.DekVAT
                         {
                             transaction.Rollback();
                             // Only Yes reruns the deletion with the warning code acknowledged. Any
-                            // other answer keeps ok_dell as it was before this prompt.
+                            // other answer resets ok_dell to 0, so the loop ends.
                             if (MessageBox.Show(this, msg, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                             {
                                 ok_dell = res;
+                            }
+                            else
+                            {
+                                ok_dell = 0;
                             }
                         }
                         else
@@ -555,6 +561,10 @@ namespace SytaVo.Ewidencja.DekVAT
                             {
                                 ok_del = res;
                             }
+                            else
+                            {
+                                ok_del = 0;
+                            }
                         }
                         else
                         {
@@ -640,11 +650,15 @@ namespace SytaVo.Ewidencja.DekVAT
                         {
                             transaction.Rollback();
                             // Unlike undoing approval on the main list, declining here does not
-                            // send a negated code. Any answer other than Yes leaves ok_cancel as
-                            // it was before this prompt.
+                            // send a negated code. Any answer other than Yes resets ok_cancel to
+                            // 0, so the loop ends.
                             if (MessageBox.Show(this, msg, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                             {
                                 ok_cancel = res;
+                            }
+                            else
+                            {
+                                ok_cancel = 0;
                             }
                         }
                         else
