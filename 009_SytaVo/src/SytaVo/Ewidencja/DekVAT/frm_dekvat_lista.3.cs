@@ -60,11 +60,14 @@ namespace SytaVo.Ewidencja.DekVAT
                         else if (result <= -200)
                         {
                             tran.Rollback();
-                            // Choosing No leaves zatwierdz unchanged. It is still 0 on the first
-                            // warning, so the loop ends.
+                            // Choosing No sets zatwierdz to 0, so the loop ends.
                             if (MessageBox.Show(this, sMsg, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                             {
                                 zatwierdz = result;
+                            }
+                            else
+                            {
+                                zatwierdz = 0;
                             }
                         }
                         else if (result <= -100)
@@ -476,6 +479,10 @@ namespace SytaVo.Ewidencja.DekVAT
                             {
                                 zatwierdz = result;
                             }
+                            else
+                            {
+                                zatwierdz = 0;
+                            }
                         }
                         else if (result <= -100)
                         {
@@ -549,6 +556,10 @@ namespace SytaVo.Ewidencja.DekVAT
                             if (MessageBox.Show(this, sMsg, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                             {
                                 zatwierdz = result;
+                            }
+                            else
+                            {
+                                zatwierdz = 0;
                             }
                         }
                         else if (result <= -100)
@@ -625,6 +636,10 @@ namespace SytaVo.Ewidencja.DekVAT
                             if (MessageBox.Show(this, sMsg, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                             {
                                 zatwierdz = result;
+                            }
+                            else
+                            {
+                                zatwierdz = 0;
                             }
                         }
                         else if (result <= -100)
