@@ -525,10 +525,12 @@ namespace SytaVo.Ewidencja.DekVAT
                             // Each attempt is rolled back before the question is asked, so the
                             // retry starts from unchanged data.
                             transaction.Rollback();
-                            // Answering No leaves umode at 0, which ends the loop without deleting
+                            // Answering No sets umode to 0, which ends the loop without deleting
                             // anything.
                             if (MessageBox.Show(this, message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                                 umode = result;
+                            else
+                                umode = 0;
                         }
                         else if (result <= -100)
                         {
