@@ -369,9 +369,12 @@ namespace SytaVo.Ewidencja
             }
             catch (Exception ex)
             {
-                // tran is still null here if BeginTransaction itself threw, so the rollback line
-                // would then raise a second exception inside the catch.
-                tran.Rollback();
+                // tran is still null here if BeginTransaction itself threw, and its Connection is
+                // null once it was committed or rolled back, so the rollback is skipped then.
+                if (tran != null && tran.Connection != null)
+                {
+                    tran.Rollback();
+                }
                 this.Cursor = System.Windows.Forms.Cursors.Default;
                 App.OnError(this, "zapisu danych", ex);
             }
