@@ -37,6 +37,7 @@ namespace SytaVo.Ewidencja
         {
             // https://codereview.stackexchange.com/questions/8904/owner-drawn-combobox-that-shows-two-columns-instead-of-one
 
+            if (e.Index < 0) return;
             DataRowView dr = poz_st_vat.Items[e.Index] as DataRowView;
             string stawka = "";
             if (dr != null)
@@ -174,7 +175,8 @@ namespace SytaVo.Ewidencja
         private void poz_typ_DrawItem(object sender, DrawItemEventArgs e)
         {
             // Called with e.Index of -1 when nothing is selected, where Items[e.Index] throws;
-            // this handler does not check for it.
+            // nothing is drawn in that case.
+            if (e.Index < 0) return;
             DataRowView dr = poz_typ.Items[e.Index] as DataRowView;
             bool isAktywny = true;
             string ksi = "";

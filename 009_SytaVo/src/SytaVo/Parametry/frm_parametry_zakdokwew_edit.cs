@@ -80,6 +80,7 @@ namespace SytaVo.Parametry
         /// </summary>
         private void zak_cmb_typ_DrawItem(object sender, DrawItemEventArgs e)
         {
+            if (e.Index < 0) return;
             DataRowView item = zak_cmb_typ.Items[e.Index] as DataRowView;
             string typ_ksi = "";
             string typ_vat = "";
@@ -244,6 +245,7 @@ namespace SytaVo.Parametry
         /// </summary>
         private void spr_cmb_typ_DrawItem(object sender, DrawItemEventArgs e)
         {
+            if (e.Index < 0) return;
             DataRowView item = spr_cmb_typ.Items[e.Index] as DataRowView;
             bool czy_kraj = false;
             bool czy_ue = false;
