@@ -67,7 +67,7 @@ namespace SytaVo.Ewidencja
                 // the month of DataEwd. If no period matches that month, the entity keeps 0.
                 if (poz.Okres_id == 0) {
                     setOkres(poz.DataEwd);
-                    if (poz_okres.SelectedValue != null)
+                    if (getOkres(poz.DataEwd) != null && poz_okres.SelectedValue != null)
                     {
                         poz.Okres_id = (long)poz_okres.SelectedValue;
                         poz.Okres = poz_okres.Text;
@@ -760,6 +760,10 @@ namespace SytaVo.Ewidencja
                     poz.Vat_pln = decimal.Round(poz.Vat * num_waluta_kurs.Value, 2);
                     poz.Brutto_pln = decimal.Round(poz.Brutto * num_waluta_kurs.Value, 2);
                 }
+                else
+                {
+                    poz.Netto_pln = decimal.Round(poz.Netto * num_waluta_kurs.Value, 2);
+                }
                 // Derivation is switched off after the first entry, so later edits change only the
                 // edited amount and its PLN value.
                 poz.AutoCalculate = false;
@@ -805,6 +809,10 @@ namespace SytaVo.Ewidencja
                 {
                     poz.Netto_pln = decimal.Round(poz.Netto * num_waluta_kurs.Value, 2);
                     poz.Vat_pln = decimal.Round(poz.Vat * num_waluta_kurs.Value, 2);
+                    poz.Brutto_pln = decimal.Round(poz.Brutto * num_waluta_kurs.Value, 2);
+                }
+                else
+                {
                     poz.Brutto_pln = decimal.Round(poz.Brutto * num_waluta_kurs.Value, 2);
                 }
                 poz.AutoCalculate = false;
