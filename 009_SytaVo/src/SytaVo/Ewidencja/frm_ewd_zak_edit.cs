@@ -340,6 +340,7 @@ namespace SytaVo.Ewidencja
                 cmb_dokzak.TextUpdate -= cmb_dokzak_TextUpdate;
                 cmb_dokzak.Text = text;
                 cmb_dokzak.SelectionStart = index;
+                cmb_dokzak.TextUpdate += cmb_dokzak_TextUpdate;
             }
         }
 
@@ -432,6 +433,7 @@ namespace SytaVo.Ewidencja
                 cmb_kontrahent.Text = text;
                 cmb_kontrahent.SelectionStart = index;
                 cmb_kontrahent.SelectionLength = 0;
+                cmb_kontrahent.TextUpdate += cmb_kontrahent_TextUpdate;
             }
         }
 
