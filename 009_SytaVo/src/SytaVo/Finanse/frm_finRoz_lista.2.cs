@@ -111,9 +111,9 @@ namespace SytaVo.Finanse
             double radians = (double)angle / 180.0 * 3.1415926535897931;
             // Moves the origin so the rotated text is centred. At 270 degrees sin is -1 and cos is
             // about 0, so x becomes (ClientWidth - height) / 2 and y becomes (ClientHeight +
-            // width) / 2. The text then runs upward from the lower point. The form's
-            // ClientRectangle is used, not the painted control's.
-            graphics.TranslateTransform(((float)this.ClientRectangle.Width + (float)((double)height * Math.Sin(radians)) - (float)((double)width * Math.Cos(radians))) / 2f, ((float)this.ClientRectangle.Height - (float)((double)height * Math.Cos(radians)) - (float)((double)width * Math.Sin(radians))) / 2f);
+            // width) / 2. The text then runs upward from the lower point. The painted
+            // control's ClientRectangle is used.
+            graphics.TranslateTransform(((float)control.ClientRectangle.Width + (float)((double)height * Math.Sin(radians)) - (float)((double)width * Math.Cos(radians))) / 2f, ((float)control.ClientRectangle.Height - (float)((double)height * Math.Cos(radians)) - (float)((double)width * Math.Sin(radians))) / 2f);
             // Rotation must follow translation, because the translate offset is given in unrotated
             // coordinates.
             graphics.RotateTransform((float)angle);
