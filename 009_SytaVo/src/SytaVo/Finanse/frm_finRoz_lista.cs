@@ -248,6 +248,7 @@ namespace SytaVo.Finanse
                         }
                     }
 
+                    dtg_konto.SelectionChanged -= new EventHandler(dtg_konto_SelectionChanged);
                     dtg_konto.SelectionChanged += new EventHandler(dtg_konto_SelectionChanged);
                     dtg_konto_SelectionChanged(dtg_konto, EventArgs.Empty);
                 }
