@@ -58,6 +58,8 @@ namespace SytaVo.Finanse
         }
 
         private long _folder_id;
+        // Set while the worker thread builds the document; the form must not close then.
+        private volatile bool _trwa_zapis;
         #endregion
         #region  Konstruktor ...
 
@@ -108,6 +110,16 @@ namespace SytaVo.Finanse
         }
         #endregion
         #region  Procedury obslugi zdarzen ...
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (_trwa_zapis && e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                return;
+            }
+            base.OnFormClosing(e);
+        }
 
         protected override void OnShown(EventArgs e)
         {
@@ -257,6 +269,15 @@ namespace SytaVo.Finanse
             if (cmb_plan_start.SelectedValue is long)
                 plan_id_start = (long)cmb_plan_start.SelectedValue;
 
+            // Control values are read here on the UI thread and passed to the worker.
+            string identyfikator = txt_identyfikator.Text;
+            DateTime data_ksi = dtp_data_ksi.Value.Date;
+            DateTime data_dok = dtp_data_dok.Value.Date;
+            DateTime data_ope = dtp_data_ope.Value.Date;
+            bool czy_robocze = chb_czy_robocze.Checked;
+            bool? konta_rodzaj = chb_konta_rodzaj.CheckState == CheckState.Indeterminate ? (bool?)null : chb_konta_rodzaj.CheckState == CheckState.Checked;
+            string opis = txt_opis.Text;
+
             System.Threading.Thread WorkerThread = new System.Threading.Thread(delegate()
             {
                 // A background thread does not keep the process alive if the application exits
@@ -311,15 +332,15 @@ namespace SytaVo.Finanse
                         plan_id_get,
                         _folder_id,
                         findok_typ_id,
-                        txt_identyfikator.Text,
-                        dtp_data_ksi.Value.Date,
-                        dtp_data_dok.Value.Date,
-                        dtp_data_ope.Value.Date,
-                        chb_czy_robocze.Checked,
+                        identyfikator,
+                        data_ksi,
+                        data_dok,
+                        data_ope,
+                        czy_robocze,
                         konta_rozrach,
-                        chb_konta_rodzaj.CheckState == CheckState.Indeterminate ? (bool?)null : chb_konta_rodzaj.CheckState == CheckState.Checked,
+                        konta_rodzaj,
                         plan_id_start,
-                        txt_opis.Text,
+                        opis,
                         PS_Usr.Nazwa,
                         ref result,
                         ref result_opis);
@@ -342,6 +363,7 @@ namespace SytaVo.Finanse
 
                         if (string.IsNullOrEmpty(result_opis)) result_opis = "Wystąpił nieznany bład podczas zapisu danych !";
                         MessageBox.Show(this, result_opis, "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        _trwa_zapis = false;
                         return;
                     }
                     // 
@@ -358,6 +380,7 @@ namespace SytaVo.Finanse
                         // _findok_id is set before DialogResult and Close, so the caller reads the
                         // new id once ShowDialog returns.
                         this._findok_id = id;
+                        this._trwa_zapis = false;
                         this.DialogResult = DialogResult.OK;
                         this.Close();
                         return;
@@ -383,6 +406,7 @@ namespace SytaVo.Finanse
                     this.Invoke((MethodInvoker)delegate {
                         // The label is hidden so that late server messages no longer overwrite it.
                         lbl_info.Visible = false;
+                        _trwa_zapis = false;
                         groupBox1.Enabled = true;
                         pan_przyciski.Enabled = true;
                         this.Height += lbl_info.Top - pan_przyciski.Top;
@@ -391,6 +415,7 @@ namespace SytaVo.Finanse
                     });
                 }
             });
+            _trwa_zapis = true;
             WorkerThread.Start();
         }
         //
