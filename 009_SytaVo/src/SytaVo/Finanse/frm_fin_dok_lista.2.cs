@@ -578,10 +578,11 @@ namespace SytaVo.Finanse
                     }
 
                     Thread t = new Thread(threadProc);
+                    isworking = true;
                     t.Start(fAutomat);
 
-                    // A do-while is used because isworking is set by the new thread only after it
-                    // starts. Sleeping first gives the thread time to set the flag.
+                    // isworking is set before the thread starts, so the wait below cannot end
+                    // before the thread has run.
                     do
                     {
                         Thread.Sleep(100);
