@@ -173,7 +173,9 @@ namespace SytaVo.Finanse
                 cm.Items.Add("Generuj przewalutowanie", Properties.Resources.Dollar, (ss, ee) =>
                 {
                     // Takes the first selected folder. When no folder is selected, clicking this
-                    // item throws.
+                    // item does nothing.
+                    if (dtg_folder.SelectedRows.Count == 0)
+                        return;
                     var frm = App.OknoGlowne.ShowMdiChildForm(new frm_fin_dok_przew(_plan_id, cmb_plan_kont.Text, (Int64)dtg_folder.SelectedRows[0].Cells[dtg_folder_lst_folder_id.Index].Value), this);
                     frm.FormClosed += (sss, eee) =>
                     {
