@@ -168,7 +168,7 @@ namespace SytaVo.Finanse
         {
             // With nothing selected, this points the grid at the new row, then hands focus back to
             // the control that was entered.
-            if (dtg_poz.SelectedRows.Count == 0 && dtg_poz.Rows.Count > 0)
+            if (dtg_poz.SelectedRows.Count == 0 && dtg_poz.Rows.Count > 0 && dtg_poz.AllowUserToAddRows)
             {
                 dtg_poz.CurrentCell = dtg_poz[dtg_poz_konto_wn.Index, dtg_poz.NewRowIndex];
                 dtg_poz.Focus();
@@ -332,7 +332,7 @@ namespace SytaVo.Finanse
             }
         }
         /// <summary>
-        /// Entry ids of the selected entry rows. Unlike fin_automat_get_menu, this does not skip
+        /// Entry ids of the selected entry rows. Like fin_automat_get_menu, this skips
         /// the new row.
         /// </summary>
         public SytaVo.SQL.Typy.DDane DPoz
@@ -342,6 +342,8 @@ namespace SytaVo.Finanse
                 SytaVo.SQL.Typy.DDane dPoz = new SQL.Typy.DDane();
                 foreach (DataGridViewRow dgr in dtg_poz.SelectedRows)
                 {
+                    if (dgr.IsNewRow)
+                        continue;
                     dPoz.Add((long)dgr.Cells[dtg_poz_findokpoz_id.Index].Value);
                 }
                 return dPoz;
