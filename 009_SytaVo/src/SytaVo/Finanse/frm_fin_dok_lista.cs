@@ -543,6 +543,10 @@ namespace SytaVo.Finanse
                             // another call in a new transaction.
                             result2 = result;
                         }
+                        else
+                        {
+                            result2 = 0;
+                        }
                     }
                     else if (result <= -100)
                     {
