@@ -365,9 +365,8 @@ namespace SytaVo.Finanse
 
         private void dtg_poz_del(DataGridViewRow row)
         {
-            // The confirmation text reads the symbol column index of the plan positions grid from
-            // a row of dtg_poz.
-            if (MessageBox.Show("na pewno usunąć pozycje " + row.Cells[dtg_plan_fin_poz_symbol.Index].Value
+            // The confirmation text shows the entry's name from its own row of dtg_poz.
+            if (MessageBox.Show("na pewno usunąć pozycje " + row.Cells[dtg_poz_nazwa.Index].Value
                 + " wraz z jej podgrupami ?", "Usuwanie", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 SqlTransaction transaction = null;
@@ -590,10 +589,8 @@ namespace SytaVo.Finanse
                         {
                             MessageBox.Show(this, kom, "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
-                        // The plan id is read through the plan grid's column index on a row from a
-                        // cost-circle grid, so this relies on that column index also being valid
-                        // in the krgkos grids.
-                        dtg_plan_fin_load((long)row.Cells[dtg_plan_fin_plan_id.Index].Value);
+                        // The plan id is read through the cost-circle grid's own plan id column.
+                        dtg_plan_fin_load((long)row.Cells[dtg_krgkos1_plan_id.Index].Value);
                     }
                 }
                 catch (Exception ex)
@@ -868,6 +865,8 @@ namespace SytaVo.Finanse
                 // Rebuilds the bound table in the new order instead of sorting the grid, so the
                 // BindingSource ends up holding a new detached copy of the rows.
                 BindingSource binder = dtg_poz.DataSource as BindingSource;
+                if (binder == null || !(binder.DataSource is DataTable))
+                    return;
                 DataView asd = (binder.DataSource as DataTable)
                     .AsEnumerable()
                     .OrderBy(item => item["konto"], new KontoComparrer(sortOrder))
