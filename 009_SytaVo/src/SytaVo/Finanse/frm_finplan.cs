@@ -418,6 +418,7 @@ namespace SytaVo.Finanse
                 " wraz z wszystkimi jego pozycjami ?", "Usuwanie", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 System.Data.SqlClient.SqlTransaction transakcja = null;
+                frm_wait fw = null;
                 try
                 {
 
@@ -439,7 +440,7 @@ namespace SytaVo.Finanse
                         // before any message box appears.
                         App.OknoGlowne.Enabled = false;
 
-                        frm_wait fw = null;
+                        fw = null;
                         if (fw == null || fw.IsDisposed)
                         {
                             fw = new frm_wait("Czekaj ... Kasowanie planu kont i reindeksacja struktury kont");
@@ -454,11 +455,19 @@ namespace SytaVo.Finanse
                         // The stored procedure runs on a worker thread so the wait window stays
                         // responsive. blad and info are written by that thread and read only after
                         // it has ended.
+                        Exception bladWatku = null;
                         System.Threading.Thread nThread = new System.Threading.Thread(delegate ()
                         {
-                            SQL.Finanse.FinPlan.pFinPlan_del(App.SQLConnection, transakcja, tryb,
-                                (long)row.Cells[dtg_plan_fin_plan_id.Index].Value,
-                                row.Cells[dtg_plan_fin_nazwa.Index].Value.ToString(), PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info);
+                            try
+                            {
+                                SQL.Finanse.FinPlan.pFinPlan_del(App.SQLConnection, transakcja, tryb,
+                                    (long)row.Cells[dtg_plan_fin_plan_id.Index].Value,
+                                    row.Cells[dtg_plan_fin_nazwa.Index].Value.ToString(), PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info);
+                            }
+                            catch (Exception exWatku)
+                            {
+                                bladWatku = exWatku;
+                            }
                         });
                         nThread.Start();
                         // Messages are pumped every 500 ms until the worker ends. The main window
@@ -468,6 +477,8 @@ namespace SytaVo.Finanse
                             Application.DoEvents();
                             System.Threading.Thread.Sleep(500);
                         }
+                        if (bladWatku != null)
+                            throw bladWatku;
                         fw.Dispose();
                         fw = null;
 
@@ -520,6 +531,9 @@ namespace SytaVo.Finanse
                     // reaches App.OnError.
                     try { transakcja.Rollback(); }
                     catch { }
+                    if (fw != null && !fw.IsDisposed)
+                        fw.Dispose();
+                    App.OknoGlowne.Enabled = true;
                     Cursor = Cursors.Default;
                     App.OnError(this, "usuwania planu kont", ex);
                 }
