@@ -62,7 +62,7 @@ namespace SytaVo.Finanse
                 }
                 else if (dtg_poz.Focused)
                 {
-                    if (!(Boolean)dtg_skorowidz_lst.SelectedRows[0].Cells[dtg_skorowidz_lst_czy_sql.Index].Value) //tylko gdy nie jest to zapytanie SQL
+                    if (dtg_poz.SelectedRows.Count > 0 && !(Boolean)dtg_skorowidz_lst.SelectedRows[0].Cells[dtg_skorowidz_lst_czy_sql.Index].Value) //tylko gdy nie jest to zapytanie SQL
                     {
                         return delegate(object sender, EventArgs e)
                         {
@@ -92,7 +92,7 @@ namespace SytaVo.Finanse
                 }
                 else if (dtg_poz.Focused)
                 {
-                    if (!(Boolean)dtg_skorowidz_lst.SelectedRows[0].Cells[dtg_skorowidz_lst_czy_sql.Index].Value) //tylko gdy nie jest to zapytanie SQL
+                    if (dtg_poz.SelectedRows.Count > 0 && !(Boolean)dtg_skorowidz_lst.SelectedRows[0].Cells[dtg_skorowidz_lst_czy_sql.Index].Value) //tylko gdy nie jest to zapytanie SQL
                     {
                         return delegate(object sender, EventArgs e)
                         {
@@ -372,11 +372,12 @@ namespace SytaVo.Finanse
         {
             frm_finskor_poz_edit frm = new frm_finskor_poz_edit(skor_poz_id, skor_id, format, plan_id);
 
-            // The entry list is not reloaded when the entry editor closes, unlike after the index
+            // The entry list is reloaded when the entry editor closes, as after the index
             // editor closes.
             App.OknoGlowne.ShowMdiChildForm<frm_finskor_poz_edit>(frm, this).FormClosed += delegate(object sender, FormClosedEventArgs e)
             {
                 this.Enabled = true;
+                dtg_skorowidz_lst_SelectionChanged(dtg_skorowidz_lst, EventArgs.Empty);
             };
 
             this.Enabled = false;
@@ -786,7 +787,7 @@ namespace SytaVo.Finanse
             // dtg_poz_czy_aktywny
             // 
             this.dtg_poz_czy_aktywny.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.dtg_poz_czy_aktywny.DataPropertyName = "czy_aktywny ";
+            this.dtg_poz_czy_aktywny.DataPropertyName = "czy_aktywny";
             this.dtg_poz_czy_aktywny.HeaderText = "Akt.";
             this.dtg_poz_czy_aktywny.Name = "dtg_poz_czy_aktywny";
             this.dtg_poz_czy_aktywny.ReadOnly = true;
