@@ -371,13 +371,14 @@ namespace SytaVo.JPK
                 else if ((node as XmlSchemaSimpleType).Content as XmlSchemaSimpleTypeRestriction != null)
                 {
                     XmlSchemaSimpleTypeRestriction restriction = (node as XmlSchemaSimpleType).Content as XmlSchemaSimpleTypeRestriction;
-                    // Only the first facet is checked; if it is an enumeration, every facet
-                    // becomes a drop-down entry.
+                    // Only the first facet is checked; if it is an enumeration, every enumeration
+                    // facet becomes a drop-down entry.
                     if (restriction.Facets.Count > 0 && restriction.Facets[0] as XmlSchemaEnumerationFacet != null)
                     {
                         ComboBox cbb = new ComboBox();
                         foreach (XmlSchemaObject obj in restriction.Facets)
-                            cbb.Items.Add((obj as XmlSchemaEnumerationFacet).Value);
+                            if (obj as XmlSchemaEnumerationFacet != null)
+                                cbb.Items.Add((obj as XmlSchemaEnumerationFacet).Value);
                         ctrl = cbb;
                     }
                     else if (restriction.BaseTypeName.Namespace == "http://www.w3.org/2001/XMLSchema")
