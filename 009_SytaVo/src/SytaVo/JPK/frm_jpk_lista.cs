@@ -757,7 +757,7 @@ namespace SytaVo.JPK
                             {
                                 if (!decimal.TryParse(ss[7], System.Globalization.NumberStyles.Currency, System.Globalization.CultureInfo.InvariantCulture, out dd))
                                     throw new Exception("Błąd dekodowania pola 'K_11'");
-                                poz.K_10 = dd;
+                                poz.K_11 = dd;
                             }
 
                             if (ss.Length > 8 && !string.IsNullOrEmpty(ss[8]))
@@ -1213,6 +1213,7 @@ namespace SytaVo.JPK
                                 {
                                     Cursor = Cursors.Default;
                                     App.OnError(this, "odczytu JPK", ex);
+                                    return;
                                 }
                                 try
                                 {
@@ -1225,6 +1226,7 @@ namespace SytaVo.JPK
                                 {
                                     Cursor = Cursors.Default;
                                     App.OnError(this, "łaczenia JPK", ex);
+                                    return;
                                 }
                             }
 
@@ -1941,7 +1943,7 @@ namespace SytaVo.JPK
                     using (var ms = new MemoryStream())
                     {
                         ds.WriteXml(ms);
-                        jpk = jpk.DeSerialize(ms.GetBuffer());
+                        jpk = jpk.DeSerialize(ms.ToArray());
                     }
                     // Summaries are recalculated after the change, so the totals follow the edited
                     // rows rather than the values stored before.
