@@ -28,6 +28,18 @@ namespace Tests.SytaVoDok
             }
         }
 
+        // A margin of 100 leaves the net price at 0; a purchase price entered then keeps it so.
+        [Fact]
+        public void KalkulatorCen_Margin100_PurchasePriceKeepsNetPrice()
+        {
+            using (var k = new KalkulatorCen(Num(), Num(), Num(), Num(), Num(), Num(), Num()))
+            {
+                k.Marza = 100;
+                k.Cenaz = 80;
+                Assert.Equal(new[] { 0m, 0m, 100m }, new[] { k.Cenan, k.Cenab, k.Marza });
+            }
+        }
+
         // The fast product editor links only net and gross.
         [Fact]
         public void KalkulatorCen_NetAndGrossOnly()

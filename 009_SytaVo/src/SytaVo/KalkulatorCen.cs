@@ -320,7 +320,7 @@ namespace SytaVo
                 }
                 else if (sender == num_cenaz)
                 {
-                    if (num_narzut.Value != 0)
+                    if (num_narzut != null && num_narzut.Value != 0)
                     {
                         if (num_cenan.Value == 0)
                             num_cenan.Value = Math.Round(num_cenaz.Value * (100 + num_narzut.Value) / 100, 2, MidpointRounding.AwayFromZero);
@@ -330,7 +330,7 @@ namespace SytaVo
                         this.CalculateMarza(num_cenan);
                         this.CalculateZysk(num_cenan);
                     }
-                    else if (num_zysk.Value != 0)
+                    else if (num_zysk != null && num_zysk.Value != 0)
                     {
                         if (num_cenan.Value == 0)
                             num_cenan.Value = Math.Round(num_cenaz.Value + num_zysk.Value, 2, MidpointRounding.AwayFromZero);
@@ -338,9 +338,9 @@ namespace SytaVo
                         this.CalculateNarzut(num_cenan);
                         this.CalculateMarza(num_cenan);
                     }
-                    else if (num_marza.Value != 0)
+                    else if (num_marza != null && num_marza.Value != 0)
                     {
-                        if (num_cenan.Value == 0)
+                        if (num_cenan.Value == 0 && num_marza.Value != 100)
                             num_cenan.Value = Math.Round(num_cenaz.Value / ((100 - num_marza.Value) / 100), 2, MidpointRounding.AwayFromZero);
 
                         this.CalculateNarzut(num_cenan);
@@ -358,7 +358,7 @@ namespace SytaVo
 
                     // The gross price is filled in only when it is still zero, so a gross price
                     // the user already entered survives a purchase price change.
-                    if (num_cenab.Value == 0)
+                    if (num_cenab != null && num_cenab.Value == 0)
                     {
                         this.CalculateCenab(num_cenan);
                     }
