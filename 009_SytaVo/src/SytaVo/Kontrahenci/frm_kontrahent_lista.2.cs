@@ -742,9 +742,9 @@ namespace SytaVo.Kontrahenci
 				Cursor = Cursors.WaitCursor;
 
 				// Customer ids 0 and 1 are template customers according to the existing comment,
-				// yet the test is > 2, so id 2 is skipped as well. For skipped ids both grids are
+				// so they are skipped. For skipped ids both grids are
 				// cleared.
-				if (kontrahent_id > 2)		// 0 i 1 to szablonowe kontrahenty
+				if (kontrahent_id > 1)		// 0 i 1 to szablonowe kontrahenty
 					ds = Kontrahent.pKontrahentAnaliza_lst(App.SQLConnection,null,
 													  kontrahent_id,
 													  chb_analiza_dok_czy_dokspr_all.Checked);
