@@ -131,7 +131,7 @@ namespace SytaVo.Kontrahenci
 						// AddDellDataRowToDataGridView. After a delete the list no longer holds
 						// that id, so the row is taken out of the grid instead of the whole grid
 						// being reloaded.
-						dtg_dokopis_load((long)row.Cells[dtg_dokopis_opis_id.Index].Value, (long)row.Cells[dtg_dokopis_kontrahent_id.Index].Value);
+						dtg_dokopis_load((long)row.Cells[dtg_dokopis_opis_id.Index].Value, row.Cells[dtg_dokopis_kontrahent_id.Index].Value is long ? (long)row.Cells[dtg_dokopis_kontrahent_id.Index].Value : 0);
 					}
 
 				}
