@@ -115,6 +115,10 @@ namespace SytaVo.Kontrahenci
                                                // after the user confirms.
                                                OkBtn = blad;
                                              }
+                                             else
+                                             {
+                                               OkBtn = 0;
+                                             }
                                              continue;
                                            }
                                            else if (blad <= -100) //komunikat + rollback
@@ -454,10 +458,10 @@ namespace SytaVo.Kontrahenci
     /// </summary>
     private void txt_edi_folder_in_KeyUp(object sender, KeyEventArgs e)
     {
-      if (sender is TextBox && e.KeyCode == Keys.Delete && PS_Usr.Prawo(UsrPrawa.Uprawnienie.KontrahenciEDIFolder))
+      if (sender is TextBox && e.KeyCode == Keys.Delete && dtg_lista.SelectedRows.Count == 1 && PS_Usr.Prawo(UsrPrawa.Uprawnienie.KontrahenciEDIFolder))
       {
         (sender as TextBox).Text = "";
-        // This reads the first selected row without checking the selection count.
+        // This reads the single selected row.
         zapiszEDI((long)dtg_lista.SelectedRows[0].Cells[dtg_lista_kontrahent_id.Index].Value);
       }
     }
