@@ -821,7 +821,7 @@ namespace SytaVo.Kontrahenci
         }
         private void UsunCRM(DataGridViewRow row)
         {
-            if (MessageBox.Show("Czy usunąć kontakt " + row.Cells[dtg_kontakt_kontakt.Index].Value + " ? ",
+            if (MessageBox.Show("Czy usunąć kontakt " + row.Cells[dtg_crm_crm_id.Index].Value + " ? ",
                       "Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 string wiadomosc = "";
