@@ -245,13 +245,13 @@ namespace SytaVo.Kontrahenci
                     return (object sender, EventArgs e) => { Usun_crm_rodzaj(dtg_crm_rodz.SelectedRows[0]); };
                 }
 
-                else if (dtg_atrybut_1.Focused == true)
+                else if (dtg_atrybut_1.Focused == true && dtg_atrybut_1.SelectedRows.Count == 1)
                 {
-                    // These two branches do not check SelectedRows.Count, so the handler reads
-                    // SelectedRows[0] when it runs.
+                    // These two branches check SelectedRows.Count, so the handler reads
+                    // SelectedRows[0] only when a row is selected.
                     return (object sender, EventArgs e) => { Usun_atrybut(dtg_atrybut_1.SelectedRows[0], dtg_atrybut_1.SelectedRows[0].Cells[dtg_atrybut_1_nazwa.Index].Value.ToString(), 1); };
                 }
-                else if (dtg_atrybut_2.Focused == true)
+                else if (dtg_atrybut_2.Focused == true && dtg_atrybut_2.SelectedRows.Count == 1)
                 {
                     return (object sender, EventArgs e) => { Usun_atrybut(dtg_atrybut_2.SelectedRows[0], dtg_atrybut_2.SelectedRows[0].Cells[dtg_atrybut_2_nazwa.Index].Value.ToString(), 2); };
                 }
