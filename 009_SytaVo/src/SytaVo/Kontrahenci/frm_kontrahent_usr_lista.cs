@@ -99,8 +99,9 @@ namespace SytaVo.Kontrahenci
                     DDane kontrahenci = new DDane();
                     // The full current set of ids is sent, so rows hidden by a filter still count
                     // and the call replaces the stored assignment as a whole.
-                    foreach (DataGridViewRow r in dtg_lista.Rows)
-                    {   kontrahenci.Add((long)r.Cells[dtg_lista_kontrahent_id.Index].Value);
+                    foreach (DataRow r in ((dtg_lista.DataSource as BindingSource).DataSource as DataTable).Rows)
+                    {   if (r.RowState != DataRowState.Deleted && r.RowState != DataRowState.Detached)
+                            kontrahenci.Add((long)r["kontrahent_id"]);
                     }
                     SQL.KontrahentUsr.pKontrahentUsr(App.SQLConnection, null, _usr_id, kontrahenci);
 
