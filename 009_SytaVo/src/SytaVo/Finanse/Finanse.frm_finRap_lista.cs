@@ -756,6 +756,8 @@ namespace SytaVo.Finanse
 					contextMenuStrip.Items.Add(new ToolStripSeparator());
 					ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem("Przelicz BO", Resources.fin_konta);
 					toolStripMenuItem.DropDownOpening += ttmp_DropDownOpening;
+					// A placeholder entry lets the drop-down open so the list can be read.
+					toolStripMenuItem.DropDownItems.Add(new ToolStripSeparator());
 					toolStripMenuItem.Tag = dtg_rap.SelectedRows[0].Cells[dtg_rap_finrap_id.Index].Value;
 					contextMenuStrip.Items.Add(toolStripMenuItem);
 				}
@@ -790,8 +792,8 @@ namespace SytaVo.Finanse
 			ToolStripMenuItem mi = sender as ToolStripMenuItem;
 			try
 			{
-				// The list is fetched each time the submenu opens and items are appended without
-				// clearing, so opening it again repeats entries.
+				// The list is fetched each time the submenu opens and replaces the entries shown.
+				mi.DropDownItems.Clear();
 				foreach (object item in SQL.Finanse.FinRap.pFinRapGetBO_lst(App.SQLConnection, null, (long)mi.Tag).Rows)
 				{
 					DataRow bO = (DataRow)item;

@@ -33,6 +33,8 @@ namespace SytaVo.ModuleHelpers.Sklep
         public ToolStripItem CreateAddToSklepToolStripItem(BaseForm form, IEnumerable<Product> towary)
         {
             ToolStripMenuItem sklepy = new ToolStripMenuItem("Dodaj do sklepu");
+            // A placeholder entry lets the drop-down open so the shop list can be read.
+            sklepy.DropDownItems.Add(new ToolStripSeparator());
             // A failure while reading shops leaves the entries of the previous opening in place,
             // since Clear runs only after a successful read.
             sklepy.DropDownOpening += (sender, e) =>
