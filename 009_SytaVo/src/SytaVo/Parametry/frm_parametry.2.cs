@@ -561,6 +561,8 @@ namespace SytaVo.Parametry
 							t.Rollback();
 							if (MessageBox.Show(this, err_msg, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
 								try_over = err_no;
+							else
+								try_over = 0;
 						}
 						else if (err_no <= -100)
 						{
