@@ -336,8 +336,9 @@ namespace SytaVo.Parametry
         }
         private void dtg_firma_mpk_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            // Double-click always edits the first selected row, and that row is treated as an
-            // existing item.
+            // Double-click edits the first selected row, if there is one, and that row is treated
+            // as an existing item.
+            if (dtg_firma_mpk.SelectedRows.Count == 0) return;
             dtg_firma_mpk_edit(dtg_firma_mpk.SelectedRows[0], false, false);
         }
         #endregion dtg_firma_mpk
