@@ -588,10 +588,10 @@ namespace SytaVo.Parametry
 		{
 			if (e.RowIndex >= 0)
 			{
-				// Saves the colour taken from the row style, not from the changed cell's value,
+				// Saves the colour taken from the row's colour cell value,
 				// and then reloads the grid. The RowIndex check skips header events, which use -1.
 				updateColor((Int64)dtg_deklaracje.Rows[e.RowIndex].Cells[dtg_deklaracje_status_id.Index].Value
-					, ColorTranslator.ToHtml(dtg_deklaracje.Rows[e.RowIndex].DefaultCellStyle.ForeColor) 
+					, dtg_deklaracje.Rows[e.RowIndex].Cells[dtg_deklaracje_kolor.Index].Value.ToString()
 					, dtg_deklaracje.Rows[e.RowIndex].Cells[dtg_deklaracje_symbol.Index].Value.ToString());
 
 				deklaracje_load();
