@@ -63,6 +63,7 @@ namespace SytaVo.Parametry
                         {
                             //zaznaczenie rekordu pod kursorem myszki
                             DataGridView.HitTestInfo hti = firma_dtg_podatnicy.HitTest(e.X, e.Y);
+                            DataGridViewRow klikRow = hti.RowIndex >= 0 ? firma_dtg_podatnicy.Rows[hti.RowIndex] : firma_dtg_podatnicy.CurrentRow;
                             if (hti.RowIndex >= 0)
                             {
                                 // Right-clicking inside an existing multi-row selection keeps it;
@@ -89,7 +90,7 @@ namespace SytaVo.Parametry
                             });
                             cms.Items.Add("Edytuj", Images.Edit, delegate(object ss, EventArgs ee)
                             {
-                                frm_parametry_podatnicy okno = ((frm__okno_glowne)MdiParent).Show_frm_parametry_podatnicy((long)firma_dtg_podatnicy.CurrentRow.Cells[firma_dtg_podatnicy_podatnik_id.Index].Value);
+                                frm_parametry_podatnicy okno = ((frm__okno_glowne)MdiParent).Show_frm_parametry_podatnicy((long)klikRow.Cells[firma_dtg_podatnicy_podatnik_id.Index].Value);
                                 okno.FormClosed -= oknoEdit_FormClosed;
                                 okno.FormClosed += oknoEdit_FormClosed;
                                 Enabled = false;
@@ -109,7 +110,7 @@ namespace SytaVo.Parametry
                                     SqlTransaction SQLtrasaction = App.SQLConnection.BeginTransaction();
                                     try
                                     {
-                                        FirmaPodatnik.pFirmaPodatnik_del(App.SQLConnection, SQLtrasaction, (long)firma_dtg_podatnicy.CurrentRow.Cells[firma_dtg_podatnicy_podatnik_id.Index].Value, ref err, ref strError);
+                                        FirmaPodatnik.pFirmaPodatnik_del(App.SQLConnection, SQLtrasaction, (long)klikRow.Cells[firma_dtg_podatnicy_podatnik_id.Index].Value, ref err, ref strError);
 
                                         // Only codes of -100 or lower mean failure; a higher code
                                         // commits, and a non-empty message is then shown as
@@ -135,8 +136,15 @@ namespace SytaVo.Parametry
                                     }
                                     catch (Exception ex)
                                     {
-                                        // On an exception the transaction is neither committed nor
-                                        // rolled back here.
+                                        // On an exception the transaction is rolled back here if it
+                                        // is still open.
+                                        try
+                                        {
+                                            SQLtrasaction.Rollback();
+                                        }
+                                        catch
+                                        {
+                                        }
                                         MessageBox.Show(this, "Wystąpił nioeczekiwany błąd podczas usuwania dokumentu. " + ex.Message);
                                     }
                                 }
@@ -215,7 +223,7 @@ namespace SytaVo.Parametry
                 });
                 cms.Items.Add("Edytuj", Images.Edit, delegate(object ss, EventArgs ee)
                 {
-                    frm_kasyfis_edit okno = ((frm__okno_glowne)MdiParent).Show_frm_kasyfis_edit((long)dtg_par_fis.CurrentRow.Cells[dtg_par_fis_kas_def_id.Index].Value);
+                    frm_kasyfis_edit okno = ((frm__okno_glowne)MdiParent).Show_frm_kasyfis_edit((long)dtg_par_fis.SelectedRows[0].Cells[dtg_par_fis_kas_def_id.Index].Value);
                     okno.FormClosed -= oknoEdit_FormClosed_fis_edit;
                     okno.FormClosed += oknoEdit_FormClosed_fis_edit;
                     Enabled = false;
