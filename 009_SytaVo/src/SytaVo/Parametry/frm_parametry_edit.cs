@@ -219,6 +219,8 @@ namespace SytaVo.Parametry
                     }
                     catch (Exception ex)
                     {
+                        try { trans.Rollback(); } catch { }
+                        trans.Dispose();
                         this.Cursor = Cursors.Default;
                         App.OnError(this, "zapisu danych", ex);
                         return;
@@ -260,7 +262,7 @@ namespace SytaVo.Parametry
                 if (dtg_podatek.CurrentRow.Index - 1 > -1 && dtg_podatek.Rows[dtg_podatek.CurrentRow.Index].Cells[0].Value.ToString() == "")
                 {
                     dtg_podatek.Rows.Remove(dtg_podatek.CurrentRow);
-                    if (dtg_podatek.Rows[dtg_podatek.CurrentRow.Index].Cells[0].Value.ToString() != "")
+                    if (Convert.ToString(dtg_podatek.Rows[dtg_podatek.CurrentRow.Index].Cells[0].Value) != "")
                     {
                         dtg_podatek.Rows[dtg_podatek.CurrentRow.Index - 1].Cells[2].Value = dtg_podatek.Rows[dtg_podatek.CurrentRow.Index].Cells[0].Value;
                     }
