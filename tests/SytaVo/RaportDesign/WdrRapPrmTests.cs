@@ -21,5 +21,26 @@ namespace Tests.SytaVo.RaportDesign
             Assert.Equal("NULL", p.Param1String);
             Assert.Equal("12.5", p.Param2String);
         }
+
+        // A date or date range with no stored value takes the picker's day without its time, as
+        // the pickers store it: the report's ExpRapPrm and the scheduled job's SysRunPrm.
+        [Fact]
+        public void Date_without_value_keeps_the_day_only()
+        {
+            var dzien = new global::SytaVo.SQL.WdrRap.WdrRapDefPrm(0, 0, 2, 0, "Dzień", "@d", "", "", "", 0);
+            var okres = new global::SytaVo.SQL.WdrRap.WdrRapDefPrm(0, 0, 3, 0, "Okres", "@od", "@do", "", "", 0);
+            var zDzien = new global::SytaVo.SQL.SysRunDefPrm(0, 0, 2, 0, "Dzień", "@d", "", "", "", global::SytaVo.SQL.SysRunDefPrm.SysRunPrmComboTyp.lista);
+            var zOkres = new global::SytaVo.SQL.SysRunDefPrm(0, 0, 3, 0, "Okres", "@od", "@do", "", "", global::SytaVo.SQL.SysRunDefPrm.SysRunPrmComboTyp.lista);
+            using (var e = new global::SytaVo.RaportDesign.ExpRapPrm())
+            using (var s = new global::SytaVo.Slowniki.SysRunPrm())
+            {
+                e.Dane = dzien;
+                e.Dane = okres;
+                s.Dane = zDzien;
+                s.Dane = zOkres;
+            }
+            foreach (var v in new[] { dzien.Param1Value, okres.Param1Value, okres.Param2Value, zDzien.Param1Value, zOkres.Param1Value, zOkres.Param2Value })
+                Assert.Equal(((DateTime)v).Date, (DateTime)v);
+        }
     }
 }

@@ -43,10 +43,10 @@ namespace SytaVo.RaportDesign
             set
             {
                 bool tt = false;
-                // Layout is rebuilt only when the incoming parameter has a different kind from the
-                // current one. Any value of the same kind keeps the existing panels and combo. A
-                // null value throws here.
-                if (_dane.Typ_id != value.Typ_id)
+                // Layout is rebuilt only when the incoming parameter has a different kind or combo
+                // type from the current one. Any value of the same kind and combo type keeps the
+                // existing panels and combo. A null value throws here.
+                if (_dane.Typ_id != value.Typ_id || _dane._Combo_typ != value._Combo_typ)
                 {
                     tt = true;
                 }
@@ -100,7 +100,7 @@ namespace SytaVo.RaportDesign
                         }
                         else
                         {
-                            _dane.Param1Value = this.dtp_od.Value;
+                            _dane.Param1Value = this.dtp_od.Value.Date;
                         }
                         this.dtp_do.ValueChanged += this.dtp_od_ValueChanged;
                         break;
@@ -118,8 +118,8 @@ namespace SytaVo.RaportDesign
                         else
                         {
                             // With no stored DateTime, the picker's current value becomes the
-                            // parameter, including its time part.
-                            _dane.Param1Value = this.dtp_od.Value;
+                            // parameter, with its time part kept only for date-time ranges.
+                            _dane.Param1Value = _dane.Typ_id == (short)WdrRapDefPrm.ExpRapPrmEnum.OkresData ? this.dtp_od.Value.Date : this.dtp_od.Value;
                         }
                         if (_dane.Param2Value is DateTime)
                         {
@@ -127,7 +127,7 @@ namespace SytaVo.RaportDesign
                         }
                         else
                         {
-                            _dane.Param2Value = this.dtp_do.Value;
+                            _dane.Param2Value = _dane.Typ_id == (short)WdrRapDefPrm.ExpRapPrmEnum.OkresData ? this.dtp_do.Value.Date : this.dtp_do.Value;
                         }
                         this.dtp_od.ValueChanged += this.dtp_od_ValueChanged;
                         this.dtp_do.ValueChanged += this.dtp_od_ValueChanged;

@@ -83,7 +83,7 @@ namespace SytaVo.Slowniki
                         // refreshes the text.
                         dtp_do.ValueChanged -= dtp_od_ValueChanged;
                         if (_dane.Param1Value is DateTime) { dtp_od.Value = (DateTime)_dane.Param1Value; }
-                        else { _dane.Param1Value = dtp_od.Value; }
+                        else { _dane.Param1Value = dtp_od.Value.Date; }
                         dtp_do.ValueChanged += dtp_od_ValueChanged;
                         break;
 
@@ -94,9 +94,9 @@ namespace SytaVo.Slowniki
                         dtp_od.ValueChanged -= dtp_od_ValueChanged;
                         dtp_do.ValueChanged -= dtp_od_ValueChanged;
                         if (_dane.Param1Value is DateTime) { dtp_od.Value = (DateTime)_dane.Param1Value; }
-                        else { _dane.Param1Value = dtp_od.Value; }
+                        else { _dane.Param1Value = _dane.Typ_id == (short)SytaVo.SQL.SysRunDefPrm.SysRunPrmTyp.OkresData ? dtp_od.Value.Date : dtp_od.Value; }
                         if (_dane.Param2Value is DateTime) { dtp_do.Value = (DateTime)_dane.Param2Value; }
-                        else { _dane.Param2Value = dtp_do.Value; }
+                        else { _dane.Param2Value = _dane.Typ_id == (short)SytaVo.SQL.SysRunDefPrm.SysRunPrmTyp.OkresData ? dtp_do.Value.Date : dtp_do.Value; }
                         dtp_od.ValueChanged += dtp_od_ValueChanged;
                         dtp_do.ValueChanged += dtp_od_ValueChanged;
                         break;
