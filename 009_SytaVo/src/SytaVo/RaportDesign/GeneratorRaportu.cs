@@ -195,6 +195,15 @@ namespace SytaVo.RaportDesign
                 {
                     i2 = i1;
                     i1 = new TablixMembers();
+                    if (i == kolumna.Count - 1 && dane.Count > 1)
+                    {
+                        for (int d = 0; d < dane.Count; d++)
+                        {
+                            TablixMember leaf = new TablixMember();
+                            leaf.Members = new TablixMembers();
+                            i2.Members.Add(leaf);
+                        }
+                    }
                     TablixMember item = new TablixMember();
                     item.Nazwa = kolumna[i];
                     item.Grupa = new Group("ColumnHieraryGroup" + i, "=Fields!" + kolumna[i] + ".Value");
@@ -361,7 +370,10 @@ namespace SytaVo.RaportDesign
                     }
                     // Group and Sort are written before the header, matching the element order the
                     // schema expects inside TablixMember.
-                    kod += TablixHeader(Nazwa, Wartosc, val, Styl);
+                    if (Nazwa != null)
+                    {
+                        kod += TablixHeader(Nazwa, Wartosc, val, Styl);
+                    }
                     kod += Members.GetString();
                     return kod+"</TablixMember>";
                 }
@@ -431,7 +443,7 @@ namespace SytaVo.RaportDesign
                 kod += "<TablixRow><Height>0.2in</Height><TablixCells>";
                 for (i = 0; i < dane.Count; i++)
                 {
-                    kod += cells(name, "=Sum(Fields!" + dane[i] + ".Value)", styl);
+                    kod += cells(name + i, "=Sum(Fields!" + dane[i] + ".Value)", styl);
                 }
                 if (podsumaWiersz)
                 {
