@@ -102,7 +102,7 @@ namespace SytaVo.RaportDesign
                 // buttons are built.
                 if (_typ == WdrRapDefTyp.External) { return; }//raport zewnętrzny
                 this.Cursor = Cursors.WaitCursor;
-                this._exe_sql = this._rapdef_zdrodlo.Nazwa;
+                this._exe_sql = this._rapdef_zdrodlo.Exe_sql;
                 // The source's text goes through f_wdrprc, which replaces the [ ] macros before
                 // the query is run.
                 _exe_sql = Funkcje.f_wdrprc(App.SQLConnection, null, ref _exe_sql);//zamiana danych zawartych w makrach []                
@@ -463,7 +463,7 @@ namespace SytaVo.RaportDesign
                         else if (ht.Type == DataGridViewHitTestType.None
                             || ht.Type == DataGridViewHitTestType.Cell) //na komorki
                         {
-                            dtg.Rows[dtg.Rows.Add()].Cells[dtg_nazwa.Index].Value = s;
+                            dtg.Rows[dtg.Rows.Add()].Cells[_matrix_empty_column.Index].Value = s;
                         }
                         blokuj_flp();
                         // New cells are filled so the chosen data field appears across the whole
@@ -587,10 +587,10 @@ namespace SytaVo.RaportDesign
                         //pobranie elementów wierszy
                         foreach (DataGridViewRow r in dtg.Rows)
                         {
-                            // Every row must have a name in dtg_nazwa. An empty cell ends up in
+                            // Every row must have a name in _matrix_empty_column. An empty cell ends up in
                             // the generation error handler.
-                            wiersze.Add(r.Cells[dtg_nazwa.Index].Value.ToString());
-                            elementyW += r.Cells[dtg_nazwa.Index].Value.ToString() + ",";
+                            wiersze.Add(r.Cells[_matrix_empty_column.Index].Value.ToString());
+                            elementyW += r.Cells[_matrix_empty_column.Index].Value.ToString() + ",";
                         }
 
                         // A data field must be chosen by double-clicking a numeric button before a
