@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -454,7 +455,12 @@ namespace SytaVo.RaportDesign
                                                                 if (!string.IsNullOrEmpty(combo))
                                                                     combo += Environment.NewLine + "UNION ALL" + Environment.NewLine;
 
-                                                                combo += "SELECT " + val.Items[0] + " as dane_id, '" + (val.Items[1] as microsoft.sqlserver.reporting2008.StringLocIDType).Value + "' as nazwa";
+                                                                string val_id = Convert.ToString(val.Items[0], CultureInfo.InvariantCulture);
+                                                                decimal val_num;
+                                                                if (!decimal.TryParse(val_id, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out val_num))
+                                                                    val_id = "'" + val_id.Replace("'", "''") + "'";
+
+                                                                combo += "SELECT " + val_id + " as dane_id, '" + ((val.Items[1] as microsoft.sqlserver.reporting2008.StringLocIDType).Value ?? "").Replace("'", "''") + "' as nazwa";
                                                                 }
                                                             }
                                                         typ = (int)SQL.WdrRap.RaportParamTyp.EdytowalnyRelacja;
