@@ -86,9 +86,9 @@ namespace SytaVo
                     {
                         foreach (string instance in instanceNames)
                         {
-                            // Only subkeys named with the "MSSQL." prefix are treated as
+                            // Only subkeys named with an "MSSQL" prefix and a dot are treated as
                             // instances; other subkeys under the same key are skipped.
-                            if (instance.StartsWith("MSSQL."))
+                            if (instance.StartsWith("MSSQL") && instance.Contains("."))
                             {
                                 using (RegistryKey instanceSetup = sub.OpenSubKey(instance.ToString() + @"\Setup\"))
                                 {
@@ -127,7 +127,7 @@ namespace SytaVo
                         // exactly before the second pass fills them.
                         foreach (string instance in instanceNames)
                         {
-                            if (instance.StartsWith("MSSQL."))
+                            if (instance.StartsWith("MSSQL") && instance.Contains("."))
                                 count++;
                         }
 
@@ -138,7 +138,7 @@ namespace SytaVo
                         int i = 0;
                         foreach (string instance in instanceNames)
                         {
-                            if (instance.StartsWith("MSSQL."))
+                            if (instance.StartsWith("MSSQL") && instance.Contains("."))
                             {
                                 using (RegistryKey key = sub.OpenSubKey(instance.ToString()))
                                 {
@@ -172,6 +172,13 @@ namespace SytaVo
         private string BuildCommandLine()
         {
             StringBuilder sb = new StringBuilder();
+
+            if (!string.IsNullOrEmpty(instanceName))
+            {
+                sb.Append(" /instancename=\"")
+                    .Append(instanceName)
+                    .Append("\"");
+            }
 
             if (!string.IsNullOrEmpty(sqlsvcaccount))
             {
