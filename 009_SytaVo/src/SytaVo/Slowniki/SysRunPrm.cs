@@ -51,8 +51,8 @@ namespace SytaVo.Slowniki
             {
                 bool changed = false;
                 // Compared before assignment. The layout is rebuilt only when the parameter type
-                // id differs from the previous one.
-                if (_dane.Typ_id != value.Typ_id) { changed = true; }
+                // id or the combo kind differs from the previous one.
+                if (_dane.Typ_id != value.Typ_id || _dane.Combo_typ != value.Combo_typ) { changed = true; }
                 _dane = value;
                 if (changed) { LayoutRefresh(); }
                 lbl_nazwa.Text = _dane.Label;
