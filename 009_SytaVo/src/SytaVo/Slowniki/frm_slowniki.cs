@@ -307,6 +307,13 @@ namespace SytaVo.Slowniki
                         Edytuj_uSkarbowy(null);
                     };
                 }
+                else if (dtg_vat.Focused)
+                {
+                    return delegate
+                    {
+                        Edytuj_vat(null);
+                    };
+                }
                 else if (dtg_waluta.ContainsFocus)
                 {
                     return delegate
