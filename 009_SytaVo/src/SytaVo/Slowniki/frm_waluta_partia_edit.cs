@@ -154,7 +154,15 @@ namespace SytaVo.Slowniki
 			}));
 			if (_waluta_id > 0)
 			{
+				// The lookup writes the current table rate into the controls; the shown values are
+				// kept until the picker confirms a choice.
+				decimal _kurs_old = num_waluta_kurs.Value;
+				long _kurs_id_old = _kurs_id;
+				string _kurs_tabela_old = cmb_waluta_kurs_data.Text;
 				DataTable dt = getKurs(false);
+				num_waluta_kurs.Value = _kurs_old;
+				_kurs_id = _kurs_id_old;
+				cmb_waluta_kurs_data.Text = _kurs_tabela_old;
 				if (dt == null)
 				{
 					return;
