@@ -160,8 +160,8 @@ namespace SytaVo.Towary
                 short blad = -255, blad_opcja = 0;
 
                 // Loop repeats the save only while the procedure leaves blad_opcja above zero;
-                // every branch shown resets it to 0, so a repeat depends on the value returned
-                // through the ref parameter.
+                // every branch but a warning accepted with Yes resets it to 0, so a repeat depends
+                // on the value returned through the ref parameter.
                 do
                 {
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
@@ -190,10 +190,10 @@ namespace SytaVo.Towary
                     else if (blad <= -200)
                     {
                         trans.Rollback();
-                        // Answering Yes opens a new transaction; whether the save repeats depends
+                        // Answering No stops the loop; on Yes whether the save repeats depends
                         // on blad_opcja as returned by the procedure.
-                        if (System.Windows.Forms.MessageBox.Show(this, info, "Ostrzeżenie", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes)
-                            trans = App.SQLConnection.BeginTransaction();
+                        if (System.Windows.Forms.MessageBox.Show(this, info, "Ostrzeżenie", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) != System.Windows.Forms.DialogResult.Yes)
+                            blad_opcja = 0;
                     }
                     else if (blad <= -100)
                     {
