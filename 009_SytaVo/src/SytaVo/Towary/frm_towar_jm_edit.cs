@@ -206,12 +206,17 @@ namespace SytaVo.Towary
                 }
                 else if (ret_int <= -200)
                 {
-                    t.Rollback();
                     if (MessageBox.Show(this, warning, "Ostrzeżenie", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == DialogResult.Yes)
                     {
-                        // A Yes answer only opens a new transaction; nothing is saved again and
-                        // the dialog stays open.
-                        t = App.SQLConnection.BeginTransaction();
+                        // A Yes answer keeps the saved data and closes the dialog.
+                        t.Commit();
+                        _towar_jm_id = towar_jm_id;
+                        this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                        this.Close();
+                    }
+                    else
+                    {
+                        t.Rollback();
                     }
                 }
                 else if (ret_int <= -100)
