@@ -157,5 +157,21 @@ namespace Tests.SytaVoMaster
                 Assert.Equal(data.ToShortDateString(), prm.Dane._Text);
             }
         }
+
+        // Składnik kompletu wybrany w oknie wyboru towaru (id towaru i nazwa w polu) pozwala
+        // zaznaczyć "pozycja dokumentu sprzedaży" w obu edytorach kompletu.
+        [Fact]
+        public void Komplet_WybranySkladnik_OdblokowujePozycjeDokSpr()
+        {
+            foreach (Form okno in new Form[] { new frm_towar_komplet_edit(0, 7), new frm_towar_komplet_dod_edit(0, 7) })
+            using (okno)
+            using (var wybor = new frm_towar_select_small(default(global::SytaVo.SQL.Obiekt), 7, null))
+            {
+                typeof(frm_towar_select_small).GetProperty("Pozycja").SetValue(wybor, new global::SytaVo.Classes.Towar { Towar_id = 5, Nazwa = "Śruba" });
+                wybor.DialogResult = DialogResult.OK;
+                okno.GetType().GetMethod("okno_skladnik_FormClosed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { wybor, null });
+                Assert.True(Pole<CheckBox>(okno, "chb_czy_dokspr").Enabled);
+            }
+        }
     }
 }

@@ -157,8 +157,9 @@ namespace SytaVo.Towary
             if (!this.IsDisposed && frm != null &&
                 frm.DialogResult == System.Windows.Forms.DialogResult.OK && frm.Pozycja != null)
             {
-                cmb_skladnik.Text = frm.Pozycja.Nazwa;
                 _skladnik_id = frm.Pozycja.Towar_id;
+                cmb_skladnik.Text = frm.Pozycja.Nazwa;
+                checkCzyDokSpr();
                 txt_opis.Text = frm.Pozycja.Opis;
             }
         }
@@ -176,9 +177,9 @@ namespace SytaVo.Towary
 
         private void checkCzyDokSpr()
         {
-            // The sales-document option is allowed only for a positive long selected value, and is
+            // The sales-document option is allowed only for a positive chosen component id, and is
             // unchecked whenever it becomes unavailable.
-            chb_czy_dokspr.Enabled = cmb_skladnik.SelectedValue is long && (long)cmb_skladnik.SelectedValue > 0;
+            chb_czy_dokspr.Enabled = _skladnik_id > 0;
 
             if (!chb_czy_dokspr.Enabled)
             {
