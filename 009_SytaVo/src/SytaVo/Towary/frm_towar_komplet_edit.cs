@@ -154,6 +154,7 @@ namespace SytaVo.Towary
                 cmb_skladnik.Text = okno.Pozycja.Nazwa;
                 _skladnik_id = okno.Pozycja.Towar_id;
                 txt_opis.Text = okno.Pozycja.Opis;
+                checkCzyDokSpr();
             }
         }
 
@@ -169,9 +170,9 @@ namespace SytaVo.Towary
 
         private void checkCzyDokSpr()
         {
-            // The sales-document flag can be set only when the combo holds a long id above 0.
+            // The sales-document flag can be set only when a product id above 0 is set.
             // Otherwise it is cleared, so it cannot be saved checked.
-            chb_czy_dokspr.Enabled = cmb_skladnik.SelectedValue is long && ((long)cmb_skladnik.SelectedValue) > 0;
+            chb_czy_dokspr.Enabled = _skladnik_id > 0;
             if (!chb_czy_dokspr.Enabled)
             {
                 chb_czy_dokspr.Checked = false;
