@@ -66,7 +66,7 @@ namespace SytaVo.Towary
                         // counts as an error. Any result of -100 or lower is an error, and the
                         // transaction is rolled back.
                         Int16 result = -255;
-                        long komplet_id = (long)dtg_komplet[dtg_komplet_towar_id.Index, hit.RowIndex].Value;
+                        long komplet_id = (long)dtg_komplet_dod[dtg_komplet_dod_towar_id.Index, hit.RowIndex].Value;
                         long dod_id = (long)dtg_komplet_dod[dtg_komplet_dod_komplet_dod_id.Index, hit.RowIndex].Value;
                         SqlTransaction transaction = null;
                         try
