@@ -463,12 +463,12 @@ namespace SytaVo.Towary
                             // -200 button YES/NO
                             if (MessageBox.Show(this, msg_out, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                             {
-                                transaction = App.SQLConnection.BeginTransaction();
                                 // In a do-while, continue jumps straight to the condition, so
                                 // another pass happens only if the procedure set lastKol above
                                 // zero.
                                 continue;
                             }
+                            lastKol = 0;
                         }
                         else if (result <= -100)
                         {
