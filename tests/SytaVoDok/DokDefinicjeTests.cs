@@ -1,6 +1,9 @@
+using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using global::SytaVo.DokMag;
+using global::SytaVo.WdrDok;
 using Xunit;
 
 namespace Tests.SytaVoDok
@@ -34,5 +37,22 @@ namespace Tests.SytaVoDok
             }
         }
 
+        // Wzór wydruku o nazwie z ukośnikiem trafia do edytora jako plik w katalogu tymczasowym,
+        // a zamknięcie edytora po zamknięciu okna wzoru niczego nie wywraca.
+        [Fact]
+        public void WzorWydruku_NazwaZUkosnikiem_IEdytorZamknietyPoOknie()
+        {
+            var okno = new frm_wdrdok_edit(0, 0);
+            okno.CreateControl();
+            Pole<Control>(okno, "txt_nazwa").Text = "Faktura/Korekta";
+            typeof(frm_wdrdok_edit).GetMethod("btn_edit_Click", Prywatne).Invoke(okno, new object[] { null, EventArgs.Empty });
+            string plik = Pole<string>(okno, "_report_path");
+            Assert.True(File.Exists(plik));
+            File.Delete(plik);
+
+            okno.Dispose();
+            var zamkniety = typeof(frm_wdrdok_edit).GetMethod("_processEdit_Exited", Prywatne);
+            Assert.Null(Record.Exception(() => zamkniety.Invoke(okno, new object[] { null, EventArgs.Empty })));
+        }
     }
 }

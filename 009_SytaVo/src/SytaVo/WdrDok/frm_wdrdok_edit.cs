@@ -99,19 +99,29 @@ namespace SytaVo.WdrDok
 
 		private void _processEdit_Exited(object sender, EventArgs e)
 		{
-			BeginInvoke(new MethodInvoker(() =>
+			if (IsDisposed || !IsHandleCreated)
+				return;
+			try
 			{
-				if (MessageBox.Show(this, "Czy chcesz zapisać zmiany dokonane w programie zewnętrznym ?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+				BeginInvoke(new MethodInvoker(() =>
 				{
-					// The edited layout is read back from the temp file only if the user confirms.
-					_report_xml = System.IO.File.ReadAllText(_report_path);
-					DataChenged = true;
-				}
-			}));
+					if (MessageBox.Show(this, "Czy chcesz zapisać zmiany dokonane w programie zewnętrznym ?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+					{
+						// The edited layout is read back from the temp file only if the user confirms.
+						_report_xml = System.IO.File.ReadAllText(_report_path);
+						DataChenged = true;
+					}
+				}));
+			}
+			catch (InvalidOperationException)
+			{
+			}
 		}
 
 		private void btn_edit_Click(object sender, EventArgs e)
 		{
+			if (backgroundWorker1.IsBusy)
+				return;
 			// On 32-bit Windows the designer lives under ProgramFiles, otherwise under
 			// ProgramFiles(x86).
 			string arch = Environment.ExpandEnvironmentVariables("%PROCESSOR_ARCHITECTURE%");
@@ -125,7 +135,7 @@ namespace SytaVo.WdrDok
 			string reportApp = "";
 			// The temp file is named after the template name, e.g. "Faktura" gives "Faktura.rdl"
 			// in the temp folder.
-			_report_path = Path.Combine(Path.GetTempPath(), txt_nazwa.Text + ".rdl");
+			_report_path = Path.Combine(Path.GetTempPath(), string.Join("_", txt_nazwa.Text.Split(Path.GetInvalidFileNameChars())) + ".rdl");
 
 			// Report Builder 2.0 is preferred over 3.0; if neither exists, the file is still
 			// written but no editor starts.
@@ -157,8 +167,8 @@ namespace SytaVo.WdrDok
 		{
 			if (backgroundWorker1.IsBusy)
 			{
-				if (MessageBox.Show(this, "Uruchomiono edycję w programie zewnętrznym !\r\nZamknij zewnętrzny program i spróbuj ponownie !", "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
-					return;
+				MessageBox.Show(this, "Uruchomiono edycję w programie zewnętrznym !\r\nZamknij zewnętrzny program i spróbuj ponownie !", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
 			}
 
 			this.Cursor = Cursors.WaitCursor;
