@@ -625,7 +625,7 @@ public partial class frm__okno_glowne : OknoGlowneForm
         AddSupportedEditFormsHandler(Obiekt.DokZaoRoboczo, (sender, e) => ShowMdiChildForm<frm_wyc_dok_zao_edit>(new frm_wyc_dok_zao_edit(e.Doknag_id, false)));
         AddSupportedEditFormsHandler(Obiekt.DokumentZakupu, (sender, e) => ShowMdiChildForm<frm_dok_zak_edit>(new frm_dok_zak_edit(null, Obiekt.Unknown, e.Doknag_id, 0, 0, 0, false), e.BaseForm));
         AddSupportedEditFormsHandler(Obiekt.DokumentKasowy, (sender, e) => ShowMdiChildForm<frm_dok_kas_edit>(new frm_dok_kas_edit(e.Doknag_id, 0, 0, 0, false), this));
-        AddSupportedEditFormsHandler(Obiekt.DokumentBankowy, (sender, e) => ShowMdiChildForm<frm_dok_bank_edit>(new frm_dok_bank_edit(0, 0, DateTime.Today, DateTime.Today, e.Doknag_id, 0, 0, "", TrybEdit.Preview), this));
+        AddSupportedEditFormsHandler(Obiekt.DokumentBankowy, (sender, e) => ShowMdiChildForm<frm_dok_bank_edit>(new frm_dok_bank_edit(0, 0, DateTime.Today, DateTime.Today, e.Doknag_id, 0, 0, "", TrybEdit.Edycja), this));
         AddSupportedEditFormsHandler(Obiekt.DokEwidencjaSprzedazy, (sender, e) => ShowMdiChildForm<frm_ewd_spr_edit>(new frm_ewd_spr_edit(e.Doknag_id, 0, 0, false), e.BaseForm));
         AddSupportedEditFormsHandler(Obiekt.DokEwidencjaZakupu, (sender, e) => ShowMdiChildForm<frm_ewd_zak_edit>(new frm_ewd_zak_edit(e.Doknag_id, 0, 0, false), e.BaseForm));
         AddSupportedEditFormsHandler(Obiekt.DokFinansowy, (sender, e) => ShowMdiChildForm<frm_fin_dok_edit>(new frm_fin_dok_edit(e.Doknag_id, 0, 0, 0, 0, "", false, DateTime.MinValue, DateTime.MaxValue, false), this));
