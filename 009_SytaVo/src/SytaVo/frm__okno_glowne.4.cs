@@ -827,9 +827,9 @@ namespace SytaVo
 
             this.Cursor = Cursors.WaitCursor;
 
-            for (int i = 0; i < this.MdiChildren.Length; i++)
-                if (this.MdiChildren[i] != okno)
-                    this.MdiChildren[i].Close();
+            foreach (var child in this.MdiChildren)
+                if (child != okno)
+                    child.Close();
 
             this.ReloadMenuEnabled();
 
