@@ -442,7 +442,7 @@ namespace SytaVo
                 if (nr != null)
                 {
                     // Skipped on the first pass so the currently selected node is not found again;
-                    // in child calls this also means the first child is never matched directly.
+                    // in child calls the first child is therefore checked by the caller.
                     if (!first && nr.Cells[dtg_lista_nazwa.Index].Value.ToString().ToLower().Contains(txt_szukaj.Text.ToLower()))
                     {
                         return nr;
@@ -450,6 +450,10 @@ namespace SytaVo
 
                     if (nr.HasChildren)
                     {
+                        if (nr.Nodes[0] != null && nr.Nodes[0].Cells[dtg_lista_nazwa.Index].Value.ToString().ToLower().Contains(txt_szukaj.Text.ToLower()))
+                        {
+                            return nr.Nodes[0];
+                        }
                         nr = selectNexNode(nr.Nodes, 0);
                         if (nr != null)
                         {
