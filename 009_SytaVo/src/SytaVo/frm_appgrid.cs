@@ -58,11 +58,11 @@ namespace SytaVo
         {
             if (tabControl1.SelectedTab == tabp_kolumny)
             {
-                dtg_lista_load();
+                dtg_lista_load(rbt_prywatne.Checked ? PS_Usr.UsrId : 0);
             }
             else if (tabControl1.SelectedTab == tabp_filtry)
             {
-                flp_filtry_load();
+                flp_filtry_load(rbt_prywatne.Checked ? PS_Usr.UsrId : 0);
             }
         }
 
@@ -835,8 +835,13 @@ namespace SytaVo
                 if (t != null)
                     t.Commit();
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                try { t.Rollback(); }
+                catch { }
+                App.OnError(this, "zapisu danych", ex);
+                return;
+            }
 
             DialogResult = DialogResult.OK;
             Close();
