@@ -91,6 +91,7 @@ namespace SytaVo
                 }
 
                 dtg_lista.DataSource = new BindingSource(dane, null);
+                dtg_lista_CellValueChanged(this, new DataGridViewCellEventArgs(-1, -1));
 
                 this.Cursor = Cursors.Default;
             }
