@@ -111,9 +111,9 @@ namespace SytaVo
 		{
 			try
 			{
-				// Only a BindingSource gets filtered. Errors from building the filter are
+				// Only a source that supports IBindingListView gets filtered. Errors from building the filter are
 				// swallowed, leaving the previous filter in place.
-				var list = dtg_lista.DataSource as BindingSource;
+				var list = dtg_lista.DataSource as IBindingListView;
 				if (list != null)
 				{
 					if (_filters != null && _filters.Length > 0)

@@ -117,8 +117,8 @@ namespace SytaVo.Forms
         {
             try
             {
-                BindingSource bs;
-                if ((bs = dtg_lista.DataSource as BindingSource) != null)
+                IBindingListView bs;
+                if ((bs = dtg_lista.DataSource as IBindingListView) != null)
                 {
                     if (_filters != null && _filters.Length > 0)
                         bs.Filter = GridFiltrTextBox.ComputeFilter(_filters);
