@@ -128,7 +128,10 @@ namespace miroTra.DokKSeF
                     // No XML from any source means nothing to show; any error has already been
                     // shown.
                     if (_xml_dane == null)
+                    {
+                        _okno.Cursor = System.Windows.Forms.Cursors.Default;
                         return;
+                    }
                 }
 
                 System.ComponentModel.BackgroundWorker bw = new System.ComponentModel.BackgroundWorker();
