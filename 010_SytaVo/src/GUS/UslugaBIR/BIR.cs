@@ -20,8 +20,8 @@ namespace GUS.UslugaBIR
         public static string Adres = System.Configuration.ConfigurationManager.AppSettings["gov.stat.BIR.Adres"];
 
         /// <summary>
-        /// One client is shared by every call to Get. Once it is replaced by the test-endpoint
-        /// client, later calls keep using that one.
+        /// One client is shared by every call to Get. A test-endpoint or faulted client is
+        /// replaced by a new production client on the next call.
         /// </summary>
         static UslugaBIRzewnPublClient cl;
 
@@ -42,17 +42,17 @@ namespace GUS.UslugaBIR
                     {
                         ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls12;
 
-                        if (cl == null)
+                        if (cl == null || cl.State == CommunicationState.Faulted || cl.Endpoint.Address.Uri == new Uri(ADRESS_TEST))
                             cl = CreateClient(false);
 
                         // An empty session id means the login was refused. The client is then
-                        // rebuilt against the test endpoint, still using KEY, and a second empty
+                        // rebuilt against the test endpoint, using KEY_TEST, and a second empty
                         // id is treated as an error.
                         string sid = cl.Zaloguj(KEY);
                         if (sid == "")
                         {
                             cl = CreateClient(true);
-                            sid = cl.Zaloguj(KEY);
+                            sid = cl.Zaloguj(KEY_TEST);
                         }
                         if (sid == "")
                             throw new Exception("Błąd logowania");
