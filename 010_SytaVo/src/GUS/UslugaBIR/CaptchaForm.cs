@@ -30,7 +30,10 @@ namespace GUS.UslugaBIR
                 using (var ms = new MemoryStream(Convert.FromBase64String(_captchaImageBase64)))
                 {
                     pcb_image.BackgroundImageLayout = ImageLayout.Zoom;
-                    pcb_image.BackgroundImage = System.Drawing.Image.FromStream(ms);
+                    using (var img = System.Drawing.Image.FromStream(ms))
+                    {
+                        pcb_image.BackgroundImage = new System.Drawing.Bitmap(img);
+                    }
                 }
             }
             catch (Exception e1)

@@ -130,12 +130,9 @@ namespace SytaVo.Controls
             byte[] imgBytes = img as byte[];
             if (imgBytes != null && imgBytes.Length > 1)
             {
-                using (MemoryStream ms = new MemoryStream(imgBytes))
-                {
-                    // GDI+ expects the stream behind an image from FromStream to stay open for the
-                    // image's lifetime, yet the stream is disposed here.
-                    imgNew = Image.FromStream(ms);
-                }
+                // The stream is left open because GDI+ needs it for the image's lifetime.
+                MemoryStream ms = new MemoryStream(imgBytes);
+                imgNew = Image.FromStream(ms);
 
             }
             return imgNew;
