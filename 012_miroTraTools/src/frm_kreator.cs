@@ -526,7 +526,7 @@ namespace miroTra.Tools
 
                     var pid = new Process();
                     pid.StartInfo.FileName = path_bat;
-                    pid.StartInfo.UseShellExecute = false;
+                    pid.StartInfo.UseShellExecute = true;
                     pid.StartInfo.CreateNoWindow = true;
                     if (!checkDirectoryPermision(Path.GetDirectoryName(a.Location)))
                         pid.StartInfo.Verb = "runas";
@@ -1955,7 +1955,7 @@ namespace miroTra.Tools
 
                 Process pid = new Process();
                 pid.StartInfo.FileName = path_bat;
-                pid.StartInfo.UseShellExecute = false;
+                pid.StartInfo.UseShellExecute = true;
                 pid.StartInfo.CreateNoWindow = true;
                 if (!checkDirectoryPermision(Path.GetDirectoryName(a.Location)))
                     pid.StartInfo.Verb = "runas";

@@ -847,7 +847,7 @@ namespace SytaVo
 				File.WriteAllText(file, fileContent);
 				Process proces = new Process();
 				proces.StartInfo.FileName = file;
-				proces.StartInfo.UseShellExecute = false;
+				proces.StartInfo.UseShellExecute = true;
 				proces.StartInfo.CreateNoWindow = true;
 				if (!checkDirectoryPermision(currentPath))
 					proces.StartInfo.Verb = "runas";
@@ -1131,9 +1131,14 @@ namespace SytaVo
 				foreach (string filePath in files)
 				{
 					// Every DLL in the working folder is loaded; a file that is not a .NET
-					// assembly throws here and stops the whole method.
-					Assembly assembly = Assembly.Load(AssemblyName.GetAssemblyName(filePath));
-					assemblies.Add(assembly);
+					// assembly is skipped.
+					try
+					{
+						Assembly assembly = Assembly.Load(AssemblyName.GetAssemblyName(filePath));
+						assemblies.Add(assembly);
+					}
+					catch (BadImageFormatException)
+					{ }
 				}
 
 				Type interfaceTyp = typeof(ISytaVoModule);
