@@ -122,7 +122,8 @@ namespace SytaVo
         {
             if (dtg is TreeGridView)
             {
-                (dtg as TreeGridView).DataSource.Dispose();
+                if ((dtg as TreeGridView).DataSource != null)
+                    (dtg as TreeGridView).DataSource.Dispose();
             }
             else if (dtg.DataSource is DataTable)
             {
