@@ -45,6 +45,7 @@ namespace SytaVo.Classes
                 });
             };
             SqlTransaction transakcja = null;
+            bool jobDone = false;
             try
             {
                 App.SQLConnection.InfoMessage += infoMessage;
@@ -135,6 +136,7 @@ namespace SytaVo.Classes
                 } while (bdArgs.Tryb != 0);
                 App.SQLConnection.InfoMessage -= infoMessage;
 
+                jobDone = true;
                 if (JobFinished != null) JobFinished(this, new BackgroundSQLTaskFinishEventArgs(bdArgs));
                 return;
             }
@@ -162,7 +164,7 @@ namespace SytaVo.Classes
                     }
                     App.OnError(OwnerForm, InfoText, exc);
                 });
-                if (JobFinished != null) JobFinished(this, new BackgroundSQLTaskFinishEventArgs(exc));
+                if (!jobDone && JobFinished != null) JobFinished(this, new BackgroundSQLTaskFinishEventArgs(exc));
             }
             finally
             {
@@ -184,20 +186,23 @@ namespace SytaVo.Classes
         }
         /// <summary>
         /// Runs the job on the calling thread, with no wait window, no transaction and no user
-        /// messages; exceptions are only passed to JobFinished.
+        /// messages; the job's exceptions are only passed to JobFinished.
         /// </summary>
         public override void RunExternal()
         {
+            bool jobDone = false;
             try
             {
                 BackgroundSQLTaskEventArgs args = new BackgroundSQLTaskEventArgs();
                 if (JobStart != null)
                     JobStart(this, args);
+                jobDone = true;
                 if (JobFinished != null)
                     JobFinished(this, new BackgroundSQLTaskFinishEventArgs(args));
             }
             catch (Exception exc)
             {
+                if (jobDone) throw;
                 if (JobFinished != null)
                     JobFinished(this, new BackgroundSQLTaskFinishEventArgs(exc));
             }

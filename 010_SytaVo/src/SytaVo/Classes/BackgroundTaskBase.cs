@@ -201,7 +201,7 @@ namespace SytaVo.Classes
             {
                 if (JobFinished != null) JobFinished(this, new BackgroundTaskFinishEventArgs<Z>());
             }
-            else if (e.GetType() == typeof(Z))
+            else if (e.GetType() == typeof(Z) || (e is Z && !(e is Exception)))
             {
                 if (JobFinished != null) JobFinished(this, new BackgroundTaskFinishEventArgs<Z>((Z)e));
             }
@@ -260,6 +260,7 @@ namespace SytaVo.Classes
         void _thread_work()
         {
             Thread.CurrentThread.IsBackground = true;
+            bool jobDone = false;
             try
             {
                 //otwarcie okna
@@ -290,6 +291,7 @@ namespace SytaVo.Classes
                 }));
                 // The finish handler runs on the worker thread after the window closes, so it must
                 // marshal any UI access.
+                jobDone = true;
                 onJobFinish(e);
             }
             catch (Exception exc)
@@ -307,7 +309,7 @@ namespace SytaVo.Classes
 
                 // Errors are reported to the user first, then passed to the finish handler as its
                 // Exception.
-                onJobFinish(exc);
+                if (!jobDone) onJobFinish(exc);
             }
             finally
             {
@@ -328,14 +330,17 @@ namespace SytaVo.Classes
 
         public override void RunExternal()
         {
+            bool jobDone = false;
             try
             {
                 // Runs synchronously on the caller's thread, with no wait window.
                 object e = onJobStart(); //start
+                jobDone = true;
                 this.onJobFinish(e);
             }
             catch (Exception exc)
             {
+                if (jobDone) throw;
                 this.onJobFinish(exc);
             }
         }
