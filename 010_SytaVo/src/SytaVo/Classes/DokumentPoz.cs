@@ -320,7 +320,7 @@ namespace SytaVo.Classes
             get { return _VATsTawka; }
             set
             {
-                if( _VATsTawka != null && _VATsTawka.Procent == 0 && _czy_cena_brutto )
+                if( _VATsTawka != null && _VATsTawka.Procent == 0 && _czy_cena_brutto && _rabat != 100 )
                 {
                     // Runs only when the previous rate was zero and the line is priced gross. Cena
                     // is rebuilt from the net price by undoing the discount and adding the new
@@ -331,7 +331,7 @@ namespace SytaVo.Classes
                     OnPropertyChanged("Cena");
                 }
                 _VATsTawka = value;
-                if (_VATsTawka.Procent == 0)
+                if (_VATsTawka.Procent == 0 && _rabat != 100)
                 {
                     // With a zero rate the price is the net price with the discount undone and no
                     // tax added. For example, Cenan 90 with Rabat 10 gives 100.00. The result is
