@@ -352,7 +352,7 @@ namespace SytaVo
             string resText = "";
             // The button works as a toggle. The first click only leaves read-only mode, and the
             // next click validates and saves.
-            long prcadres_id = _pracownikAdr.Prcadres_id;
+            long prcadres_id = (_pracownikAdr != null) ? _pracownikAdr.Prcadres_id : 0;
             long gmina_id = 0;
             // A commune and a country must be chosen from their lists. Typed text with no matching
             // list item leaves SelectedValue non-long, and the save stops with focus on that

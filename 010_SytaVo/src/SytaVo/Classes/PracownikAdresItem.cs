@@ -409,9 +409,9 @@ namespace SytaVo.Classes
             long _gmina_id = 0;
             long _kraj_id = 0;
 
-            // This dereferences _pracownikAdr, so saving requires an address object to have been
-            // assigned; with a null object the save ends in the generic error message.
-            long _adres_id = _pracownikAdr.Prcadres_id;
+            // Saving requires an address object to have been assigned; with a null object the
+            // save ends in the generic error message.
+            long _adres_id = (_pracownikAdr != null) ? _pracownikAdr.Prcadres_id : 0;
             // -255 stays in place when the procedure leaves message_id unchanged, and that counts
             // as a failure under the <= -100 rule below.
             Int16 message_id = -255;
@@ -772,12 +772,13 @@ namespace SytaVo.Classes
             String typ = "";
 
             // Rysuj zawartość kolumny
+            if (e.Index < 0) return;
             DataRowView dtview = cmb_gmina.Items[e.Index] as DataRowView;
             if (dtview != null && dtview.Row != null)
             {
-                woj = (String)dtview.Row["wojewodztwo"];
-                pow = (String)dtview.Row["powiat"];
-                typ = (String)dtview.Row["typ"];
+                if (dtview.Row.Table.Columns.Contains("wojewodztwo")) woj = dtview.Row["wojewodztwo"].ToString();
+                if (dtview.Row.Table.Columns.Contains("powiat")) pow = dtview.Row["powiat"].ToString();
+                if (dtview.Row.Table.Columns.Contains("typ")) typ = dtview.Row["typ"].ToString();
             }
             RectangleF rect = e.Bounds;
             // The item is drawn as four 100-pixel columns, the name followed by province, district
