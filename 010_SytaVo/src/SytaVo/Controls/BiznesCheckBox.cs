@@ -96,9 +96,12 @@ namespace SytaVo.Controls {
             if (this._readOnly) {
                 suppressCheckedChanged = true;
                 this.Checked = !this.Checked;
+            }
+            try {
+                base.OnClick(e);
+            } finally {
                 suppressCheckedChanged = false;
             }
-            base.OnClick(e);
         }
         private Boolean suppressCheckedChanged;
         /// <summary>
