@@ -131,7 +131,7 @@ namespace SytaVo.Controls
             // again.
             this.FindForm().Enabled = false;
 
-            return _okno_wybor;
+            return oknoWybor;
         }
 
 
