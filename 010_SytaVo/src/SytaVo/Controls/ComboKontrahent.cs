@@ -15,7 +15,7 @@ namespace SytaVo.Controls
         /// <summary>
         /// Czy mozna wybrac tylko aktywnego kontrahenta
         /// </summary>
-        [DefaultValue(true), Description("Czy mozna wybrac tylko aktywnego kontrahenta")]
+        [DefaultValue(false), Description("Czy mozna wybrac tylko aktywnego kontrahenta")]
         public bool OnlyActive { get; set; }
 
         /// <summary>
