@@ -2,6 +2,7 @@ using SytaVo.Classes;
 using SytaVo.Forms;
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SytaVo.Controls
@@ -47,9 +48,8 @@ namespace SytaVo.Controls
 
         protected override MtwKarta GetItemById(Int64 id)
         {
-            // Takes the first row returned for the ID; an empty result throws instead of returning
-            // null.
-            return Classes.MtwKarta.Parse(SytaVo.SQL.MtwKarta.pMtwKarta_lst(App.SQLConnection, null, id, 0, 0, 0, PS_Usr.UsrId))[0];
+            // Takes the first row returned for the ID; an empty result returns null.
+            return Classes.MtwKarta.Parse(SytaVo.SQL.MtwKarta.pMtwKarta_lst(App.SQLConnection, null, id, 0, 0, 0, PS_Usr.UsrId)).FirstOrDefault();
         }
     }
 }

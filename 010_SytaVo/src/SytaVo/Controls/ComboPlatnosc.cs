@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using SytaVo.Classes;
 using SytaVo.SQL;
@@ -39,8 +40,8 @@ namespace SytaVo.Controls
 
         protected override Platnosc GetItemById(long id)
         {
-            // Index [0] throws when no payment type has this id.
-            return Platnosc.Parse(PlatnoscTyp.pPlatnoscTyp_lst(App.SQLConnection, null, id))[0];
+            // Returns null when no payment type has this id.
+            return Platnosc.Parse(PlatnoscTyp.pPlatnoscTyp_lst(App.SQLConnection, null, id)).FirstOrDefault();
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using SytaVo.Classes;
 using SytaVo.SQL.Pojazdy;
@@ -52,8 +53,8 @@ namespace SytaVo.Controls
 
         protected override Pojazd GetItemById(long id)
         {
-            // Index [0] throws when the id has no vehicle row.
-            return Pojazd.Parse(Sam.pSamPojazdWybor(App.SQLConnection, null, id, null))[0];
+            // Returns null when the id has no vehicle row.
+            return Pojazd.Parse(Sam.pSamPojazdWybor(App.SQLConnection, null, id, null)).FirstOrDefault();
         }
     }
 }

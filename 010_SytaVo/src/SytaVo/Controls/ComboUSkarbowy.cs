@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using SytaVo.Classes;
 using SytaVo.SQL;
@@ -41,8 +42,8 @@ namespace SytaVo.Controls
 
         protected override UrzadSkarbowy GetItemById(long id)
         {
-            // Index [0] throws when no tax office has this id.
-            return UrzadSkarbowy.Parse(USkarbowy.pUSkarbowy_lst(App.SQLConnection, null, id))[0];
+            // Returns null when no tax office has this id.
+            return UrzadSkarbowy.Parse(USkarbowy.pUSkarbowy_lst(App.SQLConnection, null, id)).FirstOrDefault();
         }
     }
 }
