@@ -81,7 +81,7 @@ namespace SytaVo.Controls
         {
             // The lot list is queried again on every lookup for the current bank document, bank
             // and currency.
-            IEnumerable<WalutaPartiaItem> lista = WalutaPartiaItem.Parse(SytaVo.SQL.WalutaPartia.pWalutaPartiaGetBlk(App.SQLConnection, null, DokBan_id, Bank_id, Waluta_id, DateTime.Now));
+            IEnumerable<WalutaPartiaItem> lista = WalutaPartiaItem.Parse(SytaVo.SQL.WalutaPartia.pWalutaPartiaGetBlk(App.SQLConnection, null, DokBan_id, Bank_id, Waluta_id, Data));
             foreach (var item in lista)
             {
                 if (item.Partia_id == id)
