@@ -145,13 +145,13 @@ namespace SytaVo.Controls
       {
         // Ticking an empty picker jumps to now. An unchecked picker holding a real date is reset
         // to MinimumDateTime, so the empty state is always stored the same way.
-        if (base.Checked && base.Value == DateTimePicker.MinimumDateTime)
+        if (base.Checked && base.Value == MinDate)
         {
           _fireValueChangedEvents = false;
           SetValeCore(DateTime.Now);
           _fireValueChangedEvents = true;
         }
-        else if (!base.Checked && base.Value != DateTimePicker.MinimumDateTime)
+        else if (!base.Checked && base.Value != MinDate)
         {
           _fireValueChangedEvents = false;
           SetValeCore(DateTimePicker.MinimumDateTime);
