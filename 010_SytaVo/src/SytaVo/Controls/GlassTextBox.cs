@@ -134,7 +134,10 @@ namespace SytaVo.Controls
 
                     // Casts the horizontal alignment straight to TextFormatFlags, so a placeholder
                     // in a right-aligned box is drawn on the right.
-                    TextRenderer.DrawText(textBoxGraphics, _emptyText, new Font(Font, FontStyle.Italic), ClientRectangle, SystemColors.GrayText, (TextFormatFlags)TextAlign);
+                    using (Font italicFont = new Font(Font, FontStyle.Italic))
+                    {
+                        TextRenderer.DrawText(textBoxGraphics, _emptyText, italicFont, ClientRectangle, SystemColors.GrayText, (TextFormatFlags)TextAlign);
+                    }
                 }
             }
         }
