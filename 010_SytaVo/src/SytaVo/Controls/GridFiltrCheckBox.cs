@@ -121,13 +121,13 @@ namespace SytaVo.Controls
 
         /// <summary>
         /// A name already holding brackets or '+' is taken as an expression and passed through as
-        /// is; anything else is wrapped in brackets. DataColumn must be set before this runs.
+        /// is; anything else is wrapped in brackets. An unset DataColumn gives empty brackets.
         /// </summary>
         private string getDataColumnText()
         {
-            if (_dataColumn.Contains("[")
+            if (_dataColumn != null && (_dataColumn.Contains("[")
                 || _dataColumn.Contains("]")
-                || _dataColumn.Contains("+"))
+                || _dataColumn.Contains("+")))
             {
                 return _dataColumn;
             }
