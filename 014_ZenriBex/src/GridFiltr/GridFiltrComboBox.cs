@@ -105,7 +105,10 @@ namespace ZenriBex.GridFiltr
                         if (c.DataPropertyName == this.DataColumn)
                             actI = c.Index;
                     if (actI < 0)
-                        return; ;
+                    {
+                        this.ItemCheck += GridFiltrComboBox_ItemCheck;
+                        return;
+                    }
                     foreach (DataGridViewRow dr in dgv.Rows)
                     {
                         string act = null;
@@ -239,7 +242,11 @@ namespace ZenriBex.GridFiltr
                     else
                     {
                         foreach (object o in SelectedValues)
-                            sb.Append(o.ToString() + ", ");
+                        {
+                            if (sb.Length > 1)
+                                sb.Append(" OR ");
+                            sb.Append("(" + getDataColumnText() + "='" + o.ToString().Replace("'", "''") + "')");
+                        }
                     }
                     sb.Append(")");
                     f = sb.ToString();

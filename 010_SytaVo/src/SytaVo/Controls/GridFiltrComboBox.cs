@@ -118,7 +118,10 @@ namespace SytaVo.Controls
                         if (col.DataPropertyName == DataColumn)
                             dataCol = col.Index;
                     if (dataCol < 0)
+                    {
+                        ItemCheck += new ItemCheckEventHandler(GridFiltrComboBox_ItemCheck);
                         return;
+                    }
 
                     foreach (DataGridViewRow row in dataGrid.Rows)
                     {
@@ -263,7 +266,9 @@ namespace SytaVo.Controls
                 {
                     foreach (object value in this.SelectedValues)
                     {
-                        _fil.Append(value.ToString() + ", ");
+                        if (_fil.Length > 1)
+                            _fil.Append(" OR ");
+                        _fil.Append("(" + getDataColumnText() + "='" + value.ToString().Replace("'", "''") + "')");
                     }
 
                 }
