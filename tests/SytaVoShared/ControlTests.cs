@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using global::SytaVo.Controls;
@@ -20,6 +21,35 @@ namespace Tests.SytaVoShared
 
             Assert.False(chb.Checked);
             Assert.Equal(0, zmiany);
+        }
+
+        // The list's own condition (with an OR) and a column filter must both hold.
+        [Fact]
+        public void GridFiltrPanel_CustomFilterWithOrIsKeptWhole()
+        {
+            var t = new DataTable();
+            t.Columns.Add("nazwa", typeof(string));
+            t.Columns.Add("ilosc", typeof(int));
+            t.Rows.Add("a", 1);
+            t.Rows.Add("b", 2);
+            t.Rows.Add("c", 1);
+            var grid = new DataGridView { AutoGenerateColumns = false };
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "nazwa", DataPropertyName = "nazwa" });
+            var bs = new BindingSource(t, null);
+            grid.DataSource = bs;
+            using (var form = new Form())
+            {
+                var panel = new GridFiltrPanel();
+                form.Controls.Add(grid);
+                form.Controls.Add(panel);
+                panel.DataGridView = grid;
+                panel.GenerateFilters(true);
+
+                panel.CustomFilterString = "ilosc=1 OR ilosc=2";
+                ((GridFiltrTextBox)panel.GetFilterForColumn(grid.Columns[0])).Text = "b";
+
+                Assert.Equal(1, bs.Count);
+            }
         }
     }
 }

@@ -44,13 +44,10 @@ namespace ZenriBex.GridFiltr
         public DataGridView DataGridView
         {
             get { return _dataGridView; }
-            // Filters are removed while the old grid is still attached, because RemoveFilters
-            // reads its columns; then handlers move to the new grid.
+            // Handlers move to the new grid; for a different grid the filters are removed with no
+            // grid assigned, so none of the old grid's filters stays.
             set
             {
-                // Throws NullReferenceException if filters exist but no grid was ever assigned,
-                // since RemoveFilters enumerates _dataGridView.Columns.
-                RemoveFilters();
                 if (_dataGridView != null)
                 {
                     _dataGridView.ColumnAdded -= _dataGridView_ColumnAdded;
@@ -63,7 +60,8 @@ namespace ZenriBex.GridFiltr
                     _dataGridView.Scroll -= _dataGridView_Scroll;
                     _dataGridView.SizeChanged -= _dataGridView_SizeChanged;
                 }
-
+                if (value != _dataGridView) _dataGridView = null;
+                RemoveFilters();
                 _dataGridView = value;
                 if (_dataGridView != null)
                 {
@@ -261,6 +259,7 @@ namespace ZenriBex.GridFiltr
 
                 // Filters whose column still exists are kept, so their typed text survives a
                 // rebuild.
+                if (_dataGridView != null)
                 foreach (DataGridViewColumn col in _dataGridView.Columns)
                     if (col.DataPropertyName == _filters[i].DataColumn) remove = false;
 
@@ -454,7 +453,7 @@ namespace ZenriBex.GridFiltr
                     filter += " AND " + filtr;
             }
             // Without a custom condition the leading " AND " (5 chars) is stripped: "a" and "b"
-            // give "a AND b". With one, it is prefixed: "c AND a AND b".
+            // give "a AND b". With one, it is prefixed in parentheses: "(c) AND a AND b".
             if (string.IsNullOrEmpty(_customFilterString))
             {
                 if (!string.IsNullOrEmpty(filter))
@@ -462,7 +461,7 @@ namespace ZenriBex.GridFiltr
             }
             else
             {
-                filter = _customFilterString + filter;
+                filter = "(" + _customFilterString + ")" + filter;
             }
             return filter;
         }

@@ -58,9 +58,6 @@ namespace SytaVo.Controls
             }
             set
             {
-                // Filters must be cleared while the old grid is still assigned, because
-                // RemoveFilters reads its columns.
-                RemoveFilters();
                 if (_dataGridView != null)
                 {
                     _dataGridView.ColumnAdded -= this._dataGridView_ColumnAdded;
@@ -73,6 +70,10 @@ namespace SytaVo.Controls
                     _dataGridView.Scroll -= _dataGridView_Scroll;
                     _dataGridView.SizeChanged -= _dataGridView_SizeChanged;
                 }
+                // For a different grid no grid is assigned while RemoveFilters runs, so all
+                // generated filters of the old grid are removed.
+                if (value != _dataGridView) _dataGridView = null;
+                RemoveFilters();
                 _dataGridView = value;
                 if (_dataGridView != null)
                 {
@@ -266,6 +267,7 @@ namespace SytaVo.Controls
             // The base call runs first, so the child controls are already disposed when the
             // filters are unhooked below.
             base.Dispose(disposing);
+            if (_filters == null) return;
             while (_filters.Count > 0)
             {
                 _filters[0].FilterChange -= f_FilterChange;
@@ -343,6 +345,7 @@ namespace SytaVo.Controls
                 }
                 // A filter survives when any grid column still binds to its DataColumn, even if
                 // that column is hidden.
+                if (_dataGridView != null)
                 foreach (var c in _dataGridView.Columns)
                 {
                     if ((c as DataGridViewColumn).DataPropertyName == _filters[i].DataColumn)
@@ -559,8 +562,8 @@ namespace SytaVo.Controls
             }
 
             // Example: parts "A" and "B" give " AND A AND B"; with no custom string the leading "
-            // AND " is removed to give "A AND B", otherwise the custom string is put in front,
-            // giving "X AND A AND B".
+            // AND " is removed to give "A AND B", otherwise the custom string is put in front
+            // in parentheses, giving "(X) AND A AND B".
             if (string.IsNullOrEmpty(_customFilterString))
             {
                 if (!string.IsNullOrEmpty(filtrText))
@@ -570,7 +573,7 @@ namespace SytaVo.Controls
             }
             else
             {
-                filtrText = _customFilterString + filtrText;
+                filtrText = "(" + _customFilterString + ")" + filtrText;
             }
             return filtrText;
 

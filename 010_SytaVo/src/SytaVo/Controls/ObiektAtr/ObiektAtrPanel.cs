@@ -482,7 +482,7 @@ namespace SytaVo.Controls.ObiektAtr
             }
 
             // With no custom filter, the leading " AND " is removed. For example, " AND A=1 AND
-            // B=2" becomes "A=1 AND B=2". With custom "C=3", the result is "C=3 AND A=1 AND B=2".
+            // B=2" becomes "A=1 AND B=2". With custom "C=3", the result is "(C=3) AND A=1 AND B=2".
             if (String.IsNullOrEmpty(_customFilterString))
             {
                 if (!String.IsNullOrEmpty(filterString))
@@ -492,7 +492,7 @@ namespace SytaVo.Controls.ObiektAtr
             }
             else
             {
-                filterString = _customFilterString + filterString;
+                filterString = "(" + _customFilterString + ")" + filterString;
             }
 
             return filterString;
