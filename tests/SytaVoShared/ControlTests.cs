@@ -23,6 +23,23 @@ namespace Tests.SytaVoShared
             Assert.Equal(0, zmiany);
         }
 
+        // Typed [ and * are matched as plain characters, in word and in prefix mode.
+        [Fact]
+        public void GridFiltrTextBox_TypedBracketAndAsteriskMatchLiterally()
+        {
+            var t = new DataTable();
+            t.Columns.Add("nazwa", typeof(string));
+            t.Rows.Add("a[1*b");
+            t.Rows.Add("a1b");
+
+            var txt = new GridFiltrTextBox { DataColumn = "nazwa" };
+            txt.Text = "[1";
+            Assert.Equal(1, new DataView(t) { RowFilter = txt.Filter }.Count);
+            txt.Typ = GridFiltrTextBox.FiltrTyp.TXTBegin;
+            txt.Text = "a[1*b";
+            Assert.Equal(1, new DataView(t) { RowFilter = txt.Filter }.Count);
+        }
+
         // The list's own condition (with an OR) and a column filter must both hold.
         [Fact]
         public void GridFiltrPanel_CustomFilterWithOrIsKeptWhole()

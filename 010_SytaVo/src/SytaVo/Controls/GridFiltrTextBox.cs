@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Text.RegularExpressions;
 using ZenriBex;
 
 namespace SytaVo.Controls
@@ -166,9 +167,9 @@ namespace SytaVo.Controls
             {
                 if (_typ == FiltrTyp.TXTBegin)
                 {
-                    // TXTBegin is a prefix match. Quotes are doubled and % is bracketed so the
+                    // TXTBegin is a prefix match. Quotes are doubled and brackets, * and % are bracketed so the
                     // typed value is matched literally. Example: "O'B" gives LIKE 'O''B%'.
-                    filter += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '" + this.Text.Replace("'", "''").Replace("%", "[%]") + "%'";
+                    filter += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '" + Regex.Replace(this.Text, @"[\[\]]", "[$0]").Replace("'", "''").Replace("*", "[*]").Replace("%", "[%]") + "%'";
                 }
                 else
                 {
@@ -181,7 +182,7 @@ namespace SytaVo.Controls
                         }
                         // Besides doubling quotes and bracketing %, the * wildcard is bracketed
                         // here as well.
-                        filter += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '%" + s.Replace("'", "''").Replace("*", "[*]").Replace("%", "[%]") + "%'";
+                        filter += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '%" + Regex.Replace(s, @"[\[\]]", "[$0]").Replace("'", "''").Replace("*", "[*]").Replace("%", "[%]") + "%'";
                     }
                 }
             }
