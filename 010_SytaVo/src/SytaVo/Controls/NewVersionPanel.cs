@@ -11,6 +11,7 @@ namespace SytaVo.Controls
         private Label lbl_text;
         private PictureBox pcb_exit;
         private Button btn_ok;
+        private bool btnOKShown = false;
         /// <summary>
         /// These events forward to the button and picture clicks, so handlers attach to those
         /// controls directly.
@@ -41,11 +42,12 @@ namespace SytaVo.Controls
                 // Showing the button makes the panel 10 taller and the text label one button
                 // height (30) shorter. Hiding reverses this. The change test keeps the two
                 // adjustments paired.
-                if (btn_ok.Visible != value)
+                if (btnOKShown != value)
                 {
+                    btnOKShown = value;
                     btn_ok.Visible = value;
 
-                    if (btn_ok.Visible)
+                    if (value)
                     {
                         this.Height += 10;
                         lbl_text.Height -= this.btn_ok.Height; 
