@@ -23,6 +23,27 @@ namespace Tests.SytaVoShared
             Assert.Equal(0, zmiany);
         }
 
+        // A read-only field (a record loaded into a read-only form) takes the number and the
+        // null that the code assigns to it.
+        [Fact]
+        public void NumericUpDownNullable_ReadOnlyTakesAssignedValue()
+        {
+            using (var form = new Form())
+            {
+                var num = new NumericUpDownNullable { ReadOnly = true };
+                form.Controls.Add(num);
+                form.Show();
+                // Laid out as on a form: the field's text box is known after its first resize.
+                num.Width = 150;
+
+                num.Value = 5m;
+                Assert.Equal(5m, num.Value);
+
+                num.Value = null;
+                Assert.Null(num.Value);
+            }
+        }
+
         // Typed [ and * are matched as plain characters, in word and in prefix mode.
         [Fact]
         public void GridFiltrTextBox_TypedBracketAndAsteriskMatchLiterally()

@@ -103,7 +103,9 @@ namespace SytaVo.Controls
 
                     // Checking the box raises _chb_CheckedChanged. That handler sets Value to
                     // Minimum, and then the next line sets the real value on top of it.
+                    this.value_internal = true;
                     this._chb.Checked = true;
+                    this.value_internal = false;
                     this._txt.ReadOnly = false;
 
                     base.Value = value.Value;
@@ -111,7 +113,9 @@ namespace SytaVo.Controls
                 }
                 else
                 {
+                    this.value_internal = true;
                     this._chb.Checked = false;
+                    this.value_internal = false;
                     // Null is shown as empty, read-only text; base.Value keeps its last number
                     // underneath.
                     this._txt.ReadOnly = true;
@@ -324,6 +328,7 @@ namespace SytaVo.Controls
         }
         
         private Boolean resize_internal = true;
+        private Boolean value_internal = false;
 
         /// <summary>
         /// Metoda opisująca zgodność NumericUpDownNullable
@@ -352,7 +357,7 @@ namespace SytaVo.Controls
         {
             // A click while ReadOnly reverses itself. The handler is detached first so that
             // setting Checked back does not call this method again.
-            if (!this.ReadOnly)
+            if (!this.ReadOnly || this.value_internal)
             {
                 if (this._chb.Checked)
                     this.Value = base.Minimum;
