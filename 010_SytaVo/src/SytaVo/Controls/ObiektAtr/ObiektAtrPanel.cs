@@ -41,9 +41,6 @@ namespace SytaVo.Controls.ObiektAtr
             get { return _dataGridView; }
             set
             {
-                // Filters are removed while the old grid is still assigned, because RemoveFilters
-                // matches filters against that grid's columns.
-                RemoveFilters();
                 // The handlers are detached from the old grid so its column, scroll and size
                 // events stop moving or rebuilding this panel's filters.
                 if (_dataGridView != null)
@@ -58,6 +55,10 @@ namespace SytaVo.Controls.ObiektAtr
                     _dataGridView.Scroll -= new ScrollEventHandler(_dataGridView_Scroll);
                     _dataGridView.SizeChanged -= new EventHandler(_dataGridView_SizeChanged);
                 }
+                // For a different grid no grid is assigned while RemoveFilters runs, so all
+                // generated filters of the old grid are removed.
+                if (value != _dataGridView) _dataGridView = null;
+                RemoveFilters();
                 _dataGridView = value;
                 
                 if (_dataGridView != null)
@@ -272,6 +273,7 @@ namespace SytaVo.Controls.ObiektAtr
 
                 // A filter stays while any current column is still bound to its data column. This
                 // keeps user input across rebuilds.
+                if (_dataGridView != null)
                 foreach (DataGridViewColumn c in _dataGridView.Columns)
                 {
                     if (c.DataPropertyName == _filters[i].DataColumn)
@@ -435,7 +437,7 @@ namespace SytaVo.Controls.ObiektAtr
                 // The filter is applied only when the data source is a BindingSource. Any
                 // exception is logged instead of rethrown, so a bad filter expression does not
                 // break the form.
-                if (_dataGridView.DataSource != null)
+                if (_dataGridView != null && _dataGridView.DataSource != null)
                     (_dataGridView.DataSource as BindingSource).Filter = GetFilter();
             }
             catch (Exception exc)
