@@ -82,7 +82,8 @@ namespace SytaVo.Controls
                         try
                         {
                             using (var fs = File.OpenRead(_filePath))
-                                pcb.Image = Image.FromStream(fs);
+                            using (var img = Image.FromStream(fs))
+                                pcb.Image = new Bitmap(img);
                         }
                         catch
                         {
