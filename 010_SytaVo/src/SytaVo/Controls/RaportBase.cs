@@ -238,8 +238,8 @@ namespace SytaVo.Controls
             try
             {
                 // Show and Print use _okno without a null check. If the constructor found no
-                // OknoGlowneForm, the NullReferenceException lands in the catch, and App.OnError
-                // then gets a null form. ExportToPdf checks for null and can therefore run without
+                // OknoGlowneForm, the NullReferenceException lands in the catch and is reported
+                // over the main window. ExportToPdf checks for null and can therefore run without
                 // a main window.
                 _okno.Cursor = Cursors.WaitCursor;
                 PrepareSubreports();
@@ -253,8 +253,9 @@ namespace SytaVo.Controls
             }
             catch (Exception e)
             {
-                _okno.Cursor = Cursors.Default;
-                App.OnError(_okno, "generowania raportu", e);
+                if (_okno != null)
+                    _okno.Cursor = Cursors.Default;
+                App.OnError(_okno ?? App.OknoGlowne, "generowania raportu", e);
             }
         }
 
@@ -291,8 +292,9 @@ namespace SytaVo.Controls
             }
             catch (Exception e)
             {
-                _okno.Cursor = Cursors.Default;
-                App.OnError(_okno, "generowania raportu", e);
+                if (_okno != null)
+                    _okno.Cursor = Cursors.Default;
+                App.OnError(_okno ?? App.OknoGlowne, "generowania raportu", e);
                 // Print returns false only when an exception is thrown. A cancelled report, where
                 // IsReadyToShow is false, still returns true even though nothing was printed.
                 return false;
@@ -375,7 +377,7 @@ namespace SytaVo.Controls
                 {
                     _okno.Cursor = Cursors.Default;
                 }
-                App.OnError(_okno, "eksportu raportu", e);
+                App.OnError(_okno ?? App.OknoGlowne, "eksportu raportu", e);
             }
             // Returns null when the report was cancelled or an error occurred. Callers check for
             // null before saving or sending.
