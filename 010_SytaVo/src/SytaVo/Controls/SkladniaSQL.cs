@@ -16,7 +16,7 @@ namespace SytaVo.Controls
         {
             // A new compiled Regex is built on each read, so callers that read it repeatedly
             // should keep the instance.
-            get { return new Regex(@"(^|\W)?(select|from|where|order by|desc|asc|group by|and|or|not|outher|inner|join|left|right|on|insert|into|update|begin|end|if|else|set|out|declare|case|when|then|as|convert|cast|char|in|exists|bit|byte|smallint|int|bigint|decimal|numeric|varchar|text|image|datetime|smalldatetime)\W?", RegexOptions.IgnoreCase | RegexOptions.Compiled); }
+            get { return new Regex(@"(^|\W)(select|from|where|order by|desc|asc|group by|and|or|not|outher|inner|join|left|right|on|insert|into|update|begin|end|if|else|set|out|declare|case|when|then|as|convert|cast|char|in|exists|bit|byte|smallint|int|bigint|decimal|numeric|varchar|text|image|datetime|smalldatetime)(?=\W|$)", RegexOptions.IgnoreCase | RegexOptions.Compiled); }
         }
 
         public Color ColorKomoentaz
