@@ -115,7 +115,7 @@ namespace SytaVo.Controls
 
                 //linije z komentarzami
                 if (_skladnia.RegexKomentarzLinia != null)
-                    for (int i = 0; i < this.Lines.Length; ++i)
+                    for (int i = 0, lineStart = 0; i < this.Lines.Length; ++i)
                     {
                         // Passes run in this order: keywords, other patterns, block comments, then
                         // line comments. Later passes overwrite earlier colours, so a keyword
@@ -128,9 +128,10 @@ namespace SytaVo.Controls
                             // A line match index counts from the start of that line, so the first
                             // character index of the line is added to turn it into a position in
                             // the whole text.
-                            this.Select(this.GetFirstCharIndexFromLine(i) + nextMatch.Index, nextMatch.Length);
+                            this.Select(lineStart + nextMatch.Index, nextMatch.Length);
                             this.SelectionColor = _skladnia.ColorKomoentaz;
                         }
+                        lineStart += this.Lines[i].Length + 1;
                     }
 
                 // Restore the selection
