@@ -50,6 +50,7 @@ namespace SytaVo.Controls {
         /// </summary>
         public List<SQLS.SysRun> GetSysRun(string formName) {
             List<SQLS.SysRun> l = new List<SQLS.SysRun>();
+            if (this._sysRuns == null) return l;
             foreach (SQLS.SysRun sr in this._sysRuns) {
                 if (sr.Forms == formName) l.Add(sr);
             }
