@@ -154,6 +154,12 @@ namespace SytaVo.Controls.TouchedControls
         /// <param name="e">Parametr standardowy zdarzenia.</param>
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
+            if (box1.IsDisposed) { box1 = new System.Windows.Forms.TextBox(); }
+            przed_edycja = label1.Text;
+            box1.Text = label1.Text;
+            box1.Bounds = label1.Bounds;
+            if (!this.Controls.Contains(box1)) { this.Controls.Add(box1); }
+
             // Each handler is removed before it is added, so repeated double-clicks never attach
             // it more than once.
             box1.KeyPress -= new KeyPressEventHandler(box1_KeyPress);
@@ -161,8 +167,7 @@ namespace SytaVo.Controls.TouchedControls
             box1.LostFocus -= new EventHandler(box1_LostFocus);
             box1.LostFocus += new EventHandler(box1_LostFocus);
 
-            // The text box is brought forward and focused, but nothing here sets edit mode or
-            // copies the current text into the box.
+            // The text box is brought forward and focused, but nothing here sets edit mode.
             box1.BringToFront();
             box1.Focus();
         }
@@ -252,7 +257,7 @@ namespace SytaVo.Controls.TouchedControls
                 {
                     MessageBox.Show(this.Parent, "Istnieje już szafka o takiej nazwie.", "Bląd", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     // A duplicate name restores the text saved before the edit, then the box is
-                    // disposed. After that the box cannot be reused for another edit.
+                    // disposed.
                     label1.Text = przed_edycja;
                     box1.Dispose();
                     this.Show();
@@ -399,15 +404,13 @@ namespace SytaVo.Controls.TouchedControls
         /// </summary>
         public override string Text
         {
-            // The text is read from and written to the edit box, not the label. Once the box has
-            // been disposed, this property goes through the disposed box.
             get
             {
-                return box1.Text;
+                return label1.Text;
             }
             set
             {
-                box1.Text = value;
+                label1.Text = value;
             }
         }
 
@@ -419,14 +422,12 @@ namespace SytaVo.Controls.TouchedControls
         /// <param name="e">Standardowy parametr zdarzenia.</param>
         void box1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter saves the text to both the label and Val without the duplicate and empty
-            // checks done when focus is lost.
             if (e.KeyChar == '\r')
             {
-                label1.Text = box1.Text;
-                Val = box1.Text;
-                box1.Dispose();
-                this.Show();
+                box1.LostFocus -= new EventHandler(box1_LostFocus);
+                box1_LostFocus(sender, EventArgs.Empty);
+                // Enter stores the accepted text in Val as well.
+                Val = label1.Text;
                 return;
             }
 
