@@ -40,21 +40,7 @@ namespace SytaVo.Controls.TouchedControls
 
         public void SetValue(DateTime value)
         {
-            decimal p = 0;
-            var val = "";
-            // ToString and TryParse both use the current culture. The date text is passed on only
-            // if it, or it minus its last character, parses as a decimal; otherwise an empty
-            // string is passed.
-            if (decimal.TryParse(value.ToString(), out p))
-            {
-                val = value.ToString();
-            }
-            else if (value.ToString() != "" && decimal.TryParse(value.ToString().Substring(0, value.ToString().Length - 1), out p))
-            {
-                val = value.ToString().Substring(0, value.ToString().Length - 1);
-            }
-
-            base.SetValue(val);
+            base.SetValue(value);
         }
 
         public TouchedDateTimeKeyboard(TextBoxBase parent)
