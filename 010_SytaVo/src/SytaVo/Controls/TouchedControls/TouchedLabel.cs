@@ -64,6 +64,11 @@ namespace SytaVo.Controls.TouchedControls
         /// <param name="e">Parametr standardowy zdarzenia.</param>
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
+            if (box1.IsDisposed) { box1 = new System.Windows.Forms.TextBox(); }
+            przed_edycja = label1.Text;
+            box1.Text = label1.Text;
+            this.Controls.Add(box1);
+            box1.Show();
             box1.KeyPress -= new KeyPressEventHandler(box1_KeyPress);
             box1.KeyPress += new KeyPressEventHandler(box1_KeyPress);
             box1.LostFocus -= new EventHandler(box1_LostFocus);
@@ -195,11 +200,11 @@ namespace SytaVo.Controls.TouchedControls
         {
             get
             {
-                return box1.Text;
+                return label1.Text;
             }
             set
             {
-                box1.Text = value;
+                label1.Text = value;
             }
         }
 
@@ -213,11 +218,10 @@ namespace SytaVo.Controls.TouchedControls
         {
             if (e.KeyChar == '\r')
             {
-                label1.Text = box1.Text;
-                // Enter stores the text in Val as well, without the duplicate check.
-                Val = box1.Text;
-                box1.Dispose();
-                this.Show();
+                box1.LostFocus -= new EventHandler(box1_LostFocus);
+                box1_LostFocus(sender, EventArgs.Empty);
+                // Enter stores the accepted text in Val as well.
+                Val = label1.Text;
                 return;
             }
 
