@@ -137,12 +137,12 @@ namespace SytaVo.Controls.TouchedControls
         protected override bool IsInputKey(Keys keyData)
         {
             // Without this, Windows Forms would use the arrow keys for focus navigation and
-            // KeyDown would never see them. Only the plain keys are compared, so arrows with
-            // modifiers fall back to the base rule.
-            if ((int)keyData == (int)Keys.Up ||
-                (int)keyData == (int)Keys.Down
-                || (int)keyData == (int)Keys.Left
-                || (int)keyData == (int)Keys.Right)
+            // KeyDown would never see them. Plain and Shift arrows are compared, so arrows with
+            // other modifiers fall back to the base rule.
+            if ((int)(keyData & ~Keys.Shift) == (int)Keys.Up ||
+                (int)(keyData & ~Keys.Shift) == (int)Keys.Down
+                || (int)(keyData & ~Keys.Shift) == (int)Keys.Left
+                || (int)(keyData & ~Keys.Shift) == (int)Keys.Right)
             {
                 return true;
             }
