@@ -41,11 +41,11 @@ namespace SytaVo.Controls
                         throw new NotSupportedException("Klasa nie obsługuje typu " + data.GetType().Name + " !\nObsługiwany typ to DataTable");
                     IEnumerable<SQL.TowarFastGrp> taryfy = SQL.TowarFastGrp.Parse((data as DataTable).CreateDataReader());
                     
-                    // New rows are appended. Existing controls are not removed first, so repeated
-                    // loads accumulate rows.
+                    // Existing controls are removed first, so each load shows only the new rows.
+                    this.Controls.Clear();
                     foreach (SQL.TowarFastGrp tic in taryfy)
                     {
-                        TowarFastItem item = new TowarFastItem();
+                        TowarFastItem item = CreateDostpneItem(tic);
                         item.Ilosc = 0;
                         item.Taryfa = tic;
                         this.Controls.Add(item);
