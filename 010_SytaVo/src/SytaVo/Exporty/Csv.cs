@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -100,9 +101,9 @@ namespace SytaVo.Exporty
                 }
                 else if (column.DataType == typeof(decimal) && field.Contains('.'))
                 {
-                    // Dots become commas before conversion, which parses only under cultures using
-                    // a decimal comma, such as Polish; "12.50" is read as 12,50.
-                    field = field.Replace('.', ',');
+                    // A dot is read as the decimal separator whatever the current culture;
+                    // "12.50" is read as 12,50.
+                    return Convert.ChangeType(field, column.DataType, CultureInfo.InvariantCulture);
                 }
                 // Uses the current culture; any failure is rethrown with the field text and target
                 // type.
