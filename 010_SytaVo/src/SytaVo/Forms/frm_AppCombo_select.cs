@@ -59,7 +59,10 @@ namespace SytaVo.Forms
         {
             if (_combo.DataSource != null)
             {
-                _columnIdDataPropertyName = _combo.ValueMember;
+                // AppComboItem.ID reads Row[0], so the first column is the id column here too.
+                _columnIdDataPropertyName = _combo.DataSource is DataTable source && source.Columns.Count > 0
+                    ? source.Columns[0].ColumnName
+                    : _combo.ValueMember;
                 return _combo.DataSource;
             }
 
