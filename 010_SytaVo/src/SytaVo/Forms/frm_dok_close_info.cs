@@ -182,17 +182,18 @@ namespace SytaVo.Forms
                     try
                     {
                         // The task runs on a thread-pool thread via the delegate's BeginInvoke
-                        // while this loop pumps messages so the marquee animates; EndInvoke is
-                        // never called, so exceptions thrown by the task are not caught here and
-                        // only a failing BeginInvoke reaches the catch.
+                        // while this loop pumps messages so the marquee animates; EndInvoke
+                        // rethrows any exception thrown by the task so the catch records it.
                         var ar = this.BackgroundTask.BeginInvoke(item, null, null);
                         while (!ar.IsCompleted)
                         {
                             Application.DoEvents();
                         }
+                        this.BackgroundTask.EndInvoke(ar);
                     }
                     catch (Exception ex)
                     {
+                        item.CzyBlad = true;
                         item.Opis = "Błąd: " + ex.Message;
                     }
                     pb.Visible = false;
