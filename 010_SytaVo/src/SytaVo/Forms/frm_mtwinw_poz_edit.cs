@@ -264,6 +264,7 @@ namespace SytaVo.Forms
             {
                 this.Cursor = Cursors.Default;
                 MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas pobierania danych !\n[" + ex.Message + "]", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Close();
             }
         }
 
