@@ -228,6 +228,8 @@ namespace SytaVo.Forms {
 							// delete runs again with that code.
 							if (MessageBox.Show(this, message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) {
 								retry = wynik;
+							} else {
+								retry = 0;
 							}
 						} else if (wynik <= -100) {
 							transaction.Rollback();
@@ -297,6 +299,8 @@ namespace SytaVo.Forms {
 							transaction.Rollback();
 							if (MessageBox.Show(this, message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) {
 								retry = wynik;
+							} else {
+								retry = 0;
 							}
 						} else if (wynik <= -100) {
 							transaction.Rollback();
@@ -364,6 +368,8 @@ namespace SytaVo.Forms {
 							transaction.Rollback();
 							if (MessageBox.Show(this, message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) {
 								retry = wynik;
+							} else {
+								retry = 0;
 							}
 						} else if (wynik <= -100) {
 							transaction.Rollback();
