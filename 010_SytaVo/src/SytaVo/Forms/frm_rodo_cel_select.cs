@@ -155,8 +155,8 @@ namespace SytaVo.Forms
 
                 // Uniemożliwiam wybór innego celu z listy
                 int i = 0;
-                DataTable dt = (dtg_lista.DataSource as BindingSource).DataSource as DataTable;
-                while (i < dt.Rows.Count)
+                DataTable dt = dtg_lista.DataSource is BindingSource ? (dtg_lista.DataSource as BindingSource).DataSource as DataTable : null;
+                while (dt != null && i < dt.Rows.Count)
                 {
                     // Equals is called on the long against a boxed cell value, so the match only
                     // succeeds when the column holds Int64. If data_load failed, _cel_id stays 0
