@@ -144,7 +144,7 @@ namespace  SytaVo.Forms
             {
                 charToAdd = (Char)e.KeyCode;
             }
-            else
+            else if (!Char.IsControl((Char)e.KeyCode))
             {
                 charToAdd = (Char)e.KeyCode;
             }            
