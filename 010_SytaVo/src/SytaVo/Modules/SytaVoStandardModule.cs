@@ -53,9 +53,9 @@ namespace SytaVo.Modules
         /// </summary>
         public virtual int Priorytet
         {
-            // The base priority of 9 sits between the ranges the summary gives. Use 1-9 to load
+            // The base priority of 10 sits between the ranges the summary gives. Use 1-9 to load
             // before this module and 20 or more to load after it.
-            get { return 9; }
+            get { return 10; }
         }
 
         /// <summary>
