@@ -62,6 +62,7 @@ namespace SytaVo.Peryferia
             Typ = typ;
             PortName = portName;
             _czytnik = CreateInstance();
+            _timerek.Tick += _timerek_Tick;
         }
 
         /// <summary>
@@ -1049,8 +1050,8 @@ namespace SytaVo.Peryferia
         public CzytnikUFOMIFIRE(SerialPort port)
         {
             _serialPort = port;
-            // The thread is created once per instance. After ClosePort sets it to null, a later
-            // InitPort fails inside its try and only throws when throw_error is set.
+            // The thread is created here. After ClosePort sets it to null, a later InitPort
+            // creates a new one.
             watek = new System.Threading.Thread(watek_DoWork);
         }
 
@@ -1239,6 +1240,8 @@ namespace SytaVo.Peryferia
             {
                 _serialPort.BaudRate = 9600;
                 _serialPort.Open();
+                if (watek == null)
+                    watek = new System.Threading.Thread(watek_DoWork);
                 // Start throws if the thread was already started, so a second InitPort on the same
                 // instance reaches the catch.
                 watek.Start();
