@@ -62,9 +62,13 @@ namespace SytaVo.Peryferia {
 				int Protocol = 0;
 				var pioSendRequest = new ModWinsCard.SCARD_IO_REQUEST();
 				while (true) {
-					// A new context is established on every pass, so the stored handle is replaced
-					// each loop.
-					hContext = GetHContext();
+					// The context is established once and reused on later passes.
+					if (hContext == IntPtr.Zero)
+						hContext = GetHContext();
+					if (hCard != IntPtr.Zero) {
+						ModWinsCard.SCardDisconnect(hCard, 0);
+						hCard = IntPtr.Zero;
+					}
 					// When no card is present, oldUid is reset so the same card raises the event
 					// again once it is presented anew.
 					if (ModWinsCard.SCardConnect(hContext, name.ToString(), 2, ModWinsCard.SCARD_PROTOCOL_T0 | ModWinsCard.SCARD_PROTOCOL_T1, ref hCard, ref Protocol) != 0) {
@@ -121,6 +125,8 @@ namespace SytaVo.Peryferia {
 				var r = ModWinsCard.SCardReleaseContext(hContext);
 				r = ModWinsCard.SCardDisconnect(hCard, 2);
 			} catch { }
+			hContext = IntPtr.Zero;
+			hCard = IntPtr.Zero;
 		}
 
 		public bool Ready {
