@@ -729,6 +729,7 @@ namespace SytaVo.Parametry
                                 // picture that no longer depends on the stream.
                                 MemoryStream ms = new MemoryStream();
                                 ms.Write(jpeg, 0, jpeg.Length);
+                                ms.Position = 0;
                                 Image image = Image.FromStream(ms);
                                 Bitmap bitmap = new Bitmap(image, image.Size);
                                 firma_pcb_logo.Image = bitmap;

@@ -219,6 +219,7 @@ namespace SytaVo.Parametry
                     {
                         MemoryStream ms = new MemoryStream();
                         ms.Write(logoBin, 0, logoBin.Length);
+                        ms.Position = 0;
                         Image img = Image.FromStream(ms);
                         // Image.FromStream needs its stream for the image's whole life; drawing
                         // into a new Bitmap gives the picture box an image that no longer depends

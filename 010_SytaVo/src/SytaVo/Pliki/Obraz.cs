@@ -15,6 +15,27 @@ namespace SytaVo.Pliki
         [DllImport("Shell32", CharSet = CharSet.Auto)]
         static extern int ExtractIconEx([MarshalAs(UnmanagedType.LPTStr)] string lpszFile, int nIconIndex, IntPtr[] phIconLarge, IntPtr[] phIconSmall, int nIcons);
 
+        [DllImport("User32")]
+        static extern bool DestroyIcon(IntPtr hIcon);
+
+        private static Icon TakeIcon(IntPtr[] large, IntPtr[] small)
+        {
+            Icon result = null;
+            if (large[0] != IntPtr.Zero)
+            {
+                using (Icon tmp = Icon.FromHandle(large[0]))
+                {
+                    result = (Icon)tmp.Clone();
+                }
+                DestroyIcon(large[0]);
+            }
+            if (small[0] != IntPtr.Zero)
+            {
+                DestroyIcon(small[0]);
+            }
+            return result;
+        }
+
         /// <summary>
         /// Metoda ³aduje ikonê powi±zan± ze wskazanym rozszerzeniem
         /// </summary>
@@ -64,15 +85,15 @@ namespace SytaVo.Pliki
                 iconname[index] = "0";
             }
             IntPtr[] icos = new IntPtr[1], icoms = new IntPtr[1];
-            // Only the large icon is returned; the small-icon handle is never destroyed.
+            // Only the large icon is returned; the small-icon handle is destroyed.
             ExtractIconEx(iconname[0], index > 0 ? Convert.ToInt32(iconname[index]) : 0, icoms, icos, 1);
             if (icoms[0] != IntPtr.Zero)
             {
-                // Icon.FromHandle does not take ownership, so the native handle is not freed along
-                // with the Icon.
-                return Icon.FromHandle(icoms[0]);
+                // Icon.FromHandle does not take ownership, so an owned copy is returned and the
+                // native handles are destroyed.
+                return TakeIcon(icoms, icos);
             }
-            
+            TakeIcon(icoms, icos);
             return null;
         }
 
@@ -88,8 +109,9 @@ namespace SytaVo.Pliki
             ExtractIconEx(file, 0, icoms, icos, 1);
             if (icoms[0] != IntPtr.Zero)
             {
-                return Icon.FromHandle(icoms[0]);
+                return TakeIcon(icoms, icos);
             }
+            TakeIcon(icoms, icos);
             return null;
         }
     }
@@ -196,6 +218,7 @@ namespace SytaVo.Pliki
                 // lifetime.
                 MemoryStream ms = new MemoryStream();
                 ms.Write(ikonkaArr, 0, ikonkaArr.Length);
+                ms.Position = 0;
                 // Bad or null data is swallowed, and the empty image comes back instead.
                 ikonka = Image.FromStream(ms);
             }
