@@ -255,7 +255,7 @@ namespace SytaVo.Pliki
             // When an existing record got a newly picked file, the old file is deleted only after
             // the database commit succeeded; a failed delete is reported but does not stop the
             // save.
-            if (_plik_id != 0)
+            if (_plik_id != 0 && !string.IsNullOrEmpty(old_plik))
             {
                 try
                 {
@@ -283,6 +283,7 @@ namespace SytaVo.Pliki
                     // updated.
                     if (!miroTra.Classes.ObiektPlik.Create(this, fileName, sciezka))
                     {
+                        _plik_id = plik_id;
                         return;
                     }
                 }
