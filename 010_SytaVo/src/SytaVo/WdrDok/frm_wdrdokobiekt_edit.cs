@@ -133,6 +133,18 @@ namespace SytaVo.WdrDok
                         // If the ListBox has focus, draw a focus rectangle around the selected item.
                         e.DrawFocusRectangle();
                     }
+                    else
+                    {
+                        e.DrawBackground();
+                        using (Brush myBrush = new SolidBrush(e.ForeColor))
+                        {
+                            e.Graphics.DrawString(cmb_wydruk.GetItemText(cmb_wydruk.Items[e.Index]),
+                                          e.Font,
+                                          myBrush,
+                                          e.Bounds);
+                        }
+                        e.DrawFocusRectangle();
+                    }
                 }
             }
         }
