@@ -1190,6 +1190,8 @@ namespace miroTra.Classes
                     QueryInvoicesMetadataResponse metadata = null;
                     do
                     {
+                        int countBefore = r.Count;
+                        DateTime lastInvoicingDate = DateTime.MinValue;
                         // uzyskanie z serwera listę faktur zgodnych z wybranymi kryteriami bez pobierania zawartości
                         string exportReferenceNumber = _ksefClient.InvoiceExportStart(queryFilter, false);
 
@@ -1246,6 +1248,11 @@ namespace miroTra.Classes
 
                                 foreach (var item in metadata.Invoices)
                                 {
+                                    if (r.Exists(x => x.KsefNumber == item.KsefNumber))
+                                    {
+                                        continue;
+                                    }
+
                                     InvoiceInfo ii = new InvoiceInfo();
 
                                     ii.AcquisitionDate = item.AcquisitionDate.LocalDateTime;
@@ -1322,9 +1329,21 @@ namespace miroTra.Classes
                                     }
 
                                     r.Add(ii);
+                                    if (ii.InvoicingDate > lastInvoicingDate)
+                                    {
+                                        lastInvoicingDate = ii.InvoicingDate;
+                                    }
                                 }
                             }
                         }
+
+                        // The next package starts from the latest invoicing date received. A
+                        // package with no new invoices ends the loop.
+                        if (r.Count == countBefore)
+                        {
+                            break;
+                        }
+                        queryFilter.DateRange.From = lastInvoicingDate;
                     } while (metadata.HasMore);
 
                     te.Result = r;
