@@ -341,6 +341,7 @@ public class ObiektAtrDefPozControl : UserControl
         // Any invalidation rebuilds the layout. For list kinds this also runs the Exesql query
         // again.
         LayoutRefresh();
+        RefreshValues();
         base.OnInvalidated(e);
     }
 
