@@ -45,16 +45,21 @@ namespace miroTra
         }
         public bool CzyFisk { get { return chb_fisk.Checked; } set { chb_fisk.Checked = value; } }
 
+        private int _kontrahentSzerokosc;
         public bool ShowKontrahent
         {
             get { return grb_kontrahent.Enabled; }
             set
             {
+                if (grb_kontrahent.Enabled == value)
+                    return;
                 grb_kontrahent.Enabled = value;
-                // This is not idempotent: each assignment applies the delta again. With the
-                // designer sizes (group 313 wide, default margin 3), disabling shrinks the form by
-                // 316 px and enabling changes it by 315 - 316 = -1 px.
-                this.Width += (grb_kontrahent.Enabled ? 315 : 0) - grb_kontrahent.Width - grb_kontrahent.Margin.Left;
+                // Resize only when the state flips. The group is anchored on both sides, so the
+                // shrink collapses it; the width taken when hiding (with the designer sizes 313 +
+                // margin 3 = 316 px) is what showing gives back.
+                if (!value)
+                    _kontrahentSzerokosc = grb_kontrahent.Width + grb_kontrahent.Margin.Left;
+                this.Width += value ? _kontrahentSzerokosc : -_kontrahentSzerokosc;
             }
         }
 
