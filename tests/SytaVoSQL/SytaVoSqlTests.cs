@@ -138,5 +138,22 @@ namespace Tests.SytaVoSQL
             Assert.Equal(3L, StawkiVAT.DefaultStawkaEksportUsluga.Vat_id);
             Assert.Throws<ArgumentOutOfRangeException>(() => poz.Vat_id = 99);
         }
+
+        // A contractor read from its list keeps the flag that prints its note on invoices, also
+        // through the copy that the program's Kontrahent makes of each parsed one.
+        [Fact]
+        public void Kontrahent_Parse_KeepsTheInvoiceNoteFlag()
+        {
+            var t = new DataTable();
+            t.Columns.Add("kontrahent_id", typeof(long));
+            t.Columns.Add("opis", typeof(string));
+            t.Columns.Add("czy_opis_fv", typeof(bool));
+            t.Rows.Add(4L, "Dostawa po 15:00", true);
+
+            var k = Assert.Single(global::SytaVo.Classes.Kontrahent.Parse(t));
+
+            Assert.Equal("Dostawa po 15:00", k.Opis);
+            Assert.True(k.Czy_opis_fv);
+        }
     }
 }
