@@ -215,6 +215,14 @@ namespace SytaVo.SQL
 					{
 						podatek_old = (decimal)cmd.Parameters["@podatek_old"].Value;
 					}
+					if (cmd.Parameters["@podatek_msc"].Value != DBNull.Value)
+					{
+						podatek_msc = (decimal)cmd.Parameters["@podatek_msc"].Value;
+					}
+					if (cmd.Parameters["@podatek_odl"].Value != DBNull.Value)
+					{
+						podatek_odl = (decimal)cmd.Parameters["@podatek_odl"].Value;
+					}
 					if (cmd.Parameters["@podatek_odl_opis"].Value != DBNull.Value)
 					{
 						podatek_odl_opis = (string)cmd.Parameters["@podatek_odl_opis"].Value;
