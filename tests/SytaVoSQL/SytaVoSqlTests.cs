@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using Microsoft.SqlServer.Server;
 using SytaVo.SQL;
 using SytaVo.SQL.Typy;
@@ -154,6 +157,31 @@ namespace Tests.SytaVoSQL
 
             Assert.Equal("Dostawa po 15:00", k.Opis);
             Assert.True(k.Czy_opis_fv);
+        }
+
+        // The company's logo is read with the record; an empty stored one gives no logo.
+        [Fact]
+        public void Firma_Parse_ReadsTheStoredLogo()
+        {
+            byte[] jpeg;
+            using (var bmp = new Bitmap(3, 2))
+            using (var ms = new MemoryStream())
+            {
+                bmp.Save(ms, ImageFormat.Jpeg);
+                jpeg = ms.ToArray();
+            }
+            var t = new DataTable();
+            t.Columns.Add("firma_id", typeof(long));
+            t.Columns.Add("logo", typeof(byte[]));
+            t.Rows.Add(1L, jpeg);
+            t.Rows.Add(2L, new byte[0]);
+            t.Rows.Add(3L, DBNull.Value);
+
+            var firmy = global::SytaVo.SQL.NFirma.Firma.Parse(t.CreateDataReader());
+
+            Assert.Equal(new Size(3, 2), firmy[0].Logo.Size);
+            Assert.Null(firmy[1].Logo);
+            Assert.Null(firmy[2].Logo);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Data.SqlClient;
 using ZenriBex;
 
@@ -394,7 +395,7 @@ public class Firma
 
     /// <summary>
     /// Saves the company record through pFirma. Several values sent here, such as the name parts,
-    /// birth date, logo, bank accounts and flags, have no matching property on Firma, so they are
+    /// birth date, bank accounts and flags, have no matching property on Firma, so they are
     /// write-only from this class's point of view.
     /// </summary>
     public static void pFirma(ZenriBex.RalberiaSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, long firma_id, bool czy_osfiz, bool czy_zpchr, string symbol, string nazwa, string nazwisko, string imie, DateTime? data_ur, string kraj, string wojewodztwo, string powiat, string gmina, string ulica, string nrdom, string nrlokal, string miejscowosc, string kodpoczt, string poczta, string nip, string pesel, string regon, string ekd, string bdo, string dokument_typ, string dokument, long uskarbowy_id, string info1, string info2, string info3, string konto, byte[] logo, string krs, string konbanzus, string konbanvat, string konbanpit, string konbancit, long esprawozdanie, bool czy_zw_vat_podmiot, int status_pod, bool czy_met_kas, string nazwa_pelna, ref short blad, ref string info)
@@ -679,6 +680,7 @@ public class Firma
             firma._info2 = info2_ind >= 0 && !reader.IsDBNull(info2_ind) ? (string)reader[info2_ind] : "";
             firma._info3 = info3_ind >= 0 && !reader.IsDBNull(info3_ind) ? (string)reader[info3_ind] : "";
             firma._konto = konto_ind >= 0 && !reader.IsDBNull(konto_ind) ? (string)reader[konto_ind] : "";
+            firma.Logo = logo_ind >= 0 && !reader.IsDBNull(logo_ind) && ((byte[])reader[logo_ind]).Length > 0 ? Image.FromStream(new MemoryStream((byte[])reader[logo_ind])) : null;
             // The parentheses around the condition make no difference to the result. The NULL and
             // missing-column rules are the same as for the fields above.
             firma.Esprawozdanie = (esprawozdanie_ind >= 0 && !reader.IsDBNull(esprawozdanie_ind)) ? (long)reader[esprawozdanie_ind] : 0;
