@@ -338,12 +338,12 @@ namespace SytaVo.SQL
                 // text.
                 rt.Add(new ObiektAtr()
                 {
-                    _atrybut_id = atrybut_id >= 0 && !reader.IsDBNull(atrybut_id) ? (long)reader[atrybut_id] : (long)0/*nic tu nie pasuje*/,
-                    _obiektatr_id = obiektatr_id >= 0 && !reader.IsDBNull(obiektatr_id) ? (long)reader[obiektatr_id] : (long)0/*nic tu nie pasuje*/,
-                    _obiektatrpoz_id = obiektatrpoz_id >= 0 && !reader.IsDBNull(obiektatrpoz_id) ? (long)reader[obiektatrpoz_id] : (long)0/*nic tu nie pasuje*/,
-                    _obiektatrgrp_id = obiektatrgrp_id >= 0 && !reader.IsDBNull(obiektatrgrp_id) ? (long)reader[obiektatrgrp_id] : (long)0/*nic tu nie pasuje*/,
-                    _dane_id = dane_id >= 0 && !reader.IsDBNull(dane_id) ? (long)reader[dane_id] : (long)0/*nic tu nie pasuje*/,
-                    _rodzaj_id = rodzaj_id >= 0 && !reader.IsDBNull(rodzaj_id) ? (long)reader[rodzaj_id] : (long)0/*nic tu nie pasuje*/,
+                    _atrybut_id = atrybut_id >= 0 && !reader.IsDBNull(atrybut_id) ? Convert.ToInt64(reader[atrybut_id]) : (long)0/*nic tu nie pasuje*/,
+                    _obiektatr_id = obiektatr_id >= 0 && !reader.IsDBNull(obiektatr_id) ? Convert.ToInt64(reader[obiektatr_id]) : (long)0/*nic tu nie pasuje*/,
+                    _obiektatrpoz_id = obiektatrpoz_id >= 0 && !reader.IsDBNull(obiektatrpoz_id) ? Convert.ToInt64(reader[obiektatrpoz_id]) : (long)0/*nic tu nie pasuje*/,
+                    _obiektatrgrp_id = obiektatrgrp_id >= 0 && !reader.IsDBNull(obiektatrgrp_id) ? Convert.ToInt64(reader[obiektatrgrp_id]) : (long)0/*nic tu nie pasuje*/,
+                    _dane_id = dane_id >= 0 && !reader.IsDBNull(dane_id) ? Convert.ToInt64(reader[dane_id]) : (long)0/*nic tu nie pasuje*/,
+                    _rodzaj_id = rodzaj_id >= 0 && !reader.IsDBNull(rodzaj_id) ? Convert.ToInt64(reader[rodzaj_id]) : (long)0/*nic tu nie pasuje*/,
                     _format = format >= 0 && !reader.IsDBNull(format) ? (string)reader[format] : ""/*nic tu nie pasuje*/,
                     _exesql = exesql >= 0 && !reader.IsDBNull(exesql) ? (string)reader[exesql] : ""/*nic tu nie pasuje*/,
                     _czy_edit = czy_edit >= 0 && !reader.IsDBNull(czy_edit) ? (bool)reader[czy_edit] : (bool)true/*nic tu nie pasuje*/,
@@ -354,7 +354,7 @@ namespace SytaVo.SQL
                     _daned = daned >= 0 && !reader.IsDBNull(daned) ? (System.Nullable<DateTime>)reader[daned] : null/*nic tu nie pasuje*/,
                     _daneo = daneo >= 0 && !reader.IsDBNull(daneo) ? (string)reader[daneo] : null/*nic tu nie pasuje*/,
                     _daneb = daneb >= 0 && !reader.IsDBNull(daneb) ? (System.Nullable<bool>)reader[daneb] : null/*nic tu nie pasuje*/,
-                    _danec = danec >= 0 && !reader.IsDBNull(danec) ? (System.Nullable<long>)reader[danec] : null/*nic tu nie pasuje*/
+                    _danec = danec >= 0 && !reader.IsDBNull(danec) ? (System.Nullable<long>)Convert.ToInt64(reader[danec]) : null/*nic tu nie pasuje*/
                 });
             }
 

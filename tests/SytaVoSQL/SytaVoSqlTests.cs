@@ -183,5 +183,25 @@ namespace Tests.SytaVoSQL
             Assert.Null(firmy[1].Logo);
             Assert.Null(firmy[2].Logo);
         }
+
+        // A record's attribute values come with numeric(18) ids and a numeric(18) number value.
+        [Fact]
+        public void ObiektAtr_Parse_ReadsNumericIds()
+        {
+            var t = new DataTable();
+            foreach (var c in new[] { "atrybut_id", "obiektatr_id", "obiektatrpoz_id", "obiektatrgrp_id", "dane_id", "rodzaj_id", "danec" })
+                t.Columns.Add(c, typeof(decimal));
+            t.Rows.Add(1m, 7m, 12m, 3m, 55m, 2m, 9000m);
+
+            var a = Assert.Single(ObiektAtr.Parse(t.CreateDataReader()));
+
+            Assert.Equal(1L, a.Atrybut_id);
+            Assert.Equal(7L, a.Obiektatr_id);
+            Assert.Equal(12L, a.Obiektatrpoz_id);
+            Assert.Equal(3L, a.Obiektatrgrp_id);
+            Assert.Equal(55L, a.Dane_id);
+            Assert.Equal(2L, a.Rodzaj_id);
+            Assert.Equal(9000L, a.Danec);
+        }
     }
 }
