@@ -12,7 +12,7 @@ namespace SytaVo.SQL
     /// groups. Setters always raise PropertyChanged, even when the value is unchanged.
     /// </summary>
     [Serializable()]
-    public class ObiektAtrDef
+    public class ObiektAtrDef : INotifyPropertyChanged
     {
         private long _obiektatr_id;
         private long _obiekt_id;
@@ -241,13 +241,13 @@ namespace SytaVo.SQL
                 // A missing column or an SQL NULL gives 0, an empty string or false.
                 rt.Add(new ObiektAtrDef()
                 {
-                    _obiektatr_id = obiektatr_id >= 0 && !reader.IsDBNull(obiektatr_id) ? (long)reader[obiektatr_id] : (long)0/*nic tu nie pasuje*/,
-                    _obiekt_id = obiekt_id >= 0 && !reader.IsDBNull(obiekt_id) ? (long)reader[obiekt_id] : (long)0/*nic tu nie pasuje*/,
+                    _obiektatr_id = obiektatr_id >= 0 && !reader.IsDBNull(obiektatr_id) ? Convert.ToInt64(reader[obiektatr_id]) : (long)0/*nic tu nie pasuje*/,
+                    _obiekt_id = obiekt_id >= 0 && !reader.IsDBNull(obiekt_id) ? Convert.ToInt64(reader[obiekt_id]) : (long)0/*nic tu nie pasuje*/,
                     _nazwa = nazwa >= 0 && !reader.IsDBNull(nazwa) ? (string)reader[nazwa] : ""/*nic tu nie pasuje*/,
                     _czy_obiekt_poz = czy_obiekt_poz >= 0 && !reader.IsDBNull(czy_obiekt_poz) ? (bool)reader[czy_obiekt_poz] : (bool)false/*nic tu nie pasuje*/,
                     _czy_powielac = czy_powielac >= 0 && !reader.IsDBNull(czy_powielac) ? (bool)reader[czy_powielac] : (bool)false/*nic tu nie pasuje*/,
                     _czy_aktywny = czy_aktywny >= 0 && !reader.IsDBNull(czy_aktywny) ? (bool)reader[czy_aktywny] : (bool)false/*nic tu nie pasuje*/,
-                    _sort = sort >= 0 && !reader.IsDBNull(sort) ? (Int16)reader[sort] : (Int16)0/*nic tu nie pasuje*/
+                    _sort = sort >= 0 && !reader.IsDBNull(sort) ? Convert.ToInt16(reader[sort]) : (Int16)0/*nic tu nie pasuje*/
                 });
             }
 

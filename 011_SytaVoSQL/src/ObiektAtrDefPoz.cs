@@ -284,11 +284,11 @@ namespace SytaVo.SQL
                 // back to true, so a field counts as editable unless the result says otherwise.
                 rt.Add(new ObiektAtrDefPoz()
                 {
-                    _obiektatrpoz_id = obiektatrpoz_id >= 0 && !reader.IsDBNull(obiektatrpoz_id) ? (long)reader[obiektatrpoz_id] : (long)0/*nic tu nie pasuje*/,
-                    _obiektatr_id = obiektatr_id >= 0 && !reader.IsDBNull(obiektatr_id) ? (long)reader[obiektatr_id] : (long)0/*nic tu nie pasuje*/,
+                    _obiektatrpoz_id = obiektatrpoz_id >= 0 && !reader.IsDBNull(obiektatrpoz_id) ? Convert.ToInt64(reader[obiektatrpoz_id]) : (long)0/*nic tu nie pasuje*/,
+                    _obiektatr_id = obiektatr_id >= 0 && !reader.IsDBNull(obiektatr_id) ? Convert.ToInt64(reader[obiektatr_id]) : (long)0/*nic tu nie pasuje*/,
                     _sort = sort >= 0 && !reader.IsDBNull(sort) ? (Int16)reader[sort] : (Int16)0/*nic tu nie pasuje*/,
                     _nazwa = nazwa >= 0 && !reader.IsDBNull(nazwa) ? (string)reader[nazwa] : ""/*nic tu nie pasuje*/,
-                    _rodzaj_id = rodzaj_id >= 0 && !reader.IsDBNull(rodzaj_id) ? (long)reader[rodzaj_id] : (long)0/*nic tu nie pasuje*/,
+                    _rodzaj_id = rodzaj_id >= 0 && !reader.IsDBNull(rodzaj_id) ? Convert.ToInt64(reader[rodzaj_id]) : (long)0/*nic tu nie pasuje*/,
                     _format = format >= 0 && !reader.IsDBNull(format) ? (string)reader[format] : ""/*nic tu nie pasuje*/,
                     _exesql = exesql >= 0 && !reader.IsDBNull(exesql) ? (string)reader[exesql] : ""/*nic tu nie pasuje*/,
                     _czy_edit = czy_edit >= 0 && !reader.IsDBNull(czy_edit) ? (bool)reader[czy_edit] : (bool)true/*nic tu nie pasuje*/,

@@ -184,6 +184,34 @@ namespace Tests.SytaVoSQL
             Assert.Null(firmy[2].Logo);
         }
 
+        // Attribute definitions and their fields come with numeric(18) ids and an int sort.
+        [Fact]
+        public void ObiektAtrDef_Parse_ReadsNumericIds()
+        {
+            var def = new DataTable();
+            def.Columns.Add("obiektatr_id", typeof(decimal));
+            def.Columns.Add("obiekt_id", typeof(decimal));
+            def.Columns.Add("nazwa", typeof(string));
+            def.Columns.Add("sort", typeof(int));
+            def.Rows.Add(7m, 1020m, "Dane dodatkowe", 3);
+            var poz = new DataTable();
+            poz.Columns.Add("obiektatrpoz_id", typeof(decimal));
+            poz.Columns.Add("obiektatr_id", typeof(decimal));
+            poz.Columns.Add("sort", typeof(short));
+            poz.Columns.Add("rodzaj_id", typeof(decimal));
+            poz.Rows.Add(12m, 7m, (short)1, 2m);
+
+            var d = Assert.Single(ObiektAtrDef.Parse(def.CreateDataReader()));
+            var p = Assert.Single(ObiektAtrDefPoz.Parse(poz.CreateDataReader()));
+
+            Assert.Equal(7L, d.Obiektatr_id);
+            Assert.Equal(1020L, d.Obiekt_id);
+            Assert.Equal((short)3, d.Sort);
+            Assert.Equal(12L, p.Obiektatrpoz_id);
+            Assert.Equal(7L, p.Obiektatr_id);
+            Assert.Equal(2L, p.Rodzaj_id);
+        }
+
         // A record's attribute values come with numeric(18) ids and a numeric(18) number value.
         [Fact]
         public void ObiektAtr_Parse_ReadsNumericIds()
