@@ -117,7 +117,7 @@ SELECT s.host_name--, l.*, s.program_name
 FROM sys.dm_tran_locks l
 INNER JOIN sys.dm_exec_sessions s ON l.request_session_id = s.session_id
 WHERE l.resource_database_id = DB_ID()
-    AND l.resource_description like N'%[' + @Resource + N']%'
+    AND l.resource_description like N'%[[]' + @Resource + N']%'
     AND l.request_owner_type = UPPER(@LockOwner)";
                 command.Transaction = transaction;
                 command.Parameters.AddWithValue("@Resource", resource);
@@ -126,8 +126,9 @@ WHERE l.resource_database_id = DB_ID()
                 command.ExecuteNonQuery();
 
                 // Returns the first row's host; with no matching lock, ExecuteScalar returns null
-                // and ToString throws.
-                return command.ExecuteScalar().ToString();
+                // and null is returned.
+                object host = command.ExecuteScalar();
+                return host == null ? null : host.ToString();
             }            
         }
     }
