@@ -86,17 +86,21 @@ WHILE @@FETCH_STATUS = 0
 CLOSE cDokument
 DEALLOCATE cDokument
 
-SET @exeSQL = 'SELECT MAX(wersja) as wersja FROM (' + @exeSQL + ') DbAll'
+SET @exeSQL = 'SELECT wersja FROM (' + @exeSQL + ') DbAll'
 
 EXECUTE(@exeSQL)";                
                 command.Transaction = transakcja;
                 
                 using (SqlDataReader reader = command.ExecuteReader())
                 {
-                    if (reader.Read())
+                    while (reader.Read())
                     {
-                        // A NULL result turns into "", and new Version("") throws.
-                        versInf = new Version(reader["wersja"].ToString());
+                        // NULL values are skipped; the highest version is chosen by Version comparison.
+                        if (reader["wersja"] == DBNull.Value)
+                            continue;
+                        Version wersja = new Version(reader["wersja"].ToString());
+                        if (versInf == null || wersja > versInf)
+                            versInf = wersja;
                     }
 
                     reader.Close();
