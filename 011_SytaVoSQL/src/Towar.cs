@@ -874,7 +874,7 @@ namespace SytaVo.SQL
 			using (SqlCommand cmd = connection.CreateCommand())
 			{
 				cmd.CommandText = @"
-SELECT MAX(CAST(kodplu as bigint)) + 1
+SELECT MAX(CAST(CASE WHEN kodplu NOT LIKE '%[^0-9]%' THEN kodplu END as bigint)) + 1
 FROM dbo.Towar
 WHERE ISNUMERIC(kodplu) = 1 AND LEN(kodplu) < 8";
 				cmd.Transaction = transakcja;
