@@ -515,7 +515,7 @@ namespace SytaVo.SQL.Typy
 
             /// <summary>
             /// Copies fields directly, so the copy starts with no PropertyChanged subscribers. Jm
-            /// and Data are not copied: the copy keeps Jm null and Data at DateTime.MinValue.
+            /// and Data are copied as well.
             /// </summary>
             public object Clone()
             {
@@ -525,6 +525,8 @@ namespace SytaVo.SQL.Typy
                 ret._dokPoz_id_nad = this._dokPoz_id_nad;
                 ret._ilosc = this._ilosc;
                 ret._jm_id = this._jm_id;
+                ret._jm = this._jm;
+                ret._data = this._data;
                 ret._nrPoz = this._nrPoz;
                 ret._opis = this._opis;
                 ret._towar = this._towar;
