@@ -231,5 +231,17 @@ namespace Tests.SytaVoSQL
             Assert.Equal(2L, a.Rodzaj_id);
             Assert.Equal(9000L, a.Danec);
         }
+
+        [Fact]
+        public void DocumentLine_Clone_EqualsTheOriginal()
+        {
+            var poz = new DDokPoz.Poz { Cenbaz = 12.50m, DokNad_Typ = Obiekt.DokZao, Gtu = 7, Czy_wartosc = true };
+            var kopia = (DDokPoz.Poz)poz.Clone();
+
+            Assert.Equal(0, poz.CompareTo(kopia));
+            Assert.Equal(Obiekt.DokZao, kopia.DokNad_Typ);
+            Assert.Equal(7L, kopia.Gtu);
+            Assert.True(kopia.Czy_wartosc);
+        }
     }
 }

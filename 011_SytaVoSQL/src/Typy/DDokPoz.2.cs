@@ -1059,8 +1059,8 @@ namespace SytaVo.SQL.Typy
             public object Clone()
             {
                 // Field-by-field copy that bypasses the setters, so no recalculation or
-                // notification happens. Event handlers, Pozycje, Jm, Czy_towar, Cenbaz, Info,
-                // Miejsce, Miejsce_id, Czy_wartosc, Gtu, Odp and DokNad_Typ are not copied and
+                // notification happens. Event handlers, Pozycje, Jm, Czy_towar, Info,
+                // Miejsce, Miejsce_id and Odp are not copied and
                 // keep their defaults.
                 return new Poz() { _brutto = this._brutto, 
                     _cena = this._cena,
@@ -1089,7 +1089,11 @@ namespace SytaVo.SQL.Typy
                     _czy_material = this._czy_material,
                     _dane_id = this._dane_id,
                     _cecha = this._cecha,
-                    _cechad = this._cechad
+                    _cechad = this._cechad,
+                    _cenbaz = this._cenbaz,
+                    _dokNad_Typ = this._dokNad_Typ,
+                    _gtu = this._gtu,
+                    _czy_wartosc = this._czy_wartosc
                     };
             }
 
