@@ -243,5 +243,16 @@ namespace Tests.SytaVoSQL
             Assert.Equal(7L, kopia.Gtu);
             Assert.True(kopia.Czy_wartosc);
         }
+
+        [Fact]
+        public void PurchaseLine_Clone_KeepsUnitGoodsFlagAndDocumentType()
+        {
+            var poz = new DDokZakPoz.Poz { Jm = "kg", Czy_towar = true, DokNad_Typ = Obiekt.DokZak };
+            var kopia = (DDokZakPoz.Poz)poz.Clone();
+
+            Assert.Equal("kg", kopia.Jm);
+            Assert.True(kopia.Czy_towar);
+            Assert.Equal(Obiekt.DokZak, kopia.DokNad_Typ);
+        }
     }
 }

@@ -275,11 +275,14 @@ namespace SytaVo.SQL.Typy
             }
             public object Clone()
             {
-                // The copy constructor copies the base fields. The initializer then copies the
-                // fields declared in this class. Strings and nullable dates are shared by value,
+                // The copy constructor copies most base fields. The initializer then copies the
+                // remaining base fields and the fields declared in this class. Strings and nullable dates are shared by value,
                 // so the clone does not depend on later edits to the source.
                 return new Poz(this)
                 {
+                    _jm = this._jm,
+                    _czy_towar = this._czy_towar,
+                    _dokNad_Typ = this._dokNad_Typ,
                     _typ_rej_id = this._typ_rej_id,
                     _typ_ksi_id = this._typ_ksi_id,
                     _typ_vat_id = this._typ_vat_id,
