@@ -724,7 +724,7 @@ namespace SytaVo.SQL.Typy {
           ret = struct_poz._numer.CompareTo(_numer);
           if (ret != 0) return ret;
           ret = -1;
-          ret = struct_poz._nazwa.CompareTo(_nazwa);
+          ret = string.Compare(struct_poz._nazwa, _nazwa);
           if (ret != 0) return ret;
           ret = -1;
           ret = struct_poz._opis.CompareTo(_opis);
