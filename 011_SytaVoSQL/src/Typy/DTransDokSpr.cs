@@ -282,6 +282,8 @@ namespace SytaVo.SQL.Typy
                 int orSprzedazDetILOSC = -1;
                 int orSprzedazDetCENA = -1;
                 int orSprzedazDetRABAT = -1;
+                int orSprzedazDetRABAT_KW_PD = -1;
+                int orSprzedazDetRABAT_KW_DO = -1;
                 int orSprzedazDetCENAB = -1;
                 int orSprzedazDetCENAC = -1;
                 int orSprzedazDetCENAP = -1;
@@ -322,6 +324,12 @@ namespace SytaVo.SQL.Typy
                         case "rabat":
                             orSprzedazDetRABAT = (int)or[1];
                             break;
+                        case "rabat_kw_pd":
+                            orSprzedazDetRABAT_KW_PD = (int)or[1];
+                            break;
+                        case "rabat_kw_do":
+                            orSprzedazDetRABAT_KW_DO = (int)or[1];
+                            break;
                         case "cenan":
                             break;
                         case "cenab":
@@ -361,6 +369,8 @@ namespace SytaVo.SQL.Typy
                     poz._ilosc = orSprzedazDetILOSC >= 0 && !reader.IsDBNull(orSprzedazDetILOSC) ? (decimal)reader[orSprzedazDetILOSC] : 0;
                     poz._cena = orSprzedazDetCENA >= 0 && !reader.IsDBNull(orSprzedazDetCENA) ? (decimal)reader[orSprzedazDetCENA] : 0;
                     poz._rabat = orSprzedazDetRABAT >= 0 && !reader.IsDBNull(orSprzedazDetRABAT) ? (decimal)reader[orSprzedazDetRABAT] : 0;
+                    poz._rabat_kw_pd = orSprzedazDetRABAT_KW_PD >= 0 && !reader.IsDBNull(orSprzedazDetRABAT_KW_PD) ? (decimal)reader[orSprzedazDetRABAT_KW_PD] : 0;
+                    poz._rabat_kw_do = orSprzedazDetRABAT_KW_DO >= 0 && !reader.IsDBNull(orSprzedazDetRABAT_KW_DO) ? (decimal)reader[orSprzedazDetRABAT_KW_DO] : 0;
                     poz._cenab = orSprzedazDetCENAB >= 0 && !reader.IsDBNull(orSprzedazDetCENAB) ? (decimal)reader[orSprzedazDetCENAB] : 0;
                     poz._cenac = orSprzedazDetCENAC >= 0 && !reader.IsDBNull(orSprzedazDetCENAC) ? (decimal)reader[orSprzedazDetCENAC] : 0;
                     poz._cenap = orSprzedazDetCENAP >= 0 && !reader.IsDBNull(orSprzedazDetCENAP) ? (decimal)reader[orSprzedazDetCENAP] : 0;
