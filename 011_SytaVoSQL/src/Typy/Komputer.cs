@@ -76,8 +76,8 @@ namespace SytaVo.SQL.Typy
                             Are_czytnik_id = r["are_czytnik_id"] is Int64 ? (Int64)r["are_czytnik_id"] : 0,
                             Are_usr = (String)r["are_usr"],
                             UsrGrp_id = r["usrgrp_id"] is Int64 ? (Int64)r["usrgrp_id"] : 0,
-                            Drukarka_txt = r.GetOrdinal("drukarka_txt") >= 0 ? (String)r["drukarka_txt"] : "",
-                            Drukarka_strkod = r.GetOrdinal("drukarka_strkod") >= 0 ? (String)r["drukarka_strkod"] : ""
+                            Drukarka_txt = Enumerable.Range(0, r.FieldCount).Any(i => String.Equals(r.GetName(i), "drukarka_txt", StringComparison.OrdinalIgnoreCase)) ? (String)r["drukarka_txt"] : "",
+                            Drukarka_strkod = Enumerable.Range(0, r.FieldCount).Any(i => String.Equals(r.GetName(i), "drukarka_strkod", StringComparison.OrdinalIgnoreCase)) ? (String)r["drukarka_strkod"] : ""
                         };
                         return k;
                     }
