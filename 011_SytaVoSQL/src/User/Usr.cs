@@ -397,13 +397,13 @@ LEFT JOIN dbo.Kasa k ON u.kasa_id = k.kasa_id
                         Int64 usrgrp_id = (Int64)dataReader["usrgrp_id"];
                         String uhaslo = (String)dataReader["haslo"];
                         DateTime haslo_data = (DateTime)dataReader["haslo_data"];
-                        String hasloKod = (String)dataReader["haslo_kod"];
+                        String hasloKod = (dataReader["haslo_kod"] as String) ?? "";
                         Boolean aktywny = (Boolean)dataReader["aktywny"];
-                        String telefon = (String)dataReader["telefon"];
-                        String email = (String)dataReader["email"];
+                        String telefon = (dataReader["telefon"] as String) ?? "";
+                        String email = (dataReader["email"] as String) ?? "";
                         Int64 pracownik_id = (dataReader["pracownik_id"] is Int64 ? (Int64)dataReader["pracownik_id"] : 0 );
                         usr = new Usr(usr_id, symbol, nazwa, usrgrp_id, uhaslo, haslo_data, hasloKod, aktywny, telefon, email, pracownik_id,
-                                        (Int64)dataReader["kasa_id"], (String)dataReader["kasa"], (Int64)dataReader["klucz_id"], (string)dataReader["klucz"]);
+                                        (Int64)dataReader["kasa_id"], (String)dataReader["kasa"], (Int64)dataReader["klucz_id"], (dataReader["klucz"] as string) ?? "");
                     }
                     dataReader.Close();
 				}
@@ -454,13 +454,13 @@ WHERE u.usr_id = @usr_id";
                         Int64 usrgrp_id = (Int64)dataReader["usrgrp_id"];
                         String haslo = (String)dataReader["haslo"];
                         DateTime haslo_data = (DateTime)dataReader["haslo_data"];
-                        String haslo_kod = (String)dataReader["haslo_kod"];
+                        String haslo_kod = (dataReader["haslo_kod"] as String) ?? "";
                         Boolean aktywny = (Boolean)dataReader["aktywny"];
-                        String telefon = (String)dataReader["telefon"];
-                        String email = (String)dataReader["email"];
+                        String telefon = (dataReader["telefon"] as String) ?? "";
+                        String email = (dataReader["email"] as String) ?? "";
                         Int64 pracownik_id = (dataReader["pracownik_id"] is Int64 ? (Int64)dataReader["pracownik_id"] : 0 );
                         usr = new Usr(uusr_id, symbol, nazwa, usrgrp_id, haslo, haslo_data, haslo_kod, aktywny, telefon, email, pracownik_id,
-                                                        (Int64)dataReader["kasa_id"], (String)dataReader["kasa"], (Int64)dataReader["klucz_id"], (string)dataReader["klucz"]);
+                                                        (Int64)dataReader["kasa_id"], (String)dataReader["kasa"], (Int64)dataReader["klucz_id"], (dataReader["klucz"] as string) ?? "");
                     }
                     dataReader.Close();
 				}
