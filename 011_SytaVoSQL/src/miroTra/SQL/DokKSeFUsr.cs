@@ -197,9 +197,9 @@ namespace miroTra.SQL
 				cmd.Parameters.AddWithValue("@czy_domyslny", czy_domyslny);
 				cmd.Parameters.AddWithValue("@usr_id", usr_id);
 				cmd.Parameters.AddWithValue("@tryb_pracy", tryb_pracy);
-				cmd.Parameters.AddWithValue("@oddzial", oddzial);
-				cmd.Parameters.AddWithValue("@token", token);
-				cmd.Parameters.AddWithValue("@token_idn", token_idn);
+				cmd.Parameters.AddWithValue("@oddzial", (object)oddzial ?? System.DBNull.Value);
+				cmd.Parameters.AddWithValue("@token", (object)token ?? System.DBNull.Value);
+				cmd.Parameters.AddWithValue("@token_idn", (object)token_idn ?? System.DBNull.Value);
 				cmd.Parameters.AddWithValue("@usr_ins", usr_ins);
 
 				// Output-only parameters must be added with an explicit type; @info is capped at
