@@ -46,7 +46,7 @@ namespace miroTra.SQL.DokKsef
                 else
                     select.Parameters.AddWithValue("@data", DBNull.Value);
 
-                select.Parameters.AddWithValue("@tekst", tekst);
+                select.Parameters.AddWithValue("@tekst", (object)tekst ?? DBNull.Value);
                 select.Parameters.AddWithValue("@usr_id", usr_id);
 
                 select.Parameters.Add("@blad", SqlDbType.SmallInt);
