@@ -1148,6 +1148,7 @@ namespace miroTra.Tools
 
                 for (; ver != null && ver > verTo; )
                 {
+                    var verPrev = ver;
                     setStepDetails("Pobieram plik upgrade do wersji " + ver);
 
                     foreach (eu.miroTra.XML.Wersja wer in _connector.DataFile.wersje)
@@ -1183,6 +1184,8 @@ namespace miroTra.Tools
                             }
                         }
                     }
+                    if (ver == verPrev)
+                        throw new Exception("Nie znaleziono pliku upgrade do wersji " + ver);
                 }
 
                 setStepDetails("Pobrano " + this._updaters.Count + " aktualizacje");
@@ -1412,7 +1415,8 @@ namespace miroTra.Tools
                         }
                         catch (Exception exc)
                         {
-                            handleStepExceptionAndThrown(exc, "UPGRADE    " + currentDb.DbName + "    " + currentUpgrader.VersjaFrom + " => " + currentUpgrader.VersjaTo);
+                            handleStepException(exc, "UPGRADE    " + currentDb.DbName + "    " + currentUpgrader.VersjaFrom + " => " + currentUpgrader.VersjaTo);
+                            e.Cancel = true;
 
                             Invoke(new MethodInvoker(()
                                 =>
@@ -1708,11 +1712,10 @@ namespace miroTra.Tools
 
                 List<file_definition> files_relations = new List<file_definition>();
                 string[] os_files = Directory.GetFiles(_path_install);
+                for (int i = 0; i < os_files.Length; i++)
+                    os_files[i] = Path.GetFileNameWithoutExtension(os_files[i]);
                 foreach (DatabaseDetails dbd in _bazy)
                 {
-                    for (int i = 0; i < os_files.Length; i++)
-                        os_files[i] = Path.GetFileNameWithoutExtension(os_files[i]);
-
                     foreach (Plik _plik in _files_wersion.pliki)
                     {
                         if (_plik.optional && !isFileToDownload(dbd, os_files, _plik.path))

@@ -1,13 +1,20 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using eu.miroTra;
+using eu.miroTra.SQL;
+using eu.miroTra.XML;
 using miroTra.Tools;
+using RalberiaSQLUpdater.Primitives;
 using Xunit;
 
 namespace Tests.miroTraTools
@@ -60,6 +67,89 @@ namespace Tests.miroTraTools
                 Application.DoEvents();
                 Assert.True(form.Controls["pan2_db_login"].Visible);
                 Assert.False(form.Controls["pan0_upgrader_check"].Visible);
+            }
+        }
+
+        const BindingFlags Prywatne = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        // Runs one step of the wizard on a worker thread, as its BackgroundWorker does, and closes
+        // the message boxes it shows as they come. Gives what the step throws, and how many boxes.
+        private static Exception RunStep(frm_kreator form, string step, DoWorkEventArgs args, out int boxes)
+        {
+            var run = typeof(frm_kreator).GetMethod(step, Prywatne);
+            Exception error = null;
+            var worker = new Thread(() =>
+            {
+                try { run.Invoke(form, new object[] { null, args }); }
+                catch (TargetInvocationException ex) { error = ex.InnerException; }
+            }) { IsBackground = true };
+            int closed = 0;
+            var closer = new System.Windows.Forms.Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f != form) { f.Close(); closed++; }
+            };
+            closer.Start();
+            worker.Start();
+            var clock = Stopwatch.StartNew();
+            while (worker.IsAlive && clock.Elapsed.TotalSeconds < 40)
+                Application.DoEvents();
+            closer.Stop();
+            Assert.False(worker.IsAlive);
+            boxes = closed;
+            return error;
+        }
+
+        private static frm_kreator KreatorAt(Version dbVersion, Version topVersion)
+        {
+            var form = new frm_kreator();
+            var handle = form.Handle;
+            var connector = (DownloaderBiznes)typeof(frm_kreator).GetField("_connector", Prywatne).GetValue(form);
+            typeof(DownloaderBiznes).GetProperty("DbMinVersion").SetValue(connector, new BiznesVersion(dbVersion));
+            typeof(frm_kreator).GetField("_topversion", Prywatne).SetValue(form, topVersion);
+            return form;
+        }
+
+        // The server's version list has no upgrade file for the version the chain is at: the
+        // download step ends with an error instead of looping.
+        [Fact]
+        public void Wizard_UpgradeFileMissing_DownloadStepEndsWithError()
+        {
+            using (var form = KreatorAt(new Version(1, 0, 0, 0), new Version(2, 0, 0)))
+            {
+                var connector = (DownloaderBiznes)typeof(frm_kreator).GetField("_connector", Prywatne).GetValue(form);
+                typeof(Downloader).GetProperty("DataFile").SetValue(connector, new Wersje { wersje = new List<Wersja>() });
+
+                int boxes;
+                var error = RunStep(form, "pan4_upgrade_db_step2_1_download_upgrades_Run", new DoWorkEventArgs(null), out boxes);
+                Assert.Equal("Nie znaleziono pliku upgrade do wersji 2.0.0", error.Message);
+                Assert.Equal(1, boxes);
+            }
+        }
+
+        // An upgrade of a database fails: the step reports it, then asks whether to restore the
+        // backups, and ends cancelled instead of throwing past the question.
+        [Fact]
+        public void Wizard_UpgradeFails_AsksToRestoreBackups()
+        {
+            using (var form = KreatorAt(new Version(1, 0, 0, 0), new Version(2, 0, 0)))
+            {
+                // The login of the database step, to a server that refuses the connection.
+                typeof(frm_kreator).GetField("_config", Prywatne).SetValue(form,
+                    new global::Konfigurator.Objects.oStandard { Serwer = "127.0.0.1,1", Uzytkownik = "u", Haslo = "p" });
+                var db = new DatabaseDetails("b1");
+                typeof(DatabaseDetails).GetProperty("VersionCompare").SetValue(db, new Version(1, 0, 0));
+                ((List<DatabaseDetails>)typeof(frm_kreator).GetField("_bazy", Prywatne).GetValue(form)).Add(db);
+                ((List<SQLUpdaterDataMiroTraProxy>)typeof(frm_kreator).GetField("_updaters", Prywatne).GetValue(form))
+                    .Add(new SQLUpdaterDataMiroTraProxy(new SQLUpdaterDataMiroTra("1.0.0", "2.0.0", new string[0])));
+
+                var args = new DoWorkEventArgs(null);
+                int boxes;
+                var error = RunStep(form, "pan4_upgrade_db_step2_3_db_upgrade_Run", args, out boxes);
+                Assert.Null(error);
+                Assert.True(args.Cancel);
+                Assert.Equal(2, boxes);
             }
         }
     }
