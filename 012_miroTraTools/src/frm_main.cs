@@ -120,11 +120,11 @@ namespace miroTra.Tools
                 Version dbv = new Version(d.Wersja);
                 dbv = new Version(dbv.Major, dbv.Minor, dbv.Build);
 
-                // Builds the upgrade chain in list order. An entry starting below the current
-                // version is dropped. An entry starting exactly at it is queued and moves the
-                // current version to its target. For example, 2.5.3 with 2.5.3=>2.6.0 queued gives
-                // 2.6.0, and an entry starting at 2.6.0 that comes later in the list is then
-                // matched. Entries starting above the current version stay in the list.
+                // Builds the upgrade chain. An entry starting below the current version is
+                // dropped. An entry starting exactly at it is queued, moves the current version to
+                // its target and the list is searched again from its start. For example, 2.5.3 with
+                // 2.5.3=>2.6.0 queued gives 2.6.0, and an entry starting at 2.6.0 is then matched
+                // wherever it stands in the list. Entries starting above the current version stay.
                 int i = 0;
                 while (i < aupdaters.Count)
                 {
@@ -138,6 +138,9 @@ namespace miroTra.Tools
                             _qupdaters.Enqueue(aupdaters[i]);
                             dbv = new Version(aupdaters[i].VersjaTo);
                             dbv = new Version(dbv.Major, dbv.Minor, dbv.Build);
+                            aupdaters.RemoveAt(i);
+                            i = 0;
+                            continue;
                         }
 
                         aupdaters.RemoveAt(i);
@@ -281,7 +284,11 @@ namespace miroTra.Tools
 
             // When called from the upgrade button, only databases ticked in the B column are
             // backed up.
-            backup_all(sender);
+            bool czyBackup = _bazy.Any(x => x.CzyBackup);
+            if (!backup_all(sender) && czyBackup)
+            {
+                return;
+            }
 
             ProgressChangedEventHandler prog = (ss, ee) =>
                 {
@@ -545,6 +552,7 @@ namespace miroTra.Tools
                 if (last_saved)
                 {
                     file = db.LastBackup;
+                    conn.Connect();
                 }
                 else
                 {

@@ -152,5 +152,41 @@ namespace Tests.miroTraTools
                 Assert.Equal(2, boxes);
             }
         }
+
+        // In the main window a database ticked for backup and upgrade fails its backup: the
+        // upgrade does not go on without it (only the backup's error is shown).
+        [Fact]
+        public void Main_BackupFails_UpgradeDoesNotStart()
+        {
+            using (var form = new frm_main())
+            {
+                var handle = form.Handle;
+                foreach (var pole in new[] { "txt_serwer", "txt_user", "txt_password" })
+                    ((TextBox)typeof(frm_main).GetField(pole, Prywatne).GetValue(form)).Text = pole == "txt_serwer" ? "127.0.0.1,1" : "u";
+                var typDb = typeof(frm_main).GetNestedType("db", BindingFlags.NonPublic);
+                var db = Activator.CreateInstance(typDb, true);
+                typeof(DatabaseDetails).GetProperty("DbName").SetValue(db, "b1");
+                typDb.GetProperty("CzyBackup").SetValue(db, true);
+                typDb.GetProperty("CzyUpgrade").SetValue(db, true);
+                ((System.Collections.IList)typeof(frm_main).GetField("_bazy", Prywatne).GetValue(form)).Add(db);
+                ((Queue<SQLUpdaterDataMiroTra>)typeof(frm_main).GetField("_qupdaters", Prywatne).GetValue(form))
+                    .Enqueue(new SQLUpdaterDataMiroTra("1.0.0", "2.0.0", new string[0]));
+
+                int closed = 0;
+                using (var closer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                            if (f != form) { f.Close(); closed++; }
+                    };
+                    closer.Start();
+                    var upgrade = typeof(frm_main).GetField("btn_upgrade", Prywatne).GetValue(form);
+                    typeof(frm_main).GetMethod("btn_upgrade_Click", Prywatne).Invoke(form, new[] { upgrade, EventArgs.Empty });
+                }
+
+                Assert.Equal(1, closed);
+            }
+        }
     }
 }
