@@ -142,8 +142,8 @@ namespace ZenriBex.GridFiltr
                 if (_typ == FiltrTyp.TXTBegin)
                 {
                     // Prefix match: "ab" gives CONVERT([Col], System.String) LIKE 'ab%'. Quotes
-                    // are doubled and % is bracketed so they match literally.
-                    filtr += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '" + Text.Replace("'", "''").Replace("%", "[%]") + "%'";
+                    // are doubled and [, * and % are bracketed so they match literally.
+                    filtr += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '" + Text.Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]") + "%'";
                 }
                 else
                 {
@@ -156,7 +156,7 @@ namespace ZenriBex.GridFiltr
                         {
                             filtr += " AND ";
                         }
-                        filtr += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '%" + txt.Replace("'", "''").Replace("*", "[*]").Replace("%", "[%]") + "%'";
+                        filtr += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '%" + txt.Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]") + "%'";
                     }
                 }
             }
