@@ -56,9 +56,9 @@ namespace ZenriBex
             {
                 if (_filtr_timer != null)
                     _filtr_timer.Stop();
-                // The filter starts with the separator, so it only matches item texts that
-                // themselves begin with '@' once upper-cased.
-                _filtr_string += (string.IsNullOrEmpty(_filtr_string) ? SEPARATOR_CHAR.ToString() : "") + ((char)e.KeyCode);
+                // The filter collects the typed keys and matches item texts that begin with it
+                // once upper-cased.
+                _filtr_string += ((char)e.KeyCode);
 
                 ToolStripItem item = null;
 
