@@ -182,7 +182,7 @@ namespace ZenriBex {
                         int licznik_znakow_pomocniczych = 2;
                         int policz = this.SelectionStart;
 
-                        for (; policz <= this.TextLength; policz++) {
+                        for (; policz < this.TextLength; policz++) {
 
                             if (this.Text[policz] == '@') {
                                 break;
@@ -329,7 +329,7 @@ namespace ZenriBex {
                         int licznik_znakow_pomocniczych = 2;
                         int policz = this.SelectionStart;
 
-                        for (; policz <= this.TextLength; policz++) {
+                        for (; policz + 1 < this.TextLength; policz++) {
 
                             if (this.Text[policz + 1] == '@') {
                                 break;
@@ -337,6 +337,8 @@ namespace ZenriBex {
 
                             licznik_znakow_pomocniczych++;
                         }
+
+                        licznik_znakow_pomocniczych = Math.Min(licznik_znakow_pomocniczych, this.TextLength - this.SelectionStart);
 
                         if (this.TextLength == this.SelectionStart) {
 
