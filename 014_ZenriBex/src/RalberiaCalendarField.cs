@@ -140,6 +140,11 @@ namespace ZenriBex {
             // fills the remaining space.
             this.lbl_naglowek.AutoSize = false;
             this.lbl_dane.AutoSize = false;
+
+            // The border is drawn one pixel in from each edge and is one pixel wide, so the docked
+            // labels stay two pixels in from every edge to leave it visible.
+            this.Padding = new Padding(2);
+            this.SetStyle(ControlStyles.ResizeRedraw, true);
         }
 
         protected override void OnSizeChanged(EventArgs e) {
