@@ -244,12 +244,12 @@ namespace ZenriBex
                 }
                 else
                 {
-                    base.OnCellClick(e);
+                    base.OnCellDoubleClick(e);
                 }
             }
             else
             {
-                base.OnCellClick(e);
+                base.OnCellDoubleClick(e);
             }
         }
 
@@ -393,7 +393,7 @@ namespace ZenriBex
 
 
 
-                if (groupTemplates.Count > 0)
+                if (groupTemplates.Count > 0 && groupTemplates[0].Column != null)
                 {
                     Sort(dataGridViewColumns, GroupTemplates[0].SortDirection, GroupTemplates[0].Column.Index);
 
@@ -443,7 +443,10 @@ namespace ZenriBex
             {
                 return;
             }
-            groupTemplates[0].Collapsed = collapsed;
+            if (groupTemplates.Count > 0)
+            {
+                groupTemplates[0].Collapsed = collapsed;
+            }
             foreach (RalberiaGridRow row in Rows)
             { 
                 if (row.IsGroupRow)
@@ -526,8 +529,8 @@ namespace ZenriBex
                             {
                                 if (_sumingColumns != null)
                                 {
-                                    // Summed values are unboxed as decimal, so each summing column
-                                    // must hold decimal values; the group column itself is shown
+                                    // Summed values are converted to decimal, with missing values
+                                    // counted as 0; the group column itself is shown
                                     // blank. A header cell that is still null takes the row's
                                     // value, otherwise the row's value is added. For example, 2.5
                                     // followed by 4 gives 6.5.
@@ -543,7 +546,7 @@ namespace ZenriBex
                                             }
                                             else
                                             {
-                                                d = (decimal)GetValue(r, column.Index);
+                                                d = ToSumValue(GetValue(r, column.Index));
                                                 gRow.Cells[column.Index].Value = d;
                                             }
 
@@ -554,7 +557,7 @@ namespace ZenriBex
                                         }
                                         else
                                         {
-                                            gRow.Cells[column.Index].Value = ((decimal)gRow.Cells[column.Index].Value) + (decimal)GetValue(r, column.Index);
+                                            gRow.Cells[column.Index].Value = ((decimal)gRow.Cells[column.Index].Value) + ToSumValue(GetValue(r, column.Index));
                                         }
                                     }
                                 }
@@ -607,7 +610,7 @@ namespace ZenriBex
                                 {
                                     decimal d = 0;
 
-                                       if (gRow.Cells[column.Index].Value == null)
+                                       if (gRow.Cells[column.Index].Value == null || object.Equals(gRow.Cells[column.Index].Value, ""))
                                         {
                                             if (column.Index == gt.Column.Index)
                                             {
@@ -615,7 +618,7 @@ namespace ZenriBex
                                             }
                                             else
                                             {
-                                                d = (decimal)GetValue(r, column.Index);
+                                                d = ToSumValue(GetValue(r, column.Index));
                                                 gRow.Cells[column.Index].Value = d;
                                             }
 
@@ -626,7 +629,7 @@ namespace ZenriBex
                                         }
                                         else
                                         {
-                                            gRow.Cells[column.Index].Value = ((decimal)gRow.Cells[column.Index].Value) + (decimal)GetValue(r, column.Index);
+                                            gRow.Cells[column.Index].Value = ((decimal)gRow.Cells[column.Index].Value) + ToSumValue(GetValue(r, column.Index));
                                         }
                                 }
                             }
@@ -692,6 +695,11 @@ namespace ZenriBex
                     }
             }
             return null;
+        }
+
+        private static decimal ToSumValue(object value)
+        {
+            return value == null || value is DBNull ? 0m : Convert.ToDecimal(value);
         }
 
         
