@@ -173,7 +173,8 @@ namespace ZenriBex
         {
             using (SqlCommand cmd = PrepareCommand(commandText, commandType, parametry, transakcja))
             {
-                return ExecuteScalar(cmd);
+                try { return ExecuteScalar(cmd); }
+                finally { cmd.Parameters.Clear(); }
             }
         }
 
@@ -248,8 +249,12 @@ namespace ZenriBex
         {
             using (SqlCommand cmd = PrepareCommand(commandText, commandType, parametry, transakcja))
             {
-                Fill(cmd, tab);
-                ReloadParametersValues(cmd, parametry);
+                try
+                {
+                    Fill(cmd, tab);
+                    ReloadParametersValues(cmd, parametry);
+                }
+                finally { cmd.Parameters.Clear(); }
             }
         }
 
@@ -283,8 +288,12 @@ namespace ZenriBex
         {
             using (SqlCommand cmd = PrepareCommand(commandText, commandType, parametry, transakcja))
             {
-                Fill(cmd, ds);
-                ReloadParametersValues(cmd, parametry);
+                try
+                {
+                    Fill(cmd, ds);
+                    ReloadParametersValues(cmd, parametry);
+                }
+                finally { cmd.Parameters.Clear(); }
             }
         }
 

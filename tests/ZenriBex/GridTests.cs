@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using ZenriBex;
 using Xunit;
@@ -48,6 +50,25 @@ namespace Tests.ZenriBex
             var thrown = Assert.ThrowsAny<Exception>(() => conn.ExecuteScalar("select 1", CommandType.Text, null, null));
             Assert.Same(thrown, seen);
             Assert.Throws<ArgumentNullException>(() => new RalberiaSQLConnection().ConnectionString);
+        }
+
+        // A parameter list is handed to the wrappers again for a second call; each call must reach
+        // the server step (caught here, as no server runs).
+        [Fact]
+        public void SqlConnection_WrappersTakeTheSameParameterListTwice()
+        {
+            var conn = new RalberiaSQLConnection();
+            int calls = 0;
+            conn.SQLCommandBeforeExecuted += (s, e) => { calls++; throw new TimeoutException(); };
+            var parametry = new List<SqlParameter> { new SqlParameter("@id", 5) };
+
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.Throws<TimeoutException>(() => conn.ExecuteScalar("pX", CommandType.StoredProcedure, parametry, null));
+                Assert.Throws<TimeoutException>(() => conn.Fill("pX", CommandType.StoredProcedure, parametry, null, new DataTable()));
+                Assert.Throws<TimeoutException>(() => conn.Fill("pX", CommandType.StoredProcedure, parametry, null, new DataSet()));
+            }
+            Assert.Equal(6, calls);
         }
     }
 }
