@@ -54,7 +54,7 @@ namespace ZenriBex
                 this._valueMember = value;
                 // The name is stored and the tree rebuilt at once; the getter reads the descriptor
                 // that OnColumnAdded resolves, not this field.
-                BuildTree(true);
+                BuildTree(this._datasource);
             }
         }
 
@@ -124,13 +124,20 @@ namespace ZenriBex
                     this.Nodes.Clear();
                     // Rows are placed in list order: a row whose parent id is null or DBNull
                     // becomes a root node, otherwise it goes under the first node whose id
-                    // matches. A child listed before its parent finds no match and is not added.
+                    // matches. A child listed before its parent is placed in a later pass, once
+                    // its parent is in the tree.
+                    List<object> pending = new List<object>();
                     foreach (object row in this.dataManager.List)
                     {
                         if (isNull(getIdNad(row)))
                             Nodes.Add(CreateNode(row));
-                        else
-                            this.BuildSubNode(Nodes, row);
+                        else if (this.BuildSubNode(Nodes, row) == null)
+                            pending.Add(row);
+                    }
+                    int placed = 1;
+                    while (pending.Count > 0 && placed > 0)
+                    {
+                        placed = pending.RemoveAll(delegate(object r) { return this.BuildSubNode(Nodes, r) != null; });
                     }
                     // The first root's id is selected only when nothing was selected before, so
                     // rebinding keeps an existing selection.

@@ -81,7 +81,7 @@ namespace Tests.ZenriBex
             var grid = new TreeGridViewV2();
             grid.Columns.Add(new TreeGridColumn { DataPropertyName = "nazwa", DataPropertyNameForId = "id", DataPropertyNameForParentId = "id_nad" });
             var t = Table();
-            t.Rows.RemoveAt(0); // V2 adds no child listed before its parent
+            t.Rows.RemoveAt(0);
             grid.DataSource = new BindingSource(t, null);
 
             Assert.Single(grid.Nodes);
