@@ -264,6 +264,8 @@ namespace SytaVo
             {
                 this.DropedDown = false;
                 this.ReadOnly = true;
+                if (_pracownikAdr == null)
+                    return;
                 this.txt_kodpoczt.Text = _pracownikAdr.Kodpocz;
                 this.txt_poczta.Text = _pracownikAdr.Poczta;
                 this.txt_ulica.Text = _pracownikAdr.Ulica;
