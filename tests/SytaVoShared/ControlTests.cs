@@ -61,6 +61,30 @@ namespace Tests.SytaVoShared
             Assert.Equal(1, new DataView(t) { RowFilter = txt.Filter }.Count);
         }
 
+        // A typed [ is matched as a plain character.
+        [Fact]
+        public void GridFiltrComboBox_TypedBracketMatchesLiterally()
+        {
+            var t = new DataTable();
+            t.Columns.Add("nazwa", typeof(string));
+            t.Rows.Add("a[1*b");
+            t.Rows.Add("a1b");
+
+            var cmb = new GridFiltrComboBox { DataColumn = "nazwa" };
+            cmb.Text = "[1";
+            typeof(ComboBox).GetMethod("OnTextUpdate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cmb, new object[] { EventArgs.Empty });
+            Assert.Equal(1, new DataView(t) { RowFilter = cmb.Filter }.Count);
+        }
+
+        // A filter row lower than the combo's smallest font leaves the combo at its smallest font.
+        [Fact]
+        public void GridFiltrComboBox_LowRectangleKeepsAPositiveFont()
+        {
+            var cmb = new GridFiltrComboBox { DataColumn = "nazwa" };
+            cmb.SetDisplayRectangle(new System.Drawing.Rectangle(0, 0, 100, 1));
+            Assert.True(cmb.Font.Size > 0);
+        }
+
         // The list's own condition (with an OR) and a column filter must both hold.
         [Fact]
         public void GridFiltrPanel_CustomFilterWithOrIsKeptWhole()

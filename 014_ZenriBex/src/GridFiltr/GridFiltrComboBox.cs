@@ -208,10 +208,10 @@ namespace ZenriBex.GridFiltr
                     {
                         if (!String.IsNullOrEmpty(f))
                             f += " AND ";
-                        // * and % are bracketed so they match literally, and quotes are doubled.
+                        // [, * and % are bracketed so they match literally, and quotes are doubled.
                         // For example, Text "ab c" on Name gives CONVERT([Name], System.String)
                         // LIKE '%ab%' AND CONVERT([Name], System.String) LIKE '%c%'.
-                        f += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '%" + s.Replace("*", "[*]").Replace ("%", "[%]").Replace("'", "''") + "%'";
+                        f += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '%" + s.Replace("[", "[[]").Replace("*", "[*]").Replace ("%", "[%]").Replace("'", "''") + "%'";
                     }
             }
             else
@@ -281,10 +281,10 @@ namespace ZenriBex.GridFiltr
             Rectangle rect = rectangle;
             Location = rect.Location;
             // Resize the font to make it fit
-            while (Size.Height > rect.Height)
+            while (Size.Height > rect.Height && Font.Size > 0.5f)
             {
                 // Each pass lowers the font by half a point until the control height fits the
-                // rectangle.
+                // rectangle or the font cannot get smaller.
                 Font = new Font(Font.FontFamily, Font.Size - 0.5f);
             }
             Size = rect.Size;

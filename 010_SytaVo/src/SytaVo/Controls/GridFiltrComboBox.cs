@@ -226,9 +226,9 @@ namespace SytaVo.Controls
                             newFilter += " AND ";
                         // Text "ab cd" on column Nazwa gives CONVERT([Nazwa], System.String) LIKE
                         // '%ab%' AND CONVERT([Nazwa], System.String) LIKE '%cd%'. Quotes are
-                        // doubled, and * and % are bracketed so they match literally instead of
+                        // doubled, and [, * and % are bracketed so they match literally instead of
                         // acting as wildcards.
-                        newFilter += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '%" + word.Replace("'", "''").Replace("*", "[*]").Replace("%", "[%]") + "%'";
+                        newFilter += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '%" + word.Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]") + "%'";
                     }
 
                 }
@@ -309,14 +309,14 @@ namespace SytaVo.Controls
 
         /// <summary>
         /// Fits the control into a cell rectangle. The font shrinks by half a point until the
-        /// combo's height, which follows the font, fits the rectangle height. The control is hidden
-        /// when the width is 2 or less.
+        /// combo's height, which follows the font, fits the rectangle height or the font cannot
+        /// get smaller. The control is hidden when the width is 2 or less.
         /// </summary>
         public void SetDisplayRectangle(Rectangle rectangle)
         {
             Rectangle rect = rectangle;
             this.Location = rect.Location;
-            while (this.Size.Height > rect.Height)
+            while (this.Size.Height > rect.Height && this.Font.Size > 0.5f)
                 this.Font = new Font(this.Font.FontFamily, this.Font.Size - 0.5f);
             this.Size = rect.Size;
 
