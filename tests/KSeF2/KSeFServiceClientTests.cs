@@ -82,6 +82,7 @@ namespace Tests.KSeF2
                 {
                     var context = listener.GetContext();
                     byte[] body = Encoding.UTF8.GetBytes(answer);
+                    context.Response.ContentLength64 = body.Length;
                     context.Response.OutputStream.Write(body, 0, body.Length);
                     context.Response.Close();
                 }
