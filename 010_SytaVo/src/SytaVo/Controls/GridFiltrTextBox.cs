@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
-using System.Text.RegularExpressions;
 using ZenriBex;
 
 namespace SytaVo.Controls
@@ -167,9 +166,9 @@ namespace SytaVo.Controls
             {
                 if (_typ == FiltrTyp.TXTBegin)
                 {
-                    // TXTBegin is a prefix match. Quotes are doubled and brackets, * and % are bracketed so the
+                    // TXTBegin is a prefix match. Quotes are doubled and [, * and % are bracketed so the
                     // typed value is matched literally. Example: "O'B" gives LIKE 'O''B%'.
-                    filter += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '" + Regex.Replace(this.Text, @"[\[\]]", "[$0]").Replace("'", "''").Replace("*", "[*]").Replace("%", "[%]") + "%'";
+                    filter += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '" + this.Text.Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]") + "%'";
                 }
                 else
                 {
@@ -182,7 +181,7 @@ namespace SytaVo.Controls
                         }
                         // Besides doubling quotes and bracketing %, the * wildcard is bracketed
                         // here as well.
-                        filter += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '%" + Regex.Replace(s, @"[\[\]]", "[$0]").Replace("'", "''").Replace("*", "[*]").Replace("%", "[%]") + "%'";
+                        filter += "CONVERT(" + getDataColumnText() + ", System.String) LIKE '%" + s.Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]") + "%'";
                     }
                 }
             }
