@@ -59,9 +59,9 @@ namespace SytaVo.DokSpr
         this.poz_cenab.Minimum = this.poz_cenab.ReadOnly || this._rodzaj_czy_minus ? VisualSettings.VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
         this.poz_netto.Minimum = this.poz_netto.ReadOnly || this._rodzaj_czy_minus ? VisualSettings.VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
         this.poz_brutto.Minimum = this.poz_brutto.ReadOnly || this._rodzaj_czy_minus ? VisualSettings.VisualColors.Instance.MIN_DECIMAL : Decimal.Zero;
-        this.poz_towar.SelectedValue = (object) bindedPoz.Towar_id;
+        this.poz_towar.SelectedValue = bindedPoz.Towar_id;
         this.poz_towar.Text = bindedPoz.Towar;
-        this.poz_magazyn.SelectedValue = (object) bindedPoz.Magazyn_id;
+        this.poz_magazyn.SelectedValue = bindedPoz.Magazyn_id;
         this.poz_ilosc.Value = bindedPoz.Ilosc;
         this.poz_cena.Value = bindedPoz.Cena;
         this.poz_rabat.Value = Decimal.Round(bindedPoz.Rabat, Classes.DokumentPoz.RABAT_DECIMAL_PLACES, MidpointRounding.AwayFromZero);
@@ -75,16 +75,16 @@ namespace SytaVo.DokSpr
         this.poz_netto.Value = bindedPoz.Netto;
         this.poz_vat.Value = bindedPoz.Vat;
         this.poz_brutto.Value = bindedPoz.Brutto;
-        this.poz_jm.SelectedValue = (object) bindedPoz.Jm_id;
-        this.poz_st_vat.SelectedValue = (object) bindedPoz.Vat_id;
+        this.poz_jm.SelectedValue = bindedPoz.Jm_id;
+        this.poz_st_vat.SelectedValue = bindedPoz.Vat_id;
         this.poz_opis.Text = bindedPoz.Opis;
-        this.dtg_partia.DataSource = (object) bindedPoz.Partie;
+        this.dtg_partia.DataSource = bindedPoz.Partie;
       }
       else
       {
         this.poz_towar.Text = "";
-        this.poz_towar.SelectedValue = (object) null;
-        this.poz_magazyn.SelectedValue = (object) 0;
+        this.poz_towar.SelectedValue = null;
+        this.poz_magazyn.SelectedValue = 0;
         this.poz_ilosc.Value = Decimal.Zero;
         this.poz_cena.Value = Decimal.Zero;
         this.poz_rabat.Value = Decimal.Zero;
@@ -92,8 +92,8 @@ namespace SytaVo.DokSpr
         this.poz_netto.Value = Decimal.Zero;
         this.poz_vat.Value = Decimal.Zero;
         this.poz_brutto.Value = Decimal.Zero;
-        this.poz_jm.SelectedValue = (object) 0;
-        this.poz_st_vat.SelectedValue = (object) 0;
+        this.poz_jm.SelectedValue = 0;
+        this.poz_st_vat.SelectedValue = 0;
         this.poz_opis.Text = "";
         this.chb_find_ean.Visible = this.dtg_poz.AllowUserToAddRows;
         this.poz_towar.ReadOnly = !this.dtg_poz.AllowUserToAddRows;
@@ -108,13 +108,13 @@ namespace SytaVo.DokSpr
         this.poz_rabat.ReadOnly = true;
         this.poz_st_vat.ReadOnly = true;
         this.poz_opis.ReadOnly = true;
-        this.dtg_partia.DataSource = (object) null;
+        this.dtg_partia.DataSource = null;
         // On the new-row placeholder, focus goes to the product field and the warehouse defaults
         // to the form's warehouse so a new line starts ready for input.
         if (this.dtg_poz.SelectedRows.Count == 1 && this.dtg_poz.SelectedRows[0].IsNewRow)
         {
           this.poz_towar.Select();
-          this.poz_magazyn.SelectedValue = (object) magazyn_id;
+          this.poz_magazyn.SelectedValue = magazyn_id;
         }
       }
       // Runs after either branch, so a value already below zero stays displayable. For example, a
@@ -208,7 +208,7 @@ namespace SytaVo.DokSpr
         {
             if (e.KeyCode != Keys.Delete || this.DellItemClick == null)
                 return;
-            this.DellItemClick((object) this, new EventArgs());
+            this.DellItemClick(this, new EventArgs());
         }
 
     private void dtg_poz_MouseClick(object sender, MouseEventArgs e)
@@ -274,7 +274,7 @@ namespace SytaVo.DokSpr
           ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem();
           toolStripMenuItem.Text = "Sortuj";
           foreach (KeyValuePair<int, string> key in SQL.Dok.DokDok.TypySortowania)
-            toolStripMenuItem.DropDownItems.Add(key.Value, (Image) null, new EventHandler(this.tsm_sort_item_Click)).Tag = (object) key.Key;
+            toolStripMenuItem.DropDownItems.Add(key.Value, (Image) null, new EventHandler(this.tsm_sort_item_Click)).Tag = key.Key;
           contextMenuStrip1.Items.Add((ToolStripItem) toolStripMenuItem);
         }
       }
@@ -301,7 +301,7 @@ namespace SytaVo.DokSpr
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
-                App.OnError((Form) this, "przenumerowania pozycji", ex);
+                App.OnError(this, "przenumerowania pozycji", ex);
             }
         }
 
@@ -324,7 +324,7 @@ namespace SytaVo.DokSpr
                 // already has linked lines cannot take more.
                 if (ddokPoz.Count > 0 && this._waluta_id != 1L)
                 {
-                    int num = (int) MessageBox.Show((IWin32Window) this, "Dla dokumentu walutowego można dodać tylko jeden dokument powiązany!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    int num = (int) MessageBox.Show(this, "Dla dokumentu walutowego można dodać tylko jeden dokument powiązany!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
                 {
@@ -335,7 +335,7 @@ namespace SytaVo.DokSpr
                         selectForm.MultiSelect = true;
                         selectForm.StartPosition = FormStartPosition.Manual;
                         selectForm.Location = this.poz_towar.PointToScreen(new System.Drawing.Point(0, 0));
-                        if (selectForm.ShowDialog((IWin32Window) this) == DialogResult.OK)
+                        if (selectForm.ShowDialog(this) == DialogResult.OK)
                         {
                             // The currency is fixed by existing links if there are any, otherwise
                             // by the first picked document. Any picked document in another
@@ -360,7 +360,7 @@ namespace SytaVo.DokSpr
                                     long num1 = dokSpr.Waluta_id;
                                     if (!(nullable2.GetValueOrDefault() == num1 & nullable2.HasValue))
                                     {
-                                        int num2 = (int) MessageBox.Show((IWin32Window) this, "Dla dokumentu walutowego można dodać tylko jeden dokument powiązany!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                        int num2 = (int) MessageBox.Show(this, "Dla dokumentu walutowego można dodać tylko jeden dokument powiązany!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                         return;
                                     }
                                 }
@@ -372,7 +372,7 @@ namespace SytaVo.DokSpr
                                 this.dtp_data_P_6_Od.Value = new DateTime?(dateTime1);
                             else
                                 this.dtp_data_P_6_Od.Value = new DateTime?();
-                            this.cmb_waluta.SelectedValue = (object) nullable.Value;
+                            this.cmb_waluta.SelectedValue = nullable.Value;
                             foreach (DDokPoz.Poz towar in selectForm.SelectedDokPoz)
                             {
                                 // A line already linked to the same source line is refreshed in
@@ -428,8 +428,8 @@ namespace SytaVo.DokSpr
                                 dokumentPoz.AutoCalculate = true;
                             }
                             this.recalculateNrPoz();
-                            this.cmb_gtu_Calculate((object) this, EventArgs.Empty);
-                            this.cmb_odp_Calculate((object) this, EventArgs.Empty);
+                            this.cmb_gtu_Calculate(this, EventArgs.Empty);
+                            this.cmb_odp_Calculate(this, EventArgs.Empty);
                             this.dtg_suma_vat_load(0L);
                             // Selects the last real line, which sits just above the new-row
                             // placeholder.
@@ -505,7 +505,7 @@ namespace SytaVo.DokSpr
       frmTowarSelect.CzyPartie = true;
       frmTowarSelect.CzyStanyMagazynowe = true;
       frmTowarSelect.CzyKalkulatorCen = true;
-      (this.MdiParent as frm__okno_glowne).UstawForme((Form) frmTowarSelect, this.poz_towar.PointToScreen(new System.Drawing.Point(0, 0)));
+      (this.MdiParent as frm__okno_glowne).UstawForme(frmTowarSelect, this.poz_towar.PointToScreen(new System.Drawing.Point(0, 0)));
       frmTowarSelect.FormClosed -= new FormClosedEventHandler(this.okno_towar_FormClosed);
       frmTowarSelect.FormClosed += new FormClosedEventHandler(this.okno_towar_FormClosed);
       // Acts as a modal dialog: this form stays disabled until okno_towar_FormClosed enables it
@@ -591,8 +591,8 @@ namespace SytaVo.DokSpr
         else if (string.IsNullOrEmpty(this.poz_towar.Text))
           this.poz_towar.Text = frmTowarSelect.FiltrSymbol;
         this.recalculateNrPoz();
-        this.cmb_gtu_Calculate((object) this, EventArgs.Empty);
-        this.cmb_odp_Calculate((object) this, EventArgs.Empty);
+        this.cmb_gtu_Calculate(this, EventArgs.Empty);
+        this.cmb_odp_Calculate(this, EventArgs.Empty);
         this.dtg_suma_vat_load(0L);
       }
     }
@@ -648,7 +648,7 @@ namespace SytaVo.DokSpr
       catch (Exception ex)
       {
         this.Cursor = Cursors.Default;
-        App.OnError((Form) this, "pobrania rabatu towaru", ex);
+        App.OnError(this, "pobrania rabatu towaru", ex);
       }
     }
   }

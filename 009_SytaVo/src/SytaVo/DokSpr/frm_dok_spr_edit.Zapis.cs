@@ -25,13 +25,13 @@ namespace SytaVo.DokSpr
       // payment continues.
       if (waluta_id > 1L)
       {
-        MessageBox.Show((IWin32Window) this, "Dokumenty walutowe nie są obsługiwane", "Zapłata terminalem", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show(this, "Dokumenty walutowe nie są obsługiwane", "Zapłata terminalem", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       else
       {
         // The terminal is charged with the summed gross of the document.
         Decimal num1 = this.dtg_suma_vat_CalculatePodsumowanie(true);
-        FormPlatnoscKartaPlatniczaResult platniczaResult = frm_platnosc_karta.GetKartaPlatnosc((Form) this, num1);
+        FormPlatnoscKartaPlatniczaResult platniczaResult = frm_platnosc_karta.GetKartaPlatnosc(this, num1);
         if (platniczaResult == null)
           return;
         _ = platniczaResult.Result;
@@ -50,7 +50,7 @@ namespace SytaVo.DokSpr
         // The query must return at most one row per document. More than one is reported as an
         // error.
         if (dataTable.Rows.Count > 1)
-          throw new ArgumentOutOfRangeException("Procedura pDokSprKSeF_lst zwróciła nieprawidłową liczbę wierszy (" + (object) dataTable.Rows.Count.ToString() + ")");
+          throw new ArgumentOutOfRangeException("Procedura pDokSprKSeF_lst zwróciła nieprawidłową liczbę wierszy (" + dataTable.Rows.Count.ToString() + ")");
         DataRow row = dataTable.Rows[0];
         this.txt_k_imie.Text = row["k_imie"].ToString();
         this.txt_k_nazwisko.Text = row["k_nazwisko"].ToString();
@@ -66,7 +66,7 @@ namespace SytaVo.DokSpr
       catch (Exception ex)
       {
         this.Cursor = Cursors.Default;
-        App.OnError((Form) this, "pobierania danych KSeF", ex);
+        App.OnError(this, "pobierania danych KSeF", ex);
       }
     }
 
@@ -80,22 +80,22 @@ namespace SytaVo.DokSpr
       // cancels the payment dialog.
       if (this.btn_ok.Typ != RalberiaPanelButton.PanelButtonType.Zamknij)
       {
-        if (!this.zapisz((object) sender, (EventArgs) e))
+        if (!this.zapisz(sender, e))
           return;
       }
       Decimal okDataBrutto = this.dtg_suma_vat_CalculatePodsumowanie(true);
       using (frm_dok_platnosc okno1 = new frm_dok_platnosc(okDataBrutto, this.cmb_platnosc_typ.Text, e.KeyChar.ToString(), this.btn_fiskalizuj.Enabled))
       {
-        DrukarkaFiskalnaOperacja result = (DrukarkaFiskalnaOperacja) null;
-        okno1.Owner = (Form) this;
-        okno1.OKClick += (EventHandler) ((ss, ee) =>
+        DrukarkaFiskalnaOperacja result = null;
+        okno1.Owner = this;
+        okno1.OKClick += (ss, ee) =>
         {
           // Fiscal printing runs only if the fiscalize button is enabled and the user asked for it
           // in the dialog.
           if (this.btn_fiskalizuj.Enabled && okno1.CzyFisk)
             result = this.fiskalizuj();
           okno1.Close();
-        });
+        };
         okno1.ShowDialog();
         if (result != null)
         {
@@ -128,7 +128,7 @@ namespace SytaVo.DokSpr
           string zatw_message = "";
           short zatw_result = -255;
           short zatw_orgresult = 0;
-          SqlTransaction sqlTransaction = (SqlTransaction) null;
+          SqlTransaction sqlTransaction = null;
           try
           {
             DDane dokspr_ids = new DDane();
@@ -144,13 +144,13 @@ namespace SytaVo.DokSpr
               if ((int) zatw_result <= -255)
               {
                 sqlTransaction.Rollback();
-                MessageBox.Show((IWin32Window) this, "Wystąpił nieoczekiwany błąd podczas zatwierdzania dokumentu sprzedaży !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas zatwierdzania dokumentu sprzedaży !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 zatw_orgresult = (short) 0;
               }
               else if ((int) zatw_result <= -200)
               {
                 sqlTransaction.Rollback();
-                if (MessageBox.Show((IWin32Window) this, zatw_message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                if (MessageBox.Show(this, zatw_message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                   zatw_orgresult = zatw_result;
                 else
                   zatw_orgresult = (short) 0;
@@ -159,22 +159,22 @@ namespace SytaVo.DokSpr
               {
                 sqlTransaction.Rollback();
                 if (string.IsNullOrEmpty(zatw_message))
-                  MessageBox.Show((IWin32Window) this, "Wystąpił nieoczekiwany błąd podczas zatwierdzania dokumentu sprzedaży!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                  MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas zatwierdzania dokumentu sprzedaży!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 else
-                  MessageBox.Show((IWin32Window) this, zatw_message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                  MessageBox.Show(this, zatw_message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 zatw_orgresult = (short) 0;
               }
               else
               {
                 sqlTransaction.Commit();
                 if (!string.IsNullOrEmpty(zatw_message))
-                  MessageBox.Show((IWin32Window) this, zatw_message, "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                  MessageBox.Show(this, zatw_message, "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 zatw_orgresult = (short) 0;
                 flag = true;
                 // A document without a KSeF number gets the KSeF options dialog. If the dialog
                 // returns true, the form stays open.
                 if (String.IsNullOrEmpty(this.txt_ksefnr.Text))
-                  flag &= !frm_dok_ksef_opcje.Show((Form)this, this._dokspr_id);
+                  flag &= !frm_dok_ksef_opcje.Show(this, this._dokspr_id);
               }
             }
             while ((int) zatw_orgresult != 0);
@@ -189,7 +189,7 @@ namespace SytaVo.DokSpr
             catch
             {
             }
-            App.OnError((Form) this, "zatwierdzania dokumentu sprzedaży", ex);
+            App.OnError(this, "zatwierdzania dokumentu sprzedaży", ex);
           }
         }
         else
@@ -201,7 +201,7 @@ namespace SytaVo.DokSpr
         this.Close();
       }
       else
-        this.zapisz((object) sender, (EventArgs) e);
+        this.zapisz(sender, e);
     }
 
     private bool zapisz(object sender, EventArgs e)
@@ -213,7 +213,7 @@ namespace SytaVo.DokSpr
         rodzaj_id1 = (long) this.cmb_rodzaj.SelectedValue;
       if (rodzaj_id1 == 0L)
       {
-        MessageBox.Show((IWin32Window) this, "Proszę wybrać rodzaj !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show(this, "Proszę wybrać rodzaj !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         this.cmb_rodzaj.Select();
         return false;
       }
@@ -233,7 +233,7 @@ namespace SytaVo.DokSpr
       // above 0 requires a date and a discount.
       if (!(this.cmb_skonto_platnosc_typ.SelectedValue is long))
       {
-        MessageBox.Show((IWin32Window) this, "Proszę wybrać platnosc skonto !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show(this, "Proszę wybrać platnosc skonto !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         this.cmb_skonto_platnosc_typ.Select();
         return false;
       }
@@ -244,7 +244,7 @@ namespace SytaVo.DokSpr
         nullable = this.dtp_skonto_data.Value;
         if (!nullable.HasValue)
         {
-          MessageBox.Show((IWin32Window) this, "Wybrano płatność skonto." + Environment.NewLine + "Proszę podać datę płatności !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          MessageBox.Show(this, "Wybrano płatność skonto." + Environment.NewLine + "Proszę podać datę płatności !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           this.tabControl1.SelectedTab = this.tab_platnosci;
           this.dtp_skonto_data.Select();
           return false;
@@ -253,7 +253,7 @@ namespace SytaVo.DokSpr
       // A chosen discount-payment type needs a discount value above zero.
       if ((long) this.cmb_skonto_platnosc_typ.SelectedValue > 0L && this.num_skonto_skonto.Value <= 0M)
       {
-        MessageBox.Show((IWin32Window) this, "Wybrano płatność skonto." + Environment.NewLine + "Proszę podać rabat skonto !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show(this, "Wybrano płatność skonto." + Environment.NewLine + "Proszę podać rabat skonto !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         this.tabControl1.SelectedTab = this.tab_platnosci;
         this.num_skonto_skonto.Select();
         return false;
@@ -268,7 +268,7 @@ namespace SytaVo.DokSpr
       }
       else
       {
-        MessageBox.Show((IWin32Window) this, "Proszę wybrać konto !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show(this, "Proszę wybrać konto !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         this.cmb_konto.Select();
         return false;
       }
@@ -369,7 +369,7 @@ namespace SytaVo.DokSpr
       Decimal brutto,
       string parametry)
     {
-      SqlTransaction sqlTransaction = (SqlTransaction) null;
+      SqlTransaction sqlTransaction = null;
       try
       {
         this.Cursor = Cursors.WaitCursor;
@@ -391,12 +391,12 @@ namespace SytaVo.DokSpr
           sqlTransaction.Rollback();
           if (string.IsNullOrEmpty(message))
             message = "Wystąpił nieznany bład podczas zapisu danych !";
-          MessageBox.Show((IWin32Window) this, message, "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          MessageBox.Show(this, message, "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
         else
         {
           if (!string.IsNullOrEmpty(message))
-            MessageBox.Show((IWin32Window) this, message, "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this, message, "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           // The new id is kept only after costs and discount-payment data are saved. A failure
           // leaves _dokspr_id at its old value.
           if (!this.dtg_koszt_zapis(dokspr_id, sqlTransaction) || !this.skonto_zapis(dokspr_id, sqlTransaction))
@@ -419,7 +419,7 @@ namespace SytaVo.DokSpr
         {
         }
         this.Cursor = Cursors.Default;
-        App.OnError((Form) this, "zapisu danych", ex);
+        App.OnError(this, "zapisu danych", ex);
       }
       return false;
     }
@@ -452,7 +452,7 @@ namespace SytaVo.DokSpr
           num += platnosci1.Kwota;
         if (num != brutto)
         {
-          MessageBox.Show((IWin32Window) this, "Proszę poprawnie zdefiniować listę płatności !", "Płatności", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          MessageBox.Show(this, "Proszę poprawnie zdefiniować listę płatności !", "Płatności", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           this.tabControl1.SelectedTab = this.tab_platnosci;
           this.dtg_platnosc.Select();
           return false;
@@ -475,7 +475,7 @@ namespace SytaVo.DokSpr
           break;
         flag |= this._pozycje[index].CompareTo((object) this._pozycje_old[index]) != 0;
       }
-      SqlTransaction sqlTransaction = (SqlTransaction) null;
+      SqlTransaction sqlTransaction = null;
       try
       {
         // Retries while the user confirms warnings. Result codes map as follows: ≤ −255 is an
@@ -490,13 +490,13 @@ namespace SytaVo.DokSpr
           if ((int) result1 <= -255)
           {
             sqlTransaction.Rollback();
-            MessageBox.Show((IWin32Window) this, "Wystąpił nieoczekiwany błąd podczas zapisu danych !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas zapisu danych !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             result = (short) 0;
           }
           else if ((int) result1 <= -200)
           {
             sqlTransaction.Rollback();
-            if (MessageBox.Show((IWin32Window) this, message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+            if (MessageBox.Show(this, message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
               result = (short) ((int) result1 * -1);
             else
               result = (short) 0;
@@ -505,15 +505,15 @@ namespace SytaVo.DokSpr
           {
             sqlTransaction.Rollback();
             if (string.IsNullOrEmpty(message))
-              MessageBox.Show((IWin32Window) this, "Wystąpił nieoczekiwany błąd podczas zapisu danych !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+              MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas zapisu danych !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             else
-              MessageBox.Show((IWin32Window) this, message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+              MessageBox.Show(this, message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             result = (short) 0;
           }
           else
           {
             if (!string.IsNullOrEmpty(message))
-              MessageBox.Show((IWin32Window) this, message, "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+              MessageBox.Show(this, message, "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // If saving costs or discount-payment data fails, the result is reset to 0. The loop
             // then ends and the method returns false.
             if (!this.dtg_koszt_zapis(this._dokspr_id, sqlTransaction) || !this.skonto_zapis(this._dokspr_id, sqlTransaction))
@@ -540,7 +540,7 @@ namespace SytaVo.DokSpr
         catch
         {
         }
-        App.OnError((Form) this, "zapisu danych", ex);
+        App.OnError(this, "zapisu danych", ex);
       }
       return false;
     }
