@@ -163,11 +163,11 @@ namespace SytaVo.DokSpr
             {
                 return;
             }
-            long? nullable = null;
+            long? ods = null;
             try
             {
                 // When no document type is selected, 0 is passed as the type.
-                nullable = Funkcje.f_jpk_clc_ods(App.SQLConnection, null, this._kontrahent_id, (this.cmb_rodzaj.SelectedValue is long) ? ((long)this.cmb_rodzaj.SelectedValue) : 0L);
+                ods = Funkcje.f_jpk_clc_ods(App.SQLConnection, null, this._kontrahent_id, (this.cmb_rodzaj.SelectedValue is long) ? ((long)this.cmb_rodzaj.SelectedValue) : 0L);
                 this.Cursor = Cursors.Default;
             }
             catch (Exception exception)
@@ -176,10 +176,10 @@ namespace SytaVo.DokSpr
                 App.OnError(this, "przeliczania oznaczenia", exception);
             }
             // A null result, including after an error, unticks the box and resets the choice to 0.
-            if (nullable.HasValue)
+            if (ods.HasValue)
             {
                 this.chb_ods.Checked = true;
-                this.cmb_ods.SelectedValue = nullable;
+                this.cmb_ods.SelectedValue = ods;
             }
             else
             {
@@ -223,21 +223,20 @@ namespace SytaVo.DokSpr
             {
                 return;
             }
-            long? nullable = null;
+            long? odp_old = null;
             if (this.chb_odp.Checked)
             {
                 // Starts at zero, not null, so a ticked box with nothing chosen still counts as a
                 // prior choice. Null means the box was off, and then no warning can follow.
-                nullable = 0L;
+                odp_old = 0L;
                 for (int i = 0; i < this.cmb_odp.Items.Count; i++)
                 {
                     if (this.cmb_odp.GetItemChecked(i))
                     {
-                        long? nullable5 = nullable;
                         // Packs the ticked items into a bitmask in which item id n sets bit n-1.
                         // For example, ids 1 and 3 give 1 + 4 = 5. This matches the decoding in
                         // cmb_odp_Set, so the old and new values can be compared bit by bit.
-                        nullable = nullable5.HasValue ? new long?(nullable5.GetValueOrDefault() + ((long)Math.Pow(2.0, (double)(((long)((DataRowView)this.cmb_odp.Items[i])[this.cmb_odp.ValueMember]) - 1L)))) : null;
+                        odp_old += ((long)Math.Pow(2.0, (double)(((long)((DataRowView)this.cmb_odp.Items[i])[this.cmb_odp.ValueMember]) - 1L)));
                     }
                 }
             }
@@ -261,7 +260,7 @@ namespace SytaVo.DokSpr
             // Runs even when the lookup threw. odp is then null, which unticks the procedure box
             // and clears the list.
             this.cmb_odp_Set(odp);
-            if (nullable.HasValue)
+            if (odp_old.HasValue)
             {
                 // The user had procedures ticked, but the new value is null, either because
                 // nothing applies or because the lookup failed. Every earlier choice is therefore
@@ -279,7 +278,7 @@ namespace SytaVo.DokSpr
                         // Warns only when a procedure the user had ticked is missing from the new
                         // value. Procedures that were added stay silent. One message is shown,
                         // then the method returns.
-                        if (((nullable.Value & (long)Math.Pow(2.0, (double)j)) > 0L) && ((odp.Value & (long)Math.Pow(2.0, (double)j)) == 0L))
+                        if (((odp_old.Value & (long)Math.Pow(2.0, (double)j)) > 0L) && ((odp.Value & (long)Math.Pow(2.0, (double)j)) == 0L))
                         {
                             MessageBox.Show(this, "Zmieniono znaczniki procedur JPK", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return;
@@ -357,18 +356,17 @@ namespace SytaVo.DokSpr
             {
                 return;
             }
-            long? nullable = null;
+            long? gtu_old = null;
             if (this.chb_gtu.Checked)
             {
-                nullable = 0L;
+                gtu_old = 0L;
                 for (int i = 0; i < this.cmb_gtu.Items.Count; i++)
                 {
                     if (this.cmb_gtu.GetItemChecked(i))
                     {
-                        long? nullable5 = nullable;
                         // Builds a bitmask of the ticked GTU items: id n sets bit n-1, so ids 2
                         // and 5 give 2 + 16 = 18.
-                        nullable = nullable5.HasValue ? new long?(nullable5.GetValueOrDefault() + ((long)Math.Pow(2.0, (double)(((long)((DataRowView)this.cmb_gtu.Items[i])[this.cmb_gtu.ValueMember]) - 1L)))) : null;
+                        gtu_old += ((long)Math.Pow(2.0, (double)(((long)((DataRowView)this.cmb_gtu.Items[i])[this.cmb_gtu.ValueMember]) - 1L)));
                     }
                 }
             }
@@ -394,7 +392,7 @@ namespace SytaVo.DokSpr
             // After a failed lookup gtu is null, so the GTU box is unticked and all codes are
             // cleared.
             this.cmb_gtu_Set(gtu);
-            if (nullable.HasValue)
+            if (gtu_old.HasValue)
             {
                 if (!gtu.HasValue)
                 {
@@ -408,7 +406,7 @@ namespace SytaVo.DokSpr
                     {
                         // Warns once, and only when a GTU code the user had ticked is no longer
                         // set in the new value.
-                        if (((nullable.Value & (long)Math.Pow(2.0, (double)j)) > 0L) && ((gtu.Value & (long)Math.Pow(2.0, (double)j)) == 0L))
+                        if (((gtu_old.Value & (long)Math.Pow(2.0, (double)j)) > 0L) && ((gtu.Value & (long)Math.Pow(2.0, (double)j)) == 0L))
                         {
                             MessageBox.Show(this, "Zmieniono znaczniki GTU JPK", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return;

@@ -324,7 +324,7 @@ namespace SytaVo.DokSpr
                 // already has linked lines cannot take more.
                 if (ddokPoz.Count > 0 && this._waluta_id != 1L)
                 {
-                    int num = (int) MessageBox.Show(this, "Dla dokumentu walutowego można dodać tylko jeden dokument powiązany!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(this, "Dla dokumentu walutowego można dodać tylko jeden dokument powiązany!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
                 {
@@ -340,39 +340,37 @@ namespace SytaVo.DokSpr
                             // The currency is fixed by existing links if there are any, otherwise
                             // by the first picked document. Any picked document in another
                             // currency aborts the whole addition before any line is changed.
-                            long? nullable = new long?();
+                            long? waluta_id = new long?();
                             if (ddokPoz.Count > 0)
-                                nullable = new long?(this.cmb_waluta.SelectedValue is long ? (long) this.cmb_waluta.SelectedValue : 1L);
-                            DateTime dateTime1 = DateTime.MaxValue;
-                            DateTime dateTime2 = DateTime.MinValue;
+                                waluta_id = new long?(this.cmb_waluta.SelectedValue is long ? (long) this.cmb_waluta.SelectedValue : 1L);
+                            DateTime data_od = DateTime.MaxValue;
+                            DateTime data_do = DateTime.MinValue;
                             foreach (object selectedDok in selectForm.SelectedDoks)
                             {
                                 SQL.DokSpr dokSpr;
                                 if ((dokSpr = selectedDok as SQL.DokSpr) != null)
                                 {
-                                    if (dateTime1 > dokSpr.Data_spr)
-                                        dateTime1 = dokSpr.Data_spr;
-                                    if (dateTime2 < dokSpr.Data_spr)
-                                        dateTime2 = dokSpr.Data_spr;
-                                    if (!nullable.HasValue)
-                                        nullable = new long?(dokSpr.Waluta_id);
-                                    long? nullable2 = nullable;
-                                    long num1 = dokSpr.Waluta_id;
-                                    if (!(nullable2.GetValueOrDefault() == num1 & nullable2.HasValue))
+                                    if (data_od > dokSpr.Data_spr)
+                                        data_od = dokSpr.Data_spr;
+                                    if (data_do < dokSpr.Data_spr)
+                                        data_do = dokSpr.Data_spr;
+                                    if (!waluta_id.HasValue)
+                                        waluta_id = new long?(dokSpr.Waluta_id);
+                                    if (waluta_id != dokSpr.Waluta_id)
                                     {
-                                        int num2 = (int) MessageBox.Show(this, "Dla dokumentu walutowego można dodać tylko jeden dokument powiązany!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                        MessageBox.Show(this, "Dla dokumentu walutowego można dodać tylko jeden dokument powiązany!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                         return;
                                     }
                                 }
                             }
                             // The period end is the latest picked date. A start date is set only
                             // when the picked dates differ, so one date gives a single-day period.
-                            this.dtp_data_P_6_Do.Value = dateTime2;
-                            if (dateTime1 != dateTime2)
-                                this.dtp_data_P_6_Od.Value = new DateTime?(dateTime1);
+                            this.dtp_data_P_6_Do.Value = data_do;
+                            if (data_od != data_do)
+                                this.dtp_data_P_6_Od.Value = new DateTime?(data_od);
                             else
                                 this.dtp_data_P_6_Od.Value = new DateTime?();
-                            this.cmb_waluta.SelectedValue = nullable.Value;
+                            this.cmb_waluta.SelectedValue = waluta_id.Value;
                             foreach (DDokPoz.Poz towar in selectForm.SelectedDokPoz)
                             {
                                 // A line already linked to the same source line is refreshed in
@@ -466,41 +464,41 @@ namespace SytaVo.DokSpr
       // The edited line is left out of the list, so the picker does not count it as already used.
       if (poz != null && dokumentPozList.Contains(poz))
         dokumentPozList.Remove(poz);
-      long num1 = 0;
+      long cennik_rodzaj_id = 0;
       if (this.cmb_cennik_rodzaj.SelectedValue is long)
-        num1 = (long) this.cmb_cennik_rodzaj.SelectedValue;
+        cennik_rodzaj_id = (long) this.cmb_cennik_rodzaj.SelectedValue;
       SQL.Obiekt kontrahentTyp = SQL.Obiekt.DokSpr;
-      long num2 = this._dokspr_id;
-      long num3 = 0;
+      long doknag_id = this._dokspr_id;
+      long magazyn_id = 0;
       string magazyn_nazwa = "";
       if (poz != null)
       {
-        num3 = poz.Magazyn_id;
+        magazyn_id = poz.Magazyn_id;
         magazyn_nazwa = poz.Magazyn;
         // If the line's batches come from more than one warehouse, no single warehouse is passed
         // and the warehouse editor's value is used instead.
         foreach (Classes.Partia partia in poz.Partie)
         {
-          if (partia.Magazyn_id != num3)
+          if (partia.Magazyn_id != magazyn_id)
           {
-            num3 = 0L;
+            magazyn_id = 0L;
             break;
           }
         }
       }
-      if (num3 == 0L && this.poz_magazyn.SelectedValue is long)
+      if (magazyn_id == 0L && this.poz_magazyn.SelectedValue is long)
       {
-        num3 = (long) this.poz_magazyn.SelectedValue;
+        magazyn_id = (long) this.poz_magazyn.SelectedValue;
         magazyn_nazwa = this.poz_magazyn.Text;
       }
       // For DokZao with a linked header, prices and discounts are looked up for that header's
       // record instead of this document.
       if (this._doknag_typ == SQL.Obiekt.DokZao && this._doknag.Count > 0)
       {
-        num2 = this._doknag[0].Dane_id;
+        doknag_id = this._doknag[0].Dane_id;
         kontrahentTyp = this._doknag_typ;
       }
-      Towary.frm_towar_select frmTowarSelect = (this.MdiParent as frm__okno_glowne).Show_frm_towar_select(num2, kontrahentTyp, (IReadOnlyList<Classes.DokumentPoz>) dokumentPozList, num1, num3, magazyn_nazwa, this.chb_czy_brutto.Checked, this.cmb_waluta.SelectedValue is long ? (long) this.cmb_waluta.SelectedValue : 1L, this.cmb_waluta.SelectedValue is long && (long) this.cmb_waluta.SelectedValue != 1L ? this.cmb_waluta.Text : "", this.num_waluta_kurs.Value, this._kontrahent_id, this.dtp_data_wys.Value, poz);
+      Towary.frm_towar_select frmTowarSelect = (this.MdiParent as frm__okno_glowne).Show_frm_towar_select(doknag_id, kontrahentTyp, (IReadOnlyList<Classes.DokumentPoz>) dokumentPozList, cennik_rodzaj_id, magazyn_id, magazyn_nazwa, this.chb_czy_brutto.Checked, this.cmb_waluta.SelectedValue is long ? (long) this.cmb_waluta.SelectedValue : 1L, this.cmb_waluta.SelectedValue is long && (long) this.cmb_waluta.SelectedValue != 1L ? this.cmb_waluta.Text : "", this.num_waluta_kurs.Value, this._kontrahent_id, this.dtp_data_wys.Value, poz);
       frmTowarSelect.FiltrSymbol = filtr;
       frmTowarSelect.CzyPartie = true;
       frmTowarSelect.CzyStanyMagazynowe = true;
@@ -612,23 +610,23 @@ namespace SytaVo.DokSpr
         towar.Magazyn_id = okno_towar.Magazyn_id;
         towar.Magazyn = okno_towar.Magazyn;
       }
-      long num = 0;
-      string str = "";
+      long partie_magazyn_id = 0;
+      string partie_magazyn = "";
       if (towar.Partie.Count > 0)
       {
         foreach (Classes.Partia partia in towar.Partie)
         {
-          if (num > 0L && num != partia.Magazyn_id)
+          if (partie_magazyn_id > 0L && partie_magazyn_id != partia.Magazyn_id)
           {
-            num = 0L;
-            str = "";
+            partie_magazyn_id = 0L;
+            partie_magazyn = "";
             break;
           }
-          num = partia.Magazyn_id;
-          str = partia.Magazyn;
+          partie_magazyn_id = partia.Magazyn_id;
+          partie_magazyn = partia.Magazyn;
         }
-        towar.Magazyn_id = num;
-        towar.Magazyn = str;
+        towar.Magazyn_id = partie_magazyn_id;
+        towar.Magazyn = partie_magazyn;
       }
     }
 

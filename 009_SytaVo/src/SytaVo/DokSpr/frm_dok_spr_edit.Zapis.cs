@@ -30,8 +30,8 @@ namespace SytaVo.DokSpr
       else
       {
         // The terminal is charged with the summed gross of the document.
-        Decimal num1 = this.dtg_suma_vat_CalculatePodsumowanie(true);
-        FormPlatnoscKartaPlatniczaResult platniczaResult = frm_platnosc_karta.GetKartaPlatnosc(this, num1);
+        Decimal kwota = this.dtg_suma_vat_CalculatePodsumowanie(true);
+        FormPlatnoscKartaPlatniczaResult platniczaResult = frm_platnosc_karta.GetKartaPlatnosc(this, kwota);
         if (platniczaResult == null)
           return;
         _ = platniczaResult.Result;
@@ -120,7 +120,7 @@ namespace SytaVo.DokSpr
     {
       if (this.btn_ok.Typ == RalberiaPanelButton.PanelButtonType.Zamknij)
       {
-        bool flag = false;
+        bool zamknij = false;
         // Approval runs only in edit mode, and only with the auto-approve box both visible and
         // checked. Otherwise the form just closes.
         if (this.Rodzaj == BaseForm.FormListRodzaj.Edycja && this.chb_auto_zatw.Visible && this.chb_auto_zatw.Checked)
@@ -170,11 +170,11 @@ namespace SytaVo.DokSpr
                 if (!string.IsNullOrEmpty(zatw_message))
                   MessageBox.Show(this, zatw_message, "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 zatw_orgresult = (short) 0;
-                flag = true;
+                zamknij = true;
                 // A document without a KSeF number gets the KSeF options dialog. If the dialog
                 // returns true, the form stays open.
                 if (String.IsNullOrEmpty(this.txt_ksefnr.Text))
-                  flag &= !frm_dok_ksef_opcje.Show(this, this._dokspr_id);
+                  zamknij &= !frm_dok_ksef_opcje.Show(this, this._dokspr_id);
               }
             }
             while ((int) zatw_orgresult != 0);
@@ -193,10 +193,10 @@ namespace SytaVo.DokSpr
           }
         }
         else
-          flag = true;
+          zamknij = true;
         // Set even when approval fails or is not attempted, before deciding whether to close.
         this.DialogResult = DialogResult.OK;
-        if (!flag)
+        if (!zamknij)
           return;
         this.Close();
       }
@@ -237,12 +237,12 @@ namespace SytaVo.DokSpr
         this.cmb_skonto_platnosc_typ.Select();
         return false;
       }
-      DateTime? nullable;
+      DateTime? skonto_data;
       // A chosen discount-payment type needs a payment date.
       if ((long) this.cmb_skonto_platnosc_typ.SelectedValue > 0L)
       {
-        nullable = this.dtp_skonto_data.Value;
-        if (!nullable.HasValue)
+        skonto_data = this.dtp_skonto_data.Value;
+        if (!skonto_data.HasValue)
         {
           MessageBox.Show(this, "Wybrano płatność skonto." + Environment.NewLine + "Proszę podać datę płatności !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           this.tabControl1.SelectedTab = this.tab_platnosci;
@@ -304,7 +304,7 @@ namespace SytaVo.DokSpr
         }
       }
       // Null when the box is unchecked. 0 when it is checked but no long value is selected.
-      long? num4 = this.chb_ods.Checked ? new long?(this.cmb_ods.SelectedValue is long selectedValue ? selectedValue : 0L) : new long?();
+      long? ods = this.chb_ods.Checked ? new long?(this.cmb_ods.SelectedValue is long selectedValue ? selectedValue : 0L) : new long?();
       Decimal okDataBrutto = this.dtg_suma_vat_CalculatePodsumowanie(true);
       DDokPoz pozycje1 = new DDokPoz();
       DDokPozP partie1 = new DDokPozP();
@@ -349,7 +349,7 @@ namespace SytaVo.DokSpr
       string serialize = parametryXml.Serialize();
       // A correction takes priority. Otherwise a nonzero id means editing an existing document,
       // and 0 means creating a new one.
-      return this._czy_korekta ? this.zapiszKorekta(rodzaj_id1, cennik_rodzaj_id1, platnosc_typ_id1, this.chb_czy_vat_marza.Checked, gtu1, odp, num4, waluta_id1, waluta_kurs_id1, firmaBank1, firmaKonto1, pozycje1, partie1, serialize) : (this._dokspr_id != 0L ? this.zapiszEdycja(rodzaj_id1, cennik_rodzaj_id1, platnosc_typ_id1, this.chb_czy_vat_marza.Checked, gtu1, odp, num4, waluta_id1, waluta_kurs_id1, firmaBank1, firmaKonto1, pozycje1, partie1, okDataBrutto, serialize) : this.zapiszNowy(rodzaj_id1, cennik_rodzaj_id1, platnosc_typ_id1, this.chb_czy_vat_marza.Checked, gtu1, odp, num4, waluta_id1, waluta_kurs_id1, firmaBank1, firmaKonto1, pozycje1, partie1, okDataBrutto, serialize));
+      return this._czy_korekta ? this.zapiszKorekta(rodzaj_id1, cennik_rodzaj_id1, platnosc_typ_id1, this.chb_czy_vat_marza.Checked, gtu1, odp, ods, waluta_id1, waluta_kurs_id1, firmaBank1, firmaKonto1, pozycje1, partie1, serialize) : (this._dokspr_id != 0L ? this.zapiszEdycja(rodzaj_id1, cennik_rodzaj_id1, platnosc_typ_id1, this.chb_czy_vat_marza.Checked, gtu1, odp, ods, waluta_id1, waluta_kurs_id1, firmaBank1, firmaKonto1, pozycje1, partie1, okDataBrutto, serialize) : this.zapiszNowy(rodzaj_id1, cennik_rodzaj_id1, platnosc_typ_id1, this.chb_czy_vat_marza.Checked, gtu1, odp, ods, waluta_id1, waluta_kurs_id1, firmaBank1, firmaKonto1, pozycje1, partie1, okDataBrutto, serialize));
     }
 
     private bool zapiszNowy(
@@ -447,10 +447,10 @@ namespace SytaVo.DokSpr
       // sum must equal the gross exactly, or the save stops.
       if (selectedItem != null && (bool) selectedItem.Row["czy_inne"] || this._platnosci.Count > 1)
       {
-        Decimal num = 0M;
+        Decimal bruttoplat = 0M;
         foreach (DDokPlat.Poz platnosci1 in this._platnosci)
-          num += platnosci1.Kwota;
-        if (num != brutto)
+          bruttoplat += platnosci1.Kwota;
+        if (bruttoplat != brutto)
         {
           MessageBox.Show(this, "Proszę poprawnie zdefiniować listę płatności !", "Płatności", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           this.tabControl1.SelectedTab = this.tab_platnosci;
@@ -463,17 +463,17 @@ namespace SytaVo.DokSpr
       string message = "";
       short result1 = -255;
       short result = 0;
-      bool flag = false;
+      bool czy_edit_poz = false;
       // The flag becomes true when the line counts differ or any line compares unequal to its
       // loaded copy. The loop stops at the first difference. It is passed to pDokSpr_edit as the
       // "lines changed" marker.
       for (int index = 0; index < this._pozycje_old.Count || index < this._pozycje.Count; ++index)
       {
-        flag |= this._pozycje.Count <= index;
-        flag |= this._pozycje_old.Count <= index;
-        if (flag)
+        czy_edit_poz |= this._pozycje.Count <= index;
+        czy_edit_poz |= this._pozycje_old.Count <= index;
+        if (czy_edit_poz)
           break;
-        flag |= this._pozycje[index].CompareTo((object) this._pozycje_old[index]) != 0;
+        czy_edit_poz |= this._pozycje[index].CompareTo((object) this._pozycje_old[index]) != 0;
       }
       SqlTransaction sqlTransaction = null;
       try
@@ -485,7 +485,7 @@ namespace SytaVo.DokSpr
         {
           this.Cursor = Cursors.WaitCursor;
           sqlTransaction = App.SQLConnection.BeginTransaction();
-          SytaVo.SQL.DokSpr.pDokSpr_edit(App.SQLConnection, sqlTransaction, this._dokspr_id, result, flag, rodzaj_id, this.chb_czy_dokmag.Checked, this.chb_czy_dokkas.Checked, this.chb_czy_detal.Checked, this.chb_czy_split_payment.Checked, czy_vat_marza, gtu, odp, ods, (string) this.txt_ksefnr.Text, this.cmb_ksefozn.SelectedValue as string ?? "", (short) this._doknag_typ, this.dtp_data_wys.Value.Date, this.dtp_data_P_6_Do.Value.Date, this.dtp_data_pla.Value.Date, this.dtp_data_ksi.Value.Date, this.dtp_data_rej.Value.Date, platnosc_typ_id, waluta_id, kurs_id, (Decimal) this.num_waluta_kurs.Value, this.chb_czy_kursc.Checked, brutto, cennik_rodzaj_id, firmaBank, firmaKonto, this._kontrahent_id, this.cmb_kontrahent.Text, this.txt_kontrahent_adres.Text, this.txt_kontrahent_nip.Text, "", 0L, "", "", "", "", this.txt_opis.Text, this.cmb_opis_ksi.Text, this.txt_korekta_przyczyna.Text, PS_Usr.Nazwa, PS_Usr.UsrId, PS_Usr.KasaId, pozycje, partie, platnosci, parametry, ref result1, ref message);
+          SytaVo.SQL.DokSpr.pDokSpr_edit(App.SQLConnection, sqlTransaction, this._dokspr_id, result, czy_edit_poz, rodzaj_id, this.chb_czy_dokmag.Checked, this.chb_czy_dokkas.Checked, this.chb_czy_detal.Checked, this.chb_czy_split_payment.Checked, czy_vat_marza, gtu, odp, ods, (string) this.txt_ksefnr.Text, this.cmb_ksefozn.SelectedValue as string ?? "", (short) this._doknag_typ, this.dtp_data_wys.Value.Date, this.dtp_data_P_6_Do.Value.Date, this.dtp_data_pla.Value.Date, this.dtp_data_ksi.Value.Date, this.dtp_data_rej.Value.Date, platnosc_typ_id, waluta_id, kurs_id, (Decimal) this.num_waluta_kurs.Value, this.chb_czy_kursc.Checked, brutto, cennik_rodzaj_id, firmaBank, firmaKonto, this._kontrahent_id, this.cmb_kontrahent.Text, this.txt_kontrahent_adres.Text, this.txt_kontrahent_nip.Text, "", 0L, "", "", "", "", this.txt_opis.Text, this.cmb_opis_ksi.Text, this.txt_korekta_przyczyna.Text, PS_Usr.Nazwa, PS_Usr.UsrId, PS_Usr.KasaId, pozycje, partie, platnosci, parametry, ref result1, ref message);
           this.Cursor = Cursors.Default;
           if ((int) result1 <= -255)
           {
