@@ -84,19 +84,19 @@ namespace SytaVo.DokSpr
           return;
       }
       Decimal okDataBrutto = this.dtg_suma_vat_CalculatePodsumowanie(true);
-      using (frm_dok_platnosc okno1 = new frm_dok_platnosc(okDataBrutto, this.cmb_platnosc_typ.Text, e.KeyChar.ToString(), this.btn_fiskalizuj.Enabled))
+      using (frm_dok_platnosc okno = new frm_dok_platnosc(okDataBrutto, this.cmb_platnosc_typ.Text, e.KeyChar.ToString(), this.btn_fiskalizuj.Enabled))
       {
         DrukarkaFiskalnaOperacja result = null;
-        okno1.Owner = this;
-        okno1.OKClick += (ss, ee) =>
+        okno.Owner = this;
+        okno.OKClick += (ss, ee) =>
         {
           // Fiscal printing runs only if the fiscalize button is enabled and the user asked for it
           // in the dialog.
-          if (this.btn_fiskalizuj.Enabled && okno1.CzyFisk)
+          if (this.btn_fiskalizuj.Enabled && okno.CzyFisk)
             result = this.fiskalizuj();
-          okno1.Close();
+          okno.Close();
         };
-        okno1.ShowDialog();
+        okno.ShowDialog();
         if (result != null)
         {
           // Polls until the fiscal operation fills in Result. DoEvents keeps the form responsive
@@ -208,27 +208,27 @@ namespace SytaVo.DokSpr
     {
       // Marked as changed before validation, so a failed validation still leaves the form dirty.
       this.DataChenged = true;
-      long rodzaj_id1 = 0;
+      long rodzaj_id = 0;
       if (this.cmb_rodzaj.SelectedValue is long)
-        rodzaj_id1 = (long) this.cmb_rodzaj.SelectedValue;
-      if (rodzaj_id1 == 0L)
+        rodzaj_id = (long) this.cmb_rodzaj.SelectedValue;
+      if (rodzaj_id == 0L)
       {
         MessageBox.Show(this, "Proszę wybrać rodzaj !", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         this.cmb_rodzaj.Select();
         return false;
       }
-      long cennik_rodzaj_id1 = 0;
+      long cennik_rodzaj_id = 0;
       if (this.cmb_cennik_rodzaj.SelectedValue is long)
-        cennik_rodzaj_id1 = (long) this.cmb_cennik_rodzaj.SelectedValue;
-      long platnosc_typ_id1 = 0;
+        cennik_rodzaj_id = (long) this.cmb_cennik_rodzaj.SelectedValue;
+      long platnosc_typ_id = 0;
       if (this.cmb_platnosc_typ.SelectedValue is long)
-        platnosc_typ_id1 = (long) this.cmb_platnosc_typ.SelectedValue;
-      long waluta_id1 = 0;
+        platnosc_typ_id = (long) this.cmb_platnosc_typ.SelectedValue;
+      long waluta_id = 0;
       if (this.cmb_waluta.SelectedValue is long)
-        waluta_id1 = (long) this.cmb_waluta.SelectedValue;
-      long waluta_kurs_id1 = 0;
+        waluta_id = (long) this.cmb_waluta.SelectedValue;
+      long waluta_kurs_id = 0;
       if (this.num_waluta_kurs.Tag is long)
-        waluta_kurs_id1 = (long) this.num_waluta_kurs.Tag;
+        waluta_kurs_id = (long) this.num_waluta_kurs.Tag;
       // A discount-payment type must always be chosen. A value of 0 means no discount payment, and
       // above 0 requires a date and a discount.
       if (!(this.cmb_skonto_platnosc_typ.SelectedValue is long))
@@ -258,13 +258,13 @@ namespace SytaVo.DokSpr
         this.num_skonto_skonto.Select();
         return false;
       }
-      string firmaBank1 = "";
-      string firmaKonto1 = "";
+      string firmaBank = "";
+      string firmaKonto = "";
       // A bank account is required. Its name and number are sent as the company bank data.
       if (this.cmb_konto.SelectedItem is DataRowView)
       {
-        firmaBank1 = (this.cmb_konto.SelectedItem as DataRowView).Row["nazwa"].ToString();
-        firmaKonto1 = (this.cmb_konto.SelectedItem as DataRowView).Row["nrkonta"].ToString();
+        firmaBank = (this.cmb_konto.SelectedItem as DataRowView).Row["nazwa"].ToString();
+        firmaKonto = (this.cmb_konto.SelectedItem as DataRowView).Row["nrkonta"].ToString();
       }
       else
       {
@@ -272,10 +272,10 @@ namespace SytaVo.DokSpr
         this.cmb_konto.Select();
         return false;
       }
-      long? gtu1 = new long?();
+      long? gtu = new long?();
       if (this.chb_gtu.Checked)
       {
-        gtu1 = new long?(0L);
+        gtu = new long?(0L);
         for (int index = 0; index < this.cmb_gtu.Items.Count; ++index)
         {
           if (this.cmb_gtu.GetItemChecked(index))
@@ -283,8 +283,8 @@ namespace SytaVo.DokSpr
             // Each checked GTU item sets one bit, at position (item value − 1). Values 1 and 3
             // checked give 1 + 4 = 5. Unchecked box sends null, while a checked box with nothing
             // selected sends 0.
-            long odp1 = (long) Math.Pow(2.0, (double) ((long) (this.cmb_gtu.Items[index] as DataRowView)[this.cmb_gtu.ValueMember] - 1L));
-            gtu1 += odp1;
+            long bit = (long) Math.Pow(2.0, (double) ((long) (this.cmb_gtu.Items[index] as DataRowView)[this.cmb_gtu.ValueMember] - 1L));
+            gtu += bit;
           }
         }
       }
@@ -298,24 +298,24 @@ namespace SytaVo.DokSpr
           {
             // Same bit packing as GTU. Value 2 sets bit 1 (value 2), and value 4 sets bit 3 (value
             // 8).
-            long odp1 = (long) Math.Pow(2.0, (double) ((long) (this.cmb_odp.Items[index] as DataRowView)[this.cmb_odp.ValueMember] - 1L));
-            odp += odp1;
+            long bit = (long) Math.Pow(2.0, (double) ((long) (this.cmb_odp.Items[index] as DataRowView)[this.cmb_odp.ValueMember] - 1L));
+            odp += bit;
           }
         }
       }
       // Null when the box is unchecked. 0 when it is checked but no long value is selected.
       long? ods = this.chb_ods.Checked ? new long?(this.cmb_ods.SelectedValue is long selectedValue ? selectedValue : 0L) : new long?();
       Decimal okDataBrutto = this.dtg_suma_vat_CalculatePodsumowanie(true);
-      DDokPoz pozycje1 = new DDokPoz();
-      DDokPozP partie1 = new DDokPozP();
+      DDokPoz pozycje = new DDokPoz();
+      DDokPozP partie = new DDokPozP();
       foreach (DokumentPoz dokumentPoz in this._pozycje)
       {
-        pozycje1.Add((DDokPoz.Poz) dokumentPoz);
+        pozycje.Add((DDokPoz.Poz) dokumentPoz);
         foreach (Partia partia in dokumentPoz.Partie)
         {
           // Links each batch to its line by the line number, so the procedure can pair them.
           partia.DokPoz_id = (long) dokumentPoz.NrPoz;
-          partie1.Add((DDokPozP.Poz) partia);
+          partie.Add((DDokPozP.Poz) partia);
         }
       }
       SytaVo.SQL.DokSpr.ParametryXML parametryXml = new SytaVo.SQL.DokSpr.ParametryXML();
@@ -349,7 +349,7 @@ namespace SytaVo.DokSpr
       string serialize = parametryXml.Serialize();
       // A correction takes priority. Otherwise a nonzero id means editing an existing document,
       // and 0 means creating a new one.
-      return this._czy_korekta ? this.zapiszKorekta(rodzaj_id1, cennik_rodzaj_id1, platnosc_typ_id1, this.chb_czy_vat_marza.Checked, gtu1, odp, ods, waluta_id1, waluta_kurs_id1, firmaBank1, firmaKonto1, pozycje1, partie1, serialize) : (this._dokspr_id != 0L ? this.zapiszEdycja(rodzaj_id1, cennik_rodzaj_id1, platnosc_typ_id1, this.chb_czy_vat_marza.Checked, gtu1, odp, ods, waluta_id1, waluta_kurs_id1, firmaBank1, firmaKonto1, pozycje1, partie1, okDataBrutto, serialize) : this.zapiszNowy(rodzaj_id1, cennik_rodzaj_id1, platnosc_typ_id1, this.chb_czy_vat_marza.Checked, gtu1, odp, ods, waluta_id1, waluta_kurs_id1, firmaBank1, firmaKonto1, pozycje1, partie1, okDataBrutto, serialize));
+      return this._czy_korekta ? this.zapiszKorekta(rodzaj_id, cennik_rodzaj_id, platnosc_typ_id, this.chb_czy_vat_marza.Checked, gtu, odp, ods, waluta_id, waluta_kurs_id, firmaBank, firmaKonto, pozycje, partie, serialize) : (this._dokspr_id != 0L ? this.zapiszEdycja(rodzaj_id, cennik_rodzaj_id, platnosc_typ_id, this.chb_czy_vat_marza.Checked, gtu, odp, ods, waluta_id, waluta_kurs_id, firmaBank, firmaKonto, pozycje, partie, okDataBrutto, serialize) : this.zapiszNowy(rodzaj_id, cennik_rodzaj_id, platnosc_typ_id, this.chb_czy_vat_marza.Checked, gtu, odp, ods, waluta_id, waluta_kurs_id, firmaBank, firmaKonto, pozycje, partie, okDataBrutto, serialize));
     }
 
     private bool zapiszNowy(
@@ -374,8 +374,8 @@ namespace SytaVo.DokSpr
       {
         this.Cursor = Cursors.WaitCursor;
         DDokPlat platnosci = new DDokPlat();
-        foreach (DDokPlat.Poz platnosci1 in this._platnosci)
-          platnosci.Add(platnosci1);
+        foreach (DDokPlat.Poz platnosc in this._platnosci)
+          platnosci.Add(platnosc);
         long dokspr_id = this._dokspr_id;
         short result = 0;
         string message = "";
@@ -448,8 +448,8 @@ namespace SytaVo.DokSpr
       if (selectedItem != null && (bool) selectedItem.Row["czy_inne"] || this._platnosci.Count > 1)
       {
         Decimal bruttoplat = 0M;
-        foreach (DDokPlat.Poz platnosci1 in this._platnosci)
-          bruttoplat += platnosci1.Kwota;
+        foreach (DDokPlat.Poz platnosc in this._platnosci)
+          bruttoplat += platnosc.Kwota;
         if (bruttoplat != brutto)
         {
           MessageBox.Show(this, "Proszę poprawnie zdefiniować listę płatności !", "Płatności", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -457,11 +457,11 @@ namespace SytaVo.DokSpr
           this.dtg_platnosc.Select();
           return false;
         }
-        foreach (DDokPlat.Poz platnosci2 in this._platnosci)
-          platnosci.Add(platnosci2);
+        foreach (DDokPlat.Poz platnosc in this._platnosci)
+          platnosci.Add(platnosc);
       }
       string message = "";
-      short result1 = -255;
+      short blad = -255;
       short result = 0;
       bool czy_edit_poz = false;
       // The flag becomes true when the line counts differ or any line compares unequal to its
@@ -485,23 +485,23 @@ namespace SytaVo.DokSpr
         {
           this.Cursor = Cursors.WaitCursor;
           sqlTransaction = App.SQLConnection.BeginTransaction();
-          SytaVo.SQL.DokSpr.pDokSpr_edit(App.SQLConnection, sqlTransaction, this._dokspr_id, result, czy_edit_poz, rodzaj_id, this.chb_czy_dokmag.Checked, this.chb_czy_dokkas.Checked, this.chb_czy_detal.Checked, this.chb_czy_split_payment.Checked, czy_vat_marza, gtu, odp, ods, (string) this.txt_ksefnr.Text, this.cmb_ksefozn.SelectedValue as string ?? "", (short) this._doknag_typ, this.dtp_data_wys.Value.Date, this.dtp_data_P_6_Do.Value.Date, this.dtp_data_pla.Value.Date, this.dtp_data_ksi.Value.Date, this.dtp_data_rej.Value.Date, platnosc_typ_id, waluta_id, kurs_id, (Decimal) this.num_waluta_kurs.Value, this.chb_czy_kursc.Checked, brutto, cennik_rodzaj_id, firmaBank, firmaKonto, this._kontrahent_id, this.cmb_kontrahent.Text, this.txt_kontrahent_adres.Text, this.txt_kontrahent_nip.Text, "", 0L, "", "", "", "", this.txt_opis.Text, this.cmb_opis_ksi.Text, this.txt_korekta_przyczyna.Text, PS_Usr.Nazwa, PS_Usr.UsrId, PS_Usr.KasaId, pozycje, partie, platnosci, parametry, ref result1, ref message);
+          SytaVo.SQL.DokSpr.pDokSpr_edit(App.SQLConnection, sqlTransaction, this._dokspr_id, result, czy_edit_poz, rodzaj_id, this.chb_czy_dokmag.Checked, this.chb_czy_dokkas.Checked, this.chb_czy_detal.Checked, this.chb_czy_split_payment.Checked, czy_vat_marza, gtu, odp, ods, (string) this.txt_ksefnr.Text, this.cmb_ksefozn.SelectedValue as string ?? "", (short) this._doknag_typ, this.dtp_data_wys.Value.Date, this.dtp_data_P_6_Do.Value.Date, this.dtp_data_pla.Value.Date, this.dtp_data_ksi.Value.Date, this.dtp_data_rej.Value.Date, platnosc_typ_id, waluta_id, kurs_id, (Decimal) this.num_waluta_kurs.Value, this.chb_czy_kursc.Checked, brutto, cennik_rodzaj_id, firmaBank, firmaKonto, this._kontrahent_id, this.cmb_kontrahent.Text, this.txt_kontrahent_adres.Text, this.txt_kontrahent_nip.Text, "", 0L, "", "", "", "", this.txt_opis.Text, this.cmb_opis_ksi.Text, this.txt_korekta_przyczyna.Text, PS_Usr.Nazwa, PS_Usr.UsrId, PS_Usr.KasaId, pozycje, partie, platnosci, parametry, ref blad, ref message);
           this.Cursor = Cursors.Default;
-          if ((int) result1 <= -255)
+          if ((int) blad <= -255)
           {
             sqlTransaction.Rollback();
             MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas zapisu danych !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             result = (short) 0;
           }
-          else if ((int) result1 <= -200)
+          else if ((int) blad <= -200)
           {
             sqlTransaction.Rollback();
             if (MessageBox.Show(this, message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
-              result = (short) ((int) result1 * -1);
+              result = (short) ((int) blad * -1);
             else
               result = (short) 0;
           }
-          else if ((int) result1 <= -100)
+          else if ((int) blad <= -100)
           {
             sqlTransaction.Rollback();
             if (string.IsNullOrEmpty(message))
