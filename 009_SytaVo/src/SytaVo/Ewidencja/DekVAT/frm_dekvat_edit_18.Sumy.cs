@@ -24,107 +24,23 @@ namespace SytaVo.Ewidencja.DekVAT
         /// </summary>
         private void Sum_P040_TextChanged(object sender, EventArgs e)
         {
-            TextBox P040 = this.P040;
-            decimal? nullable1 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P010.Text);
-            decimal? nullable2 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P011.Text);
-            decimal? nullable3;
-            if (nullable1.HasValue && nullable2.HasValue)
-                nullable3 = new decimal?(nullable1.GetValueOrDefault() + nullable2.GetValueOrDefault());
-            else
-                nullable3 = new decimal?();
-            decimal? nullable4 = nullable3;
-            decimal? nullable5 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P013.Text);
-            decimal? nullable6;
-            if (!(nullable4.HasValue & nullable5.HasValue))
-                nullable6 = new decimal?();
-            else
-                nullable6 = new decimal?(nullable4.GetValueOrDefault() + nullable5.GetValueOrDefault());
-            decimal? nullable7 = nullable6;
-            decimal? nullable8 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P015.Text);
-            decimal? nullable9;
-            if (!(nullable7.HasValue & nullable8.HasValue))
-                nullable9 = new decimal?();
-            else
-                nullable9 = new decimal?(nullable7.GetValueOrDefault() + nullable8.GetValueOrDefault());
-            decimal? nullable10 = nullable9;
-            decimal? nullable11 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P017.Text);
-            decimal? nullable12;
-            if (!(nullable10.HasValue & nullable11.HasValue))
-                nullable12 = new decimal?();
-            else
-                nullable12 = new decimal?(nullable10.GetValueOrDefault() + nullable11.GetValueOrDefault());
-            decimal? nullable13 = nullable12;
-            decimal? nullable14 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P019.Text);
-            decimal? nullable15;
-            if (!(nullable13.HasValue & nullable14.HasValue))
-                nullable15 = new decimal?();
-            else
-                nullable15 = new decimal?(nullable13.GetValueOrDefault() + nullable14.GetValueOrDefault());
-            decimal? nullable16 = nullable15;
-            decimal? nullable17 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P021.Text);
-            decimal? nullable18;
-            if (!(nullable16.HasValue & nullable17.HasValue))
-                nullable18 = new decimal?();
-            else
-                nullable18 = new decimal?(nullable16.GetValueOrDefault() + nullable17.GetValueOrDefault());
-            decimal? nullable19 = nullable18;
-            decimal? nullable20 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P022.Text);
-            decimal? nullable21;
-            if (!(nullable19.HasValue & nullable20.HasValue))
-                nullable21 = new decimal?();
-            else
-                nullable21 = new decimal?(nullable19.GetValueOrDefault() + nullable20.GetValueOrDefault());
-            decimal? nullable22 = nullable21;
-            decimal? nullable23 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P023.Text);
-            decimal? nullable24;
-            if (!(nullable22.HasValue & nullable23.HasValue))
-                nullable24 = new decimal?();
-            else
-                nullable24 = new decimal?(nullable22.GetValueOrDefault() + nullable23.GetValueOrDefault());
-            decimal? nullable25 = nullable24;
-            decimal? nullable26 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P025.Text);
-            decimal? nullable27;
-            if (!(nullable25.HasValue & nullable26.HasValue))
-                nullable27 = new decimal?();
-            else
-                nullable27 = new decimal?(nullable25.GetValueOrDefault() + nullable26.GetValueOrDefault());
-            decimal? nullable28 = nullable27;
-            decimal? nullable29 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P027.Text);
-            decimal? nullable30;
-            if (!(nullable28.HasValue & nullable29.HasValue))
-                nullable30 = new decimal?();
-            else
-                nullable30 = new decimal?(nullable28.GetValueOrDefault() + nullable29.GetValueOrDefault());
-            decimal? nullable31 = nullable30;
-            decimal? nullable32 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P029.Text);
-            decimal? nullable33;
-            if (!(nullable31.HasValue & nullable32.HasValue))
-                nullable33 = new decimal?();
-            else
-                nullable33 = new decimal?(nullable31.GetValueOrDefault() + nullable32.GetValueOrDefault());
-            decimal? nullable34 = nullable33;
-            decimal? nullable35 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P031.Text);
-            decimal? nullable36;
-            if (!(nullable34.HasValue & nullable35.HasValue))
-                nullable36 = new decimal?();
-            else
-                nullable36 = new decimal?(nullable34.GetValueOrDefault() + nullable35.GetValueOrDefault());
-            decimal? nullable37 = nullable36;
-            decimal? nullable38 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P032.Text);
-            decimal? nullable39;
-            if (!(nullable37.HasValue & nullable38.HasValue))
-                nullable39 = new decimal?();
-            else
-                nullable39 = new decimal?(nullable37.GetValueOrDefault() + nullable38.GetValueOrDefault());
-            decimal? nullable40 = nullable39;
-            decimal? nullable41 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P034.Text);
-            decimal? nullable42;
-            if (!(nullable40.HasValue & nullable41.HasValue))
-                nullable42 = new decimal?();
-            else
-                nullable42 = new decimal?(nullable40.GetValueOrDefault() + nullable41.GetValueOrDefault());
-            decimal? nullable43 = nullable42;
-            P040.Text = nullable43.ToString();
+            this.P040.Text = (
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P010.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P011.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P013.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P015.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P017.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P019.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P021.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P022.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P023.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P025.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P027.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P029.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P031.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P032.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P034.Text)
+                ).ToString();
         }
 
         /// <summary>
@@ -134,137 +50,36 @@ namespace SytaVo.Ewidencja.DekVAT
         /// </summary>
         private void Sum_P041_TextChanged(object sender, EventArgs e)
         {
-            TextBox P041 = this.P041;
-            decimal? nullable1 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P016.Text);
-            decimal? nullable2 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P018.Text);
-            decimal? nullable3;
-            if (nullable1.HasValue && nullable2.HasValue)
-                nullable3 = new decimal?(nullable1.GetValueOrDefault() + nullable2.GetValueOrDefault());
-            else
-                nullable3 = new decimal?();
-            decimal? nullable4 = nullable3;
-            decimal? nullable5 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P020.Text);
-            decimal? nullable6;
-            if (!(nullable4.HasValue & nullable5.HasValue))
-                nullable6 = new decimal?();
-            else
-                nullable6 = new decimal?(nullable4.GetValueOrDefault() + nullable5.GetValueOrDefault());
-            decimal? nullable7 = nullable6;
-            decimal? nullable8 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P024.Text);
-            decimal? nullable9;
-            if (!(nullable7.HasValue & nullable8.HasValue))
-                nullable9 = new decimal?();
-            else
-                nullable9 = new decimal?(nullable7.GetValueOrDefault() + nullable8.GetValueOrDefault());
-            decimal? nullable10 = nullable9;
-            decimal? nullable11 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P026.Text);
-            decimal? nullable12;
-            if (!(nullable10.HasValue & nullable11.HasValue))
-                nullable12 = new decimal?();
-            else
-                nullable12 = new decimal?(nullable10.GetValueOrDefault() + nullable11.GetValueOrDefault());
-            decimal? nullable13 = nullable12;
-            decimal? nullable14 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P028.Text);
-            decimal? nullable15;
-            if (!(nullable13.HasValue & nullable14.HasValue))
-                nullable15 = new decimal?();
-            else
-                nullable15 = new decimal?(nullable13.GetValueOrDefault() + nullable14.GetValueOrDefault());
-            decimal? nullable16 = nullable15;
-            decimal? nullable17 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P030.Text);
-            decimal? nullable18;
-            if (!(nullable16.HasValue & nullable17.HasValue))
-                nullable18 = new decimal?();
-            else
-                nullable18 = new decimal?(nullable16.GetValueOrDefault() + nullable17.GetValueOrDefault());
-            decimal? nullable19 = nullable18;
-            decimal? nullable20 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P033.Text);
-            decimal? nullable21;
-            if (!(nullable19.HasValue & nullable20.HasValue))
-                nullable21 = new decimal?();
-            else
-                nullable21 = new decimal?(nullable19.GetValueOrDefault() + nullable20.GetValueOrDefault());
-            decimal? nullable22 = nullable21;
-            decimal? nullable23 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P035.Text);
-            decimal? nullable24;
-            if (!(nullable22.HasValue & nullable23.HasValue))
-                nullable24 = new decimal?();
-            else
-                nullable24 = new decimal?(nullable22.GetValueOrDefault() + nullable23.GetValueOrDefault());
-            decimal? nullable25 = nullable24;
-            decimal? nullable26 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P036.Text);
-            decimal? nullable27;
-            if (!(nullable25.HasValue & nullable26.HasValue))
-                nullable27 = new decimal?();
-            else
-                nullable27 = new decimal?(nullable25.GetValueOrDefault() + nullable26.GetValueOrDefault());
-            decimal? nullable28 = nullable27;
-            decimal? nullable29 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P037.Text);
-            decimal? nullable30;
-            if (!(nullable28.HasValue & nullable29.HasValue))
-                nullable30 = new decimal?();
-            else
-                nullable30 = new decimal?(nullable28.GetValueOrDefault() + nullable29.GetValueOrDefault());
-            decimal? nullable31 = nullable30;
-            decimal? nullable32 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P038.Text);
-            decimal? nullable33;
-            // P038 and P039 are subtracted, not added, unlike the boxes before them.
-            if (!(nullable31.HasValue & nullable32.HasValue))
-                nullable33 = new decimal?();
-            else
-                nullable33 = new decimal?(nullable31.GetValueOrDefault() - nullable32.GetValueOrDefault());
-            decimal? nullable34 = nullable33;
-            decimal? nullable35 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P039.Text);
-            decimal? nullable36;
-            if (!(nullable34.HasValue & nullable35.HasValue))
-                nullable36 = new decimal?();
-            else
-                nullable36 = new decimal?(nullable34.GetValueOrDefault() - nullable35.GetValueOrDefault());
-            nullable35 = nullable36;
-            P041.Text = nullable35.ToString();
+            this.P041.Text = (
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P016.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P018.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P020.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P024.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P026.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P028.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P030.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P033.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P035.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P036.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P037.Text) -
+                // P038 and P039 are subtracted, not added, unlike the boxes before them.
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P038.Text) -
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P039.Text)
+                ).ToString();
             // P041 is read back from its text rather than taken from the sum just computed, so
             // P054 and P056 are based on the value as displayed.
-            decimal? nullable37 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
-            decimal? nullable38 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
-            decimal? nullable39;
-            if (!(nullable37.HasValue & nullable38.HasValue))
-                nullable39 = new decimal?();
-            else
-                nullable39 = new decimal?(nullable37.GetValueOrDefault() - nullable38.GetValueOrDefault());
-            decimal? nullable40 = nullable39;
-            decimal num1 = nullable40.HasValue ? nullable40.GetValueOrDefault() : 0.0M;
-            decimal? nullable41 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
-            decimal? nullable42 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
-            decimal? nullable43;
-            if (!(nullable41.HasValue & nullable42.HasValue))
-                nullable43 = new decimal?();
-            else
-                nullable43 = new decimal?(nullable41.GetValueOrDefault() - nullable42.GetValueOrDefault());
-            decimal? nullable44 = nullable43;
+            decimal num1 = (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) - eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text)) ?? 0.0M;
             // When P051 is at least P041, the excess plus P055 goes to P056; otherwise P056 is
             // "0". A null difference counts as zero, so an unparsable P041 or P051 still takes
             // this branch. The null then carries into P056, which ends up empty. Example: P041 =
             // 300, P051 = 1000 and P055 = 50 give P056 = 750.
-            if ((nullable44.HasValue ? nullable44.GetValueOrDefault() : 0.0M) >= 0.0M)
+            if (((eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text) - eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text)) ?? 0.0M) >= 0.0M)
             {
-                TextBox P056 = this.P056;
-                decimal? nullable45 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
-                decimal? nullable46 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
-                decimal? nullable47;
-                if (!(nullable45.HasValue & nullable46.HasValue))
-                    nullable47 = new decimal?();
-                else
-                    nullable47 = new decimal?(nullable45.GetValueOrDefault() - nullable46.GetValueOrDefault());
-                decimal? nullable48 = nullable47;
-                decimal? nullable49 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P055.Text);
-                decimal? nullable50;
-                if (!(nullable48.HasValue & nullable49.HasValue))
-                    nullable50 = new decimal?();
-                else
-                    nullable50 = new decimal?(nullable48.GetValueOrDefault() + nullable49.GetValueOrDefault());
-                decimal? nullable51 = nullable50;
-                nullable49 = nullable51;
-                P056.Text = nullable49.ToString();
+                this.P056.Text = (
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text) -
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) +
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P055.Text)
+                    ).ToString();
             }
             else
                 this.P056.Text = "0";
@@ -277,31 +92,12 @@ namespace SytaVo.Ewidencja.DekVAT
             }
             else
             {
-                TextBox P054 = this.P054;
-                decimal? nullable45 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
-                decimal? nullable46 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
-                decimal? nullable47;
-                if (!(nullable45.HasValue & nullable46.HasValue))
-                    nullable47 = new decimal?();
-                else
-                    nullable47 = new decimal?(nullable45.GetValueOrDefault() - nullable46.GetValueOrDefault());
-                decimal? nullable48 = nullable47;
-                decimal? nullable49 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text);
-                decimal? nullable50;
-                if (!(nullable48.HasValue & nullable49.HasValue))
-                    nullable50 = new decimal?();
-                else
-                    nullable50 = new decimal?(nullable48.GetValueOrDefault() - nullable49.GetValueOrDefault());
-                decimal? nullable51 = nullable50;
-                decimal? nullable52 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P053.Text);
-                decimal? nullable53;
-                if (!(nullable51.HasValue & nullable52.HasValue))
-                    nullable53 = new decimal?();
-                else
-                    nullable53 = new decimal?(nullable51.GetValueOrDefault() - nullable52.GetValueOrDefault());
-                decimal? nullable54 = nullable53;
-                nullable52 = nullable54;
-                P054.Text = nullable52.ToString();
+                this.P054.Text = (
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) -
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text) -
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text) -
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P053.Text)
+                    ).ToString();
             }
         }
 
@@ -311,140 +107,48 @@ namespace SytaVo.Ewidencja.DekVAT
         /// </summary>
         private void Sum_P051_TextChanged(object sender, EventArgs e)
         {
-            TextBox P051 = this.P051;
-            decimal? nullable1 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P042.Text);
-            decimal? nullable2 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P044.Text);
-            decimal? nullable3;
-            if (nullable1.HasValue && nullable2.HasValue)
-                nullable3 = new decimal?(nullable1.GetValueOrDefault() + nullable2.GetValueOrDefault());
-            else
-                nullable3 = new decimal?();
-            decimal? nullable4 = nullable3;
-            decimal? nullable5 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P046.Text);
-            decimal? nullable6;
-            if (!(nullable4.HasValue & nullable5.HasValue))
-                nullable6 = new decimal?();
-            else
-                nullable6 = new decimal?(nullable4.GetValueOrDefault() + nullable5.GetValueOrDefault());
-            decimal? nullable7 = nullable6;
-            decimal? nullable8 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P047.Text);
-            decimal? nullable9;
-            if (!(nullable7.HasValue & nullable8.HasValue))
-                nullable9 = new decimal?();
-            else
-                nullable9 = new decimal?(nullable7.GetValueOrDefault() + nullable8.GetValueOrDefault());
-            decimal? nullable10 = nullable9;
-            decimal? nullable11 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P048.Text);
-            decimal? nullable12;
-            if (!(nullable10.HasValue & nullable11.HasValue))
-                nullable12 = new decimal?();
-            else
-                nullable12 = new decimal?(nullable10.GetValueOrDefault() + nullable11.GetValueOrDefault());
-            decimal? nullable13 = nullable12;
-            decimal? nullable14 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P049.Text);
-            decimal? nullable15;
-            if (!(nullable13.HasValue & nullable14.HasValue))
-                nullable15 = new decimal?();
-            else
-                nullable15 = new decimal?(nullable13.GetValueOrDefault() + nullable14.GetValueOrDefault());
-            decimal? nullable16 = nullable15;
-            decimal? nullable17 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P050.Text);
-            decimal? nullable18;
-            if (!(nullable16.HasValue & nullable17.HasValue))
-                nullable18 = new decimal?();
-            else
-                nullable18 = new decimal?(nullable16.GetValueOrDefault() + nullable17.GetValueOrDefault());
-            nullable17 = nullable18;
-            P051.Text = nullable17.ToString();
+            this.P051.Text = (
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P042.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P044.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P046.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P047.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P048.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P049.Text) +
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P050.Text)
+                ).ToString();
             // P051 is read back from its text, as P041 is in Sum_P041_TextChanged, so both
             // handlers work from the displayed values.
-            decimal? nullable19 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
-            decimal? nullable20 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
-            decimal? nullable21;
-            if (!(nullable19.HasValue & nullable20.HasValue))
-                nullable21 = new decimal?();
-            else
-                nullable21 = new decimal?(nullable19.GetValueOrDefault() - nullable20.GetValueOrDefault());
-            decimal? nullable22 = nullable21;
             // Same P056 and P054 rules as at the end of Sum_P041_TextChanged. Both copies have to
             // be changed together, or the result will depend on which box was edited last.
-            if ((nullable22.HasValue ? nullable22.GetValueOrDefault() : 0.0M) >= 0.0M)
+            if (((eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text) - eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text)) ?? 0.0M) >= 0.0M)
             {
-                TextBox P056 = this.P056;
-                decimal? nullable23 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
-                decimal? nullable24 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
-                decimal? nullable25;
-                if (!(nullable23.HasValue & nullable24.HasValue))
-                    nullable25 = new decimal?();
-                else
-                    nullable25 = new decimal?(nullable23.GetValueOrDefault() - nullable24.GetValueOrDefault());
-                decimal? nullable26 = nullable25;
-                decimal? nullable27 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P055.Text);
-                decimal? nullable28;
-                if (!(nullable26.HasValue & nullable27.HasValue))
-                    nullable28 = new decimal?();
-                else
-                    nullable28 = new decimal?(nullable26.GetValueOrDefault() + nullable27.GetValueOrDefault());
-                decimal? nullable29 = nullable28;
-                nullable27 = nullable29;
-                P056.Text = nullable27.ToString();
+                this.P056.Text = (
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text) -
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) +
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P055.Text)
+                    ).ToString();
             }
             else
                 this.P056.Text = "0";
-            decimal? nullable30 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
-            decimal? nullable31 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
-            decimal? nullable32;
-            if (!(nullable30.HasValue & nullable31.HasValue))
-                nullable32 = new decimal?();
-            else
-                nullable32 = new decimal?(nullable30.GetValueOrDefault() - nullable31.GetValueOrDefault());
-            decimal? nullable33 = nullable32;
-            decimal num1 = nullable33.HasValue ? nullable33.GetValueOrDefault() : 0.0M;
+            decimal num1 = (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) - eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text)) ?? 0.0M;
             if (num1 <= 0.0M)
             {
                 this.P054.Text = "0";
             }
             else
             {
-                TextBox P054 = this.P054;
-                decimal? nullable23 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
-                decimal? nullable24 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
-                decimal? nullable25;
-                if (!(nullable23.HasValue & nullable24.HasValue))
-                    nullable25 = new decimal?();
-                else
-                    nullable25 = new decimal?(nullable23.GetValueOrDefault() - nullable24.GetValueOrDefault());
-                decimal? nullable26 = nullable25;
-                decimal? nullable27 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text);
-                decimal? nullable28;
-                if (!(nullable26.HasValue & nullable27.HasValue))
-                    nullable28 = new decimal?();
-                else
-                    nullable28 = new decimal?(nullable26.GetValueOrDefault() - nullable27.GetValueOrDefault());
-                decimal? nullable29 = nullable28;
-                decimal? nullable34 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P053.Text);
-                decimal? nullable35;
-                if (!(nullable29.HasValue & nullable34.HasValue))
-                    nullable35 = new decimal?();
-                else
-                    nullable35 = new decimal?(nullable29.GetValueOrDefault() - nullable34.GetValueOrDefault());
-                decimal? nullable36 = nullable35;
-                nullable34 = nullable36;
-                P054.Text = nullable34.ToString();
+                this.P054.Text = (
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) -
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text) -
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text) -
+                    eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P053.Text)
+                    ).ToString();
             }
         }
 
         private void Sum_P052_TextChanged(object sender, EventArgs e)
         {
-            decimal? nullable1 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
-            decimal? nullable2 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
-            decimal? nullable3;
-            if (nullable1.HasValue && nullable2.HasValue)
-                nullable3 = new decimal?(nullable1.GetValueOrDefault() - nullable2.GetValueOrDefault());
-            else
-                nullable3 = new decimal?();
-            decimal? nullable4 = nullable3;
-            decimal num1 = nullable4.HasValue ? nullable4.GetValueOrDefault() : 0.0M;
+            decimal num1 = (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) - eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text)) ?? 0.0M;
             // P052 is capped at P041 − P051. When that difference is zero or negative, or either
             // side is null, the box is forced to "0".
             if (num1 <= 0.0M)
@@ -453,11 +157,9 @@ namespace SytaVo.Ewidencja.DekVAT
             }
             else
             {
-                decimal? nullable5 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text);
-                decimal num2 = num1;
                 // Returns unless P052 parses and is above the cap. A null from the helper is never
                 // treated as over the cap.
-                if ((nullable5.GetValueOrDefault() > num2 ? (nullable5.HasValue ? 1 : 0) : 0) == 0)
+                if (!(eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text) > num1))
                     return;
                 // The message names positions 49 and 58, while the values compared here are P041
                 // and P051.
@@ -474,22 +176,7 @@ namespace SytaVo.Ewidencja.DekVAT
 
         private void Sum_P053_TextChanged(object sender, EventArgs e)
         {
-            decimal? nullable1 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text);
-            decimal? nullable2 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text);
-            decimal? nullable3 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text);
-            decimal? nullable4;
-            if (!(nullable2.HasValue & nullable3.HasValue))
-                nullable4 = new decimal?();
-            else
-                nullable4 = new decimal?(nullable2.GetValueOrDefault() + nullable3.GetValueOrDefault());
-            decimal? nullable5 = nullable4;
-            decimal? nullable6;
-            if (!(nullable1.HasValue & nullable5.HasValue))
-                nullable6 = new decimal?();
-            else
-                nullable6 = new decimal?(nullable1.GetValueOrDefault() - nullable5.GetValueOrDefault());
-            decimal? nullable7 = nullable6;
-            decimal num1 = nullable7.HasValue ? nullable7.GetValueOrDefault() : 0.0M;
+            decimal num1 = (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) - (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text) + eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text))) ?? 0.0M;
             // P053 is capped at P041 − (P051 + P052). Together with the cap on P052, this keeps
             // P054 from going below zero. A null P051 or P052 makes the cap zero, and the box is
             // forced to "0". Example: P041 = 1000, P051 = 300 and P052 = 100 give a cap of 600.
@@ -499,11 +186,9 @@ namespace SytaVo.Ewidencja.DekVAT
             }
             else
             {
-                decimal? nullable8 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P053.Text);
-                decimal num2 = num1;
                 // Returns unless P053 parses and is above the cap; a null value is never treated
                 // as over it.
-                if ((nullable8.GetValueOrDefault() > num2 ? (nullable8.HasValue ? 1 : 0) : 0) == 0)
+                if (!(eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P053.Text) > num1))
                     return;
                 int num3 = (int)MessageBox.Show((IWin32Window)this, "Kwota nie może być wyższa od różnicy kwot z pozycji 39 i (48 + 49).", (string)null, MessageBoxButtons.OK);
                 // Same trimming as for P052: "6005" against a cap of 600 becomes "600", and the
@@ -563,15 +248,10 @@ namespace SytaVo.Ewidencja.DekVAT
             }
             // P062 = P056 − P057, read after the zero-clearing above. Example: P056 = 700 and P057
             // = 500 give P062 = 200. If either value is null, P062 is set to an empty string.
-            TextBox P062 = this.P062;
-            decimal? nullable1 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P056.Text);
-            decimal? nullable2 = eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P057.Text);
-            decimal? nullable3;
-            if (!(nullable1.HasValue & nullable2.HasValue))
-                nullable3 = new decimal?();
-            else
-                nullable3 = new decimal?(nullable1.GetValueOrDefault() - nullable2.GetValueOrDefault());
-            P062.Text = nullable3.ToString();
+            this.P062.Text = (
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P056.Text) -
+                eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P057.Text)
+                ).ToString();
         }
 
         /// <summary>
