@@ -163,7 +163,7 @@ namespace SytaVo.Ewidencja.DekVAT
                     return;
                 // The message names positions 49 and 58, while the values compared here are P041
                 // and P051.
-                int num3 = (int)MessageBox.Show((IWin32Window)this, "Kwota nie może być wyższa od różnicy kwot z pozycji 49 i 58.", (string)null, MessageBoxButtons.OK);
+                MessageBox.Show(this, "Kwota nie może być wyższa od różnicy kwot z pozycji 49 i 58.", null, MessageBoxButtons.OK);
                 // Drops the last character, on the assumption that the digit that broke the cap
                 // was just typed at the end. Example: with a cap of 700, "7005" becomes "700".
                 // Assigning Text raises TextChanged again.
@@ -190,7 +190,7 @@ namespace SytaVo.Ewidencja.DekVAT
                 // as over it.
                 if (!(eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P053.Text) > num1))
                     return;
-                int num3 = (int)MessageBox.Show((IWin32Window)this, "Kwota nie może być wyższa od różnicy kwot z pozycji 39 i (48 + 49).", (string)null, MessageBoxButtons.OK);
+                MessageBox.Show(this, "Kwota nie może być wyższa od różnicy kwot z pozycji 39 i (48 + 49).", null, MessageBoxButtons.OK);
                 // Same trimming as for P052: "6005" against a cap of 600 becomes "600", and the
                 // caret is moved back to the end.
                 this.P053.Text = this.P053.Text.Substring(0, this.P053.TextLength - 1);
@@ -279,7 +279,7 @@ namespace SytaVo.Ewidencja.DekVAT
                 // The rows come from _dane_id. The grid is replaced only when the load succeeds,
                 // and on failure it keeps its previous source.
                 DataTable dataTable = SQL.DekVAT.pDekVat_lst_wsp(App.SQLConnection, this._dane_id);
-                this.dtg_vatwsp.DataSource = (object)dataTable;
+                this.dtg_vatwsp.DataSource = dataTable;
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
@@ -287,7 +287,7 @@ namespace SytaVo.Ewidencja.DekVAT
                 // The cursor is reset before OnError, so the error is not reported under the wait
                 // cursor.
                 this.Cursor = Cursors.Default;
-                App.OnError((Form)this, "pobierania danych współczynników VAT", ex);
+                App.OnError(this, "pobierania danych współczynników VAT", ex);
             }
         }
 
@@ -330,17 +330,17 @@ namespace SytaVo.Ewidencja.DekVAT
                     this._zalacznik_VATZZ = (pl.gov.briletec.ZAL.VAT_ZZ_v5_2_1)pl.gov.briletec.DeklaracjaBase.Create(this.VATZZ_typ);
                 // The Contains check keeps the tab from being added a second time when the box is
                 // ticked again.
-                if (!this.TC1.TabPages.Contains((TabPage)this.tabp_VAT_ZZ))
-                    this.TC1.TabPages.Add((TabPage)this.tabp_VAT_ZZ);
+                if (!this.TC1.TabPages.Contains(this.tabp_VAT_ZZ))
+                    this.TC1.TabPages.Add(this.tabp_VAT_ZZ);
                 this.ReloadVATZZ();
             }
             else
             {
                 // The tab may already be absent, for example when P069_2 is unticked, so removal
                 // is skipped then.
-                if (!this.TC1.TabPages.Contains((TabPage)this.tabp_VAT_ZZ))
+                if (!this.TC1.TabPages.Contains(this.tabp_VAT_ZZ))
                     return;
-                this.TC1.TabPages.Remove((TabPage)this.tabp_VAT_ZZ);
+                this.TC1.TabPages.Remove(this.tabp_VAT_ZZ);
             }
         }
     }
