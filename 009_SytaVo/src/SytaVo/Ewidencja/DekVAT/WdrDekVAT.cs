@@ -85,16 +85,16 @@ namespace SytaVo.Ewidencja.DekVAT
 						}
 						if (deklaracjaVAT.KodSystemowy == "VAT-7 (13)" || deklaracjaVAT.KodSystemowy == "VAT-7K (7)")
 						{
-							foreach (System.Data.DataRow dataRow2 in SQL.DekVAT.rDekVat_7_13(App.SQLConnection, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVAT.rDekVat_7_13(App.SQLConnection, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v13.ImportRow(dataRow2);
+								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v13.ImportRow(dataRow);
 							}
 						}
 						if (deklaracjaVAT.KodSystemowy == "VAT-7 (14)" || deklaracjaVAT.KodSystemowy == "VAT-7K (8)")
 						{
-							foreach (System.Data.DataRow dataRow3 in SQL.DekVAT.rDekVat_7_14(App.SQLConnection, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVAT.rDekVat_7_14(App.SQLConnection, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v14.ImportRow(dataRow3);
+								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v14.ImportRow(dataRow);
 							}
 							// The break ends the whole switch, so once a form version is matched
 							// the remaining version checks are skipped.
@@ -102,91 +102,91 @@ namespace SytaVo.Ewidencja.DekVAT
 						}
 						if (deklaracjaVAT.KodSystemowy == "VAT-7 (15)" || deklaracjaVAT.KodSystemowy == "VAT-7K (9)")
 						{
-							foreach (System.Data.DataRow dataRow12 in SQL.DekVAT.rDekVat_7_15(App.SQLConnection, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVAT.rDekVat_7_15(App.SQLConnection, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v15.ImportRow(dataRow12);
+								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v15.ImportRow(dataRow);
 							}
 							break;
 						}
 						if (deklaracjaVAT.KodSystemowy == "VAT-7 (16)" || deklaracjaVAT.KodSystemowy == "VAT-7K (10)")
 						{
-							foreach (System.Data.DataRow dataRow4 in SQL.DekVAT.rDekVat_7_16(App.SQLConnection, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVAT.rDekVat_7_16(App.SQLConnection, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v16.ImportRow(dataRow4);
+								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v16.ImportRow(dataRow);
 							}
 							break;
 						}
 						if (deklaracjaVAT.KodSystemowy == "VAT-7 (17)" || deklaracjaVAT.KodSystemowy == "VAT-7K (11)")
 						{
-							foreach (System.Data.DataRow dataRow5 in SQL.DekVAT.rDekVat_7_17(App.SQLConnection, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVAT.rDekVat_7_17(App.SQLConnection, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v17.ImportRow(dataRow5);
+								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v17.ImportRow(dataRow);
 							}
 							break;
 						}
 						if (deklaracjaVAT.KodSystemowy == "VAT-7 (18)" || deklaracjaVAT.KodSystemowy == "VAT-7K (12)")
 						{
-							foreach (System.Data.DataRow dataRow6 in SQL.DekVAT.rDekVat_7_18(App.SQLConnection, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVAT.rDekVat_7_18(App.SQLConnection, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v18.ImportRow(dataRow6);
+								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v18.ImportRow(dataRow);
 							}
 							break;
 						}
 						if (deklaracjaVAT.KodSystemowy == "VAT-7 (19)" || deklaracjaVAT.KodSystemowy == "VAT-7K (13)")
 						{
-							foreach (System.Data.DataRow dataRow7 in SQL.DekVAT.rDekVat_7_19(App.SQLConnection, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVAT.rDekVat_7_19(App.SQLConnection, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v19.ImportRow(dataRow7);
+								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v19.ImportRow(dataRow);
 							}
 							break;
 						}
 						if (deklaracjaVAT.KodSystemowy == "VAT-7 (20)" || deklaracjaVAT.KodSystemowy == "VAT-7K (14)")
 						{
-							foreach (System.Data.DataRow dataRow8 in SQL.DekVAT.rDekVat_7_20(App.SQLConnection, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVAT.rDekVat_7_20(App.SQLConnection, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v20.ImportRow(dataRow8);
+								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v20.ImportRow(dataRow);
 							}
 							break;
 						}
 						if (deklaracjaVAT.KodSystemowy == "VAT-7 (21)" || deklaracjaVAT.KodSystemowy == "VAT-7K (15)")
 						{
-							foreach (System.Data.DataRow dataRow9 in SQL.DekVAT.rDekVat_7_21(App.SQLConnection, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVAT.rDekVat_7_21(App.SQLConnection, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v21.ImportRow(dataRow9);
+								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v21.ImportRow(dataRow);
 							}
 							break;
 						}
 						if (deklaracjaVAT.KodSystemowy == "VAT-7 (22)" || deklaracjaVAT.KodSystemowy == "VAT-7K (16)")
 						{
-							foreach (System.Data.DataRow dataRow10 in SQL.DekVAT.rDekVat_7_22(App.SQLConnection, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVAT.rDekVat_7_22(App.SQLConnection, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v22.ImportRow(dataRow10);
+								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v22.ImportRow(dataRow);
 							}
 							break;
 						}
 						if (deklaracjaVAT.KodSystemowy == "VAT-7 (23)" || deklaracjaVAT.KodSystemowy == "VAT-7K (17)")
 						{
-							foreach (System.Data.DataRow dataRow11 in SQL.DekVAT.rDekVat_7_23(App.SQLConnection, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVAT.rDekVat_7_23(App.SQLConnection, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v23.ImportRow(dataRow11);
+								(this.DataSet as pl.gov.eDeklaracje.ds_vat7).v23.ImportRow(dataRow);
 							}
 						}
 						break;
 					case pl.gov.briletec.VAT.DeklaracjaVAT_Numer.VAT_27:
 						if (deklaracjaVAT.KodSystemowy == "VAT-27 (1)")
 						{
-							foreach (System.Data.DataRow dataRow18 in SQL.DekVAT27.rDekVat_27(App.SQLConnection, null, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVAT27.rDekVat_27(App.SQLConnection, null, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_27).v1.ImportRow(dataRow18);
+								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_27).v1.ImportRow(dataRow);
 							}
 						}
 						else
 						{
 							// Every VAT-27 code other than "VAT-27 (1)" loads into table v2, so an
 							// unrecognised version is still printed in the v2 layout.
-							foreach (System.Data.DataRow dataRow19 in SQL.DekVAT27.rDekVat_27(App.SQLConnection, null, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVAT27.rDekVat_27(App.SQLConnection, null, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_27).v2.ImportRow(dataRow19);
+								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_27).v2.ImportRow(dataRow);
 							}
 						}
 						break;
@@ -195,37 +195,37 @@ namespace SytaVo.Ewidencja.DekVAT
 						// here imports no rows, and the report is then built from an empty table.
 						if (deklaracjaVAT.KodSystemowy == "VAT-UE (3)")
 						{
-							foreach (System.Data.DataRow dataRow13 in SQL.DekVATUE.rDekVat_UE(App.SQLConnection, null, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVATUE.rDekVat_UE(App.SQLConnection, null, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_UE).v3.ImportRow(dataRow13);
+								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_UE).v3.ImportRow(dataRow);
 							}
 						}
 						else if (deklaracjaVAT.KodSystemowy == "VAT-UE (4)")
 						{
-							foreach (System.Data.DataRow dataRow14 in SQL.DekVATUE.rDekVat_UE(App.SQLConnection, null, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVATUE.rDekVat_UE(App.SQLConnection, null, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_UE).v4.ImportRow(dataRow14);
+								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_UE).v4.ImportRow(dataRow);
 							}
 						}
 						else if (deklaracjaVAT.KodSystemowy == "VAT-UEK (4)")
 						{
-							foreach (System.Data.DataRow dataRow15 in SQL.DekVATUE.rDekVat_UE(App.SQLConnection, null, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVATUE.rDekVat_UE(App.SQLConnection, null, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_UE).v4.ImportRow(dataRow15);
+								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_UE).v4.ImportRow(dataRow);
 							}
 						}
 						else if (deklaracjaVAT.KodSystemowy == "VAT-UE (5)")
 						{
-							foreach (System.Data.DataRow dataRow16 in SQL.DekVATUE.rDekVat_UE(App.SQLConnection, null, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVATUE.rDekVat_UE(App.SQLConnection, null, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_UE).v5.ImportRow(dataRow16);
+								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_UE).v5.ImportRow(dataRow);
 							}
 						}
 						else if (deklaracjaVAT.KodSystemowy == "VAT-UEK (5)")
 						{
-							foreach (System.Data.DataRow dataRow17 in SQL.DekVATUE.rDekVat_UE(App.SQLConnection, null, this._dek_id).Rows)
+							foreach (System.Data.DataRow dataRow in SQL.DekVATUE.rDekVat_UE(App.SQLConnection, null, this._dek_id).Rows)
 							{
-								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_UE).v5.ImportRow(dataRow17);
+								(this.DataSet as pl.gov.eDeklaracje._ds_VAT_UE).v5.ImportRow(dataRow);
 							}
 						}
 						break;
