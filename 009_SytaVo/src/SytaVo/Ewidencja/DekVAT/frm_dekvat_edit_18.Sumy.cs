@@ -68,7 +68,7 @@ namespace SytaVo.Ewidencja.DekVAT
                 ).ToString();
             // P041 is read back from its text rather than taken from the sum just computed, so
             // P054 and P056 are based on the value as displayed.
-            decimal num1 = (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) - eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text)) ?? 0.0M;
+            decimal diff = (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) - eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text)) ?? 0.0M;
             // When P051 is at least P041, the excess plus P055 goes to P056; otherwise P056 is
             // "0". A null difference counts as zero, so an unparsable P041 or P051 still takes
             // this branch. The null then carries into P056, which ends up empty. Example: P041 =
@@ -86,7 +86,7 @@ namespace SytaVo.Ewidencja.DekVAT
             // When P041 exceeds P051, P054 = P041 − P051 − P052 − P053; otherwise P054 is "0".
             // Example: P041 = 1000, P051 = 300, P052 = 100 and P053 = 50 give P054 = 550 and P056
             // = 0. When P041 equals P051, P054 is 0 and P056 equals P055.
-            if (num1 <= 0.0M)
+            if (diff <= 0.0M)
             {
                 this.P054.Text = "0";
             }
@@ -130,8 +130,8 @@ namespace SytaVo.Ewidencja.DekVAT
             }
             else
                 this.P056.Text = "0";
-            decimal num1 = (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) - eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text)) ?? 0.0M;
-            if (num1 <= 0.0M)
+            decimal diff = (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) - eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text)) ?? 0.0M;
+            if (diff <= 0.0M)
             {
                 this.P054.Text = "0";
             }
@@ -148,10 +148,10 @@ namespace SytaVo.Ewidencja.DekVAT
 
         private void Sum_P052_TextChanged(object sender, EventArgs e)
         {
-            decimal num1 = (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) - eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text)) ?? 0.0M;
+            decimal diff = (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) - eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text)) ?? 0.0M;
             // P052 is capped at P041 − P051. When that difference is zero or negative, or either
             // side is null, the box is forced to "0".
-            if (num1 <= 0.0M)
+            if (diff <= 0.0M)
             {
                 this.P052.Text = "0";
             }
@@ -159,7 +159,7 @@ namespace SytaVo.Ewidencja.DekVAT
             {
                 // Returns unless P052 parses and is above the cap. A null from the helper is never
                 // treated as over the cap.
-                if (!(eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text) > num1))
+                if (!(eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text) > diff))
                     return;
                 // The message names positions 49 and 58, while the values compared here are P041
                 // and P051.
@@ -176,11 +176,11 @@ namespace SytaVo.Ewidencja.DekVAT
 
         private void Sum_P053_TextChanged(object sender, EventArgs e)
         {
-            decimal num1 = (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) - (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text) + eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text))) ?? 0.0M;
+            decimal diff = (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P041.Text) - (eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P051.Text) + eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P052.Text))) ?? 0.0M;
             // P053 is capped at P041 − (P051 + P052). Together with the cap on P052, this keeps
             // P054 from going below zero. A null P051 or P052 makes the cap zero, and the box is
             // forced to "0". Example: P041 = 1000, P051 = 300 and P052 = 100 give a cap of 600.
-            if (num1 <= 0.0M)
+            if (diff <= 0.0M)
             {
                 this.P053.Text = "0";
             }
@@ -188,7 +188,7 @@ namespace SytaVo.Ewidencja.DekVAT
             {
                 // Returns unless P053 parses and is above the cap; a null value is never treated
                 // as over it.
-                if (!(eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P053.Text) > num1))
+                if (!(eDeklaracje.NumericTextHelper.StringToDecimalNullableWith0(this.P053.Text) > diff))
                     return;
                 MessageBox.Show(this, "Kwota nie może być wyższa od różnicy kwot z pozycji 39 i (48 + 49).", null, MessageBoxButtons.OK);
                 // Same trimming as for P052: "6005" against a cap of 600 becomes "600", and the
