@@ -61,7 +61,7 @@ namespace SytaVo.Finanse.XML
       using (XmlTextReader xmlTextReader = new XmlTextReader(filename))
       {
         xmlTextReader.XmlResolver = null;
-        return (FinAutomat) new XmlSerializer(typeof (FinAutomat)).Deserialize((XmlReader) xmlTextReader);
+        return (FinAutomat) new XmlSerializer(typeof (FinAutomat)).Deserialize(xmlTextReader);
       }
     }
 
@@ -73,8 +73,8 @@ namespace SytaVo.Finanse.XML
     {
       if (File.Exists(filename))
         File.Delete(filename);
-      using (Stream stream = (Stream) File.Open(filename, FileMode.CreateNew))
-        new XmlSerializer(typeof (FinAutomat)).Serialize(stream, (object) this);
+      using (Stream stream = File.Open(filename, FileMode.CreateNew))
+        new XmlSerializer(typeof (FinAutomat)).Serialize(stream, this);
     }
 
     /// <summary>

@@ -155,7 +155,7 @@ namespace SytaVo.Finanse.XML
             using (XmlTextReader xmlTextReader = new XmlTextReader(filename))
             {
                 xmlTextReader.XmlResolver = null;
-                return (FinRap)new XmlSerializer(typeof(FinRap)).Deserialize((XmlReader)xmlTextReader);
+                return (FinRap)new XmlSerializer(typeof(FinRap)).Deserialize(xmlTextReader);
             }
         }
 
@@ -167,8 +167,8 @@ namespace SytaVo.Finanse.XML
         {
             if (File.Exists(filename))
                 File.Delete(filename);
-            using (Stream stream = (Stream)File.Open(filename, FileMode.CreateNew))
-                new XmlSerializer(typeof(FinRap)).Serialize(stream, (object)this);
+            using (Stream stream = File.Open(filename, FileMode.CreateNew))
+                new XmlSerializer(typeof(FinRap)).Serialize(stream, this);
         }
 
         /// <summary>
