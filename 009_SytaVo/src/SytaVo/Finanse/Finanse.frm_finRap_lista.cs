@@ -158,17 +158,15 @@ namespace SytaVo.Finanse
 				{
 					return delegate (object s, EventArgs e)
 					{
-						frm_finRap_lista fRap = this;
-						long num = (long)dtg_rap.SelectedRows[0].Cells[dtg_rap_finrap_id.Index].Value;
+						long finrap_id = (long)dtg_rap.SelectedRows[0].Cells[dtg_rap_finrap_id.Index].Value;
 						string nazwa = dtg_rap.SelectedRows[0].Cells[dtg_rap_nazwa.Index].Value.ToString();
-						bool value = (bool)dtg_rap.SelectedRows[0].Cells[dtg_rap_czy_grupa.Index].Value;
+						bool czy_grupa = (bool)dtg_rap.SelectedRows[0].Cells[dtg_rap_czy_grupa.Index].Value;
 						DateTime? data_rap;
 						// The report date is passed as null when the cell holds no DateTime, such
 						// as DBNull.
 						if (!(dtg_rap.SelectedRows[0].Cells[dtg_rap_data.Index].Value is DateTime))
 						{
-							DateTime? nullable = null;
-							data_rap = nullable;
+							data_rap = null;
 						}
 						else
 						{
@@ -176,7 +174,7 @@ namespace SytaVo.Finanse
 						}
 						// The current column headers are passed so the printout uses the labels
 						// built for the selected report.
-						WdrFinRap wdrFinRap = new WdrFinRap(fRap, num, nazwa, value, data_rap, dtg_rap_poz_wartosc_bo.HeaderText, dtg_rap_poz_wartosc.HeaderText);
+						WdrFinRap wdrFinRap = new WdrFinRap(this, finrap_id, nazwa, czy_grupa, data_rap, dtg_rap_poz_wartosc_bo.HeaderText, dtg_rap_poz_wartosc.HeaderText);
 						Cursor = Cursors.Default;
 						wdrFinRap.Show();
 					};
@@ -331,14 +329,13 @@ namespace SytaVo.Finanse
 		private void dtg_def_edytuj(long plan_id, bool czy_robocze, long finrap_id, long finrap_poz_id, long finrap_def_id)
 		{
 			frm_finRapPozDef_edit frm_finRapPozDef_edit = App.OknoGlowne.ShowMdiChildForm(new frm_finRapPozDef_edit(plan_id, czy_robocze, finrap_def_id, finrap_id, finrap_poz_id, dtp_rap_data_getDate()));
-			Form frm_finRapPozDef_edit2 = frm_finRapPozDef_edit;
 			// The definition editor is docked under dtg_def, which shrinks by the editor height
 			// plus a 6-pixel gap; the close handler adds the same amount back.
-			dtg_def.Height -= (frm_finRapPozDef_edit2.Height + 6);
-			frm_finRapPozDef_edit2.Width = dtg_def.Width;
-			App.OknoGlowne.UstawForme(frm_finRapPozDef_edit2, PointToScreen(new Point(dtg_def.Left, dtg_def.Bottom + 3)));
-			frm_finRapPozDef_edit2.FormClosed -= new FormClosedEventHandler(oknoEdit_FormClosed_def_edit);
-			frm_finRapPozDef_edit2.FormClosed += new FormClosedEventHandler(oknoEdit_FormClosed_def_edit);
+			dtg_def.Height -= (frm_finRapPozDef_edit.Height + 6);
+			frm_finRapPozDef_edit.Width = dtg_def.Width;
+			App.OknoGlowne.UstawForme(frm_finRapPozDef_edit, PointToScreen(new Point(dtg_def.Left, dtg_def.Bottom + 3)));
+			frm_finRapPozDef_edit.FormClosed -= new FormClosedEventHandler(oknoEdit_FormClosed_def_edit);
+			frm_finRapPozDef_edit.FormClosed += new FormClosedEventHandler(oknoEdit_FormClosed_def_edit);
 			// This window stays disabled while an editor is open; each close handler enables it
 			// again.
 			Enabled = false;
@@ -433,7 +430,7 @@ namespace SytaVo.Finanse
 
 		private void dtg_rap_edytuj(long finrap_id, FinRap xrap)
 		{
-			App.OknoGlowne.ShowMdiChildForm(new frm_finRap_edit(finrap_id, xrap), (Form)this).FormClosed += delegate (object s, FormClosedEventArgs e)
+			App.OknoGlowne.ShowMdiChildForm(new frm_finRap_edit(finrap_id, xrap), this).FormClosed += delegate (object s, FormClosedEventArgs e)
 			{
 				frm_finRap_edit oknoEdit = s as frm_finRap_edit;
 				this.Enabled = true;
@@ -554,14 +551,14 @@ namespace SytaVo.Finanse
 				}
 				contextMenuStrip.Items.Add("Kopiuj", Resources.Copy, delegate
 				{
-					long num = 0L;
-					SqlTransaction finTransakcja2 = null;
+					long finrap_id_nowy = 0L;
+					SqlTransaction finTransakcja = null;
 					try
 					{
 						short error = 0;
 						string text = "";
-						finTransakcja2 = App.SQLConnection.BeginTransaction();
-						SQL.Finanse.FinRap.pFinRapCopy(App.SQLConnection, finTransakcja2, (long)dtg_rap.SelectedRows[0].Cells[dtg_rap_finrap_id.Index].Value, ref num, PS_Usr.Nazwa, ref error, ref text);
+						finTransakcja = App.SQLConnection.BeginTransaction();
+						SQL.Finanse.FinRap.pFinRapCopy(App.SQLConnection, finTransakcja, (long)dtg_rap.SelectedRows[0].Cells[dtg_rap_finrap_id.Index].Value, ref finrap_id_nowy, PS_Usr.Nazwa, ref error, ref text);
 						if (!string.IsNullOrEmpty(text))
 						{
 							MessageBox.Show(this, text, Text, MessageBoxButtons.OK, (error < -100) ? MessageBoxIcon.Hand : MessageBoxIcon.Exclamation);
@@ -572,20 +569,20 @@ namespace SytaVo.Finanse
 						}
 						if (error < -100)
 						{
-							finTransakcja2.Rollback();
+							finTransakcja.Rollback();
 						}
 						else
 						{
-							finTransakcja2.Commit();
+							finTransakcja.Commit();
 						}
 					}
 					catch (Exception e2)
 					{
-						if (finTransakcja2 != null)
+						if (finTransakcja != null)
 						{
 							try
 							{
-								finTransakcja2.Rollback();
+								finTransakcja.Rollback();
 							}
 							catch
 							{
@@ -593,9 +590,9 @@ namespace SytaVo.Finanse
 						}
 						App.OnError(this, "kopiowania", e2);
 					}
-					// After a copy the new report's row is loaded; when the copy failed num is
-					// still zero and the whole list reloads.
-					dtg_rap_load(num);
+					// After a copy the new report's row is loaded; when the copy failed finrap_id_nowy
+					// is still zero and the whole list reloads.
+					dtg_rap_load(finrap_id_nowy);
 				}).Enabled = (dtg_rap.SelectedRows.Count == 1);
 				contextMenuStrip.Items.Add(new ToolStripSeparator());
 				contextMenuStrip.Items.Add("Przelicz", Resources.Sync, delegate
@@ -608,21 +605,21 @@ namespace SytaVo.Finanse
 					try
 					{
 						Cursor = Cursors.WaitCursor;
-						short error2 = 0;
-						string text2 = "";
-						DataSet dataSet = SQL.Finanse.FinRap.pFinRapXMLExport(App.SQLConnection, null, (long)dtg_rap.SelectedRows[0].Cells[dtg_rap_finrap_id.Index].Value, ref error2, ref text2);
+						short error = 0;
+						string text = "";
+						DataSet dataSet = SQL.Finanse.FinRap.pFinRapXMLExport(App.SQLConnection, null, (long)dtg_rap.SelectedRows[0].Cells[dtg_rap_finrap_id.Index].Value, ref error, ref text);
 						Cursor = Cursors.Default;
-						if (!string.IsNullOrEmpty(text2))
+						if (!string.IsNullOrEmpty(text))
 						{
-							MessageBox.Show(this, text2, Text, MessageBoxButtons.OK, (error2 < -100) ? MessageBoxIcon.Hand : MessageBoxIcon.Exclamation);
+							MessageBox.Show(this, text, Text, MessageBoxButtons.OK, (error < -100) ? MessageBoxIcon.Hand : MessageBoxIcon.Exclamation);
 						}
-						else if (error2 < -100)
+						else if (error < -100)
 						{
 							MessageBox.Show(this, "Wystąpił nieznany bład podczas kopiowania !", Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						// Export continues only above -100, so the DataSet must hold header, lines
 						// and definitions in tables 0, 1 and 2.
-						if (error2 > (short)(-100))
+						if (error > -100)
 						{
 							Cursor = Cursors.WaitCursor;
 							FinRap finRap = new FinRap();
@@ -850,7 +847,7 @@ namespace SytaVo.Finanse
 					// Scroll position and selected index are taken before rebinding, because
 					// rebinding resets them.
 					int firstDisplayedScrollingRowIndex = dtg_rap_poz.FirstDisplayedScrollingRowIndex;
-					int num = (dtg_rap_poz.SelectedRows.Count == 1) ? dtg_rap_poz.SelectedRows[0].Index : 0;
+					int selectedIndex = (dtg_rap_poz.SelectedRows.Count == 1) ? dtg_rap_poz.SelectedRows[0].Index : 0;
 					// Clearing DataSource before rebinding makes the tree rebuild from the new
 					// table and not keep stale nodes.
 					dtg_rap_poz.DataSource = null;
@@ -866,16 +863,16 @@ namespace SytaVo.Finanse
 							// is expanded before its child and the target row gets a valid
 							// RowIndex.
 							Stack<TreeGridNode> stack = new Stack<TreeGridNode>();
-							TreeGridNode treeGridNode2 = treeGridNode;
-							while (treeGridNode2.Parent != null)
+							TreeGridNode ancestor = treeGridNode;
+							while (ancestor.Parent != null)
 							{
-								stack.Push(treeGridNode2.Parent);
-								treeGridNode2 = treeGridNode2.Parent;
+								stack.Push(ancestor.Parent);
+								ancestor = ancestor.Parent;
 							}
 							while (stack.Count > 0)
 							{
-								treeGridNode2 = stack.Pop();
-								treeGridNode2.Expand();
+								ancestor = stack.Pop();
+								ancestor.Expand();
 							}
 							treeGridNode.Expand();
 							// Scrolls the found row about ten rows below the top, or to the top
@@ -888,9 +885,9 @@ namespace SytaVo.Finanse
 							// When the target line no longer exists, restores the old scroll and
 							// selection, clamped to the last row when the tree has shrunk.
 							dtg_rap_poz.FirstDisplayedScrollingRowIndex = ((firstDisplayedScrollingRowIndex < dtg_rap_poz.RowCount) ? firstDisplayedScrollingRowIndex : (dtg_rap_poz.RowCount - 1));
-							if (num < dtg_rap_poz.RowCount)
+							if (selectedIndex < dtg_rap_poz.RowCount)
 							{
-								dtg_rap_poz.CurrentCell = dtg_rap_poz[dtg_rap_poz_nazwa.Index, dtg_rap_poz.GetNodeForRow(num).RowIndex];
+								dtg_rap_poz.CurrentCell = dtg_rap_poz[dtg_rap_poz_nazwa.Index, dtg_rap_poz.GetNodeForRow(selectedIndex).RowIndex];
 							}
 							else
 							{
@@ -962,19 +959,19 @@ namespace SytaVo.Finanse
 				}).Enabled = (dtg_rap_poz.SelectedRows.Count == 1 && (int)dtg_rap_poz.SelectedRows[0].Cells[dtg_rap_poz_czy_definicja.Index].Value > 0);
 				contextMenuStrip.Items.Add("Wklej definicje", Resources.Paste, delegate
 				{
-					SqlTransaction finTransakcja2 = null;
+					SqlTransaction finTransakcja = null;
 					try
 					{
 						Cursor = Cursors.WaitCursor;
-						finTransakcja2 = App.SQLConnection.BeginTransaction();
+						finTransakcja = App.SQLConnection.BeginTransaction();
 						string message = "";
 						// Starts below -100, so an unset error counts as failure and the paste is
 						// rolled back.
 						short error = -255;
-						SQL.Finanse.FinRapPoz.pFinRapPozDefCopy(App.SQLConnection, finTransakcja2, dtg_rap_poz_finrap_poz_id_copy, (long)dtg_rap_poz.SelectedRows[0].Cells[dtg_rap_poz_finrap_poz_id.Index].Value, PS_Usr.Nazwa, ref error, ref message);
+						SQL.Finanse.FinRapPoz.pFinRapPozDefCopy(App.SQLConnection, finTransakcja, dtg_rap_poz_finrap_poz_id_copy, (long)dtg_rap_poz.SelectedRows[0].Cells[dtg_rap_poz_finrap_poz_id.Index].Value, PS_Usr.Nazwa, ref error, ref message);
 						if (error <= -100)
 						{
-							finTransakcja2.Rollback();
+							finTransakcja.Rollback();
 							Cursor = Cursors.Default;
 							if (string.IsNullOrEmpty(message))
 							{
@@ -987,7 +984,7 @@ namespace SytaVo.Finanse
 						}
 						else
 						{
-							finTransakcja2.Commit();
+							finTransakcja.Commit();
 							Cursor = Cursors.Default;
 							if (!string.IsNullOrEmpty(message))
 							{
@@ -1000,7 +997,7 @@ namespace SytaVo.Finanse
 					{
 						try
 						{
-							finTransakcja2.Rollback();
+							finTransakcja.Rollback();
 						}
 						catch
 						{
@@ -1022,26 +1019,26 @@ namespace SytaVo.Finanse
 					if (MessageBox.Show("Czy na pewno przesunąć wybrane dokumenty w górę ?", "Dowody księgowe", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
 						Cursor = Cursors.WaitCursor;
-						SqlTransaction finTransakcja3 = null;
+						SqlTransaction finTransakcja = null;
 						try
 						{
-							finTransakcja3 = App.SQLConnection.BeginTransaction();
+							finTransakcja = App.SQLConnection.BeginTransaction();
 							// MultiSelect is off on this grid, so the loop moves one line per
 							// command.
 							foreach (DataGridViewRow selectedRow in dtg_rap_poz.SelectedRows)
 							{
-								SQL.Finanse.FinRapPoz.pFinRapPozSort(App.SQLConnection, finTransakcja3, (long)selectedRow.Cells[dtg_rap_poz_finrap_poz_id.Index].Value, true);
+								SQL.Finanse.FinRapPoz.pFinRapPozSort(App.SQLConnection, finTransakcja, (long)selectedRow.Cells[dtg_rap_poz_finrap_poz_id.Index].Value, true);
 							}
 							Cursor = Cursors.Default;
-							finTransakcja3.Commit();
+							finTransakcja.Commit();
 						}
 						catch (Exception e2)
 						{
-							if (finTransakcja3 != null)
+							if (finTransakcja != null)
 							{
 								try
 								{
-									finTransakcja3.Rollback();
+									finTransakcja.Rollback();
 								}
 								catch
 								{
@@ -1064,9 +1061,9 @@ namespace SytaVo.Finanse
 						try
 						{
 							finTransakcja = App.SQLConnection.BeginTransaction();
-							foreach (DataGridViewRow selectedRow2 in dtg_rap_poz.SelectedRows)
+							foreach (DataGridViewRow selectedRow in dtg_rap_poz.SelectedRows)
 							{
-								SQL.Finanse.FinRapPoz.pFinRapPozSort(App.SQLConnection, finTransakcja, (long)selectedRow2.Cells[dtg_rap_poz_finrap_poz_id.Index].Value, false);
+								SQL.Finanse.FinRapPoz.pFinRapPozSort(App.SQLConnection, finTransakcja, (long)selectedRow.Cells[dtg_rap_poz_finrap_poz_id.Index].Value, false);
 							}
 							Cursor = Cursors.Default;
 							finTransakcja.Commit();
@@ -1165,8 +1162,8 @@ namespace SytaVo.Finanse
 				short error = 0;
 				string text = "";
 				finTransakcja = App.SQLConnection.BeginTransaction();
-				long num = (long)dtg_rap_poz[dtg_rap_poz_finrap_poz_id.Index, e.RowIndex].Value;
-				SQL.Finanse.FinRapPoz.pFinRapPozBO(App.SQLConnection, finTransakcja, num, result, ref error, ref text);
+				long finrap_poz_id = (long)dtg_rap_poz[dtg_rap_poz_finrap_poz_id.Index, e.RowIndex].Value;
+				SQL.Finanse.FinRapPoz.pFinRapPozBO(App.SQLConnection, finTransakcja, finrap_poz_id, result, ref error, ref text);
 				if (!string.IsNullOrEmpty(text))
 				{
 					MessageBox.Show(this, text, Text, MessageBoxButtons.OK, (error < -100) ? MessageBoxIcon.Hand : MessageBoxIcon.Exclamation);
@@ -1187,7 +1184,7 @@ namespace SytaVo.Finanse
 				// CellEndEdit would disturb the edit still ending.
 				BeginInvoke((MethodInvoker)delegate
 				{
-					dtg_rap_poz_load((long)dtg_rap.SelectedRows[0].Cells[dtg_rap_finrap_id.Index].Value, num, 0L);
+					dtg_rap_poz_load((long)dtg_rap.SelectedRows[0].Cells[dtg_rap_finrap_id.Index].Value, finrap_poz_id, 0L);
 				});
 			}
 			catch (Exception e2)
@@ -1318,7 +1315,7 @@ namespace SytaVo.Finanse
 		{
 			SqlTransaction finTransakcja = null;
 			// Zero means the whole report; it becomes a line id only when a tree row is passed.
-			long num = 0L;
+			long finrap_poz_id = 0L;
 
 			try
 			{
@@ -1330,11 +1327,11 @@ namespace SytaVo.Finanse
 				short error = -255;
 				if (finrap_poz != null)
 				{
-					num = (long)finrap_poz.Cells[dtg_rap_poz_finrap_poz_id.Index].Value;
+					finrap_poz_id = (long)finrap_poz.Cells[dtg_rap_poz_finrap_poz_id.Index].Value;
 				}
 				// The end-of-month date is capped at today, so recalculating the current month
 				// runs to today and not to a date still ahead.
-				SQL.Finanse.FinRap.pFinRap_przelicz(App.SQLConnection, finTransakcja, finrap_id, num, finrap_def_id, (dtp_rap_data_getDate() > DateTime.Today) ? DateTime.Today : dtp_rap_data_getDate(), PS_Usr.Nazwa, ref error, ref text);
+				SQL.Finanse.FinRap.pFinRap_przelicz(App.SQLConnection, finTransakcja, finrap_id, finrap_poz_id, finrap_def_id, (dtp_rap_data_getDate() > DateTime.Today) ? DateTime.Today : dtp_rap_data_getDate(), PS_Usr.Nazwa, ref error, ref text);
 				if (error <= -100)
 				{
 					finTransakcja.Rollback();
