@@ -52,18 +52,14 @@ namespace SytaVo.Finanse
         {
             get
             {
-                long result;
-                result = 0L;
-                return result;
+                return 0L;
             }
         }
         public DDane DDok
         {
             get
             {
-                DDane result;
-                DDane dDane;
-                dDane = new DDane();
+                DDane dDane = new DDane();
                 // Only the active tab's grid is read. Partner rows are tagged "KONTRAHENT" and
                 // account rows "KONTO". Account group rows are not expanded here.
                 if (tabControl1.SelectedTab == tab_kontrahenci)
@@ -77,23 +73,20 @@ namespace SytaVo.Finanse
                 {
                     if (tabControl1.SelectedTab == tab_konta)
                     {
-                        foreach (DataGridViewRow row2 in this.dtg_konto.SelectedRows)
+                        foreach (DataGridViewRow row in this.dtg_konto.SelectedRows)
                         {
-                            dDane.Add((long)row2.Cells[dtg_konto_konto_id.Index].Value, "KONTO");
+                            dDane.Add((long)row.Cells[dtg_konto_konto_id.Index].Value, "KONTO");
                         }
                     }
                 }
-                result = dDane;
-                return result;
+                return dDane;
             }
         }
         public DDane DPoz
         {
             get
             {
-                DDane result;
-                result = new DDane();
-                return result;
+                return new DDane();
             }
         }
 
@@ -108,7 +101,7 @@ namespace SytaVo.Finanse
             float width = graphics.MeasureString(control.Text, control.Font).Width;
             float height = graphics.MeasureString(control.Text, control.Font).Height;
             int angle = 270;
-            double radians = (double)angle / 180.0 * 3.1415926535897931;
+            double radians = (double)angle / 180.0 * Math.PI;
             // Moves the origin so the rotated text is centred. At 270 degrees sin is -1 and cos is
             // about 0, so x becomes (ClientWidth - height) / 2 and y becomes (ClientHeight +
             // width) / 2. The text then runs upward from the lower point. The painted
