@@ -519,11 +519,11 @@ namespace SytaVo.RozDok
                 if (!IsDisposed && frm.DialogResult == DialogResult.OK)
                 {
                     foreach (DDaneDod.Poz p in frm.Rozdok_id)
-                        dtg_load((long)p.Dane2, 0);
+                        dtg_load(p.Dane2, 0);
                 }
             };
             // otwieramy formę przekazujemy potrzebne informacje do konstruktora i przypinamy eventa
-            App.OknoGlowne.ShowMdiChildForm<frm_rozpla_edit>(new frm_rozpla_edit(rozpla_id , dane, decimal.Zero), (Form)this).FormClosed += new FormClosedEventHandler(onClose);
+            App.OknoGlowne.ShowMdiChildForm<frm_rozpla_edit>(new frm_rozpla_edit(rozpla_id , dane, decimal.Zero), this).FormClosed += new FormClosedEventHandler(onClose);
             // Disabling after ShowMdiChildForm keeps the user from changing the list while the
             // editor is open. Only the FormClosed handler turns it back on.
             Enabled = false;
