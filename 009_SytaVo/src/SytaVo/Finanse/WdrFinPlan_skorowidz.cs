@@ -50,7 +50,7 @@ namespace SytaVo.Finanse
 			get { return _dataSet; }
 			// The setter ignores any value that is not a ds_finSkor_poz, so assigning another
 			// DataSet type leaves the current collection in place.
-			set { if ((object)value is ds_finSkor_poz) _dataSet = (ds_finSkor_poz)((object)value); }
+			set { if (value is ds_finSkor_poz) _dataSet = (ds_finSkor_poz)value; }
 		}
 
 		/// <summary>

@@ -63,7 +63,7 @@ namespace SytaVo.Finanse
 		public override System.Data.DataSet DataSet
 		{
 			get { return _dataSet; }
-			set { if ((object)value is ds_finRap) _dataSet = (ds_finRap)((object)value); }
+			set { if (value is ds_finRap) _dataSet = (ds_finRap)value; }
 		}
 
 		/// <summary>

@@ -73,7 +73,7 @@ namespace SytaVo.Finanse
 		public override System.Data.DataSet DataSet
 		{
 			get { return _dataSet; }
-			set { if ((object)value is ds_str_wiekowa) _dataSet = (ds_str_wiekowa)((object)value); }
+			set { if (value is ds_str_wiekowa) _dataSet = (ds_str_wiekowa)value; }
 		}
 
 		/// <summary>

@@ -151,7 +151,7 @@ namespace SytaVo.Finanse
 		public override System.Data.DataSet DataSet
 		{
 			get { return _dataSet; }
-			set { if ((object)value is ds_FinZapisy) _dataSet = (ds_FinZapisy)((object)value); }
+			set { if (value is ds_FinZapisy) _dataSet = (ds_FinZapisy)value; }
 		}
 
 		/// <summary>

@@ -42,7 +42,7 @@ namespace SytaVo.Finanse
 		public override System.Data.DataSet DataSet
 		{
 			get { return _dataSet; }
-			set { if ((object)value is ds_planFin_poz) _dataSet = (ds_planFin_poz)((object)value); }
+			set { if (value is ds_planFin_poz) _dataSet = (ds_planFin_poz)value; }
 		}
 
 		/// <summary>
