@@ -410,14 +410,14 @@ namespace SytaVo.Finanse
                     // The first argument to pFinDok_del is 222 for a group delete and 0 for a
                     // single one. After a confirmed warning it carries the negated result code
                     // back to the procedure.
-                    short result2 = (short)(rows.Count > 1 ? 222 : 0);
+                    short tryb = (short)(rows.Count > 1 ? 222 : 0);
                     // The loop calls the procedure again only when the user confirms a warning.
-                    // Every other outcome sets result2 to 0, which ends the loop.
+                    // Every other outcome sets tryb to 0, which ends the loop.
                     do
                     {
                         Cursor = Cursors.WaitCursor;
                         transaction = App.SQLConnection.BeginTransaction();
-                        FinDok.pFinDok_del(App.SQLConnection, transaction, result2, (long)row.Cells[dtg_lista_findok_id.Index].Value,
+                        FinDok.pFinDok_del(App.SQLConnection, transaction, tryb, (long)row.Cells[dtg_lista_findok_id.Index].Value,
                             row.Cells[dtg_lista_symbol.Index].Value.ToString(), (long)PS_Usr.UsrId, PS_Usr.Nazwa, ref result, ref messageBoxText);
                         Cursor = Cursors.Default;
                         // The returned code is read by range. A value of -255 or less is an
@@ -430,7 +430,7 @@ namespace SytaVo.Finanse
                             transaction.Rollback();
                             if (rows.Count > 1) listBledow.Rows.Add(new object[] { true, row.Cells[dtg_lista_symbol.Index].Value.ToString(), "Wystąpił nieoczekiwany błąd podczas usuwania dokumentu !" });
                             else MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas usuwania dokumentu !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            result2 = 0;
+                            tryb = 0;
                         }
                         else if (result <= -200)
                         {
@@ -440,11 +440,11 @@ namespace SytaVo.Finanse
                             transaction.Rollback();
                             if (MessageBox.Show(this, messageBoxText, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                             {
-                                result2 = (short)(-1 * result);
+                                tryb = (short)(-1 * result);
                             }
                             else
                             {
-                                result2 = 0;
+                                tryb = 0;
                             }
                         }
                         else if (result <= -100)
@@ -459,7 +459,7 @@ namespace SytaVo.Finanse
                             {
                                 MessageBox.Show(this, messageBoxText, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
-                            result2 = 0;
+                            tryb = 0;
                         }
                         else
                         {
@@ -471,10 +471,10 @@ namespace SytaVo.Finanse
                                 if (rows.Count > 1) listBledow.Rows.Add(new object[] { false, row.Cells[dtg_lista_symbol.Index].Value.ToString(), messageBoxText });
                                 else MessageBox.Show(this, messageBoxText, "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
-                            result2 = 0;
+                            tryb = 0;
                         }
                     }
-                    while (result2 != 0);
+                    while (tryb != 0);
                 }
                 catch (Exception ex1)
                 {
@@ -517,12 +517,12 @@ namespace SytaVo.Finanse
                 short result = -255;
                 // Unlike document delete, a confirmed warning here passes the negative result code
                 // itself back to pFinDokPoz_del.
-                short result2 = 0;
+                short tryb = 0;
                 do//pętla dla innych komunikatów zwrotnych aniżeli wyjątek;
                 {
                     Cursor = Cursors.WaitCursor;
                     transaction = App.SQLConnection.BeginTransaction();
-                    FinDok.pFinDokPoz_del(App.SQLConnection, transaction, result2, (long)row.Cells[dtg_poz_findokpoz_id.Index].Value,
+                    FinDok.pFinDokPoz_del(App.SQLConnection, transaction, tryb, (long)row.Cells[dtg_poz_findokpoz_id.Index].Value,
                         (long)PS_Usr.UsrId, PS_Usr.Nazwa, ref result, ref messageBoxText);
                     Cursor = Cursors.Default;
                     // The result ranges are the same as for document delete. Unexpected failures
@@ -531,7 +531,7 @@ namespace SytaVo.Finanse
                     {
                         transaction.Rollback();
                         MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas usuwania raportu !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        result2 = 0;
+                        tryb = 0;
                         return;
                     }
                     else if (result <= -200)
@@ -539,13 +539,13 @@ namespace SytaVo.Finanse
                         transaction.Rollback();
                         if (MessageBox.Show(this, messageBoxText, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                         {
-                            // Only a Yes answer sets result2 to a non-zero value and triggers
+                            // Only a Yes answer sets tryb to a non-zero value and triggers
                             // another call in a new transaction.
-                            result2 = result;
+                            tryb = result;
                         }
                         else
                         {
-                            result2 = 0;
+                            tryb = 0;
                         }
                     }
                     else if (result <= -100)
@@ -559,7 +559,7 @@ namespace SytaVo.Finanse
                         {
                             MessageBox.Show(this, messageBoxText, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
-                        result2 = 0;
+                        tryb = 0;
                         return;
                     }
                     else
@@ -569,10 +569,10 @@ namespace SytaVo.Finanse
                         {
                             MessageBox.Show(this, messageBoxText, "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
-                        result2 = 0;
+                        tryb = 0;
                     }
                 }
-                while (result2 != 0);
+                while (tryb != 0);
             }
             catch (Exception ex1)
             {
