@@ -303,7 +303,7 @@ namespace SytaVo.Finanse
 
 					long findok_id = _findok_id;
 					short ret = 0;
-					short ret2 = 0;
+					short tryb = 0;
 					string ret_mess = "";
 					do
 					{
@@ -316,7 +316,7 @@ namespace SytaVo.Finanse
 						if (_findok_id_get == 0)
 						{
 							// .Date strips the time part, so only calendar days are stored.
-							SQL.Finanse.FinDok.pFinDok(App.SQLConnection, tr, ret2, ref findok_id,
+							SQL.Finanse.FinDok.pFinDok(App.SQLConnection, tr, tryb, ref findok_id,
 								_plan_id, _folder_id, findoktyp_id,
 								txt_identyfikator.Text,
 								dtp_data_ksi.Value.Date, dtp_data_dok.Value.Date, dtp_data_ope.Value.Date,
@@ -327,7 +327,7 @@ namespace SytaVo.Finanse
 						}
 						else
 						{
-							SQL.Finanse.FinDok.pFinDokCopy(App.SQLConnection, tr, ret2, _czy_storno, ref findok_id, _findok_id_get,
+							SQL.Finanse.FinDok.pFinDokCopy(App.SQLConnection, tr, tryb, _czy_storno, ref findok_id, _findok_id_get,
 								(cmb_plan.SelectedValue is long) 
 								? (long)cmb_plan.SelectedValue
 								: 0, 
@@ -348,7 +348,7 @@ namespace SytaVo.Finanse
 						{
 							tr.Rollback();
 							MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas zapisu danych !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-							ret2 = 0;
+							tryb = 0;
 						}
 						else if (ret <= -200)
 						{
@@ -356,16 +356,16 @@ namespace SytaVo.Finanse
 							if (MessageBox.Show(this, ret_mess, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
 							{
 								// When the user accepts the warning, the save is repeated with the
-								// same negative code in ret2. For example, ret = -201 is resent as
-								// ret2 = -201.
-								ret2 = ret;
+								// same negative code in tryb. For example, ret = -201 is resent as
+								// tryb = -201.
+								tryb = ret;
 							}
 							else
 							{
 								// When the user declines, the save is still repeated, but with the
-								// code negated. For example, ret = -201 is resent as ret2 = 201.
-								// The loop only ends when ret2 is 0.
-								ret2 = (short)(-1 * ret);
+								// code negated. For example, ret = -201 is resent as tryb = 201.
+								// The loop only ends when tryb is 0.
+								tryb = (short)(-1 * ret);
 							}
 						}
 						else if (ret <= -100)
@@ -379,7 +379,7 @@ namespace SytaVo.Finanse
 							{
 								MessageBox.Show(this, ret_mess, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}
-							ret2 = 0;
+							tryb = 0;
 						}
 						else
 						{
@@ -393,9 +393,9 @@ namespace SytaVo.Finanse
 							}
 							this.DialogResult = DialogResult.OK;
 							this.Close();
-							ret2 = 0;
+							tryb = 0;
 						}
-					} while (ret2 != 0);
+					} while (tryb != 0);
 				}
 				catch (Exception ex)
 				{
