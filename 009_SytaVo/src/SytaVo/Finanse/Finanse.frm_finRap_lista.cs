@@ -576,7 +576,7 @@ namespace SytaVo.Finanse
 							finTransakcja.Commit();
 						}
 					}
-					catch (Exception e2)
+					catch (Exception err)
 					{
 						if (finTransakcja != null)
 						{
@@ -588,7 +588,7 @@ namespace SytaVo.Finanse
 							{
 							}
 						}
-						App.OnError(this, "kopiowania", e2);
+						App.OnError(this, "kopiowania", err);
 					}
 					// After a copy the new report's row is loaded; when the copy failed finrap_id_nowy
 					// is still zero and the whole list reloads.
@@ -686,10 +686,10 @@ namespace SytaVo.Finanse
 						}
 						Cursor = Cursors.Default;
 					}
-					catch (Exception e3)
+					catch (Exception err)
 					{
 						Cursor = Cursors.Default;
-						App.OnError(this, "eksportowania raportu", e3);
+						App.OnError(this, "eksportowania raportu", err);
 					}
 				}).Enabled = (dtg_rap.SelectedRows.Count == 1);
 				contextMenuStrip.Items.Add("Zapisz dane do pliku", Resources.Upload, delegate
@@ -740,10 +740,10 @@ namespace SytaVo.Finanse
 							}
 						}
 					}
-					catch (Exception e4)
+					catch (Exception err)
 					{
 						Cursor = Cursors.Default;
-						App.OnError(this, "odczytu pliku importu", e4);
+						App.OnError(this, "odczytu pliku importu", err);
 					}
 				});
 				// The opening-balance submenu is added only for one selected report; its Tag
@@ -815,18 +815,18 @@ namespace SytaVo.Finanse
 							}
 							dtg_rap_load((long)mi.Tag);
 						}
-						catch (Exception e3)
+						catch (Exception err)
 						{
 							Cursor = Cursors.Default;
-							App.OnError(this, "przeliczania raportu", e3);
+							App.OnError(this, "przeliczania raportu", err);
 						}
 					});
 				}
 			}
-			catch (Exception e2)
+			catch (Exception err)
 			{
 				Cursor = Cursors.Default;
-				App.OnError(this, "odczytu pliku importu", e2);
+				App.OnError(this, "odczytu pliku importu", err);
 			}
 		}
 
@@ -993,7 +993,7 @@ namespace SytaVo.Finanse
 							dtg_def_load((long)dtg_rap_poz.SelectedRows[0].Cells[dtg_rap_poz_finrap_poz_id.Index].Value);
 						}
 					}
-					catch (Exception e3)
+					catch (Exception err)
 					{
 						try
 						{
@@ -1003,7 +1003,7 @@ namespace SytaVo.Finanse
 						{
 						}
 						Cursor = Cursors.Default;
-						App.OnError(this, "kopiowania definicji", e3);
+						App.OnError(this, "kopiowania definicji", err);
 					}
 				}).Enabled = (dtg_rap_poz.SelectedRows.Count == 1 && (int)dtg_rap_poz.SelectedRows[0].Cells[dtg_rap_poz_czy_definicja.Index].Value > 0 && dtg_rap_poz_finrap_poz_id_copy > 0);
 				if (contextMenuStrip.Items.Count > 0)
@@ -1032,7 +1032,7 @@ namespace SytaVo.Finanse
 							Cursor = Cursors.Default;
 							finTransakcja.Commit();
 						}
-						catch (Exception e2)
+						catch (Exception err)
 						{
 							if (finTransakcja != null)
 							{
@@ -1045,7 +1045,7 @@ namespace SytaVo.Finanse
 								}
 							}
 							Cursor = Cursors.Default;
-							MessageBox.Show(this, "Wystąpił nieoczekiwany błąd przesuwania dokumentów!\n[" + e2.Message + "]", Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(this, "Wystąpił nieoczekiwany błąd przesuwania dokumentów!\n[" + err.Message + "]", Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						// Reloading with no line id keeps the old row position, not the moved
 						// line.
@@ -1187,7 +1187,7 @@ namespace SytaVo.Finanse
 					dtg_rap_poz_load((long)dtg_rap.SelectedRows[0].Cells[dtg_rap_finrap_id.Index].Value, finrap_poz_id, 0L);
 				});
 			}
-			catch (Exception e2)
+			catch (Exception err)
 			{
 				if (finTransakcja != null)
 				{
@@ -1199,7 +1199,7 @@ namespace SytaVo.Finanse
 					{
 					}
 				}
-				App.OnError(this, "zapisu wartości BO", e2);
+				App.OnError(this, "zapisu wartości BO", err);
 			}
 		}
 
