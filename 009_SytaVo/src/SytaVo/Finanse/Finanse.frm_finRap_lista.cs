@@ -653,23 +653,23 @@ namespace SytaVo.Finanse
 								pozycja.Wartosc_bo = item.Wartosc_bo;
 								finRap.Poz.Add(pozycja);
 							}
-							foreach (DFinRapPozDef.Poz item2 in DFinRapPozDef.Poz.Parse(dataSet.Tables[2].CreateDataReader()))
+							foreach (DFinRapPozDef.Poz pozDef in DFinRapPozDef.Poz.Parse(dataSet.Tables[2].CreateDataReader()))
 							{
 								FinRap.Definicja definicja = new FinRap.Definicja();
-								definicja.Czy_minus = item2.Czy_minus;
-								definicja.Finrap_def_id = item2.Finrap_def_id;
-								definicja.Finrap_poz_id = item2.Finrap_poz_id;
-								definicja.Finrap_poz_id_get = item2.Finrap_poz_id_get;
-								definicja.Funkcja_id = item2.Funkcja_id;
-								definicja.Konto = item2.Konto;
-								definicja.Operator = item2.Operator;
-								definicja.Stala = item2.Stala;
-								definicja.Strona = item2.Strona;
-								definicja.Wartosc = item2.Wartosc;
+								definicja.Czy_minus = pozDef.Czy_minus;
+								definicja.Finrap_def_id = pozDef.Finrap_def_id;
+								definicja.Finrap_poz_id = pozDef.Finrap_poz_id;
+								definicja.Finrap_poz_id_get = pozDef.Finrap_poz_id_get;
+								definicja.Funkcja_id = pozDef.Funkcja_id;
+								definicja.Konto = pozDef.Konto;
+								definicja.Operator = pozDef.Operator;
+								definicja.Stala = pozDef.Stala;
+								definicja.Strona = pozDef.Strona;
+								definicja.Wartosc = pozDef.Wartosc;
 								// The rounding setting is written only when the source has one.
-								if (item2.Zaokr.HasValue)
+								if (pozDef.Zaokr.HasValue)
 								{
-									definicja.Zaokr = item2.Zaokr.Value.ToString();
+									definicja.Zaokr = pozDef.Zaokr.Value.ToString();
 								}
 								finRap.Def.Add(definicja);
 							}
