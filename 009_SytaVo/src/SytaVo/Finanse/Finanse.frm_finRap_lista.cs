@@ -1120,7 +1120,6 @@ namespace SytaVo.Finanse
                 // so a key is judged in context; e.g. "12|" plus "," gives "12,".
                 string text = textBox.Text.Substring(0, textBox.SelectionStart) + (e.KeyChar.ToString() ?? "") + textBox.Text.Substring(textBox.SelectionStart + textBox.SelectionLength, textBox.Text.Length - textBox.SelectionStart - textBox.SelectionLength);
                 decimal result;
-                result = default(decimal);
                 // A lone "-" is allowed so a negative number can be typed; anything else must
                 // already parse as decimal under the current culture.
                 e.Handled = !decimal.TryParse(text, out result) && !(text == "-");
@@ -1148,11 +1147,10 @@ namespace SytaVo.Finanse
 
 		private void dtg_rap_poz_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
-			decimal result;
-			result = default(decimal);
+			decimal wartosc_bo;
 			// Saves only when the row was edited and the opening-balance cell parses as a decimal;
 			// anything else is dropped with no message.
-			if (!dtg_rap_poz.IsCurrentRowDirty || !decimal.TryParse(dtg_rap_poz[dtg_rap_poz_wartosc_bo.Index, e.RowIndex].Value.ToString(), out result))
+			if (!dtg_rap_poz.IsCurrentRowDirty || !decimal.TryParse(dtg_rap_poz[dtg_rap_poz_wartosc_bo.Index, e.RowIndex].Value.ToString(), out wartosc_bo))
 			{
 				return;
 			}
@@ -1163,7 +1161,7 @@ namespace SytaVo.Finanse
 				string text = "";
 				finTransakcja = App.SQLConnection.BeginTransaction();
 				long finrap_poz_id = (long)dtg_rap_poz[dtg_rap_poz_finrap_poz_id.Index, e.RowIndex].Value;
-				SQL.Finanse.FinRapPoz.pFinRapPozBO(App.SQLConnection, finTransakcja, finrap_poz_id, result, ref error, ref text);
+				SQL.Finanse.FinRapPoz.pFinRapPozBO(App.SQLConnection, finTransakcja, finrap_poz_id, wartosc_bo, ref error, ref text);
 				if (!string.IsNullOrEmpty(text))
 				{
 					MessageBox.Show(this, text, Text, MessageBoxButtons.OK, (error < -100) ? MessageBoxIcon.Hand : MessageBoxIcon.Exclamation);
