@@ -1118,7 +1118,7 @@ namespace SytaVo.Finanse
 			{
                 // Builds the text as it would read after the key replaces the current selection,
                 // so a key is judged in context; e.g. "12|" plus "," gives "12,".
-                string text = textBox.Text.Substring(0, textBox.SelectionStart) + (e.KeyChar.ToString() ?? "") + textBox.Text.Substring(textBox.SelectionStart + textBox.SelectionLength, textBox.Text.Length - textBox.SelectionStart - textBox.SelectionLength);
+                string text = textBox.Text.Substring(0, textBox.SelectionStart) + e.KeyChar.ToString() + textBox.Text.Substring(textBox.SelectionStart + textBox.SelectionLength, textBox.Text.Length - textBox.SelectionStart - textBox.SelectionLength);
                 decimal result;
                 // A lone "-" is allowed so a negative number can be typed; anything else must
                 // already parse as decimal under the current culture.
