@@ -98,7 +98,7 @@ namespace SytaVo
             catch (Exception err)
             {
                 this.Cursor = Cursors.Default;
-                App.OnError((Form)this, "pobierania danych", err);
+                App.OnError(this, "pobierania danych", err);
             }
         }
 
@@ -201,9 +201,9 @@ namespace SytaVo
                                 this.Cursor = Cursors.Default;
 
                                 if (string.IsNullOrEmpty(result_msg))
-                                    MessageBox.Show((IWin32Window)this, "Wystąpił nieoczekiwany błąd podczas dzielenia dokumentu !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas dzielenia dokumentu !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 else
-                                    MessageBox.Show((IWin32Window)this, result_msg, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show(this, result_msg, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                             else
                             {
@@ -211,7 +211,7 @@ namespace SytaVo
                                 this.Cursor = Cursors.Default;
 
                                 if (!string.IsNullOrEmpty(result_msg))
-                                    MessageBox.Show((IWin32Window)this, result_msg, "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    MessageBox.Show(this, result_msg, "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                                 // DokId is set only after commit. The caller should read it only
                                 // when DialogResult is OK.
@@ -228,7 +228,7 @@ namespace SytaVo
                             catch { }
 
                             this.Cursor = Cursors.Default;
-                            App.OnError((Form)this, "dzielenia dokumentu", err);
+                            App.OnError(this, "dzielenia dokumentu", err);
                         }
 
                         break;

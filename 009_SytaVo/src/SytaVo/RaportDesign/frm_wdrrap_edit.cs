@@ -875,7 +875,7 @@ namespace SytaVo.RaportDesign
                     // This reads back the temporary report saved under id 0 and takes the first
                     // row as the preview definition.
                     WdrRapDef r = WdrRapDef.Parse(WdrRapDef.pWdrRapDef_lst(App.SQLConnection, null, 0, 0, PS_Usr.UsrId).CreateDataReader())[0];
-                    frm_wdrrap_lista.WykonajRaport((Form)this, this._rapdef_zdrodlo.RapDef_id, r.Czy_filtr, r.Exe_sql, r.Xml, r.Nazwa);
+                    frm_wdrrap_lista.WykonajRaport(this, this._rapdef_zdrodlo.RapDef_id, r.Czy_filtr, r.Exe_sql, r.Xml, r.Nazwa);
                 }
                 catch
                 {

@@ -193,7 +193,7 @@ namespace SytaVo.Finanse
             }
 
             frm_dekret_edit frm = new frm_dekret_edit(id, dekret_id, plan_id, _obiekt, this._doknag_id, this._dokpoz_id, this._operacja_id); ;
-            App.OknoGlowne.ShowMdiChildForm<frm_dekret_edit>(frm, (Form)this).FormClosed += delegate(object sender, FormClosedEventArgs e)
+            App.OknoGlowne.ShowMdiChildForm<frm_dekret_edit>(frm, this).FormClosed += delegate(object sender, FormClosedEventArgs e)
             {
                 this.Enabled = true;
 
