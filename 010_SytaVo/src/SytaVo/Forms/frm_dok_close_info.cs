@@ -35,7 +35,7 @@ namespace SytaVo.Forms
                 // List falls back to the base handler.
                 if (dtg_info.DataSource is DataTable)
                 {
-                    return (EventHandler)((sender, e) => base.ExportGridToFile(this.dtg_info, this.Text));
+                    return (sender, e) => base.ExportGridToFile(this.dtg_info, this.Text);
                 }
 
                 return base.TopMenuExportItemClick;

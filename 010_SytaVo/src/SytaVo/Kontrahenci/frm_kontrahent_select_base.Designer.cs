@@ -398,10 +398,10 @@ namespace SytaVo.Kontrahenci
                 {
                     if ((bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_aktywny.Index].Value || !OnlyActive)
                     {
-                        return (EventHandler)(delegate(object sender, EventArgs e)
+                        return delegate(object sender, EventArgs e)
                         {
                             wybierz(dtg_lista.SelectedRows[0].Index);
-                        });
+                        };
                     }
                 }
                 return null;
