@@ -202,13 +202,13 @@ namespace miroTra.Bufor
 			lbl_status.Text = "status";
 			num_ilosc.DecimalPlaces = 2;
 			num_ilosc.Location = new System.Drawing.Point(85, 90);
-			num_ilosc.Maximum = new decimal(new int[4] { 9999999, 0, 0, 0 });
-			num_ilosc.Minimum = new decimal(new int[4] { 9999999, 0, 0, -2147483648 });
+			num_ilosc.Maximum = new decimal(new int[] { 9999999, 0, 0, 0 });
+			num_ilosc.Minimum = new decimal(new int[] { 9999999, 0, 0, -2147483648 });
 			num_ilosc.Name = "num_ilosc";
 			num_ilosc.Size = new System.Drawing.Size(118, 23);
 			num_ilosc.TabIndex = 24;
 			num_ilosc.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			num_ilosc.Value = new decimal(new int[4]);
+			num_ilosc.Value = new decimal(new int[] { 0, 0, 0, 0 });
 			label11.AutoSize = true;
 			label11.Location = new System.Drawing.Point(9, 92);
 			label11.Name = "label11";
