@@ -43,7 +43,7 @@ namespace PrintClient {
 						// After a failed read, a status query is sent and read; errors there are
 						// ignored so the original exception is rethrown.
 						this.SendFrame(this.PrepareFrame("#s"));
-						int num = (int)this.StatusGet() + 1;
+						this.StatusGet();
 					}
 					catch
 					{
