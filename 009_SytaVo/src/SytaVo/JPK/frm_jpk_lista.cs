@@ -217,9 +217,9 @@ namespace SytaVo.JPK
                                         ee.Result = fileName;
                                     }
                                 }
-                                catch (Exception ex10)
+                                catch (Exception err)
                                 {
-                                    ee.Result = ex10;
+                                    ee.Result = err;
                                 }
                             };
                             worker.RunWorkerCompleted += (ss, ee) =>
@@ -242,10 +242,10 @@ namespace SytaVo.JPK
                                         {
                                             okno.WebBrowser.Navigate(file);
                                         }
-                                        catch (Exception ex9)
+                                        catch (Exception err)
                                         {
                                             okno.Cursor = Cursors.Default;
-                                            App.OnError(this, "generowania podgladu JPK", ex9);
+                                            App.OnError(this, "generowania podgladu JPK", err);
                                         }
                                     };
                                     okno.FormClosed += (sss, eee) =>
