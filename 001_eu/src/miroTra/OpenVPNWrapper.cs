@@ -178,7 +178,7 @@ namespace miroTra
             List<OpenVPNConnectionClass> rList = new List<OpenVPNConnectionClass>();
 
             var process = createProcess("--show-net");
-            bool flag = false;
+            bool adapterList = false;
             OpenVPNConnectionClass obj = null;
 
             if (process.Start())
@@ -192,10 +192,10 @@ namespace miroTra
 
                     OnLogMessage(message);
 
-                    if (!flag)
+                    if (!adapterList)
                     {
                         if (message == "SYSTEM ADAPTER LIST")
-                            flag = true;
+                            adapterList = true;
                     }
                     else
                     {

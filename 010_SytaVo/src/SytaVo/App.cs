@@ -879,7 +879,7 @@ namespace SytaVo
 		{
 			try
 			{
-				bool flag = false;
+				bool writeAllowed = false;
 				var fileSecurity = Directory.GetAccessControl(pstrPath);
 				var securityIdentifier = System.Security.Principal.WindowsIdentity.GetCurrent();
 				var securityPrincipal = new System.Security.Principal.WindowsPrincipal(securityIdentifier);
@@ -891,13 +891,13 @@ namespace SytaVo
 						if ((FileSystemRights.WriteData & ace.FileSystemRights) == FileSystemRights.WriteData)
 						{
 							if (ace.AccessControlType == System.Security.AccessControl.AccessControlType.Allow)
-								flag = true;
+								writeAllowed = true;
 							else if (ace.AccessControlType == System.Security.AccessControl.AccessControlType.Deny)
 								return false;
 						}
 					}
 				}
-				return flag;
+				return writeAllowed;
 			}
 			catch (UnauthorizedAccessException)
 			{

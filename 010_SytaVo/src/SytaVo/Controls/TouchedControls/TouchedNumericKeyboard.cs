@@ -311,30 +311,30 @@ public class TouchedNumericKeyboard : TouchedKeyboardBase {
     private void btn_num_Click(object sender, EventArgs e) {
         // -1 means the sender matched no digit button, so no key is sent, but ValueChanged is
         // still raised.
-        int num = -1;
+        int cyfra = -1;
         if (sender.Equals(btn_calc_0))
-            num = 0;
+            cyfra = 0;
         else if (sender.Equals(btn_calc_1))
-            num = 1;
+            cyfra = 1;
         else if (sender.Equals(btn_calc_2))
-            num = 2;
+            cyfra = 2;
         else if (sender.Equals(btn_calc_3))
-            num = 3;
+            cyfra = 3;
         else if (sender.Equals(btn_calc_4))
-            num = 4;
+            cyfra = 4;
         else if (sender.Equals(btn_calc_5))
-            num = 5;
+            cyfra = 5;
         else if (sender.Equals(btn_calc_6))
-            num = 6;
+            cyfra = 6;
         else if (sender.Equals(btn_calc_7))
-            num = 7;
+            cyfra = 7;
         else if (sender.Equals(btn_calc_8))
-            num = 8;
+            cyfra = 8;
         else if (sender.Equals(btn_calc_9))
-            num = 9;
+            cyfra = 9;
 
         KeyEventArgs ev = null;
-        switch (num) {
+        switch (cyfra) {
             case 0: ev = new KeyEventArgs(Keys.D0); break;
             case 1: ev = new KeyEventArgs(Keys.D1); break;
             case 2: ev = new KeyEventArgs(Keys.D2); break;
