@@ -6,7 +6,7 @@ using KFDriver.Items;
 using SytaVo.Peryferia;
 using Xunit;
 
-namespace Tests.SytaVo009Libs
+namespace Tests.SytaVo.Peryferia
 {
     public class KasaFiskalnaTests
     {

@@ -12,7 +12,7 @@ using pl.gov.ksef;
 using pl.gov.ksef.WebServiceV2;
 using Xunit;
 
-namespace Tests.KSeF2
+namespace Tests.KSeF
 {
     public class KSeFServiceClientTests
     {
