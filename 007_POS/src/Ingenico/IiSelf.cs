@@ -66,7 +66,7 @@ namespace POS.Ingenico
 
         IiSelf()
         {
-            _buffer = new byte[1024];
+            _buffer = new byte[BUFFER_LENGHT];
             _encoding = Encoding.ASCII;
             TID = "39207593";
         }
@@ -210,7 +210,7 @@ namespace POS.Ingenico
             }
         }
 
-        private static byte[] _readunreded = new byte[1024];
+        private static byte[] _readunreded = new byte[BUFFER_LENGHT];
         public byte[] readunreded
         {
             get

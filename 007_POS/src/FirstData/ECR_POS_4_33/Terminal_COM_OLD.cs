@@ -508,7 +508,7 @@ namespace POS.FirstData.ECR_POS_4_33
         /// <summary>
         /// Static, so every instance shares this array.
         /// </summary>
-        static byte[] _readunreded = new byte[1024];
+        static byte[] _readunreded = new byte[BUFFER_LENGHT];
         public byte[] readunreded
         {
             get
