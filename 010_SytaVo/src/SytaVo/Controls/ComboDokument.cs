@@ -19,21 +19,21 @@ namespace SytaVo.Controls
         /// shape GetItemById uses; the default of 0 falls to the generic DokDok query unless a case
         /// matches.
         /// </summary>
-        [System.ComponentModel.DefaultValue((Obiekt)0)]
+        [System.ComponentModel.DefaultValue(Obiekt.Unknown)]
         public Obiekt Obiekt
         {
             get { return _obiekt; }
             set { _obiekt = value; }
         }
-        private Obiekt _obiekt = (Obiekt)0;
+        private Obiekt _obiekt = Obiekt.Unknown;
 
-        [System.ComponentModel.DefaultValue((Obiekt)0)]
+        [System.ComponentModel.DefaultValue(Obiekt.Unknown)]
         public Obiekt Obiekt_nag
         {
             get { return _obiekt_nag; }
             set { _obiekt_nag = value; }
         }
-        private Obiekt _obiekt_nag = (Obiekt)0;
+        private Obiekt _obiekt_nag = Obiekt.Unknown;
 
         /// <summary>
         /// Opens the selection window as an MDI child at the control's screen position and disables

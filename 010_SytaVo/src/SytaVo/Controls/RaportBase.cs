@@ -85,11 +85,11 @@ namespace SytaVo.Controls
         /// <summary>
         /// Zwraca obiekt SQL z plików SQL.Structures, która odpowiada danym
         /// przechowywanym aktualnie w DataSet, jeżeli taki obiekt nie istnieje
-        /// zwracane jest (SytaVo.SQL.Obiekt)0.
+        /// zwracane jest SytaVo.SQL.Obiekt.Unknown.
         /// </summary>
         public virtual SytaVo.SQL.Obiekt Obiekt
         {
-            get { return (Obiekt)0; }
+            get { return Obiekt.Unknown; }
         }
 
         /// <summary>
