@@ -70,7 +70,7 @@ public class TouchedNumericKeyboard : TouchedKeyboardBase {
             case Keys.NumPad9:
                 // Maps a numeric-pad digit onto the matching top-row digit key, so OnKey only ever
                 // sees D0–D9; for example, NumPad7 (103) becomes 48 + 103 - 96 = 55, which is D7.
-                OnKey(new KeyEventArgs((Keys)48 + (int)keyData - 96));
+                OnKey(new KeyEventArgs(Keys.D0 + (int)keyData - (int)Keys.NumPad0));
                 return true;
             case Keys.Decimal:
             case Keys.Oemcomma:
