@@ -121,7 +121,7 @@ namespace ZenriBex
         /// </summary>
         public virtual object Clone()
         {
-            return (object)new RalberiaGridDefaultGroup { column = this.column, val = this.val, collapsed = this.collapsed, text = this.text, height = this.height, _showitem = this._showitem };
+            return new RalberiaGridDefaultGroup { column = this.column, val = this.val, collapsed = this.collapsed, text = this.text, height = this.height, _showitem = this._showitem };
         }
 
         #endregion
@@ -203,7 +203,7 @@ namespace ZenriBex
 
         public override object Clone()
         {
-            return (object)new RalberiaGridAlphabeticGroup { column = this.column, val = this.val, collapsed = this.collapsed, text = this.text, height = this.height, _showitem = this._showitem };
+            return new RalberiaGridAlphabeticGroup { column = this.column, val = this.val, collapsed = this.collapsed, text = this.text, height = this.height, _showitem = this._showitem };
         }
 
         /// <summary>
