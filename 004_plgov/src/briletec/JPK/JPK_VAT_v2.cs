@@ -612,22 +612,22 @@ namespace pl.gov.briletec.JPK
         
         private void numeruj()
         {
-            int num = 1;
+            int count = 1;
             if (SprzedazWiersz != null)
             {
                 foreach(TSprzedazWiersz row in SprzedazWiersz)
                 {
-                    row.LpSprzedazy = num.ToString();
-                    num++;
+                    row.LpSprzedazy = count.ToString();
+                    count++;
                 }
             }
-            num = 1;
+            count = 1;
             if (ZakupWiersz != null)
             {
                 foreach (TZakupWiersz row in ZakupWiersz)
                 {
-                    row.LpZakupu = num.ToString();
-                    num++;
+                    row.LpZakupu = count.ToString();
+                    count++;
                 }
             }
         }
