@@ -73,7 +73,7 @@ namespace miroTra.Sys
             catch (Exception x)
             {
                 _okno.Cursor = Cursors.Default;
-                App.OnError((Form)_okno, "pobierania danych", x);
+                App.OnError(_okno, "pobierania danych", x);
                 return;
             }
 

@@ -384,7 +384,7 @@ namespace SytaVo.Forms
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                App.ComboLoad(App.SQLConnection, null, (Control)filtr_cmb_lista_osob);
+                App.ComboLoad(App.SQLConnection, null, filtr_cmb_lista_osob);
                 this.Cursor = Cursors.Default;
             }
 
@@ -535,7 +535,7 @@ namespace SytaVo.Forms
                         // AfterSelect is detached while the tree is filled, so filling it does not
                         // rebuild the filter halfway through.
                         filtr_komorka.AfterSelect -= filtr_komorka_AfterSelect;
-                        App.ComboLoad((Control)filtr_komorka, dataSet.Tables[0]);
+                        App.ComboLoad(filtr_komorka, dataSet.Tables[0]);
                         filtr_komorka.AfterSelect += filtr_komorka_AfterSelect;
                     }
 
