@@ -382,11 +382,11 @@ namespace SytaVo.DokSpr
         sqlTransaction = App.SQLConnection.BeginTransaction();
         // When an advance is being settled, the document type is sent as Unknown and the advance
         // is subtracted from the gross. For example, 1000 gross with 300 settled sends 700.
-        SytaVo.SQL.DokSpr.pDokSpr_add(App.SQLConnection, sqlTransaction, ref dokspr_id, rodzaj_id, this.chb_czy_dokmag.Checked, this.chb_czy_dokkas.Checked, this.chb_czy_detal.Checked, this.chb_czy_split_payment.Checked, czy_vat_marza, gtu, odp, ods, (string) this.txt_ksefnr.Text, this.cmb_ksefozn.SelectedValue as string ?? "", (short) (this._rozl_zal_kwota > 0M ? Obiekt.Unknown : this._doknag_typ), this.dtp_data_wys.Value.Date, this.dtp_data_P_6_Do.Value.Date, this.dtp_data_pla.Value.Date, this.dtp_data_ksi.Value.Date, this.dtp_data_rej.Value.Date, platnosc_typ_id, waluta_id, kurs_id, (Decimal) this.num_waluta_kurs.Value, this.chb_czy_kursc.Checked, brutto - this._rozl_zal_kwota, cennik_rodzaj_id, firmaBank, firmaKonto, this._kontrahent_id, this.cmb_kontrahent.Text, this.txt_kontrahent_adres.Text, this.txt_kontrahent_nip.Text, "", 0L, "", "", "", "", this.txt_opis.Text, this.cmb_opis_ksi.Text, this.txt_korekta_przyczyna.Text, PS_Usr.Nazwa, PS_Usr.UsrId, PS_Usr.KasaId, pozycje, partie, platnosci, this._doknagnag_typ == Obiekt.DokZao ? this._doknagnag : (DDane) null, this._czy_zaliczka || this._rozl_zal_kwota > 0M ? this._doknag : (DDane) null, this._rozl_zal_kwota > 0M, parametry, ref result, ref message);
+        SytaVo.SQL.DokSpr.pDokSpr_add(App.SQLConnection, sqlTransaction, ref dokspr_id, rodzaj_id, this.chb_czy_dokmag.Checked, this.chb_czy_dokkas.Checked, this.chb_czy_detal.Checked, this.chb_czy_split_payment.Checked, czy_vat_marza, gtu, odp, ods, this.txt_ksefnr.Text, this.cmb_ksefozn.SelectedValue as string ?? "", (short) (this._rozl_zal_kwota > 0M ? Obiekt.Unknown : this._doknag_typ), this.dtp_data_wys.Value.Date, this.dtp_data_P_6_Do.Value.Date, this.dtp_data_pla.Value.Date, this.dtp_data_ksi.Value.Date, this.dtp_data_rej.Value.Date, platnosc_typ_id, waluta_id, kurs_id, this.num_waluta_kurs.Value, this.chb_czy_kursc.Checked, brutto - this._rozl_zal_kwota, cennik_rodzaj_id, firmaBank, firmaKonto, this._kontrahent_id, this.cmb_kontrahent.Text, this.txt_kontrahent_adres.Text, this.txt_kontrahent_nip.Text, "", 0L, "", "", "", "", this.txt_opis.Text, this.cmb_opis_ksi.Text, this.txt_korekta_przyczyna.Text, PS_Usr.Nazwa, PS_Usr.UsrId, PS_Usr.KasaId, pozycje, partie, platnosci, this._doknagnag_typ == Obiekt.DokZao ? this._doknagnag : (DDane) null, this._czy_zaliczka || this._rozl_zal_kwota > 0M ? this._doknag : (DDane) null, this._rozl_zal_kwota > 0M, parametry, ref result, ref message);
         this.Cursor = Cursors.Default;
         // Any code ≤ −100 is a failure and rolls back. Higher codes count as success, with the
         // message shown as information.
-        if ((int) result <= -100)
+        if (result <= -100)
         {
           sqlTransaction.Rollback();
           if (string.IsNullOrEmpty(message))
@@ -485,23 +485,23 @@ namespace SytaVo.DokSpr
         {
           this.Cursor = Cursors.WaitCursor;
           sqlTransaction = App.SQLConnection.BeginTransaction();
-          SytaVo.SQL.DokSpr.pDokSpr_edit(App.SQLConnection, sqlTransaction, this._dokspr_id, result, czy_edit_poz, rodzaj_id, this.chb_czy_dokmag.Checked, this.chb_czy_dokkas.Checked, this.chb_czy_detal.Checked, this.chb_czy_split_payment.Checked, czy_vat_marza, gtu, odp, ods, (string) this.txt_ksefnr.Text, this.cmb_ksefozn.SelectedValue as string ?? "", (short) this._doknag_typ, this.dtp_data_wys.Value.Date, this.dtp_data_P_6_Do.Value.Date, this.dtp_data_pla.Value.Date, this.dtp_data_ksi.Value.Date, this.dtp_data_rej.Value.Date, platnosc_typ_id, waluta_id, kurs_id, (Decimal) this.num_waluta_kurs.Value, this.chb_czy_kursc.Checked, brutto, cennik_rodzaj_id, firmaBank, firmaKonto, this._kontrahent_id, this.cmb_kontrahent.Text, this.txt_kontrahent_adres.Text, this.txt_kontrahent_nip.Text, "", 0L, "", "", "", "", this.txt_opis.Text, this.cmb_opis_ksi.Text, this.txt_korekta_przyczyna.Text, PS_Usr.Nazwa, PS_Usr.UsrId, PS_Usr.KasaId, pozycje, partie, platnosci, parametry, ref blad, ref message);
+          SytaVo.SQL.DokSpr.pDokSpr_edit(App.SQLConnection, sqlTransaction, this._dokspr_id, result, czy_edit_poz, rodzaj_id, this.chb_czy_dokmag.Checked, this.chb_czy_dokkas.Checked, this.chb_czy_detal.Checked, this.chb_czy_split_payment.Checked, czy_vat_marza, gtu, odp, ods, this.txt_ksefnr.Text, this.cmb_ksefozn.SelectedValue as string ?? "", (short) this._doknag_typ, this.dtp_data_wys.Value.Date, this.dtp_data_P_6_Do.Value.Date, this.dtp_data_pla.Value.Date, this.dtp_data_ksi.Value.Date, this.dtp_data_rej.Value.Date, platnosc_typ_id, waluta_id, kurs_id, this.num_waluta_kurs.Value, this.chb_czy_kursc.Checked, brutto, cennik_rodzaj_id, firmaBank, firmaKonto, this._kontrahent_id, this.cmb_kontrahent.Text, this.txt_kontrahent_adres.Text, this.txt_kontrahent_nip.Text, "", 0L, "", "", "", "", this.txt_opis.Text, this.cmb_opis_ksi.Text, this.txt_korekta_przyczyna.Text, PS_Usr.Nazwa, PS_Usr.UsrId, PS_Usr.KasaId, pozycje, partie, platnosci, parametry, ref blad, ref message);
           this.Cursor = Cursors.Default;
-          if ((int) blad <= -255)
+          if (blad <= -255)
           {
             sqlTransaction.Rollback();
             MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas zapisu danych !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             result = (short) 0;
           }
-          else if ((int) blad <= -200)
+          else if (blad <= -200)
           {
             sqlTransaction.Rollback();
             if (MessageBox.Show(this, message, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
-              result = (short) ((int) blad * -1);
+              result = (short) (blad * -1);
             else
               result = (short) 0;
           }
-          else if ((int) blad <= -100)
+          else if (blad <= -100)
           {
             sqlTransaction.Rollback();
             if (string.IsNullOrEmpty(message))
@@ -523,7 +523,7 @@ namespace SytaVo.DokSpr
             }
             sqlTransaction.Commit();
             // The result is 0 or a positive confirmed code here, so the form is marked saved.
-            if ((int) result >= 0)
+            if (result >= 0)
               this.DataChenged = false;
             return true;
           }
