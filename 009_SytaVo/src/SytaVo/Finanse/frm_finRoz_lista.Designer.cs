@@ -6,8 +6,7 @@ namespace SytaVo.Finanse
 {
     partial class frm_finRoz_lista
     {
-        // The form's controls in the plainest layout: the first commit holds the fields and
-        // handlers of this window but not its designer file.
+        // The form's controls in the plainest layout.
         private System.ComponentModel.IContainer components;
         private ZenriBex.RalberiaCombo cmb_filtr_plan;
         private FinKontoFiltr cmb_filtr_konto;

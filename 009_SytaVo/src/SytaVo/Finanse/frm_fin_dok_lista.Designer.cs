@@ -6,8 +6,7 @@ namespace SytaVo.Finanse
 {
     partial class frm_fin_dok_lista
     {
-        // The form's controls in the plainest layout: the first commit holds the fields and
-        // handlers of this window but not its designer file.
+        // The form's controls in the plainest layout.
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

@@ -8,8 +8,8 @@ using SytaVo.Controls;
 namespace SytaVo.Kontrahenci
 {
     /// <summary>
-    /// The parts of the contractors list that no piece held: the list loader, the address,
-    /// CRM and contact tabs, the attribute commands and the flags the pieces read.
+    /// The contractors list's loader, the address, CRM and contact tabs, the attribute commands and
+    /// the flags that the other files of the class read.
     /// </summary>
     partial class frm_kontrahent_lista
     {

@@ -8,9 +8,8 @@ using SytaVo.SQL.Typy;
 namespace SytaVo.Towary
 {
     /// <summary>
-    /// The parts of the goods list that no piece held: the selection and filter handlers of the
-    /// list, the loaders of the detail tabs (in the shape of dtg_kasyfis_dok_load), the reports
-    /// list and the unit stock panel.
+    /// The selection and filter handlers of the goods list, the loaders of the detail tabs (in the
+    /// shape of dtg_kasyfis_dok_load), the reports list and the unit stock panel.
     /// </summary>
     partial class frm_towar_lista
     {
