@@ -636,19 +636,22 @@ namespace POS.Ingenico
                 DateTime time = DateTime.Now.AddSeconds(90);
                 ISelfResponse odp = null;
                 ClearBuffer();
-                int index = 0;
+                int index = 0, i = 0;
 
                 // Odbieranie zgłoszeń tak długo jak nie zostanie przekroczony limit czasu lub nie zostanie zbiorcza odpowiedź
                 while (time > DateTime.Now)
                 {
                     if (IsDataAvailable)
                     {
-                        int i = _port.Read(_buffer, index, _buffer.Length - index);
+                        // A frame split across reads is kept: each read goes after the bytes
+                        // already held, and i marks where they end.
+                        int n = _port.Read(_buffer, i, _buffer.Length - i);
                         if (ReadEvent != null)
-                            ReadEvent(this, new TerminalReadWriteEventArgs(_encoding.GetString(_buffer, index, i)));
+                            ReadEvent(this, new TerminalReadWriteEventArgs(_encoding.GetString(_buffer, i, n)));
+                        i += n;
 
                         // Szukanie sekwencji 'M' - komunikaty tekstowe wyświetlane przez terminal
-                        while (index + 23 <= _buffer.Length && _buffer[index] == (byte)ISelfMessageID.Message && i - index > 21)
+                        while (index + 23 <= _buffer.Length && _buffer[index] == (byte)ISelfMessageID.Message && i - index > 22)
                         {
                             if (MessageShown != null)
                             {
@@ -660,7 +663,7 @@ namespace POS.Ingenico
                         }
                         if (index >= i)
                         {
-                            index = 0;
+                            index = i = 0;
                             continue;
                         }
                         index += ParseResponse(index, i, out odp);
@@ -679,10 +682,10 @@ namespace POS.Ingenico
                                     PortWrite(confirm);
                                     if (!readACK())
                                         throw new TerminalException(TerminalExceptionType.NoAcknolage);
-                                    index = 0;
+                                    index = i = 0;
                                 }
                                 continue;
-                            default: if (index >= i) index = 0; break;
+                            default: if (index >= i) index = i = 0; break;
                         }
                     }
                     Thread.Sleep(100);
