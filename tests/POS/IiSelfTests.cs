@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -43,6 +44,43 @@ namespace Tests.POS
 
             Assert.Equal("\u000239207593", Encoding.ASCII.GetString(sent, 0, 9));
             Assert.Equal(0x03, sent[n - 2]);
+        }
+
+        [Fact]
+        public void DoPayment_ReturnsTheApprovalOfTheEndFrame()
+        {
+            TcpListener listener = null;
+            for (int port = 20000 + new Random().Next(10000); listener == null; port++)
+                try { listener = new TcpListener(IPAddress.Loopback, port); listener.Start(); }
+                catch (SocketException) { listener = null; }
+            // Terminal stand-in: acknowledges each request, answers status with "000" and a
+            // payment with an End frame carrying approval code A1B2C3.
+            new Thread(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var s = client.GetStream();
+                    var frame = new List<byte>();
+                    for (int b; (b = s.ReadByte()) >= 0; )
+                    {
+                        if (frame.Count > 0 || b == 0x02) frame.Add((byte)b);
+                        if (frame.Count < 3 || frame[frame.Count - 2] != 0x03) continue;
+                        string data = frame[10] == 's' ? "s000" : "E" + new string('0', 548).Remove(239, 6).Insert(239, "A1B2C3");
+                        var answer = Encoding.ASCII.GetBytes("\u0006\u0002392075930" + data + "\u0003\u0000");
+                        s.Write(answer, 0, answer.Length);
+                        frame.Clear();
+                    }
+                }
+            }) { IsBackground = true }.Start();
+            var term = (IiSelf)TerminalFactory.Create(typeof(IiSelf), IPAddress.Loopback, (short)((IPEndPoint)listener.LocalEndpoint).Port);
+
+            term.PortInit();
+            DoPaymentResult result = term.DoPayment(12.50m);
+            term.PortClose();
+            listener.Stop();
+
+            Assert.NotNull(result);
+            Assert.Equal("A1B2C3", result.AutorizationCode);
         }
     }
 }

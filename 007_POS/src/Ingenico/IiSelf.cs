@@ -356,14 +356,16 @@ namespace POS.Ingenico
                 if (!readACK())
                     throw new TerminalException(TerminalExceptionType.NoAcknolage);
 
-                // The response loop always runs for the full 3 seconds. Responses read inside it
-                // are discarded, and result stays null.
-                var wait = DateTime.Now.AddMilliseconds(3000);
-                while (wait > DateTime.Now)
+                // The response loop waits up to 90 seconds, which covers the customer's card
+                // handling and PIN, for the End frame that gives the result; a Fail frame makes
+                // PortRead throw.
+                var wait = DateTime.Now.AddSeconds(90);
+                while (wait > DateTime.Now && result == null)
                 {
                     if (IsDataAvalible)
                     {
                                var  odpowiedz = PortRead();
+                               result = IiSelf_COM.DoPaymentResultFromISelfMessage(odpowiedz);
                     }
                     Thread.Sleep(100);
                 }

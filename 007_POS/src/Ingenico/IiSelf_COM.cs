@@ -718,7 +718,7 @@ namespace POS.Ingenico
         /// </summary>
         /// <param name="response">Odpowedź z termialna</param>
         /// <returns>Odpowiedź do POSa</returns>
-        public DoPaymentResult DoPaymentResultFromISelfMessage(ISelfResponse response)
+        public static DoPaymentResult DoPaymentResultFromISelfMessage(ISelfResponse response)
         {
             switch (response.ID)
             {
