@@ -100,17 +100,17 @@ namespace POS.Protocols.ECR_EFT_1_6
         /// </summary>
         public Decimal KwotaBrutto
         {
-            get { return Convert.ToDecimal(this.Fields[5]); }
+            get { return Convert.ToDecimal(this.Fields[5]) / 100; }
             set { this.Fields[5] = (value * 100).ToString("F0"); }
         }
         public Decimal WartoscNetto
         {
-            get { return Convert.ToDecimal(this.Fields[6]); }
+            get { return Convert.ToDecimal(this.Fields[6]) / 100; }
             set { this.Fields[6] = (value * 100).ToString("F0"); }
         }
         public Decimal WartoscVAT
         {
-            get { return Convert.ToDecimal(this.Fields[7]); }
+            get { return Convert.ToDecimal(this.Fields[7]) / 100; }
             set { this.Fields[7] = (value * 100).ToString("F0"); }
         }
         public string Waluta
@@ -123,12 +123,12 @@ namespace POS.Protocols.ECR_EFT_1_6
         /// </summary>
         public decimal? Cashback
         {
-            get { return Convert.ToDecimal(this.Fields[9]); }
+            get { return Convert.ToDecimal(this.Fields[9]) / 100; }
             set { this.Fields[9] = value != null ? (value * 100).Value.ToString("F0") : null; }
         }
         public Decimal? MaximumCashback
         {
-            get { return Convert.ToDecimal(this.Fields[10]); }
+            get { return Convert.ToDecimal(this.Fields[10]) / 100; }
             set { this.Fields[10] = value != null ? (value * 100).Value.ToString("F0") : null; }
         }
         #endregion
@@ -372,12 +372,12 @@ namespace POS.Protocols.ECR_EFT_1_6
         }
         public Decimal Kwota
         {
-            get { return Convert.ToDecimal(this.Fields[7]); }
+            get { return Convert.ToDecimal(this.Fields[7]) / 100; }
             set { this.Fields[7] = (value * 100).ToString("F0"); }
         }
         public Decimal KwotaCashback
         {
-            get { return Convert.ToDecimal(this.Fields[8]); }
+            get { return Convert.ToDecimal(this.Fields[8]) / 100; }
             set { this.Fields[8] = (value * 100).ToString("F0"); }
         }
         public string FormaPlatnosci
