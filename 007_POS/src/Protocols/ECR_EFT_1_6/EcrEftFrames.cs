@@ -34,8 +34,7 @@ namespace POS.Protocols.ECR_EFT_1_6
 	}
 
 	/// <summary>
-	/// Shares id "K2" with EcrEftRequestInteractCancel. The two differ only in field count: five
-	/// here, two there.
+	/// Message frame "K3" with five fields: token, id, maximum wait time, close flag and text.
 	/// </summary>
 	public class EcrEftRequestInteractMessage : EcrEftFrame
 	{
@@ -56,7 +55,7 @@ namespace POS.Protocols.ECR_EFT_1_6
 			private set { Fields[4] = value; }
 		}
 		public EcrEftRequestInteractMessage()
-			: base(generateToken(), "K2", 5)
+			: base(generateToken(), "K3", 5)
 		{
 		}
 	}
