@@ -232,6 +232,19 @@ namespace Tests.SytaVoSQL
             Assert.Equal(9000L, a.Danec);
         }
 
+        // The printer's save returns its message in @info, whatever the caller passed in.
+        [Fact]
+        public void KomputerDF_Save_ReturnsTheMessageAtItsFullSize()
+        {
+            SqlCommand cmd = null;
+            var conn = new RalberiaSQLConnection();
+            conn.SQLCommandCreated += (s, e) => cmd = e.Command;
+            long id = 0; short blad = 0; string info = "";
+            Assert.ThrowsAny<InvalidOperationException>(() => KomputerDF.pKomputerDF(conn, null, ref id, 1, 0, "COM1", "x", 1, false, false, false, false, ref blad, ref info));
+
+            Assert.Equal(250, cmd.Parameters["@info"].Size);
+        }
+
         [Fact]
         public void DocumentLine_Clone_EqualsTheOriginal()
         {

@@ -305,10 +305,10 @@ ORDER BY blokada, komputer_df_id";
             cmd.Parameters.AddWithValue("@czy_wdr_nip", czy_wdr_nip);
             cmd.Parameters.AddWithValue("@czy_wdr_fv", czy_wdr_fv);
             cmd.Parameters.AddWithValue("@blokada", blokada);
-            // The passed values of blad and info are sent but the parameters are output-only, so
-            // only what the procedure sets comes back.
+            // The passed value of blad is sent but the parameters are output-only, so only what the
+            // procedure sets comes back.
             cmd.Parameters.AddWithValue("@blad", blad).Direction = System.Data.ParameterDirection.Output;
-            cmd.Parameters.AddWithValue("@info", info).Direction = System.Data.ParameterDirection.Output;
+            cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250).Direction = System.Data.ParameterDirection.Output;
 
             // The procedure may return a result set; output parameter values are only filled in
             // after the reader is closed, so the reader must be closed before the parameters are
@@ -596,7 +596,7 @@ ORDER BY blokada, komputer_czytnik_id";
             cmd.Parameters.AddWithValue("@typ", typ);
             cmd.Parameters.AddWithValue("@blokada", blokada);
             cmd.Parameters.AddWithValue("@blad", blad).Direction = System.Data.ParameterDirection.Output;
-            cmd.Parameters.AddWithValue("@info", info).Direction = System.Data.ParameterDirection.Output;
+            cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250).Direction = System.Data.ParameterDirection.Output;
 
             // The reader is closed before the output parameters are read, because their values are
             // only available after that.
@@ -838,7 +838,7 @@ ORDER BY blokada, komputer_waga_id";
             cmd.Parameters.AddWithValue("@typ", typ);
             cmd.Parameters.AddWithValue("@blokada", blokada);
             cmd.Parameters.AddWithValue("@blad", blad).Direction = System.Data.ParameterDirection.Output;
-            cmd.Parameters.AddWithValue("@info", info).Direction = System.Data.ParameterDirection.Output;
+            cmd.Parameters.Add("@info", System.Data.SqlDbType.VarChar, 250).Direction = System.Data.ParameterDirection.Output;
 
             // The reader is closed before the output parameters are read, because their values are
             // only available after that.
