@@ -246,6 +246,17 @@ namespace Tests.SytaVoSQL
         }
 
         [Fact]
+        public void DocumentLine_GrossPriceInNetMode_KeepsTheTypedPrice()
+        {
+            var poz = new DDokPoz.Poz { Vat_prc = 23, Ilosc = 1, Cena = 100 };
+            poz.Cenab = 110.70m;
+
+            Assert.Equal(10m, poz.Rabat);
+            Assert.Equal(90m, poz.Cenan);
+            Assert.Equal(110.70m, poz.Cenab);
+        }
+
+        [Fact]
         public void DocumentLine_Clone_EqualsTheOriginal()
         {
             var poz = new DDokPoz.Poz { Cenbaz = 12.50m, DokNad_Typ = Obiekt.DokZao, Gtu = 7, Czy_wartosc = true };

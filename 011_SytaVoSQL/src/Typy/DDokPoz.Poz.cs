@@ -307,11 +307,14 @@ namespace SytaVo.SQL.Typy
                 set
                 {
                     _cenan = value;
-                    // The discount is derived first, from the typed net price against Cena.
+                    // The discount is derived first, from the typed net price against Cena (in
+                    // gross mode from the gross price that the net price gives).
                     // CalculateFromCena then rebuilds both net and gross prices from Cena and that
                     // rounded discount. The result may therefore differ slightly from the value
                     // just set. For example, Cena 100 and Cenan 87.65 give Rabat 12.4, and Cenan
                     // becomes 87.60.
+                    if (_czy_cena_brutto)
+                        _cenab = decimal.Round(_cenan * (1 + _vat_prc / 100), 2, MidpointRounding.AwayFromZero);
                     calculateRabat("Cenan");
                     CalculateFromCena("Cenan");
                     OnPropertyChanged("Cenan");
@@ -324,9 +327,10 @@ namespace SytaVo.SQL.Typy
                 set
                 {
                     _cenab = value;
-                    // In net mode the discount is computed from Cenan, not from the new gross
-                    // price, so setting Cenab alone then recalculates from Cena and overwrites the
-                    // typed value.
+                    // In net mode the discount is computed from Cenan, so that one is derived
+                    // first from the typed gross price.
+                    if (!_czy_cena_brutto)
+                        _cenan = decimal.Round(_cenab / (1 + _vat_prc / 100), 2, MidpointRounding.AwayFromZero);
                     calculateRabat("Cenab");
                     CalculateFromCena("Cenab");
                     OnPropertyChanged("Cenab");
