@@ -87,7 +87,7 @@ namespace SytaVo.Ksi
                     podatek_old = D(r, "podatek_old"), podatek_msc = D(r, "podatek_msc"), podatek_odl = num_podatek_odl.Value, zaliczka = D(r, "zaliczka"),
                     korekta_ubz = num_korekta_ubz.Value;
                 string podatek_odl_opis = txt_podatek_odl_opis.Text, korekta_ubz_opis = txt_korekta_ubz_opis.Text, opis = txt_opis.Text, user_ins = PS_Usr.Nazwa;
-                KsiPod.pKsiPod(App.SQLConnection, t, Id, true, L(r, "okres_id"), ref przychod, ref koszty, ref przychod_in, ref koszty_in, ref dodl_zwol, ref dodl_sklspol,
+                KsiPod.pKsiPod(App.SQLConnection, t, ref Id, true, L(r, "okres_id"), ref przychod, ref koszty, ref przychod_in, ref koszty_in, ref dodl_zwol, ref dodl_sklspol,
                     ref dodl_sklzdr, ref dodl_inne, ref dodl_strata, ref dochod, ref doch_add, ref podstawa, ref pod_nalicz, ref podl_sklzdr, ref podl_inne,
                     ref podatek_rok, ref podatek_old, ref podatek_msc, ref podatek_odl, ref podatek_odl_opis, ref zaliczka, ref korekta_ubz, ref korekta_ubz_opis,
                     ref opis, ref user_ins, L(r, "podatnik_id"), D(r, "procent"), ref blad, ref info);
