@@ -72,5 +72,15 @@ namespace Tests.PlGov
             Assert.Equal("Dłużnik", back.Zalaczniki.Wniosek_VATZD.PozycjeSzczegolowe.P_B[0].P_BB);
             Assert.Equal(100m, back.Zalaczniki.Wniosek_VATZD.PozycjeSzczegolowe.P_B[0].P_BF);
         }
+
+        // The VAT-7(20) items are written in the schema's order: P_68 after P_59 to P_67, not after P_58.
+        [Fact]
+        public void Vat7v20_P68_WrittenAfterP67()
+        {
+            var d = (pl.gov.briletec.VAT.VAT_7v20.Deklaracja)DeklaracjaVAT.Generuj("VAT-7 (20)", "");
+            d.PozycjeSzczegolowe = new pl.gov.briletec.VAT.VAT_7v20.PozycjeSzczegolowe { P_58 = "1", P_59 = "2", P_67 = 1, P_67Specified = true, P_68 = 1, P_68Specified = true };
+            string xml = d.Serialize();
+            Assert.True(xml.IndexOf("<P_67>") < xml.IndexOf("<P_68>") && xml.IndexOf("<P_59>") < xml.IndexOf("<P_68>"), xml);
+        }
     }
 }

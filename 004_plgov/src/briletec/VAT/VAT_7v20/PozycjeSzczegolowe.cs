@@ -693,27 +693,6 @@ namespace pl.gov.briletec.VAT.VAT_7v20 {
         }
 
         /// <remarks/>
-        public sbyte P_68 {
-            get {
-                return this.p_68Field;
-            }
-            set {
-                this.p_68Field = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool P_68Specified {
-            get {
-                return this.p_68FieldSpecified;
-            }
-            set {
-                this.p_68FieldSpecified = value;
-            }
-        }
-
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(DataType="integer")]
         public string P_59 {
             get {
@@ -859,6 +838,27 @@ namespace pl.gov.briletec.VAT.VAT_7v20 {
             }
             set {
                 this.p_67FieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public sbyte P_68 {
+            get {
+                return this.p_68Field;
+            }
+            set {
+                this.p_68Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool P_68Specified {
+            get {
+                return this.p_68FieldSpecified;
+            }
+            set {
+                this.p_68FieldSpecified = value;
             }
         }
         
