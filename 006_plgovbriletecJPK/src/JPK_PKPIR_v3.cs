@@ -8,7 +8,7 @@ namespace pl.gov.briletec.JPK {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://jpk.mf.gov.pl/wzor/2024/10/30/10302/")]
     [System.Xml.Serialization.XmlRootAttribute("JPK", Namespace="http://jpk.mf.gov.pl/wzor/2024/10/30/10302/", IsNullable=false)]
     public class JPK_PKPIR_v3 : JPKBase2, pl.gov.briletec.IDocXmlValidationObject {
-        public const string NAMESPACE = "http://jpk.mf.gov.pl/wzor/2024/10/30/10301/";
+        public const string NAMESPACE = "http://jpk.mf.gov.pl/wzor/2024/10/30/10302/";
         private TNaglowek naglowekField;
         private JPKPodmiot1 podmiot1Field;
         private JPKPKPIRInfo pKPIRInfoField;
@@ -294,7 +294,7 @@ namespace pl.gov.briletec.JPK {
             }
         }
 
-        public static pl.gov.briletec.ShemaNamespaceInfo XSD { get; } = new pl.gov.briletec.ShemaNamespaceInfo("http://jpk.mf.gov.pl/wzor/2024/10/30/10301/", "pl.gov.mf.JPK.XSD.Schemat_JPK_EWP(4)_v1-0.xsd");
+        public static pl.gov.briletec.ShemaNamespaceInfo XSD { get; } = new pl.gov.briletec.ShemaNamespaceInfo(NAMESPACE, "pl.gov.mf.JPK.XSD.Schemat_JPK_PKPIR(3)_v1-0.xsd");
 
         [System.SerializableAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
