@@ -82,5 +82,13 @@ namespace Tests.PlGov
             string xml = d.Serialize();
             Assert.True(xml.IndexOf("<P_67>") < xml.IndexOf("<P_68>") && xml.IndexOf("<P_59>") < xml.IndexOf("<P_68>"), xml);
         }
+
+        // An Intrastat declaration is not passed as valid when its schema is not there to check it.
+        [Fact]
+        public void Intrastat_ValidateWithoutItsSchema_Throws()
+        {
+            var ist = new pl.gov.Intrastat.XML.IST();
+            Assert.ThrowsAny<Exception>(() => ist.Validate("<IST xmlns=\"http://www.mf.gov.pl/xsd/Intrastat/IST.xsd\"><Nieznany /></IST>"));
+        }
     }
 }

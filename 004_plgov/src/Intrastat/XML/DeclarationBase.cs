@@ -37,7 +37,7 @@ namespace pl.gov.Intrastat.XML
         public IST()
         {
 			_xmlShemaNamespaces = new System.Collections.Generic.List<briletec.ShemaNamespaceInfo>(); 
-			this._xmlShemaNamespaces.Add(new briletec.ShemaNamespaceInfo("http://www.mf.gov.pl/xsd/Intrastat/IST.xsd", "", ""));
+			this._xmlShemaNamespaces.Add(new briletec.ShemaNamespaceInfo("http://www.mf.gov.pl/xsd/Intrastat/IST.xsd", "", "pl.gov.Intrastat.XML.IST.xsd"));
 			this._xmlShemaNamespaces.Add(new briletec.ShemaNamespaceInfo("http://www.mf.gov.pl/xsd/aesais/typy", "typy", ""));
 			this._xmlShemaNamespaces.Add(new briletec.ShemaNamespaceInfo("http://www.w3.org/2001/XMLSchema-instance", "xsi", ""));
 			this._xmlShemaNamespaces.Add(new briletec.ShemaNamespaceInfo("http://www.w3.org/2000/09/xmldsig#", "ds", ""));
@@ -50,6 +50,14 @@ namespace pl.gov.Intrastat.XML
             string _info = "";
 
             XmlSchemaSet _schemaSet = new XmlSchemaSet();
+            foreach (var ns in this.XmlShemaNamespaces)
+                if (String.IsNullOrEmpty(ns.Prefix))
+                    using (var s = ns.GetResourceStream())
+                    {
+                        if (s == null)
+                            throw new Exception("Nie znaleziono danych '" + ns.Resources + "'");
+                        _schemaSet.Add(ns.Namespaces, XmlReader.Create(s));
+                    }
             XmlReaderSettings settings = new XmlReaderSettings
             {
                 ValidationType = ValidationType.Schema,
