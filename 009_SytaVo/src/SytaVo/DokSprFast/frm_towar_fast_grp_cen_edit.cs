@@ -143,7 +143,13 @@ namespace SytaVo.DokSprFast
                 chb_pt.Checked = ((((short)dr["rodzaj_dnia"]) & 32) == 32);
                 chb_so.Checked = ((((short)dr["rodzaj_dnia"]) & 64) == 64);
 
-                num_cena.Value = ((decimal)dr["cena"]);
+                // The price type as btn_ok_Click saves it: czy_rabat marks "change price by", a
+                // percentage goes in rabat with cena 0, anything else is a fixed price. The type is
+                // set before the value, as it sets the limits of num_cena.
+                cmb_cena_typ.SelectedIndex = ((bool)dr["czy_rabat"] ? 1 : (((decimal)dr["rabat"]) != 0m ? 2 : 0));
+                num_cena.Value = (cmb_cena_typ.SelectedIndex == 2 ? (decimal)dr["rabat"] : (decimal)dr["cena"]);
+                num_zaokr.Value = ((decimal)dr["zaokr"]);
+                cmb_zaokr_typ.SelectedValue = dr["zaokr_typ"];
 
                 Cursor = Cursors.Default;
             }
