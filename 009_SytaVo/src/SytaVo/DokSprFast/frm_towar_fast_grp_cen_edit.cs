@@ -224,10 +224,10 @@ namespace SytaVo.DokSprFast
                 }
                 else
                 {
+                    transaction.Commit();
+
                     if (!string.IsNullOrEmpty(ret_message)) MessageBox.Show(this, ret_message, "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-
-                transaction.Commit();
 
                 // The id is copied back only after a successful commit, so Fast_grp_cen_id stays
                 // unchanged after an error.

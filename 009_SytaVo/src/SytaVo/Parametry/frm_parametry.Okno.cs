@@ -655,18 +655,18 @@ namespace SytaVo.Parametry
 					tt = App.SQLConnection.BeginTransaction();
 					ParametryMiejsce.pMiejsce_del(App.SQLConnection, tt, grupa_id, nazwa,PS_Usr.Nazwa, ref err_no, ref err_msg);
 
-					// A message from the procedure is shown as an error when err_no < -100 and as
-					// information otherwise. With no message, a generic error is shown only for
-					// err_no < -100.
-					if (!string.IsNullOrEmpty(err_msg))
-						MessageBox.Show(this, err_msg, this.Text, MessageBoxButtons.OK, err_no < -100 ? MessageBoxIcon.Error : MessageBoxIcon.Information);
-					else if (err_no < -100)
-						MessageBox.Show(this, "Wystąpił nieznany bład podczas usuwania !", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-
 					if (err_no < -100)
 						tt.Rollback();
 					else
 						tt.Commit();
+
+					// A message from the procedure is shown, once the transaction is closed, as an
+					// error when err_no < -100 and as information otherwise. With no message, a
+					// generic error is shown only for err_no < -100.
+					if (!string.IsNullOrEmpty(err_msg))
+						MessageBox.Show(this, err_msg, this.Text, MessageBoxButtons.OK, err_no < -100 ? MessageBoxIcon.Error : MessageBoxIcon.Information);
+					else if (err_no < -100)
+						MessageBox.Show(this, "Wystąpił nieznany bład podczas usuwania !", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 				}
 				catch (Exception ex)

@@ -241,12 +241,12 @@ namespace SytaVo.RozDok
 
                 }
 
-                // A non-failing result may still carry a server notice. It is shown while the
-                // transaction is still open, and the commit waits until the box is closed.
+                _trans.Commit();
+
+                // A non-failing result may still carry a server notice. It is shown after the
+                // commit, so nothing stays locked while the user reads it.
                 if (!string.IsNullOrEmpty(mess))
                     MessageBox.Show(this, mess, "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Information);
-
-                _trans.Commit();
 
                 // Once committed, the caller's list is replaced by the document ids the server
                 // returned. Only the id field is filled; the other fields are zero or empty.
