@@ -721,6 +721,9 @@ namespace SytaVo.Parametry
 
 		private void usunKonto(DataGridViewRow row)
 		{
+			if (MessageBox.Show("Czy usunąć konto " + row.Cells[firma_dtg_banki_nazwa.Index].Value + " ? ", "Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes)
+				return;
+
 			SqlTransaction t = null;
 
 			try
