@@ -414,9 +414,8 @@ namespace SytaVo.DokZao
             // has no gaps. The cast to short wraps past 32767 positions.
             new_poz.NrPoz = (short)(_pozycje.Count + 1);
             // Partia_id doubles as a reservation flag here: 1 marks a line that reserves stock
-            // when the header's reservation box is checked, 0 marks no reservation. It is set from
-            // the header at creation time only, so changing the header box later does not touch
-            // existing lines.
+            // when the header's reservation box is checked, 0 marks no reservation. A new line
+            // takes the header's box, and changing the box sets every line the same way.
             new_poz.Partia_id = chb_czy_rezerwacja.Checked ? 1 : 0;
             new_poz.AutoCalculate = true;
             // For an export customer the default VAT rate is replaced so new lines start with the
