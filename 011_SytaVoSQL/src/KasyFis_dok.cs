@@ -40,9 +40,9 @@ namespace SytaVo.SQL
         }
 
         public static void pKasyFisDok_close(RalberiaSQLConnection connection, SqlTransaction transakcja,
-            long kasyfis_dok_id, long kasyfis_def_id, string usr_ins, ref short blad, ref string info)
+            short tryb, long kasyfis_dok_id, long kasyfis_def_id, string usr_ins, ref short blad, ref string info)
         {
-            Procedura.Wykonaj(connection, transakcja, "pKasyFisDok_close", ref blad, ref info,
+            Procedura.Wykonaj(connection, transakcja, "pKasyFisDok_close", ref blad, ref info, "@tryb", tryb,
                 "@kasyfis_dok_id", kasyfis_dok_id, "@kasyfis_def_id", kasyfis_def_id, "@usr_ins", usr_ins).Dispose();
         }
 

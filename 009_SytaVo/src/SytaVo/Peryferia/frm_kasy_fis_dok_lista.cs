@@ -362,8 +362,9 @@ namespace SytaVo.Peryferia
                                         trans = App.SQLConnection.BeginTransaction();
                                         // Unlike the delete loops, declining a warning here sets
                                         // reWorkPar to 0, which ends the loop. The procedure is
-                                        // called again only when the user confirms.
-                                        KasyFis_dok.pKasyFisDok_close(App.SQLConnection, trans, (long)row.Cells[dtg_lista_kasyfis_dok_id.Index].Value, (long)row.Cells[dtg_lista_kasyfis_def_id.Index].Value, PS_Usr.Nazwa, ref retVal, ref message);
+                                        // called again, with the confirmed warning code, only when
+                                        // the user confirms.
+                                        KasyFis_dok.pKasyFisDok_close(App.SQLConnection, trans, reWorkPar, (long)row.Cells[dtg_lista_kasyfis_dok_id.Index].Value, (long)row.Cells[dtg_lista_kasyfis_def_id.Index].Value, PS_Usr.Nazwa, ref retVal, ref message);
                                         this.Cursor = Cursors.Default;
                                         if (retVal <= -255)
                                         {
@@ -496,7 +497,7 @@ namespace SytaVo.Peryferia
                                             {
                                                 this.Cursor = Cursors.WaitCursor;
                                                 trans = App.SQLConnection.BeginTransaction();
-                                                KasyFis_dok.pKasyFisDok_close(App.SQLConnection, trans, kasyfis_dok_id, kasyfis_def_id,PS_Usr.Nazwa, ref retVal, ref message);
+                                                KasyFis_dok.pKasyFisDok_close(App.SQLConnection, trans, reWorkPar, kasyfis_dok_id, kasyfis_def_id,PS_Usr.Nazwa, ref retVal, ref message);
                                                 this.Cursor = Cursors.Default;
                                                 if (retVal <= -255)
                                                 {
