@@ -791,21 +791,22 @@ namespace SytaVo.Finanse
         }
 
         /// <summary>
-        /// Returns 0 when the lookup throws, so callers can set a rate of 0 without any error being
-        /// shown.
+        /// When the lookup throws (no rate for the date, a lost connection) the error is shown and
+        /// the current rate is returned, so the line keeps it.
         /// </summary>
         private decimal getKurs(long waluta_id, DateTime data)
         {
-            decimal kurs = 0M;
+            decimal kurs = poz_kurs.Value;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
                 kurs = SQL.Funkcje.f_waluta_kurs(App.SQLConnection, null, waluta_id, data);
                 this.Cursor = Cursors.Default;
             }
-            catch
+            catch (Exception exc)
             {
                 this.Cursor = Cursors.Default;
+                App.OnError(this, "pobierania kursu waluty", exc);
             }
 
             return kurs;
