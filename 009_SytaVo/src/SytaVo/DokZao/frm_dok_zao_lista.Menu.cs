@@ -792,9 +792,9 @@ namespace SytaVo.DokZao
                         SytaVo.Items.DokMag.frm_dok_edycja dokMagEdycja = new Items.DokMag.frm_dok_edycja();
                         dokMagEdycja.WdrukujDokument((long)dtg_lista.SelectedRows[0].Cells[dtg_lista_dokzao_id.Index].Value, 4, (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_kontrahent_id.Index].Value);                    
                     }).Enabled = ((kontrahent != null) && (_waluta_id > 0) && ((long)dtg_lista.SelectedRows[0].Cells[dtg_lista_status_id.Index].Value == 1));
-                    // Creating a supplier order starts a transaction, but pDokZao_clone_to_zam
-                    // does not receive sqlTran. Only status 100 counts as success. Any other
-                    // status rolls back and throws, so the catch below reports error_msg.
+                    // Creating a supplier order starts a transaction, and pDokZao_clone_to_zam
+                    // runs in it. Only status 100 counts as success. Any other status rolls
+                    // back and throws, so the catch below reports error_msg.
                     cm.Items.Add("Twórz zamówienie do dostawców", null, delegate (System.Object ss, System.EventArgs ee) {
                         SqlTransaction sqlTran = null;
 
@@ -808,6 +808,7 @@ namespace SytaVo.DokZao
                             string error_msg;
 
                             SQL.DokZao.pDokZao_clone_to_zam<SQL.DokZao.dDoc>(App.SQLConnection,
+                                sqlTran,
                                 this,
                                 dok_ids,
                                 true,
