@@ -1615,7 +1615,7 @@ namespace SytaVo.JPK
 							// Status is queried only after Send reports success. Its result only
 							// chooses the message text: 200 gives the plain confirmation, any
 							// other code, including -1, is appended to the message.
-							if (Send(this, _czy_tryb_real, jpk_id))
+							if (Send(this, _czy_tryb_real, jpk_id, (bool)dtg_lista.SelectedRows[0].Cells[dtg_lista_czy_korekta.Index].Value))
 							{
 								int eStatus = Status(this, jpk_id);
 								if(eStatus == 200)
@@ -2071,11 +2071,10 @@ namespace SytaVo.JPK
         /// failure path resets the cursor, reports the error itself and returns false, so callers
         /// only refresh.
         /// </summary>
-        public static bool Send(Form okno, bool czy_tryb_real, long jpk_id)
+        public static bool Send(Form okno, bool czy_tryb_real, long jpk_id, bool czy_korekta)
         {
             JPKNaglowekInfo nag = null;
             byte[] data = null;
-            short typ = 0;
             byte[][] files = null;
             InitUploadResponse iur = null;
             SqlTransaction trans = null;
@@ -2096,7 +2095,6 @@ namespace SytaVo.JPK
                 row = SytaVo.SQL.JPK.pJPK_lst_dane(App.SQLConnection, null, jpk_id).Rows[0];
                 JPKBase jpk = JPKBase.Create(row["rodzaj"].ToString(), (short)row["wersja"], row["wersja_schemy"].ToString());
                 data = (byte[])row["dane"];
-                typ = (short)row["typ"];
                 nag = jpk.DeSerialize(data).NaglowekInfo;
             }
             catch (Exception ex)
@@ -2173,9 +2171,9 @@ namespace SytaVo.JPK
                     rd.GenerateKey();
                     key = rd.Key;
 
-                    // typ 1 marks the document as a correction (KOREKTA). Every other value marks
-                    // it as an original.
-                    ir.DocumentType = typ == 1 ? InitUploadRequest.InitUploadTypeDocumentType.KOREKTA : InitUploadRequest.InitUploadTypeDocumentType.ORYGINAL;
+                    // The file's correction flag (column "K.") marks the document as a correction
+                    // (KOREKTA); otherwise it is an original.
+                    ir.DocumentType = czy_korekta ? InitUploadRequest.InitUploadTypeDocumentType.KOREKTA : InitUploadRequest.InitUploadTypeDocumentType.ORYGINAL;
 
                     ir.EncryptionKey = new InitUploadRequest.InitUploadTypeEncryptionKey();
                     // The AES key is encrypted with the public key of the gateway certificate. The
