@@ -138,8 +138,9 @@ namespace SytaVo.DokMag
                 num_cena2.Value = _dp2.Cenaz;
                 num_wartosc2.Value = _dp2.Wartosc;
 
-                // The height grows on every recalculation and is never reset, so repeated edits
-                // keep enlarging the form.
+                // glassPanel1 is docked to the bottom, so the change moves its top to the bottom
+                // of groupBox2 (or, with one line, to its top, hiding the box); repeated
+                // recalculations keep the same height.
                 this.Height += groupBox2.Bottom - glassPanel1.Top;
             }
             else
