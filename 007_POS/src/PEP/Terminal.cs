@@ -844,11 +844,20 @@ namespace POS.PEP
         }
 
         /// <summary>
-        /// The break is written without waiting for a reply and without the _busy guard.
+        /// The break is written without waiting for a reply and without the _busy guard. It goes
+        /// straight to the stream, not through PortWrite, so a payment reading replies on another
+        /// thread keeps the shared buffer and its unread bytes; that read takes the terminal's ACK
+        /// to the break as a lone control byte and skips it.
         /// </summary>
         public override bool CancelTransaction()
         {
-            this.PortWrite(new FrameBase(TaskID.TrPayment, OperationTypes.BREAKTRANSACTION, MessageType.UP0, new string[] { "" }));
+            string ramka = new FrameBase(TaskID.TrPayment, OperationTypes.BREAKTRANSACTION, MessageType.UP0, new string[] { "" }).ToString();
+            if (WriteEvent != null)
+            {
+                WriteEvent.Invoke(this, new TerminalReadWriteEventArgs("DATA: " + ramka));
+            }
+            byte[] dane = _encoding.GetBytes(ramka);
+            _baseStream.Write(dane, 0, dane.Length);
             return true;
         }
 
