@@ -89,6 +89,9 @@ namespace SytaVo.Peryferia
                     lbl_info.Text = "";
                     App.OnError(this, "płatności terminalem", t.Exception.GetBaseException());
                 }
+                // A driver returns no result when the terminal's answer did not come in time.
+                else if (t.Result == null)
+                    lbl_info.Text = "Terminal nie przekazał wyniku transakcji.";
                 else if (t.Result.TransactionStatus != DoPaymentResult.TRANSACTION_STATUS_OK)
                     lbl_info.Text = terminal.GetMessageForAutorizationResult(t.Result.AutorizationResult);
                 else
