@@ -82,5 +82,55 @@ namespace Tests.POS
             Assert.NotNull(result);
             Assert.Equal("A1B2C3", result.AutorizationCode);
         }
+
+        // Terminal stand-in: acknowledges each request and answers status with "000"; a payment
+        // gets a display frame "M" and, once released, an End frame carrying approval code A1B2C3.
+        static TcpListener PaymentTerminal(ManualResetEvent release)
+        {
+            TcpListener listener = null;
+            for (int port = 20000 + new Random().Next(10000); listener == null; port++)
+                try { listener = new TcpListener(IPAddress.Loopback, port); listener.Start(); }
+                catch (SocketException) { listener = null; }
+            new Thread(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var s = client.GetStream();
+                    var frame = new List<byte>();
+                    for (int b; (b = s.ReadByte()) >= 0; )
+                    {
+                        if (frame.Count > 0 || b == 0x02) frame.Add((byte)b);
+                        if (frame.Count < 3 || frame[frame.Count - 2] != 0x03) continue;
+                        bool status = frame[10] == 's';
+                        var answer = Encoding.ASCII.GetBytes("\u0006\u0002392075930" + (status ? "s000" : "MWPROWADZ PIN") + "\u0003\u0000");
+                        s.Write(answer, 0, answer.Length);
+                        frame.Clear();
+                        if (status || !release.WaitOne(5000)) continue;
+                        answer = Encoding.ASCII.GetBytes("\u0002392075930E" + new string('0', 548).Remove(239, 6).Insert(239, "A1B2C3") + "\u0003\u0000");
+                        s.Write(answer, 0, answer.Length);
+                    }
+                }
+            }) { IsBackground = true }.Start();
+            return listener;
+        }
+
+        [Fact]
+        public void DoPayment_TakesTheEndFrameThatArrivesWhileADisplayFrameIsHandled()
+        {
+            var release = new ManualResetEvent(false);
+            var listener = PaymentTerminal(release);
+            var term = (IiSelf)TerminalFactory.Create(typeof(IiSelf), IPAddress.Loopback, (short)((IPEndPoint)listener.LocalEndpoint).Port);
+            // The End frame is let out while the display frame is still being handled, so it is
+            // already queued when that frame is acknowledged.
+            term.ReadEvent += (o, e) => { if (e.Message.Contains("PIN")) { release.Set(); Thread.Sleep(300); } };
+
+            term.PortInit();
+            DoPaymentResult result = term.DoPayment(12.50m);
+            term.PortClose();
+            listener.Stop();
+
+            Assert.NotNull(result);
+            Assert.Equal("A1B2C3", result.AutorizationCode);
+        }
     }
 }

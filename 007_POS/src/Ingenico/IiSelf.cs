@@ -196,18 +196,6 @@ namespace POS.Ingenico
                 WriteEvent(this, new TerminalReadWriteEventArgs(_encoding.GetString(_buffer, 0, length)));
 
             _client.GetStream().Write(_buffer, 0, length);
-
-            // After the ACK, whatever the terminal has already queued is read once so it can go to
-            // ReadEvent. It is not parsed.
-            if (_client.GetStream().DataAvailable)
-            {
-                ClearBuffer();
-                length = 0;
-                length += _client.GetStream().Read(_buffer, length, BUFFER_LENGHT - length);
-
-                if (ReadEvent != null)
-                    ReadEvent(this, new TerminalReadWriteEventArgs(_encoding.GetString(_buffer, 0, length)));
-            }
         }
 
         private static byte[] _readunreded = new byte[BUFFER_LENGHT];

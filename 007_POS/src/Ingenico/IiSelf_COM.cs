@@ -250,27 +250,20 @@ namespace POS.Ingenico
         }
 
         /// <summary>
-        /// Acknowledges a received frame with ACK, ETX and a check byte. Anything already waiting
-        /// afterwards is read only to be logged and is then lost.
+        /// Acknowledges a received frame with ACK, ETX and a check byte. The frame is built in its
+        /// own array, so the bytes a receive loop still holds in the shared buffer are kept, and
+        /// anything the terminal sends afterwards stays on the port for the next read.
         /// </summary>
         private void writeACK()
         {
-            ClearBuffer();
-            // The check byte is computed over three bytes while the third is still zero after
-            // ClearBuffer, so it effectively covers ACK and ETX only.
-            _buffer[0] = ISelfRequest.ACK; _buffer[1] = ISelfRequest.ETX; _buffer[2] = CRC(_buffer, 0, 3);
+            byte[] ack = new byte[3];
+            // The check byte is computed over three bytes while the third is still zero, so it
+            // effectively covers ACK and ETX only.
+            ack[0] = ISelfRequest.ACK; ack[1] = ISelfRequest.ETX; ack[2] = CRC(ack, 0, 3);
             int l = 3;
             if (WriteEvent != null)
-                WriteEvent(this, new TerminalReadWriteEventArgs(_encoding.GetString(_buffer, 0, l)));
-            _port.Write(_buffer, 0, l);
-            if (IsDataAvailable)
-            {
-                ClearBuffer();
-                int i = 0;
-                i += _port.Read(_buffer, i, BUFFER_LENGHT - i);
-                if (ReadEvent != null)
-                    ReadEvent(this, new TerminalReadWriteEventArgs(_encoding.GetString(_buffer, 0, i)));
-            }
+                WriteEvent(this, new TerminalReadWriteEventArgs(_encoding.GetString(ack, 0, l)));
+            _port.Write(ack, 0, l);
         }
 
         /// <summary>
@@ -428,12 +421,13 @@ namespace POS.Ingenico
                 // Odbieranie zgłoszeń tak długo jak nie zostanie przekroczony limit czasu lub nie zostanie zbiorcza odpowiedź
                 while (time > DateTime.Now)
                 {
-                    if (IsDataAvailable)
+                    if (IsDataAvailable || odp != null && index < i)
                     {
                         // A frame split across reads is kept: each read goes after the bytes
-                        // already held, and i marks where they end.
-                        int n = _port.Read(_buffer, i, _buffer.Length - i);
-                        if (ReadEvent != null)
+                        // already held, and i marks where they end. Bytes held after a frame just
+                        // handled are parsed even when nothing new has arrived.
+                        int n = IsDataAvailable ? _port.Read(_buffer, i, _buffer.Length - i) : 0;
+                        if (n > 0 && ReadEvent != null)
                             ReadEvent(this, new TerminalReadWriteEventArgs(_encoding.GetString(_buffer, i, n)));
                         i += n;
 
@@ -641,12 +635,13 @@ namespace POS.Ingenico
                 // Odbieranie zgłoszeń tak długo jak nie zostanie przekroczony limit czasu lub nie zostanie zbiorcza odpowiedź
                 while (time > DateTime.Now)
                 {
-                    if (IsDataAvailable)
+                    if (IsDataAvailable || odp != null && index < i)
                     {
                         // A frame split across reads is kept: each read goes after the bytes
-                        // already held, and i marks where they end.
-                        int n = _port.Read(_buffer, i, _buffer.Length - i);
-                        if (ReadEvent != null)
+                        // already held, and i marks where they end. Bytes held after a frame just
+                        // handled are parsed even when nothing new has arrived.
+                        int n = IsDataAvailable ? _port.Read(_buffer, i, _buffer.Length - i) : 0;
+                        if (n > 0 && ReadEvent != null)
                             ReadEvent(this, new TerminalReadWriteEventArgs(_encoding.GetString(_buffer, i, n)));
                         i += n;
 
