@@ -132,5 +132,23 @@ namespace Tests.POS
             Assert.NotNull(result);
             Assert.Equal("A1B2C3", result.AutorizationCode);
         }
+
+        [Fact]
+        public void Zajety_IsTrueWhileDoPaymentWaitsForTheResult()
+        {
+            var release = new ManualResetEvent(false);
+            var listener = PaymentTerminal(release);
+            var term = (IiSelf)TerminalFactory.Create(typeof(IiSelf), IPAddress.Loopback, (short)((IPEndPoint)listener.LocalEndpoint).Port);
+            bool? busy = null;
+            term.ReadEvent += (o, e) => { if (e.Message.Contains("PIN")) { busy = term.Zajety; release.Set(); } };
+
+            term.PortInit();
+            term.DoPayment(12.50m);
+            term.PortClose();
+            listener.Stop();
+
+            Assert.True(busy);
+            Assert.False(term.Zajety);
+        }
     }
 }

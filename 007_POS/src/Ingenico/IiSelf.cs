@@ -333,8 +333,10 @@ namespace POS.Ingenico
             try
             {
                 // A hello exchange runs first, so a terminal that does not answer fails before the
-                // sale frame is sent.
+                // sale frame is sent. It clears the busy flag when it returns, so the flag is set
+                // again for the rest of the sale.
                 ecr_hello();
+                _busy = true;
 
                 Thread.Sleep(100);
 
@@ -371,6 +373,10 @@ namespace POS.Ingenico
                     catch { }
                     
                 throw ex;
+            }
+            finally
+            {
+                _busy = false;
             }
             return result;
         }

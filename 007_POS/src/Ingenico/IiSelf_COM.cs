@@ -402,8 +402,10 @@ namespace POS.Ingenico
             try
             {
                 // A status round trip runs first so that a terminal that is off or busy fails
-                // here, before the sale is started.
+                // here, before the sale is started. Status clears the busy flag when it returns,
+                // so it is set again for the rest of the sale.
                 Status();
+                _busy = true;
                 Thread.Sleep(100);
                 ISelfRequestStartOperation msg = new ISelfRequestStartOperation(TID, ISelfMessageID.Payment, transaction_amount, true, _language);
                 PortWrite(msg);
@@ -497,6 +499,10 @@ namespace POS.Ingenico
                 }
                 // Using throw e resets the stack trace of the original exception.
                 throw e;
+            }
+            finally
+            {
+                _busy = false;
             }
 
             return rezult;
@@ -620,6 +626,7 @@ namespace POS.Ingenico
             try
             {
                 Status();
+                _busy = true;
                 Thread.Sleep(100);
                 ISelfRequestStartOperation msg = new ISelfRequestStartOperation(TID, ISelfMessageID.Reversal, _language, true);
                 PortWrite(msg);
@@ -703,6 +710,10 @@ namespace POS.Ingenico
                     catch { }
                 }
                 throw e;
+            }
+            finally
+            {
+                _busy = false;
             }
 
             return rezult;
