@@ -85,6 +85,20 @@ namespace Tests.SytaVoShared
             Assert.True(cmb.Font.Size > 0);
         }
 
+        // A combo whose column is not set yet (this one and the ZenriBex one) names itself and
+        // takes typed text.
+        [Fact]
+        public void GridFiltrComboBox_NoColumnYetTakesToStringAndTyping()
+        {
+            var onTextUpdate = typeof(ComboBox).GetMethod("OnTextUpdate", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (ComboBox cmb in new ComboBox[] { new GridFiltrComboBox(), new global::ZenriBex.GridFiltr.GridFiltrComboBox() })
+            {
+                Assert.StartsWith("[]: ", cmb.ToString());
+                cmb.Text = "a";
+                onTextUpdate.Invoke(cmb, new object[] { EventArgs.Empty });
+            }
+        }
+
         // The list's own condition (with an OR) and a column filter must both hold.
         [Fact]
         public void GridFiltrPanel_CustomFilterWithOrIsKeptWhole()

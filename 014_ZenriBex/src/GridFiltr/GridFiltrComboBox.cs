@@ -265,7 +265,7 @@ namespace ZenriBex.GridFiltr
         /// </summary>
         private string getDataColumnText()
         {
-            if (_dataColumn.Contains("[") || _dataColumn.Contains("]") || _dataColumn.Contains("+"))
+            if (_dataColumn != null && (_dataColumn.Contains("[") || _dataColumn.Contains("]") || _dataColumn.Contains("+")))
                 return _dataColumn;
             return "[" + _dataColumn + "]";
         }

@@ -290,11 +290,11 @@ namespace SytaVo.Controls
         /// <summary>
         /// Wraps a plain name in brackets, "Nazwa" giving "[Nazwa]". A name already holding
         /// brackets or '+' is taken as a ready-made expression, so "[A]+[B]" passes unchanged.
-        /// Requires a non-null column name.
+        /// A column not yet set (null) gives "[]", as an empty name does.
         /// </summary>
         private string getDataColumnText()
         {
-            if (_dataColumn.Contains("[") || _dataColumn.Contains("]") || _dataColumn.Contains("+"))
+            if (_dataColumn != null && (_dataColumn.Contains("[") || _dataColumn.Contains("]") || _dataColumn.Contains("+")))
                 return _dataColumn;
             else
                 return "[" + _dataColumn + "]";
