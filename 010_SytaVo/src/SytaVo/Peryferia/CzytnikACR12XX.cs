@@ -95,7 +95,7 @@ namespace SytaVo.Peryferia {
 						}
 					}
 					// Thread.Abort from ClosePort ends the loop; the empty catch swallows that and
-					// any other failure, stopping polling silently.
+					// any other failure. Ready then turns false, so Czytnik's timer reopens the reader.
 					Thread.CurrentThread.Join(200);
 				}
 			} catch {
@@ -130,7 +130,7 @@ namespace SytaVo.Peryferia {
 		}
 
 		public bool Ready {
-			get { return hContext != IntPtr.Zero; }
+			get { return hContext != IntPtr.Zero && _ReadingThread != null && _ReadingThread.IsAlive; }
 		}
 		/// <summary>
 		/// Make list of strings from byte array using 0x00 as delimiter
