@@ -150,5 +150,35 @@ namespace Tests.POS
             Assert.True(busy);
             Assert.False(term.Zajety);
         }
+
+        [Fact]
+        public void CloseDay_ReturnsFalseWhenTheTerminalReportsAFailedClose()
+        {
+            TcpListener listener = null;
+            for (int port = 20000 + new Random().Next(10000); listener == null; port++)
+                try { listener = new TcpListener(IPAddress.Loopback, port); listener.Start(); }
+                catch (SocketException) { listener = null; }
+            // Terminal stand-in: answers the day close with result code 34, "service operation
+            // not performed".
+            new Thread(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var s = client.GetStream();
+                    s.Read(new byte[64], 0, 64);
+                    var answer = Encoding.ASCII.GetBytes("\u0006\u0002392075930C34" + new string('0', 38) + "NIE WYKONANO    \u0003\u0000");
+                    s.Write(answer, 0, answer.Length);
+                    s.Read(new byte[8], 0, 8);
+                }
+            }) { IsBackground = true }.Start();
+            var term = (IiSelf)TerminalFactory.Create(typeof(IiSelf), IPAddress.Loopback, (short)((IPEndPoint)listener.LocalEndpoint).Port);
+
+            term.PortInit();
+            bool closed = term.CloseDay();
+            term.PortClose();
+            listener.Stop();
+
+            Assert.False(closed);
+        }
     }
 }

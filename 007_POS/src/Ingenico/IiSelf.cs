@@ -320,7 +320,7 @@ namespace POS.Ingenico
         {
             ISelfRequestStartOperation ramka = new ISelfRequestStartOperation(TID, ISelfMessageID.CloseSession, ISelfLanguage.Polish);
             ISelfResponse odpowiedz = PortSendRead(ramka);
-            return true;
+            return odpowiedz.Data is ISelfServiceOperationData && (odpowiedz.Data as ISelfServiceOperationData).ResultCode == 0;
         }
 
         public DoPaymentResult DoPayment(decimal transaction_amount, decimal cashBack_amount, decimal tip_amount, decimal surcharge_amount,decimal foreign_amount)

@@ -380,11 +380,11 @@ namespace POS.Ingenico
         /// <summary>
         /// Zakończenie dnia operacyjnego ( raport F )
         /// </summary>
-        /// <returns></returns>
+        /// <returns>True only when the terminal answers with close-session data and result code 0.</returns>
         public override bool CloseDay()
         {
-            PortSendRead(new ISelfRequestStartOperation(TID, ISelfMessageID.CloseSession, _language));
-            return true;
+            ISelfResponse resp = PortSendRead(new ISelfRequestStartOperation(TID, ISelfMessageID.CloseSession, _language));
+            return resp.Data is ISelfServiceOperationData && (resp.Data as ISelfServiceOperationData).ResultCode == 0;
         }
 
         /// <summary>
