@@ -174,8 +174,9 @@ namespace SytaVo.Controls.TouchedControls
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            // This handler adds nothing to the base class's Pole_KeyDown, which also handles these
-            // keys. It has no Ctrl steps, so Ctrl+arrow here moves the control like a plain arrow.
+            // Base OnKeyDown is not called, so the base class's Pole_KeyDown (subscribed to KeyDown)
+            // does not run and arrows move or resize the control in edit mode only. There are no
+            // Ctrl steps, so Ctrl+arrow here moves the control like a plain arrow.
             if (czy_tryb_edycji)
             {
                 if (e.Shift && e.KeyValue == 38)
